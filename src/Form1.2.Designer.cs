@@ -1,0 +1,743 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Management;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    partial class Form1
+    {
+        public int[] selected_index_prev;
+
+
+        private System.Net.NetworkInformation.PingReply DonenCevap = null;
+
+
+
+
+        private TabPage tabPage2;
+
+        private Label Ver_Yayin_say1;
+        private Label Ver_Yayin_say4;
+        private Label Ver_Yayin_say3;
+        private Label Ver_Yayin_say2;
+        public int kanal_siliniyor;
+        private int modulatordeki_yayin_sayisi_alici1;
+        private int modulatordeki_yayin_sayisi_alici2;
+        private int modulatordeki_yayin_sayisi_alici3;
+        private int modulatordeki_yayin_sayisi_alici4;
+        private Form1.Tranciever[] Trancievers;
+        private int yayin_araniyor;
+        private Ping ping_at;
+
+        public static List<TextBox> Alici1TextboxList = new List<TextBox>();
+        public static List<TextBox> Alici2TextboxList = new List<TextBox>();
+        public static List<TextBox> Alici3TextboxList = new List<TextBox>();
+        public static List<TextBox> Alici4TextboxList = new List<TextBox>();
+        public static List<ComboBox> RemuxComboBoxList = new List<ComboBox>();
+        public static List<TextBox> Lcn_tam_liste = new List<TextBox>();
+
+
+
+        private void comboBox_verici122_SelectedIndexChanged_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_no = this.Trancievers[0].alıcı_no[121];
+            int mum_sirasi = RemuxComboBoxList[121].SelectedIndex;
+            int kanal_no = this.Trancievers[0].kanal_no[121];
+            int lcn_no = 0;
+            if (kanal_siliniyor != 1)
+            {
+                if (selected_index_prev[121] != RemuxComboBoxList[121].SelectedIndex)
+                {
+                    if (selected_index_prev[121] != -1)
+                    {
+                        mum_sirasi = selected_index_prev[121];
+                        if (Lcn_tam_liste[121].Text != "")
+                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[121].Text);
+
+                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        tabPage2.Enabled = false;
+
+                        Cursor.Current = Cursors.WaitCursor;
+
+                        Thread.Sleep(500);
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+                        catch (System.Exception)
+                        {
+                        }
+                        while (DonenCevap.Status != IPStatus.Success)
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+
+                        tabPage2.Enabled = true;
+
+                        Cursor.Current = Cursors.Default;
+                    }
+
+
+
+
+
+
+                    mum_sirasi = RemuxComboBoxList[121].SelectedIndex;
+                    if (Lcn_tam_liste[121].Text != "")
+                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[121].Text);
+
+                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    tabPage2.Enabled = false;
+
+                    Cursor.Current = Cursors.WaitCursor;
+
+                    Thread.Sleep(500);
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                    while (DonenCevap.Status != IPStatus.Success)
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+
+                    tabPage2.Enabled = true;
+
+                    Cursor.Current = Cursors.Default;
+
+
+                    string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[121].Substring(0, 1);
+                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[121].Substring(1, 2);
+
+                    switch (System.Convert.ToInt16(receiver_no))
+                    {
+                        case 0:
+                            if (selected_index_prev[121] == -1)
+                                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
+
+                            Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 1:
+                            if (selected_index_prev[121] == -1)
+                                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
+
+                            Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 2:
+                            if (selected_index_prev[121] == -1)
+                                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
+
+                            Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 3:
+                            if (selected_index_prev[121] == -1)
+                                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
+
+                            Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+                    }
+                }
+            }
+            yayin_araniyor = 0;
+            selected_index_prev[121] = RemuxComboBoxList[121].SelectedIndex;
+        }
+
+        private void comboBox_verici123_SelectedIndexChanged_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int alici_no = this.Trancievers[0].alıcı_no[122];
+            int mum_sirasi = RemuxComboBoxList[122].SelectedIndex;
+            int kanal_no = this.Trancievers[0].kanal_no[122];
+            int lcn_no = 0;
+            if (kanal_siliniyor != 1)
+            {
+                if (selected_index_prev[122] != RemuxComboBoxList[122].SelectedIndex)
+                {
+                    if (selected_index_prev[122] != -1)
+                    {
+                        mum_sirasi = selected_index_prev[122];
+                        if (Lcn_tam_liste[122].Text != "")
+                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[122].Text);
+
+                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        tabPage2.Enabled = false;
+
+                        Cursor.Current = Cursors.WaitCursor;
+
+                        Thread.Sleep(500);
+
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+                        catch (System.Exception)
+                        {
+                        }
+                        while (DonenCevap.Status != IPStatus.Success)
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+
+                        tabPage2.Enabled = true;
+
+                        Cursor.Current = Cursors.Default;
+                    }
+
+                    mum_sirasi = RemuxComboBoxList[122].SelectedIndex;
+                    if (Lcn_tam_liste[122].Text != "")
+                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[122].Text);
+
+                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    tabPage2.Enabled = false;
+
+                    Cursor.Current = Cursors.WaitCursor;
+
+                    Thread.Sleep(500);
+
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                    while (DonenCevap.Status != IPStatus.Success)
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+
+                    tabPage2.Enabled = true;
+
+                    Cursor.Current = Cursors.Default;
+
+
+                    string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[122].Substring(0, 1);
+                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[122].Substring(1, 2);
+
+                    switch (System.Convert.ToInt16(receiver_no))
+                    {
+                        case 0:
+                            if (selected_index_prev[122] == -1)
+                                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
+
+                            Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 1:
+                            if (selected_index_prev[122] == -1)
+                                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
+
+                            Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 2:
+                            if (selected_index_prev[122] == -1)
+                                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
+
+                            Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 3:
+                            if (selected_index_prev[122] == -1)
+                                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
+
+                            Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+                    }
+                }
+            }
+            yayin_araniyor = 0;
+            selected_index_prev[122] = RemuxComboBoxList[122].SelectedIndex;
+        }
+
+        private void comboBox_verici124_SelectedIndexChanged_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int alici_no = this.Trancievers[0].alıcı_no[123];
+            int mum_sirasi = RemuxComboBoxList[123].SelectedIndex;
+            int kanal_no = this.Trancievers[0].kanal_no[123];
+            int lcn_no = 0;
+            if (kanal_siliniyor != 1)
+            {
+                if (selected_index_prev[123] != RemuxComboBoxList[123].SelectedIndex)
+                {
+                    if (selected_index_prev[123] != -1)
+                    {
+                        mum_sirasi = selected_index_prev[123];
+                        if (Lcn_tam_liste[123].Text != "")
+                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[123].Text);
+
+                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        tabPage2.Enabled = false;
+
+                        Cursor.Current = Cursors.WaitCursor;
+
+                        Thread.Sleep(500);
+
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+                        catch (System.Exception)
+                        {
+                        }
+                        while (DonenCevap.Status != IPStatus.Success)
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+
+                        tabPage2.Enabled = true;
+
+                        Cursor.Current = Cursors.Default;
+                    }
+
+                    mum_sirasi = RemuxComboBoxList[123].SelectedIndex;
+                    if (Lcn_tam_liste[123].Text != "")
+                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[123].Text);
+
+                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    tabPage2.Enabled = false;
+
+                    Cursor.Current = Cursors.WaitCursor;
+
+                    Thread.Sleep(500);
+
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                    while (DonenCevap.Status != IPStatus.Success)
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+
+                    tabPage2.Enabled = true;
+
+                    Cursor.Current = Cursors.Default;
+
+
+                    string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[123].Substring(0, 1);
+                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[123].Substring(1, 2);
+
+                    switch (System.Convert.ToInt16(receiver_no))
+                    {
+                        case 0:
+                            if (selected_index_prev[123] == -1)
+                                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
+
+                            Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 1:
+                            if (selected_index_prev[123] == -1)
+                                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
+
+                            Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 2:
+                            if (selected_index_prev[123] == -1)
+                                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
+
+                            Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 3:
+                            if (selected_index_prev[123] == -1)
+                                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
+
+                            Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+                    }
+                }
+            }
+            yayin_araniyor = 0;
+            selected_index_prev[123] = RemuxComboBoxList[123].SelectedIndex;
+        }
+
+        private void comboBox_verici125_SelectedIndexChanged_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_no = this.Trancievers[0].alıcı_no[124];
+            int mum_sirasi = RemuxComboBoxList[124].SelectedIndex;
+            int kanal_no = this.Trancievers[0].kanal_no[124];
+            int lcn_no = 0;
+            if (kanal_siliniyor != 1)
+            {
+                if (selected_index_prev[124] != RemuxComboBoxList[124].SelectedIndex)
+                {
+                    if (selected_index_prev[124] != -1)
+                    {
+                        mum_sirasi = selected_index_prev[124];
+                        if (Lcn_tam_liste[124].Text != "")
+                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[124].Text);
+
+                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        tabPage2.Enabled = false;
+
+                        Cursor.Current = Cursors.WaitCursor;
+
+                        Thread.Sleep(500);
+
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+                        catch (System.Exception)
+                        {
+                        }
+                        while (DonenCevap.Status != IPStatus.Success)
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+
+                        tabPage2.Enabled = true;
+
+                        Cursor.Current = Cursors.Default;
+                    }
+
+                    mum_sirasi = RemuxComboBoxList[124].SelectedIndex;
+                    if (Lcn_tam_liste[124].Text != "")
+                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[124].Text);
+
+                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    tabPage2.Enabled = false;
+
+                    Cursor.Current = Cursors.WaitCursor;
+
+                    Thread.Sleep(500);
+
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                    while (DonenCevap.Status != IPStatus.Success)
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+
+                    tabPage2.Enabled = true;
+
+                    Cursor.Current = Cursors.Default;
+
+
+                    string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[124].Substring(0, 1);
+                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[124].Substring(1, 2);
+
+                    switch (System.Convert.ToInt16(receiver_no))
+                    {
+                        case 0:
+                            if (selected_index_prev[124] == -1)
+                                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
+
+                            Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 1:
+                            if (selected_index_prev[124] == -1)
+                                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
+
+                            Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 2:
+                            if (selected_index_prev[124] == -1)
+                                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
+
+                            Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 3:
+                            if (selected_index_prev[124] == -1)
+                                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
+
+                            Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+                    }
+                }
+            }
+            yayin_araniyor = 0;
+            selected_index_prev[124] = RemuxComboBoxList[124].SelectedIndex;
+        }
+
+        private void comboBox_verici126_SelectedIndexChanged_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_no = this.Trancievers[0].alıcı_no[125];
+            int mum_sirasi = RemuxComboBoxList[125].SelectedIndex;
+            int kanal_no = this.Trancievers[0].kanal_no[125];
+            int lcn_no = 0;
+            if (kanal_siliniyor != 1)
+            {
+                if (selected_index_prev[125] != RemuxComboBoxList[125].SelectedIndex)
+                {
+                    if (selected_index_prev[125] != -1)
+                    {
+                        mum_sirasi = selected_index_prev[125];
+                        if (Lcn_tam_liste[125].Text != "")
+                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[125].Text);
+
+                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        tabPage2.Enabled = false;
+
+                        Cursor.Current = Cursors.WaitCursor;
+
+                        Thread.Sleep(500);
+
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+                        catch (System.Exception)
+                        {
+                        }
+                        while (DonenCevap.Status != IPStatus.Success)
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+
+                        tabPage2.Enabled = true;
+
+                        Cursor.Current = Cursors.Default;
+                    }
+
+                    mum_sirasi = RemuxComboBoxList[125].SelectedIndex;
+                    if (Lcn_tam_liste[125].Text != "")
+                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[125].Text);
+
+                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    tabPage2.Enabled = false;
+
+                    Cursor.Current = Cursors.WaitCursor;
+
+                    Thread.Sleep(500);
+
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                    while (DonenCevap.Status != IPStatus.Success)
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+
+                    tabPage2.Enabled = true;
+
+                    Cursor.Current = Cursors.Default;
+
+
+                    string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[125].Substring(0, 1);
+                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[125].Substring(1, 2);
+
+                    switch (System.Convert.ToInt16(receiver_no))
+                    {
+                        case 0:
+                            if (selected_index_prev[125] == -1)
+                                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
+
+                            Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 1:
+                            if (selected_index_prev[125] == -1)
+                                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
+                            Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 2:
+                            if (selected_index_prev[125] == -1)
+                                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
+                            Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 3:
+                            if (selected_index_prev[125] == -1)
+                                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
+
+                            Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+                    }
+                }
+            }
+            yayin_araniyor = 0;
+            selected_index_prev[125] = RemuxComboBoxList[125].SelectedIndex;
+        }
+
+        private void comboBox_verici127_SelectedIndexChanged_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_no = this.Trancievers[0].alıcı_no[126];
+            int mum_sirasi = RemuxComboBoxList[126].SelectedIndex;
+            int kanal_no = this.Trancievers[0].kanal_no[126];
+            int lcn_no = 0;
+
+            if (kanal_siliniyor != 1)
+            {
+                if (selected_index_prev[126] != RemuxComboBoxList[126].SelectedIndex)
+                {
+                    if (selected_index_prev[126] != -1)
+                    {
+                        mum_sirasi = selected_index_prev[126];
+                        if (Lcn_tam_liste[126].Text != "")
+                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[126].Text);
+
+                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        tabPage2.Enabled = false;
+
+                        Cursor.Current = Cursors.WaitCursor;
+
+                        Thread.Sleep(500);
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+                        catch (System.Exception)
+                        {
+                        }
+                        while (DonenCevap.Status != IPStatus.Success)
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                        }
+
+                        tabPage2.Enabled = true;
+
+                        Cursor.Current = Cursors.Default;
+                    }
+
+
+                    mum_sirasi = RemuxComboBoxList[126].SelectedIndex;
+                    if (Lcn_tam_liste[126].Text != "")
+                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[126].Text);
+
+                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    tabPage2.Enabled = false;
+
+                    Cursor.Current = Cursors.WaitCursor;
+
+                    Thread.Sleep(500);
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                    while (DonenCevap.Status != IPStatus.Success)
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                    }
+
+                    tabPage2.Enabled = true;
+
+                    Cursor.Current = Cursors.Default;
+
+
+                    string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[126].Substring(0, 1);
+                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[126].Substring(1, 2);
+
+                    switch (System.Convert.ToInt16(receiver_no))
+                    {
+                        case 0:
+                            if (selected_index_prev[126] == -1)
+                                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
+
+                            Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 1:
+                            if (selected_index_prev[126] == -1)
+                                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
+
+                            Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 2:
+                            if (selected_index_prev[126] == -1)
+                                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
+                            Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+
+                        case 3:
+                            if (selected_index_prev[126] == -1)
+                                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
+                            Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            break;
+                    }
+                }
+            }
+            yayin_araniyor = 0;
+            selected_index_prev[126] = RemuxComboBoxList[126].SelectedIndex;
+        }
+
+    }
+}

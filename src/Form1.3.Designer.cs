@@ -1,0 +1,553 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    partial class Form1
+    {
+        public int[] selected_index_prev;
+        PingReply DonenCevap;
+
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.Label Secilen_Yayin_say1;
+        private System.Windows.Forms.Label Ver_Yayin_say1;
+        private System.Windows.Forms.Label Ver_Yayin_say4;
+        private System.Windows.Forms.Label Secilen_Yayin_say4;
+        private System.Windows.Forms.Label Ver_Yayin_say3;
+        private System.Windows.Forms.Label Secilen_Yayin_say3;
+        private System.Windows.Forms.Label Ver_Yayin_say2;
+        private System.Windows.Forms.Label Secilen_Yayin_say2;
+        private int vericilere_aktarılma_sirasi;
+
+        public static List<TextBox> Alici1TextboxList;
+        public static List<TextBox> Alici2TextboxList;
+        public static List<TextBox> Alici3TextboxList;
+        public static List<TextBox> Alici4TextboxList;
+        public static List<TextBox> RemuxTextboxList;
+        public static List<ComboBox> RemuxComboBoxList;
+        public static List<Button> KanalSilButtonList;
+        public static List<TextBox> Lcn_tam_liste;
+        public int kanal_siliniyor;
+        private int secilen_yayin_sayisi_alici1;
+        private int secilen_yayin_sayisi_alici2;
+        private int secilen_yayin_sayisi_alici3;
+        private int secilen_yayin_sayisi_alici4;
+        private int modulatordeki_yayin_sayisi_alici1;
+        private int modulatordeki_yayin_sayisi_alici2;
+        private int modulatordeki_yayin_sayisi_alici3;
+        private int modulatordeki_yayin_sayisi_alici4;
+        private int yayin_araniyor;
+        
+
+        Receiver[] Receivers;
+        Tranciever[] Trancievers;
+        private Ping ping_at;
+
+        private void buttonKanalSil35_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int alıcı_noi = Trancievers[0].alıcı_no[34];
+            int remuxi = RemuxComboBoxList[34].SelectedIndex;
+            int kanal_noi = Trancievers[0].kanal_no[34];
+            int tam_lcn = 0;
+            string string_receiverindex = Trancievers[0].receiver_kanal_sirasi[34].Substring(0, 1);
+            string string_index = Trancievers[0].receiver_kanal_sirasi[34].Substring(1, 2);
+            kanal_siliniyor = 1;
+            if (Lcn_tam_liste[34].Text != "")
+                tam_lcn = Convert.ToInt32(Lcn_tam_liste[34].Text);
+
+            if (remuxi != -1)
+                Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
+
+            tabPage2.Enabled = false;
+            for (int i = 34; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+                Lcn_tam_liste[i].Text = (Lcn_tam_liste[i + 1].Text);
+                RemuxTextboxList[i].Text = (i + 1).ToString() + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text += "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+            }
+
+            vericilere_aktarılma_sirasi--;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+            int numu;
+            int index_i;
+            numu = Convert.ToInt16(string_receiverindex);
+            index_i = Convert.ToInt16(string_index);
+            Receivers[numu].secildimi[index_i] = 0;
+            switch (numu)
+            {
+                case 0:
+                    secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 1:
+                    secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 2:
+                    secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 3:
+                    secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+             DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+
+           tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+
+            yayin_araniyor = 0;
+        }
+
+        private void buttonKanalSil36_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int alıcı_noi = Trancievers[0].alıcı_no[35];
+            int remuxi = RemuxComboBoxList[35].SelectedIndex;
+            int kanal_noi = Trancievers[0].kanal_no[35];
+            int tam_lcn = 0;
+            string string_receiverindex = Trancievers[0].receiver_kanal_sirasi[35].Substring(0, 1);
+            string string_index = Trancievers[0].receiver_kanal_sirasi[35].Substring(1, 2);
+            kanal_siliniyor = 1;
+
+            if (Lcn_tam_liste[35].Text != "")
+                tam_lcn = Convert.ToInt32(Lcn_tam_liste[35].Text);
+
+            if (remuxi != -1)
+                Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
+
+            tabPage2.Enabled = false;
+            for (int i = 35; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+                Lcn_tam_liste[i].Text = (Lcn_tam_liste[i + 1].Text);
+                RemuxTextboxList[i].Text = (i + 1).ToString() + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text += "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+            }
+
+            vericilere_aktarılma_sirasi--;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+            int numu;
+            int index_i;
+            numu = Convert.ToInt16(string_receiverindex);
+            index_i = Convert.ToInt16(string_index);
+            Receivers[numu].secildimi[index_i] = 0;
+            switch (numu)
+            {
+                case 0:
+                    secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 1:
+                    secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 2:
+                    secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 3:
+                    secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+            }
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+               DonenCevap = ping_at.Send("10.0.34.184");
+           while (DonenCevap.Status != IPStatus.Success)
+            {
+                 DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+
+            yayin_araniyor = 0;
+        }
+
+        private void buttonKanalSil37_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int alıcı_noi = Trancievers[0].alıcı_no[36];
+            int remuxi = RemuxComboBoxList[36].SelectedIndex;
+            int kanal_noi = Trancievers[0].kanal_no[36];
+            int tam_lcn = 0;
+            string string_receiverindex = Trancievers[0].receiver_kanal_sirasi[36].Substring(0, 1);
+            string string_index = Trancievers[0].receiver_kanal_sirasi[36].Substring(1, 2);
+            kanal_siliniyor = 1;
+
+            if (Lcn_tam_liste[36].Text != "")
+                tam_lcn = Convert.ToInt32(Lcn_tam_liste[36].Text);
+
+            if (remuxi != -1)
+                Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
+
+            tabPage2.Enabled = false;
+            for (int i = 36; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+                Lcn_tam_liste[i].Text = (Lcn_tam_liste[i + 1].Text);
+                RemuxTextboxList[i].Text = (i + 1).ToString() + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text += "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+            }
+
+            vericilere_aktarılma_sirasi--;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+            int numu;
+            int index_i;
+            numu = Convert.ToInt16(string_receiverindex);
+            index_i = Convert.ToInt16(string_index);
+            Receivers[numu].secildimi[index_i] = 0;
+            switch (numu)
+            {
+                case 0:
+                    secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 1:
+                    secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 2:
+                    secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 3:
+                    secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+            }
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+               DonenCevap = ping_at.Send("10.0.34.184");
+           while (DonenCevap.Status != IPStatus.Success)
+            {
+                 DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+
+            yayin_araniyor = 0;
+        }
+
+        private void buttonKanalSil38_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int alıcı_noi = Trancievers[0].alıcı_no[37];
+            int remuxi = RemuxComboBoxList[37].SelectedIndex;
+            int kanal_noi = Trancievers[0].kanal_no[37];
+            int tam_lcn = 0;
+            string string_receiverindex = Trancievers[0].receiver_kanal_sirasi[37].Substring(0, 1);
+            string string_index = Trancievers[0].receiver_kanal_sirasi[37].Substring(1, 2);
+            kanal_siliniyor = 1;
+
+            if (Lcn_tam_liste[37].Text != "")
+                tam_lcn = Convert.ToInt32(Lcn_tam_liste[37].Text);
+
+            if (remuxi != -1)
+                Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
+
+            tabPage2.Enabled = false;
+            for (int i = 37; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+                Lcn_tam_liste[i].Text = (Lcn_tam_liste[i + 1].Text);
+                RemuxTextboxList[i].Text = (i + 1).ToString() + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text += "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+            }
+
+            vericilere_aktarılma_sirasi--;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+            int numu;
+            int index_i;
+            numu = Convert.ToInt16(string_receiverindex);
+            index_i = Convert.ToInt16(string_index);
+            Receivers[numu].secildimi[index_i] = 0;
+            switch (numu)
+            {
+                case 0:
+                    secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 1:
+                    secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 2:
+                    secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 3:
+                    secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+             DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+
+            yayin_araniyor = 0;
+        }
+
+        private void buttonKanalSil39_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int alıcı_noi = Trancievers[0].alıcı_no[38];
+            int remuxi = RemuxComboBoxList[38].SelectedIndex;
+            int kanal_noi = Trancievers[0].kanal_no[38];
+            int tam_lcn = 0;
+            string string_receiverindex = Trancievers[0].receiver_kanal_sirasi[38].Substring(0, 1);
+            string string_index = Trancievers[0].receiver_kanal_sirasi[38].Substring(1, 2);
+            kanal_siliniyor = 1;
+
+            if (Lcn_tam_liste[38].Text != "")
+                tam_lcn = Convert.ToInt32(Lcn_tam_liste[38].Text);
+
+            if (remuxi != -1)
+                Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
+
+            tabPage2.Enabled = false;
+            for (int i = 38; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+                Lcn_tam_liste[i].Text = (Lcn_tam_liste[i + 1].Text);
+                RemuxTextboxList[i].Text = (i + 1).ToString() + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text += "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+            }
+
+            vericilere_aktarılma_sirasi--;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+            int numu;
+            int index_i;
+            numu = Convert.ToInt16(string_receiverindex);
+            index_i = Convert.ToInt16(string_index);
+            Receivers[numu].secildimi[index_i] = 0;
+            switch (numu)
+            {
+                case 0:
+                    secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 1:
+                    secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 2:
+                    secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+                case 3:
+                    secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (remuxi != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    break;
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+             DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                 DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+
+            yayin_araniyor = 0;
+        }
+    }
+}

@@ -1,0 +1,647 @@
+using System;
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    public partial class Form1
+    {
+        private void buttonKanalSil85_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor= 1;
+
+            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[84];
+
+            int listbox_siradaki_index_no  = RemuxComboBoxList[84].SelectedIndex;
+            int listbox_kanal_frekans = Trancievers[0].kanal_no[84];
+            int lcn_degeri = 0;
+
+            string Lcn_kanal_sirasi84 = Trancievers[0].receiver_kanal_sirasi[84].Substring(0, 1);
+            string Kanal_sirasi84 = Trancievers[0].receiver_kanal_sirasi[84].Substring(1, 2);
+
+            kanal_siliniyor = 1;
+
+            if (Lcn_tam_liste[84].Text != "")
+                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[84].Text);
+
+            if (listbox_siradaki_index_no != -1)
+                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+
+            tabPage2.Enabled = false;
+
+
+            for (int i = 84; (Trancievers[0].kanal_no[i] != 0 && i <= 128); i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+                
+
+                Lcn_tam_liste[i].Text = Lcn_tam_liste[i + 1].Text;
+                RemuxTextboxList[i].Text = (i + 1) + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text = RemuxTextboxList[i].Text + "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+
+            }
+
+            vericilere_aktarılma_sirasi -= 1;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+
+
+
+            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi84);
+            short donus_kanal = Convert.ToInt16(Kanal_sirasi84);
+
+            Receivers[donus_alici].secildimi[donus_kanal] = 0;
+            switch (donus_alici)
+            {
+                case 0: secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 1: secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 2: secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 3: secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+
+
+
+
+
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+
+
+
+
+
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+
+
+         
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+            {
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+
+        private void buttonKanalSil86_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[85];
+
+            int listbox_siradaki_index_no  = RemuxComboBoxList[85].SelectedIndex;
+            int listbox_kanal_frekans = Trancievers[0].kanal_no[85];
+            int lcn_degeri = 0;
+
+            string Lcn_kanal_sirasi85 = Trancievers[0].receiver_kanal_sirasi[85].Substring(0,1);
+            string Kanal_sirasi85 = Trancievers[0].receiver_kanal_sirasi[85].Substring(1, 2);
+
+            kanal_siliniyor = 1;
+
+            if (Lcn_tam_liste[85].Text != "")
+                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[85].Text);
+
+            if (listbox_siradaki_index_no != -1)
+                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+
+            tabPage2.Enabled = false;
+            
+
+            for (int i = 85; (Trancievers[0].kanal_no[i] != 0 && i <= 128); i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+
+                Lcn_tam_liste[i].Text = Lcn_tam_liste[i + 1].Text;
+                RemuxTextboxList[i].Text = (i + 1) + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text = RemuxTextboxList[i].Text + "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+
+            }
+
+            vericilere_aktarılma_sirasi -= 1;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+
+
+
+            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi85);
+            short donus_kanal = Convert.ToInt16(Kanal_sirasi85);
+
+            Receivers[donus_alici].secildimi[donus_kanal] = 0;
+            switch (donus_alici)
+            {
+                case 0: secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 1: secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 2: secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 3: secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+
+
+
+
+
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+
+
+
+
+
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+
+
+
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+            {
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+
+        private void buttonKanalSil87_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor= 1;
+
+            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[86];
+
+            int listbox_siradaki_index_no  = RemuxComboBoxList[86].SelectedIndex;
+            int listbox_kanal_frekans = Trancievers[0].kanal_no[86];
+            int lcn_degeri = 0;
+
+            string Lcn_kanal_sirasi86 = Trancievers[0].receiver_kanal_sirasi[86].Substring(0, 1);
+            string Kanal_sirasi86 = Trancievers[0].receiver_kanal_sirasi[86].Substring(1, 2);
+
+            kanal_siliniyor = 1;
+
+            if (Lcn_tam_liste[86].Text != "")
+                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[86].Text);
+
+            if (listbox_siradaki_index_no != -1)
+                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+
+            tabPage2.Enabled = false;
+
+
+            for (int i = 86; (Trancievers[0].kanal_no[i] != 0 && i <= 128); i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+
+                Lcn_tam_liste[i].Text = Lcn_tam_liste[i + 1].Text;
+                RemuxTextboxList[i].Text = (i + 1) + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text = RemuxTextboxList[i].Text + "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+
+            }
+
+            vericilere_aktarılma_sirasi -= 1;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+
+
+
+            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi86);
+            short donus_kanal = Convert.ToInt16(Kanal_sirasi86);
+
+            Receivers[donus_alici].secildimi[donus_kanal] = 0;
+            switch (donus_alici)
+            {
+                case 0: secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 1: secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 2: secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 3: secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+
+
+
+
+
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+
+
+
+
+
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+
+
+
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+            {
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+
+        private void buttonKanalSil88_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor = 1;
+
+            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[87];
+
+            int listbox_siradaki_index_no  = RemuxComboBoxList[87].SelectedIndex;
+            int listbox_kanal_frekans = Trancievers[0].kanal_no[87];
+            int lcn_degeri = 0;
+
+            string Lcn_kanal_sirasi87 = Trancievers[0].receiver_kanal_sirasi[87].Substring(0, 1);
+            string Kanal_sirasi87 = Trancievers[0].receiver_kanal_sirasi[87].Substring(1, 2);
+
+            kanal_siliniyor = 1;
+
+
+
+            if (Lcn_tam_liste[87].Text != "")
+                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[87].Text);
+
+            if (listbox_siradaki_index_no != -1)
+                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+
+            tabPage2.Enabled = false;
+
+
+            for (int i = 87; (Trancievers[0].kanal_no[i] != 0 && i <= 128); i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+
+                Lcn_tam_liste[i].Text = Lcn_tam_liste[i + 1].Text;
+                RemuxTextboxList[i].Text = (i + 1) + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1 ];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text = RemuxTextboxList[i].Text + "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+
+            }
+
+            vericilere_aktarılma_sirasi -= 1;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+
+
+
+            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi87);
+            short donus_kanal = Convert.ToInt16(Kanal_sirasi87);
+
+            Receivers[donus_alici].secildimi[donus_kanal] = 0;
+            switch (donus_alici)
+            {
+                case 0: secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 1: secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 2: secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 3: secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+
+
+
+
+
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+
+
+
+
+
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+
+
+            
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+            {
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+
+        private void buttonKanalSil89_Click_1(object sender, EventArgs e)
+        {
+            yayin_araniyor= 1;
+
+            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[88];
+
+            int listbox_siradaki_index_no  = RemuxComboBoxList[88].SelectedIndex;
+            int listbox_kanal_frekans = Trancievers[0].kanal_no[88];
+            int lcn_degeri = 0;
+
+            string Lcn_kanal_sirasi88 = Trancievers[0].receiver_kanal_sirasi[88].Substring(0, 1);
+            string Kanal_sirasi88 = Trancievers[0].receiver_kanal_sirasi[88].Substring(1, 2);
+
+            kanal_siliniyor = 1;
+
+            if (Lcn_tam_liste[88].Text != "")
+                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[88].Text);
+
+            if (listbox_siradaki_index_no != -1)
+                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+
+            tabPage2.Enabled = false;
+
+
+            for (int i = 88; (Trancievers[0].kanal_no[i] != 0 && i <= 128); i++)
+            {
+                Trancievers[0].kanal_no[i] = Trancievers[0].kanal_no[i + 1];
+                Trancievers[0].kanal_ismi[i] = Trancievers[0].kanal_ismi[i + 1];
+                Trancievers[0].alıcı_no[i] = Trancievers[0].alıcı_no[i + 1];
+                Trancievers[0].kanal_tipi[i] = Trancievers[0].kanal_tipi[i + 1];
+                Trancievers[0].sifrelimi[i] = Trancievers[0].sifrelimi[i + 1];
+                Trancievers[0].receiver_kanal_sirasi[i] = Trancievers[0].receiver_kanal_sirasi[i + 1];
+
+                Lcn_tam_liste[i].Text = Lcn_tam_liste[i + 1].Text;
+                RemuxTextboxList[i].Text = (i + 1) + Trancievers[0].kanal_tipi[i + 1] + Trancievers[0].kanal_ismi[i + 1];
+                if (Trancievers[0].sifrelimi[i] == 1)
+                    RemuxTextboxList[i].Text = RemuxTextboxList[i].Text + "    ($)";
+                RemuxComboBoxList[i].SelectedIndex = RemuxComboBoxList[i + 1].SelectedIndex;
+
+            }
+
+            vericilere_aktarılma_sirasi -= 1;
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+
+
+
+            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi88);
+            short donus_kanal = Convert.ToInt16(Kanal_sirasi88);
+
+            Receivers[donus_alici].secildimi[donus_kanal] = 0;
+            switch (donus_alici)
+            {
+                case 0: secilen_yayin_sayisi_alici1--;
+                    modulatordeki_yayin_sayisi_alici1--;
+                    Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 1: secilen_yayin_sayisi_alici2--;
+                    modulatordeki_yayin_sayisi_alici2--;
+                    Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 2: secilen_yayin_sayisi_alici3--;
+                    modulatordeki_yayin_sayisi_alici3--;
+                    Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+                case 3: secilen_yayin_sayisi_alici4--;
+                    modulatordeki_yayin_sayisi_alici4--;
+                    Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                    if (listbox_siradaki_index_no != -1)
+                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
+                    break;
+
+
+
+
+
+
+            }
+
+            Cursor.Current = Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+
+
+
+
+
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+
+
+
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            Cursor.Current = Cursors.Default;
+
+            kanal_siliniyor = 0;
+
+            for (int i = 0; i <= 128; i++)
+            {
+                selected_index_prev[i] = RemuxComboBoxList[i].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+
+    }
+}

@@ -1,0 +1,560 @@
+namespace WindowsFormsApplication1
+{
+    public partial class Form1
+    {
+        private void buttonKanalSil90_Click_1(object sender, System.EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_sirasi;
+            int alicidaki_sirasi;
+            int kanal_yayin_no;
+            string receiver_kanal_sirasi;
+            string alici_data;
+            int lcn_data = 0;
+            alici_sirasi = Trancievers[0].alıcı_no[89];
+            alicidaki_sirasi = RemuxComboBoxList[89].SelectedIndex;
+            kanal_yayin_no = Trancievers[0].kanal_no[89];
+            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[89];
+            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
+            alici_data = Trancievers[0].receiver_kanal_sirasi[89];
+            alici_data = alici_data.Substring(1, 2);
+            kanal_siliniyor = 1;
+            if (Lcn_tam_liste[89].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[89].Text); }
+            if (alicidaki_sirasi != -1)
+            {
+                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") +lcn_data.ToString("D3"));
+            }
+            tabPage2.Enabled = false;
+            for (int x = 89; Trancievers[0].kanal_no[x] != 0 && x <= 128; x++)
+            {
+                Trancievers[0].kanal_no[x] = Trancievers[0].kanal_no[x + 1];
+                Trancievers[0].kanal_ismi[x] = Trancievers[0].kanal_ismi[x + 1];
+                Trancievers[0].alıcı_no[x] = Trancievers[0].alıcı_no[x + 1];
+                Trancievers[0].kanal_tipi[x] = Trancievers[0].kanal_tipi[x + 1];
+                Trancievers[0].sifrelimi[x] = Trancievers[0].sifrelimi[x + 1];
+                Trancievers[0].receiver_kanal_sirasi[x] = Trancievers[0].receiver_kanal_sirasi[x + 1];
+                Lcn_tam_liste[x].Text = Lcn_tam_liste[x + 1].Text;
+                RemuxTextboxList[x].Text = (x + 1).ToString() + Trancievers[0].kanal_tipi[x + 1] + Trancievers[0].kanal_ismi[x + 1];
+                if (Trancievers[0].sifrelimi[x] == 1)
+                    RemuxTextboxList[x].Text += "    ($)";
+                RemuxComboBoxList[x].SelectedIndex = RemuxComboBoxList[x + 1].SelectedIndex;
+            }
+            vericilere_aktarılma_sirasi -= 1;
+
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+
+            switch (alici_no)
+            {
+                case 0:
+                    {
+                        secilen_yayin_sayisi_alici1--;
+                        modulatordeki_yayin_sayisi_alici1--;
+                        Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 1:
+                    {
+                        secilen_yayin_sayisi_alici2--;
+                        modulatordeki_yayin_sayisi_alici2--;
+                        Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 2:
+                    {
+                        secilen_yayin_sayisi_alici3--;
+                        modulatordeki_yayin_sayisi_alici3--;
+                        Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 3:
+                    {
+                        secilen_yayin_sayisi_alici4--;
+                        modulatordeki_yayin_sayisi_alici4--;
+                        Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+            }
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            kanal_siliniyor = 0;
+            for (int x = 0; x <= 128; x++)
+            {
+                selected_index_prev[x] = RemuxComboBoxList[x].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+        private void buttonKanalSil91_Click_1(object sender, System.EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_sirasi;
+            int alicidaki_sirasi;
+            int kanal_yayin_no;
+            string receiver_kanal_sirasi;
+            string alici_data;
+            int lcn_data = 0;
+            alici_sirasi = Trancievers[0].alıcı_no[90];
+            alicidaki_sirasi = RemuxComboBoxList[90].SelectedIndex;
+            kanal_yayin_no = Trancievers[0].kanal_no[90];
+            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[90];
+            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
+            alici_data = Trancievers[0].receiver_kanal_sirasi[90];
+            alici_data = alici_data.Substring(1, 2);
+            kanal_siliniyor = 1;
+            if (Lcn_tam_liste[90].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[90].Text); }
+            if (alicidaki_sirasi != -1)
+            {
+                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
+            }
+            tabPage2.Enabled = false;
+            for (int x = 90; Trancievers[0].kanal_no[x] != 0 && x <= 128; x++)
+            {
+                Trancievers[0].kanal_no[x] = Trancievers[0].kanal_no[x + 1];
+                Trancievers[0].kanal_ismi[x] = Trancievers[0].kanal_ismi[x + 1];
+                Trancievers[0].alıcı_no[x] = Trancievers[0].alıcı_no[x + 1];
+                Trancievers[0].kanal_tipi[x] = Trancievers[0].kanal_tipi[x + 1];
+                Trancievers[0].sifrelimi[x] = Trancievers[0].sifrelimi[x + 1];
+                Trancievers[0].receiver_kanal_sirasi[x] = Trancievers[0].receiver_kanal_sirasi[x + 1];
+                Lcn_tam_liste[x].Text = Lcn_tam_liste[x + 1].Text;
+                RemuxTextboxList[x].Text = (x + 1).ToString() + Trancievers[0].kanal_tipi[x + 1] + Trancievers[0].kanal_ismi[x + 1];
+                if (Trancievers[0].sifrelimi[x] == 1)
+                    RemuxTextboxList[x].Text += "    ($)";
+                RemuxComboBoxList[x].SelectedIndex = RemuxComboBoxList[x + 1].SelectedIndex;
+
+            }
+            vericilere_aktarılma_sirasi -= 1;
+
+
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+
+            switch (alici_no)
+            {
+                case 0:
+                    {
+                        secilen_yayin_sayisi_alici1--;
+                        modulatordeki_yayin_sayisi_alici1--;
+                        Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 1:
+                    {
+                        secilen_yayin_sayisi_alici2--;
+                        modulatordeki_yayin_sayisi_alici2--;
+                        Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 2:
+                    {
+                        secilen_yayin_sayisi_alici3--;
+                        modulatordeki_yayin_sayisi_alici3--;
+                        Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 3:
+                    {
+                        secilen_yayin_sayisi_alici4--;
+                        modulatordeki_yayin_sayisi_alici4--;
+                        Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+            }
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            kanal_siliniyor = 0;
+            for (int x = 0; x <= 128; x++)
+            {
+                selected_index_prev[x] = RemuxComboBoxList[x].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+        private void buttonKanalSil92_Click_1(object sender, System.EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_sirasi;
+            int alicidaki_sirasi;
+            int kanal_yayin_no;
+            string receiver_kanal_sirasi;
+            string alici_data;
+            int lcn_data = 0;
+            alici_sirasi = Trancievers[0].alıcı_no[91];
+            alicidaki_sirasi = RemuxComboBoxList[91].SelectedIndex;
+            kanal_yayin_no = Trancievers[0].kanal_no[91];
+            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[91];
+            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
+            alici_data = Trancievers[0].receiver_kanal_sirasi[91];
+            alici_data = alici_data.Substring(1, 2);
+            kanal_siliniyor = 1;
+            if (Lcn_tam_liste[91].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[91].Text); }
+            if (alicidaki_sirasi != -1)
+            {
+                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
+            }
+            tabPage2.Enabled = false;
+            for (int x = 91; Trancievers[0].kanal_no[x] != 0 && x <= 128; x++)
+            {
+                Trancievers[0].kanal_no[x] = Trancievers[0].kanal_no[x + 1];
+                Trancievers[0].kanal_ismi[x] = Trancievers[0].kanal_ismi[x + 1];
+                Trancievers[0].alıcı_no[x] = Trancievers[0].alıcı_no[x + 1];
+                Trancievers[0].kanal_tipi[x] = Trancievers[0].kanal_tipi[x + 1];
+                Trancievers[0].sifrelimi[x] = Trancievers[0].sifrelimi[x + 1];
+                Trancievers[0].receiver_kanal_sirasi[x] = Trancievers[0].receiver_kanal_sirasi[x + 1];
+                Lcn_tam_liste[x].Text = Lcn_tam_liste[x + 1].Text;
+                RemuxTextboxList[x].Text = (x + 1).ToString() + Trancievers[0].kanal_tipi[x + 1] + Trancievers[0].kanal_ismi[x + 1];
+                if (Trancievers[0].sifrelimi[x] == 1)
+                    RemuxTextboxList[x].Text += "    ($)";
+                RemuxComboBoxList[x].SelectedIndex = RemuxComboBoxList[x + 1].SelectedIndex;
+
+            }
+            vericilere_aktarılma_sirasi -= 1;
+
+
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
+            {
+                case 0:
+                    {
+                        secilen_yayin_sayisi_alici1--;
+                        modulatordeki_yayin_sayisi_alici1--;
+                        Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 1:
+                    {
+                        secilen_yayin_sayisi_alici2--;
+                        modulatordeki_yayin_sayisi_alici2--;
+                        Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 2:
+                    {
+                        secilen_yayin_sayisi_alici3--;
+                        modulatordeki_yayin_sayisi_alici3--;
+                        Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 3:
+                    {
+                        secilen_yayin_sayisi_alici4--;
+                        modulatordeki_yayin_sayisi_alici4--;
+                        Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+            }
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            kanal_siliniyor = 0;
+            for (int x = 0; x <= 128; x++)
+            {
+                selected_index_prev[x] = RemuxComboBoxList[x].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+        private void buttonKanalSil93_Click_1(object sender, System.EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_sirasi;
+            int alicidaki_sirasi;
+            int kanal_yayin_no;
+            string receiver_kanal_sirasi;
+            string alici_data;
+            int lcn_data = 0;
+            alici_sirasi = Trancievers[0].alıcı_no[92];
+            alicidaki_sirasi = RemuxComboBoxList[92].SelectedIndex;
+            kanal_yayin_no = Trancievers[0].kanal_no[92];
+            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[92];
+            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
+            alici_data = Trancievers[0].receiver_kanal_sirasi[92];
+            alici_data = alici_data.Substring(1, 2);
+            kanal_siliniyor = 1;
+            if (Lcn_tam_liste[92].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[92].Text); }
+            if (alicidaki_sirasi != -1)
+            {
+                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
+            }
+
+            tabPage2.Enabled = false;
+            for (int x = 92; Trancievers[0].kanal_no[x] != 0 && x <= 128; x++)
+            {
+                Trancievers[0].kanal_no[x] = Trancievers[0].kanal_no[x + 1];
+                Trancievers[0].kanal_ismi[x] = Trancievers[0].kanal_ismi[x + 1];
+                Trancievers[0].alıcı_no[x] = Trancievers[0].alıcı_no[x + 1];
+                Trancievers[0].kanal_tipi[x] = Trancievers[0].kanal_tipi[x + 1];
+                Trancievers[0].sifrelimi[x] = Trancievers[0].sifrelimi[x + 1];
+                Trancievers[0].receiver_kanal_sirasi[x] = Trancievers[0].receiver_kanal_sirasi[x + 1];
+                Lcn_tam_liste[x].Text = Lcn_tam_liste[x + 1].Text;
+                RemuxTextboxList[x].Text = (x + 1).ToString() + Trancievers[0].kanal_tipi[x + 1] + Trancievers[0].kanal_ismi[x + 1];
+                if (Trancievers[0].sifrelimi[x] == 1)
+                    RemuxTextboxList[x].Text += "    ($)";
+                RemuxComboBoxList[x].SelectedIndex = RemuxComboBoxList[x + 1].SelectedIndex;
+
+
+            }
+            vericilere_aktarılma_sirasi -= 1;
+
+
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
+            {
+                case 0:
+                    {
+                        secilen_yayin_sayisi_alici1--;
+                        modulatordeki_yayin_sayisi_alici1--;
+                        Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 1:
+                    {
+                        secilen_yayin_sayisi_alici2--;
+                        modulatordeki_yayin_sayisi_alici2--;
+                        Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 2:
+                    {
+                        secilen_yayin_sayisi_alici3--;
+                        modulatordeki_yayin_sayisi_alici3--;
+                        Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 3:
+                    {
+                        secilen_yayin_sayisi_alici4--;
+                        modulatordeki_yayin_sayisi_alici4--;
+                        Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+            }
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            kanal_siliniyor = 0;
+            for (int x = 0; x <= 128; x++)
+            {
+                selected_index_prev[x] = RemuxComboBoxList[x].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+        private void buttonKanalSil94_Click_1(object sender, System.EventArgs e)
+        {
+            yayin_araniyor = 1;
+            int alici_sirasi;
+            int alicidaki_sirasi;
+            int kanal_yayin_no;
+            string receiver_kanal_sirasi;
+            string alici_data;
+            int lcn_data = 0;
+            alici_sirasi = Trancievers[0].alıcı_no[93];
+            alicidaki_sirasi = RemuxComboBoxList[93].SelectedIndex;
+            kanal_yayin_no = Trancievers[0].kanal_no[93];
+            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[93];
+            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
+            alici_data = Trancievers[0].receiver_kanal_sirasi[93];
+            alici_data = alici_data.Substring(1, 2);
+            kanal_siliniyor = 1;
+            if (Lcn_tam_liste[93].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[93].Text); }
+            if (alicidaki_sirasi != -1)
+            {
+                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
+            }
+            tabPage2.Enabled = false;
+
+            for (int x = 93; Trancievers[0].kanal_no[x] != 0 && x <= 128; x++)
+            {
+                Trancievers[0].kanal_no[x] = Trancievers[0].kanal_no[x + 1];
+                Trancievers[0].kanal_ismi[x] = Trancievers[0].kanal_ismi[x + 1];
+                Trancievers[0].alıcı_no[x] = Trancievers[0].alıcı_no[x + 1];
+                Trancievers[0].kanal_tipi[x] = Trancievers[0].kanal_tipi[x + 1];
+                Trancievers[0].sifrelimi[x] = Trancievers[0].sifrelimi[x + 1];
+                Trancievers[0].receiver_kanal_sirasi[x] = Trancievers[0].receiver_kanal_sirasi[x + 1];
+                Lcn_tam_liste[x].Text = Lcn_tam_liste[x + 1].Text;
+                RemuxTextboxList[x].Text = (x + 1).ToString() + Trancievers[0].kanal_tipi[x + 1] + Trancievers[0].kanal_ismi[x + 1];
+                if (Trancievers[0].sifrelimi[x] == 1)
+                    RemuxTextboxList[x].Text += "    ($)";
+                RemuxComboBoxList[x].SelectedIndex = RemuxComboBoxList[x + 1].SelectedIndex;
+
+            }
+            vericilere_aktarılma_sirasi -= 1;
+
+
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+            RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
+
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+
+            switch (alici_no)
+            {
+                case 0:
+                    {
+                        secilen_yayin_sayisi_alici1--;
+                        modulatordeki_yayin_sayisi_alici1--;
+                        Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 1:
+                    {
+                        secilen_yayin_sayisi_alici2--;
+                        modulatordeki_yayin_sayisi_alici2--;
+                        Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 2:
+                    {
+                        secilen_yayin_sayisi_alici3--;
+                        modulatordeki_yayin_sayisi_alici3--;
+                        Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+                case 3:
+                    {
+                        secilen_yayin_sayisi_alici4--;
+                        modulatordeki_yayin_sayisi_alici4--;
+                        Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
+                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
+                        break;
+                    }
+            }
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            System.Threading.Thread.Sleep(500);
+            DonenCevap = ping_at.Send("10.0.34.184");
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                DonenCevap = ping_at.Send("10.0.34.184");
+            }
+            tabPage2.Enabled = true;
+            tabPage2.Enabled = true;
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            kanal_siliniyor = 0;
+            for (int x = 0; x <= 128; x++)
+            {
+                selected_index_prev[x] = RemuxComboBoxList[x].SelectedIndex;
+            }
+            yayin_araniyor = 0;
+        }
+    }
+}

@@ -1,0 +1,161 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO.Ports;
+using System.Management;
+using System.Threading;
+using System.Timers;
+using System.Net.Sockets;
+using System.Diagnostics;
+using System.Net.NetworkInformation;
+
+namespace WindowsFormsApplication1
+{
+    public partial class Form1 : Form
+    {
+        
+        private PingReply DonenCevap;
+        private OpenFileDialog openFileDialog2;
+        public string ofd_path;
+        private Ping ping_at;
+        private string lnb_control;
+        public static yazilim_guncelleme yazilim_guncelle;
+        
+        private void backgroundWorker3_DoWork(object sender, DoWorkEventArgs e)
+        {
+         }
+        private void backgroundWorker4_DoWork(object sender, DoWorkEventArgs e)
+        {
+        }
+        private void backgroundWorker5_DoWork(object sender, DoWorkEventArgs e)
+        {
+        }
+        private void timer2_Tick_1(object sender, EventArgs e)
+        {
+                
+               
+        }
+
+        private void timer3_Tick_1(object sender, EventArgs e)
+        {
+      
+        }
+        private void timer4_Tick(object sender, EventArgs e)
+        {
+        
+        }
+        private void timer5_Tick(object sender, EventArgs e)
+        {
+        }
+        private void hakkindaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Hakkinda aa = new Hakkinda();
+            aa.Show();
+     }
+
+        private void yardimicToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Tries the 32-bit Program Files path first, then the 64-bit one. A failure on either
+            // path is swallowed, so a missing manual shows no error.
+            try
+            {
+                Process.Start(@"C:\Program Files (x86)\tron\Facetron\Divitron_kullanim_kilavuzu_v1.00.pdf");
+            }
+            catch (Exception ex)
+            {
+
+            }
+
+            try
+            {
+                Process.Start(@"C:\Program Files\tron\Facetron\Divitron_kullanim_kilavuzu_v1.00.pdf");
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+        private void button4_Click(object sender, EventArgs e)
+        {
+        }
+        private void textBox_ModSr_KeyPress(object sender, KeyPressEventArgs e)
+        {
+
+
+            bool Value = true;
+
+            // Lets through only digits and control keys such as backspace.
+            Value = Char.IsControl(e.KeyChar) || Char.IsDigit(e.KeyChar);
+
+            if (!Value)
+            {
+                e.Handled = true;
+            }
+
+            // Rejects every key once the text already contains a '.'.
+            Value = (sender as TextBox).Text.IndexOf('.') <= -1;
+
+            if (!Value)
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+      
+        }
+
+        /// <summary>
+        /// Builds a typed key sequence. Each key is appended, and the buffer is kept only while it
+        /// is a prefix of "ulnb". Any other key clears it, so a stray key restarts the sequence.
+        /// </summary>
+        private void radioButton_lnbpwrOn1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            lnb_control += e.KeyChar.ToString();
+            if (lnb_control == "u" || lnb_control == "ul" || lnb_control == "uln" || lnb_control == "ulnb")
+            {
+                // Only the full four-key sequence acts. The shorter prefixes just keep the buffer.
+                if (lnb_control.Length == 4)
+                {
+                    Send("2000UNB0113");
+                    Cursor.Current = Cursors.WaitCursor;
+                    // Gives the device half a second after the command before the first ping.
+                    Thread.Sleep(500);
+                    // Pings until the device answers, and this runs on the UI thread. If the
+                    // device never replies, the form stays frozen with the wait cursor.
+                    do
+                    {
+                        DonenCevap = ping_at.Send("10.0.34.184");
+                    }
+                    while (DonenCevap.Status != IPStatus.Success);
+                    Cursor.Current = Cursors.Default;
+                    // Clears the buffer so the next sequence starts from an empty string.
+                    lnb_control = "";
+                }
+            }
+            else
+            {
+                lnb_control = "";
+            }
+        }
+
+        private void divitronYazılımGüncellmesiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            openFileDialog2.ShowDialog();
+            // FileName stays "" when the dialog is cancelled, so the update dialog opens only
+            // after a file is picked.
+            ofd_path = "";
+            ofd_path = openFileDialog2.FileName;
+            if (ofd_path != "")
+            {
+                yazilim_guncelle.ShowDialog();
+            }
+        }
+    }
+}
