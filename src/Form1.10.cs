@@ -20,14 +20,6 @@ namespace WindowsFormsApplication1
         private CheckBox Radyo4;
         private CheckBox TV4;
         /// <summary>
-        /// Receivers[0], [1] and [3] back lists 1, 2 and 4; index 2 is never read in this file, so
-        /// swapping an index changes which receiver a list shows.
-        /// </summary>
-        Receiver[] Receivers;
-        public static List<TextBox> Alici1TextboxList;
-        public static List<TextBox> Alici2TextboxList;
-        public static List<TextBox> Alici4TextboxList;
-        /// <summary>
         /// Every branch below writes to Alici4TextboxList by index up to 49, so that list must hold
         /// at least 50 boxes, and kanal_tipi, kanal_ismi and sifrelimi of Receivers[3] must have at
         /// least 50 entries, or the loops throw.

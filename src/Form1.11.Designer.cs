@@ -282,32 +282,32 @@ namespace WindowsFormsApplication1
             this.textBox_alici3kanal2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBox_alici3_MouseClick);
             resources.ApplyResources(this.label71, "label71");
             this.label71.Name = "label71";
-            this.comboBox_pol3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this.comboBox_pol3, "comboBox_pol3");
-            this.comboBox_pol3.FormattingEnabled = true;
-            this.comboBox_pol3.Items.AddRange(new object[]
+            comboBox_pol3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(comboBox_pol3, "comboBox_pol3");
+            comboBox_pol3.FormattingEnabled = true;
+            comboBox_pol3.Items.AddRange(new object[]
             {
                 resources.GetString("comboBox_pol3.Items"),
                 resources.GetString("comboBox_pol3.Items1")
             });
-            this.comboBox_pol3.Name = "comboBox_pol3";
-            this.comboBox_diseqc3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this.comboBox_diseqc3, "comboBox_diseqc3");
-            this.comboBox_diseqc3.FormattingEnabled = true;
-            this.comboBox_diseqc3.Items.AddRange(new object[]
+            comboBox_pol3.Name = "comboBox_pol3";
+            comboBox_diseqc3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(comboBox_diseqc3, "comboBox_diseqc3");
+            comboBox_diseqc3.FormattingEnabled = true;
+            comboBox_diseqc3.Items.AddRange(new object[]
             {
                 resources.GetString("comboBox_diseqc3.Items"),
                 resources.GetString("comboBox_diseqc3.Items1"),
                 resources.GetString("comboBox_diseqc3.Items2"),
                 resources.GetString("comboBox_diseqc3.Items3")
             });
-            this.comboBox_diseqc3.Name = "comboBox_diseqc3";
-            resources.ApplyResources(this.textBox_freq3, "textBox_freq3");
-            this.textBox_freq3.Name = "textBox_freq3";
-            this.textBox_freq3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_freq3_KeyPress);
-            resources.ApplyResources(this.textBox_sembol3, "textBox_sembol3");
-            this.textBox_sembol3.Name = "textBox_sembol3";
-            this.textBox_sembol3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_sembol3_KeyPress);
+            comboBox_diseqc3.Name = "comboBox_diseqc3";
+            resources.ApplyResources(textBox_freq3, "textBox_freq3");
+            textBox_freq3.Name = "textBox_freq3";
+            textBox_freq3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_freq3_KeyPress);
+            resources.ApplyResources(textBox_sembol3, "textBox_sembol3");
+            textBox_sembol3.Name = "textBox_sembol3";
+            textBox_sembol3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_sembol3_KeyPress);
             resources.ApplyResources(this.progressBar_seviye3, "progressBar_seviye3");
             this.progressBar_seviye3.Name = "progressBar_seviye3";
             resources.ApplyResources(this.label87, "label87");
@@ -357,10 +357,10 @@ namespace WindowsFormsApplication1
             this.panel_alici4.Controls.Add(this.yuzdeLabelKalite4);
             this.panel_alici4.Controls.Add(this.panel_kanallistesi4);
             this.panel_alici4.Controls.Add(this.label94);
-            this.panel_alici4.Controls.Add(this.comboBox_pol4);
-            this.panel_alici4.Controls.Add(this.comboBox_diseqc4);
-            this.panel_alici4.Controls.Add(this.textBox_freq4);
-            this.panel_alici4.Controls.Add(this.textBox_sembol4);
+            this.panel_alici4.Controls.Add(comboBox_pol4);
+            this.panel_alici4.Controls.Add(comboBox_diseqc4);
+            this.panel_alici4.Controls.Add(textBox_freq4);
+            this.panel_alici4.Controls.Add(textBox_sembol4);
             this.panel_alici4.Controls.Add(this.progressBar_seviye4);
             this.panel_alici4.Controls.Add(this.label110);
             this.panel_alici4.Controls.Add(this.label111);
@@ -381,7 +381,7 @@ namespace WindowsFormsApplication1
             resources.ApplyResources(this.label34, "label34");
             this.label34.Name = "label34";
             this.panel11.Controls.Add(this.radioButton_lnbpwrOff4);
-            this.panel11.Controls.Add(this.radioButton_lnbpwrOn4);
+            this.panel11.Controls.Add(radioButton_lnbpwrOn4);
             resources.ApplyResources(this.panel11, "panel11");
             this.panel11.Name = "panel11";
             resources.ApplyResources(this.radioButton_lnbpwrOff4, "radioButton_lnbpwrOff4");
@@ -391,13 +391,13 @@ namespace WindowsFormsApplication1
             this.radioButton_lnbpwrOff4.TabStop = true;
             this.radioButton_lnbpwrOff4.UseVisualStyleBackColor = false;
             this.radioButton_lnbpwrOff4.CheckedChanged += new System.EventHandler(this.radioButton_lnbpwrOff4_CheckedChanged);
-            resources.ApplyResources(this.radioButton_lnbpwrOn4, "radioButton_lnbpwrOn4");
-            this.radioButton_lnbpwrOn4.BackColor = System.Drawing.Color.LightGray;
-            this.radioButton_lnbpwrOn4.ForeColor = System.Drawing.Color.DarkGreen;
-            this.radioButton_lnbpwrOn4.Name = "radioButton_lnbpwrOn4";
-            this.radioButton_lnbpwrOn4.TabStop = true;
-            this.radioButton_lnbpwrOn4.UseVisualStyleBackColor = false;
-            this.radioButton_lnbpwrOn4.CheckedChanged += new System.EventHandler(this.radioButton_lnbpwrOn4_CheckedChanged);
+            resources.ApplyResources(radioButton_lnbpwrOn4, "radioButton_lnbpwrOn4");
+            radioButton_lnbpwrOn4.BackColor = System.Drawing.Color.LightGray;
+            radioButton_lnbpwrOn4.ForeColor = System.Drawing.Color.DarkGreen;
+            radioButton_lnbpwrOn4.Name = "radioButton_lnbpwrOn4";
+            radioButton_lnbpwrOn4.TabStop = true;
+            radioButton_lnbpwrOn4.UseVisualStyleBackColor = false;
+            radioButton_lnbpwrOn4.CheckedChanged += new System.EventHandler(this.radioButton_lnbpwrOn4_CheckedChanged);
             resources.ApplyResources(this.label28, "label28");
             this.label28.Name = "label28";
             resources.ApplyResources(this.yuzdeLabelSeviye4, "yuzdeLabelSeviye4");
@@ -760,32 +760,32 @@ namespace WindowsFormsApplication1
             this.textBox_alici4kanal2.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBox_alici4_MouseClick);
             resources.ApplyResources(this.label94, "label94");
             this.label94.Name = "label94";
-            this.comboBox_pol4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_pol4.FormattingEnabled = true;
-            this.comboBox_pol4.Items.AddRange(new object[]
+            comboBox_pol4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            comboBox_pol4.FormattingEnabled = true;
+            comboBox_pol4.Items.AddRange(new object[]
             {
                 resources.GetString("comboBox_pol4.Items"),
                 resources.GetString("comboBox_pol4.Items1")
             });
-            resources.ApplyResources(this.comboBox_pol4, "comboBox_pol4");
-            this.comboBox_pol4.Name = "comboBox_pol4";
-            this.comboBox_diseqc4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_diseqc4.FormattingEnabled = true;
-            this.comboBox_diseqc4.Items.AddRange(new object[]
+            resources.ApplyResources(comboBox_pol4, "comboBox_pol4");
+            comboBox_pol4.Name = "comboBox_pol4";
+            comboBox_diseqc4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            comboBox_diseqc4.FormattingEnabled = true;
+            comboBox_diseqc4.Items.AddRange(new object[]
             {
                 resources.GetString("comboBox_diseqc4.Items"),
                 resources.GetString("comboBox_diseqc4.Items1"),
                 resources.GetString("comboBox_diseqc4.Items2"),
                 resources.GetString("comboBox_diseqc4.Items3")
             });
-            resources.ApplyResources(this.comboBox_diseqc4, "comboBox_diseqc4");
-            this.comboBox_diseqc4.Name = "comboBox_diseqc4";
-            resources.ApplyResources(this.textBox_freq4, "textBox_freq4");
-            this.textBox_freq4.Name = "textBox_freq4";
-            this.textBox_freq4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_freq4_KeyPress);
-            resources.ApplyResources(this.textBox_sembol4, "textBox_sembol4");
-            this.textBox_sembol4.Name = "textBox_sembol4";
-            this.textBox_sembol4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_sembol4_KeyPress);
+            resources.ApplyResources(comboBox_diseqc4, "comboBox_diseqc4");
+            comboBox_diseqc4.Name = "comboBox_diseqc4";
+            resources.ApplyResources(textBox_freq4, "textBox_freq4");
+            textBox_freq4.Name = "textBox_freq4";
+            textBox_freq4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_freq4_KeyPress);
+            resources.ApplyResources(textBox_sembol4, "textBox_sembol4");
+            textBox_sembol4.Name = "textBox_sembol4";
+            textBox_sembol4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_sembol4_KeyPress);
             resources.ApplyResources(this.progressBar_seviye4, "progressBar_seviye4");
             this.progressBar_seviye4.Name = "progressBar_seviye4";
             resources.ApplyResources(this.label110, "label110");
@@ -829,7 +829,7 @@ namespace WindowsFormsApplication1
             this.panel_alici1.Controls.Add(this.label53);
             this.panel_alici1.Controls.Add(this.label1);
             this.panel_alici1.Controls.Add(this.panel_kanallistesi1);
-            this.panel_alici1.Controls.Add(this.comboBox_pol1);
+            this.panel_alici1.Controls.Add(comboBox_pol1);
         }
     }
 }

@@ -431,7 +431,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -443,7 +443,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
 
@@ -474,7 +474,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
@@ -483,7 +483,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
 

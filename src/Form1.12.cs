@@ -63,7 +63,7 @@ namespace WindowsFormsApplication1
                         Thread.Sleep(10);
                         // The first reply is taken in its own try block. An exception leaves
                         // DonenCevap holding whatever reply it had from an earlier call.
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     // The tab and cursor are restored only after the device has answered.
@@ -99,14 +99,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -185,7 +185,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -193,7 +193,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -213,14 +213,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -293,7 +293,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -312,14 +312,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -384,7 +384,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -392,7 +392,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -411,14 +411,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -484,7 +484,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -492,7 +492,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -511,14 +511,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -583,7 +583,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -591,7 +591,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -610,14 +610,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;

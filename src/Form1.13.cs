@@ -78,7 +78,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -87,7 +87,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     // The UI is restored before the assign step, which disables it again right
                     // away.
@@ -117,14 +117,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -219,7 +219,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -227,7 +227,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -250,14 +250,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -341,7 +341,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -349,7 +349,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -372,14 +372,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -461,7 +461,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -469,7 +469,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -493,14 +493,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -583,7 +583,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -591,7 +591,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -613,13 +613,13 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(500);
                 // In this handler only, one more ping is sent straight after the pause, before the
                 // guarded ping. An exception thrown here is not caught.
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
@@ -627,7 +627,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -708,7 +708,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -716,7 +716,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -739,14 +739,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;

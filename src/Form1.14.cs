@@ -69,7 +69,7 @@ namespace WindowsFormsApplication1
                         // An exception from Ping.Send is swallowed here, so DonenCevap keeps its
                         // earlier reply or stays null. A null DonenCevap makes the loop condition
                         // below throw.
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -81,7 +81,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -100,12 +100,12 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(500);
                 // This ping is outside the try, so an exception from it propagates. The guarded
                 // ping just below then overwrites its result.
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -114,7 +114,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -200,7 +200,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -209,7 +209,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -226,7 +226,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -235,7 +235,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -310,7 +310,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -319,7 +319,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -335,7 +335,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -344,7 +344,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -418,7 +418,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -427,7 +427,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -443,7 +443,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -452,7 +452,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -526,7 +526,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -535,7 +535,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -553,7 +553,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -562,7 +562,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -635,7 +635,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -644,7 +644,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -659,7 +659,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -670,7 +670,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;

@@ -60,11 +60,11 @@ namespace WindowsFormsApplication1
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
      // An exception from the first ping is swallowed, so DonenCevap keeps its earlier value, which
      // may be a success and end the wait at once.
-     try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
      // Polls until the device answers a ping, with no timeout. If the device never comes back the
      // UI hangs, and an exception thrown inside this loop is not caught.
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      // The remove is confirmed only by the device being reachable again, not by any reply to the
      // command.
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
@@ -82,9 +82,9 @@ Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"
  // Same blocking wait as after the remove; the counters and highlight below change only after the
  // device answers again.
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
- try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -141,9 +141,9 @@ switch (Convert.ToInt16(alici))
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
-     try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -153,9 +153,9 @@ switch (Convert.ToInt16(alici))
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
- try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -204,9 +204,9 @@ switch (Convert.ToInt16(alici))
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
-     try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -216,9 +216,9 @@ switch (Convert.ToInt16(alici))
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
- try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -266,9 +266,9 @@ switch (Convert.ToInt16(alici))
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
-     try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -278,9 +278,9 @@ switch (Convert.ToInt16(alici))
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
- try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -328,9 +328,9 @@ switch (Convert.ToInt16(alici))
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
-     try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -340,9 +340,9 @@ switch (Convert.ToInt16(alici))
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
- try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -391,9 +391,9 @@ switch (Convert.ToInt16(alici))
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
-     try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -403,9 +403,9 @@ switch (Convert.ToInt16(alici))
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
- try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+ while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;

@@ -57,14 +57,14 @@ namespace WindowsFormsApplication1
                     // An exception from this first ping is caught and ignored. DonenCevap then
                     // keeps the reply from an earlier call, and the loop below checks that earlier
                     // reply.
-                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     // There is no timeout. The UI thread stays here until a ping succeeds, so the
                     // form does not respond while the device is unreachable. A ping that throws
                     // inside this loop is not caught.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -86,11 +86,11 @@ namespace WindowsFormsApplication1
                 // This is the same wait as after the remove command. The slot is only colored once
                 // the device answers again.
                 System.Threading.Thread.Sleep(500);
-                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -167,11 +167,11 @@ namespace WindowsFormsApplication1
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     // If this ping throws, the loop below tests the reply from an earlier call.
-                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -186,11 +186,11 @@ namespace WindowsFormsApplication1
                 this.tabPage2.Enabled = false;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -255,11 +255,11 @@ namespace WindowsFormsApplication1
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     // A thrown first ping leaves the earlier reply in DonenCevap.
-                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -274,11 +274,11 @@ namespace WindowsFormsApplication1
                 this.tabPage2.Enabled = false;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -344,11 +344,11 @@ namespace WindowsFormsApplication1
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     // A thrown first ping leaves the earlier reply in DonenCevap.
-                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -363,11 +363,11 @@ namespace WindowsFormsApplication1
                 this.tabPage2.Enabled = false;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -433,11 +433,11 @@ namespace WindowsFormsApplication1
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     // A thrown first ping leaves the earlier reply in DonenCevap.
-                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -452,11 +452,11 @@ namespace WindowsFormsApplication1
                 this.tabPage2.Enabled = false;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -522,11 +522,11 @@ namespace WindowsFormsApplication1
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     // A thrown first ping leaves the earlier reply in DonenCevap.
-                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                    try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -541,11 +541,11 @@ namespace WindowsFormsApplication1
                 this.tabPage2.Enabled = false;
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); } catch (Exception d) { }
+                try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;

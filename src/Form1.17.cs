@@ -83,7 +83,7 @@ namespace WindowsFormsApplication1
                         // Ping.Send returns a reply with a non-success status for a timeout or an
                         // unreachable host. The catch only covers calls that throw, and then
                         // DonenCevap keeps its earlier value.
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                     }
@@ -97,7 +97,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                     }
 
@@ -137,7 +137,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -149,7 +149,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
 
@@ -272,7 +272,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                     }
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                     }
 
@@ -312,7 +312,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -324,7 +324,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
 
@@ -425,7 +425,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                     }
@@ -438,7 +438,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                     }
 
@@ -466,7 +466,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -478,7 +478,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
 
@@ -581,7 +581,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                     }
@@ -594,7 +594,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                     }
 
@@ -621,7 +621,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -633,7 +633,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
 
@@ -740,7 +740,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                     }
@@ -753,7 +753,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                     }
 
@@ -781,7 +781,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -793,7 +793,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
 
@@ -897,7 +897,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                     }
@@ -910,7 +910,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                     }
 
@@ -939,7 +939,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -951,7 +951,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
 

@@ -65,7 +65,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -75,7 +75,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -104,7 +104,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -112,7 +112,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -225,7 +225,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -233,7 +233,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -259,7 +259,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -267,7 +267,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -369,7 +369,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -377,7 +377,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -403,7 +403,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -411,7 +411,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -512,7 +512,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -520,7 +520,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -546,7 +546,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -554,7 +554,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -655,7 +655,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -663,7 +663,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -689,7 +689,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -697,7 +697,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -797,7 +797,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -805,7 +805,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -831,7 +831,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -839,7 +839,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;

@@ -62,7 +62,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -75,7 +75,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     // The tab and the cursor are restored only after the device answers again.
                     tabPage2.Enabled = true;
@@ -103,7 +103,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 catch (Exception ex)
@@ -114,7 +114,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -207,7 +207,7 @@ namespace WindowsFormsApplication1
                        
 
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                        
                     }
                     catch (Exception ex)
@@ -219,7 +219,7 @@ namespace WindowsFormsApplication1
                         {
 
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                       
                         }
                        
@@ -244,7 +244,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -253,7 +253,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
  
                 }
    
@@ -339,7 +339,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     catch (Exception ex)
@@ -351,7 +351,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -376,7 +376,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 catch (Exception ex)
@@ -387,7 +387,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -474,7 +474,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     catch (Exception ex)
@@ -486,7 +486,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -512,7 +512,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 catch (Exception ex)
@@ -523,7 +523,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -607,7 +607,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     catch (Exception ex)
@@ -619,7 +619,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -644,7 +644,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 catch (Exception ex)
@@ -655,7 +655,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -741,7 +741,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     catch (Exception ex)
@@ -753,7 +753,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -779,7 +779,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 catch (Exception ex)
@@ -790,7 +790,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;

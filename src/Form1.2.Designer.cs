@@ -10,7 +10,6 @@ namespace WindowsFormsApplication1
 {
     partial class Form1
     {
-        public int[] selected_index_prev;
 
 
         private System.Net.NetworkInformation.PingReply DonenCevap = null;
@@ -24,21 +23,7 @@ namespace WindowsFormsApplication1
         private Label Ver_Yayin_say4;
         private Label Ver_Yayin_say3;
         private Label Ver_Yayin_say2;
-        public int kanal_siliniyor;
-        private int modulatordeki_yayin_sayisi_alici1;
-        private int modulatordeki_yayin_sayisi_alici2;
-        private int modulatordeki_yayin_sayisi_alici3;
-        private int modulatordeki_yayin_sayisi_alici4;
-        private Form1.Tranciever[] Trancievers;
-        private int yayin_araniyor;
-        private Ping ping_at;
 
-        public static List<TextBox> Alici1TextboxList = new List<TextBox>();
-        public static List<TextBox> Alici2TextboxList = new List<TextBox>();
-        public static List<TextBox> Alici3TextboxList = new List<TextBox>();
-        public static List<TextBox> Alici4TextboxList = new List<TextBox>();
-        public static List<ComboBox> RemuxComboBoxList = new List<ComboBox>();
-        public static List<TextBox> Lcn_tam_liste = new List<TextBox>();
 
 
 
@@ -68,7 +53,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (System.Exception)
                         {
@@ -76,7 +61,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -102,7 +87,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (System.Exception)
                     {
@@ -110,7 +95,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -189,7 +174,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (System.Exception)
                         {
@@ -197,7 +182,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -219,7 +204,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (System.Exception)
                     {
@@ -227,7 +212,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -306,7 +291,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (System.Exception)
                         {
@@ -314,7 +299,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -336,7 +321,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (System.Exception)
                     {
@@ -344,7 +329,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -422,7 +407,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (System.Exception)
                         {
@@ -430,7 +415,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -452,7 +437,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (System.Exception)
                     {
@@ -460,7 +445,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -538,7 +523,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (System.Exception)
                         {
@@ -546,7 +531,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -568,7 +553,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (System.Exception)
                     {
@@ -576,7 +561,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -652,7 +637,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (System.Exception)
                         {
@@ -660,7 +645,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send("10.0.34.184");
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -682,7 +667,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (System.Exception)
                     {
@@ -690,7 +675,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send("10.0.34.184");
+                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;

@@ -10,7 +10,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading;
 using System.Management;
-using galdelor;
 
 namespace WindowsFormsApplication1
 {
@@ -1321,7 +1320,7 @@ namespace WindowsFormsApplication1
                         {
                             i++;
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             if (i >= 2)
                                 break;
                         }
@@ -2022,7 +2021,7 @@ namespace WindowsFormsApplication1
 
                         switch (alınan_veriler[5])
                         {
-                            case '0':   // birinci  alıcı gelen yayınlar
+                            case (byte)'0':   // birinci  alıcı gelen yayınlar
 
 
                                 if (yayin_var_mi[0] == 1)
@@ -2178,7 +2177,7 @@ namespace WindowsFormsApplication1
                                 }
                                 break;
 
-                            case '1': // ikuinci  alıcı gelen yayınlar
+                            case (byte)'1': // ikuinci  alıcı gelen yayınlar
 
                                 if (yayin_var_mi[1] == 1)
                                 {
@@ -2290,7 +2289,7 @@ namespace WindowsFormsApplication1
                                 }
                                 break;
 
-                            case '2':    // üçuncu alıcı gelen yayınlar
+                            case (byte)'2':    // üçuncu alıcı gelen yayınlar
                                 if (yayin_var_mi[2] == 1)
                                 {
                                     for (siralammaveri = 0, i = 8; siralammaveri < alınan_veriler[6] && siralammaveri < 50 && i <= 900; siralammaveri++)
@@ -2399,7 +2398,7 @@ namespace WindowsFormsApplication1
                                 }
                                 break;
 
-                            case '3':    // dördüncü alıcı gelen yayınlar
+                            case (byte)'3':    // dördüncü alıcı gelen yayınlar
                                 if (yayin_var_mi[3] == 1)
                                 {
                                     for (siralammaveri = 0, i = 8; siralammaveri < alınan_veriler[6] && siralammaveri < 50 && i <= 900; siralammaveri++)
@@ -2710,7 +2709,7 @@ namespace WindowsFormsApplication1
                             try
                             {
                                 Thread.Sleep(10);
-                                DonenCevap = ping_at.Send("10.0.34.184");
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             }
                             catch (Exception)
                             { }
@@ -2722,7 +2721,7 @@ namespace WindowsFormsApplication1
                             {
 
                                 Thread.Sleep(10);
-                                DonenCevap = ping_at.Send("10.0.34.184");
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                             }
@@ -2734,7 +2733,7 @@ namespace WindowsFormsApplication1
                             try
                             {
                                 Thread.Sleep(10);
-                                DonenCevap = ping_at.Send("10.0.34.184");
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             }
                             catch (Exception)
                             { }
@@ -2742,7 +2741,7 @@ namespace WindowsFormsApplication1
                             {
 
                                 Thread.Sleep(10);
-                                DonenCevap = ping_at.Send("10.0.34.184");
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                             }
@@ -2789,10 +2788,10 @@ namespace WindowsFormsApplication1
 
                         switch (alınan_veriler[6])
                         {
-                            case '1':
+                            case (byte)'1':
                                 switch (alınan_veriler[5])
                                 {
-                                    case '0':
+                                    case (byte)'0':
                                         yayin_var_mi[0] = 1;
 
                                         komut = 0;
@@ -2807,7 +2806,7 @@ namespace WindowsFormsApplication1
                                         progressBar_seviye1.Value = seviye;
                                         break;
 
-                                    case '1':
+                                    case (byte)'1':
                                         yayin_var_mi[1] = 1;
                                         komut = 1;
                                         program_kontrol = 1;
@@ -2821,7 +2820,7 @@ namespace WindowsFormsApplication1
                                         progressBar_seviye2.Value = seviye;
                                         break;
 
-                                    case '2':
+                                    case (byte)'2':
                                         yayin_var_mi[2] = 1;
                                         komut = 2;
                                         program_kontrol = 1;
@@ -2834,7 +2833,7 @@ namespace WindowsFormsApplication1
                                         progressBar_kalite3.Value = kalite;
                                         progressBar_seviye3.Value = seviye;
                                         break;
-                                    case '3':
+                                    case (byte)'3':
                                         yayin_var_mi[3] = 1;
                                         komut = 3;
                                         program_kontrol = 1;
@@ -2856,10 +2855,10 @@ namespace WindowsFormsApplication1
                                 break;
 
 
-                            case '0':
+                            case (byte)'0':
                                 switch (alınan_veriler[5])
                                 {
-                                    case '0':
+                                    case (byte)'0':
                                         // On status '0', the tuning command is resent up to 5
                                         // times. The counter is shared by all four receivers, and
                                         // it is reset only after it passes 5.
@@ -2997,7 +2996,7 @@ namespace WindowsFormsApplication1
                                         }
                                         break;
 
-                                    case '1':
+                                    case (byte)'1':
                                         alici_baglanti_kontrol++;
                                         if (alici_baglanti_kontrol <= 5)
                                         {
@@ -3118,7 +3117,7 @@ namespace WindowsFormsApplication1
                                         }
                                         break;
 
-                                    case '2':
+                                    case (byte)'2':
                                         alici_baglanti_kontrol++;
                                         if (alici_baglanti_kontrol <= 5)
                                         {
@@ -3240,7 +3239,7 @@ namespace WindowsFormsApplication1
                                         }
                                         break;
 
-                                    case '3':
+                                    case (byte)'3':
                                         alici_baglanti_kontrol++;
                                         if (alici_baglanti_kontrol <= 5)
                                         {
@@ -3377,28 +3376,28 @@ namespace WindowsFormsApplication1
                                     alici_baglanti_kontrol = 0;
                                 }
                                 break;
-                            case '2':
+                            case (byte)'2':
                                 switch (alınan_veriler[5])
                                 {
-                                    case '0':
+                                    case (byte)'0':
                                         label_yayin_durumu1.Text = "Yayın Yok";
                                         yayin_var_mi[0] = 0;
                                         button_yayinara1.Text = "Yayın Ara";
                                         break;
 
-                                    case '1':
+                                    case (byte)'1':
                                         label_yayin_durumu2.Text = "Yayın Yok";
                                         yayin_var_mi[1] = 0;
                                         button_yayinara2.Text = "Yayın Ara";
                                         break;
 
-                                    case '2':
+                                    case (byte)'2':
                                         label_yayin_durumu3.Text = "Yayın Yok";
                                         yayin_var_mi[2] = 0;
                                         button_yayinara3.Text = "Yayın Ara";
                                         break;
 
-                                    case '3':
+                                    case (byte)'3':
                                         label_yayin_durumu4.Text = "Yayın Yok";
                                         yayin_var_mi[3] = 0;
                                         button_yayinara4.Text = "Yayın Ara";
@@ -3409,28 +3408,28 @@ namespace WindowsFormsApplication1
                                 alınan_veriler[6] = 153;
                                 MessageBox.Show("Lütfen Frekans ve SR Bilgilerini Geçerli Aralıklarda Giriniz...");
                                 break;
-                            case '3':
+                            case (byte)'3':
                                 switch (alınan_veriler[5])
                                 {
-                                    case '0':
+                                    case (byte)'0':
                                         label_yayin_durumu1.Text = "Yayın Yok";
                                         yayin_var_mi[0] = 0;
                                         button_yayinara1.Text = "Yayın Ara";
                                         break;
 
-                                    case '1':
+                                    case (byte)'1':
                                         label_yayin_durumu2.Text = "Yayın Yok";
                                         yayin_var_mi[1] = 0;
                                         button_yayinara2.Text = "Yayın Ara";
                                         break;
 
-                                    case '2':
+                                    case (byte)'2':
                                         label_yayin_durumu3.Text = "Yayın Yok";
                                         yayin_var_mi[2] = 0;
                                         button_yayinara3.Text = "Yayın Ara";
                                         break;
 
-                                    case '3':
+                                    case (byte)'3':
                                         label_yayin_durumu4.Text = "Yayın Yok";
                                         yayin_var_mi[3] = 0;
                                         button_yayinara4.Text = "Yayın Ara";
@@ -3441,29 +3440,29 @@ namespace WindowsFormsApplication1
                                 MessageBox.Show("Lütfen LNB bağlantılarını kontrol edin ve antene uygun frekans-SR bilgileri girin..");
                                 yayin_ara_mesgul = 0;
                                 break;
-                            case '4':
+                            case (byte)'4':
                                 switch (alınan_veriler[5])
 
                                 {
-                                    case '0':
+                                    case (byte)'0':
                                         label_yayin_durumu1.Text = "Yayın Yok";
                                         yayin_var_mi[0] = 0;
                                         button_yayinara1.Text = "Yayın Ara";
                                         break;
 
-                                    case '1':
+                                    case (byte)'1':
                                         label_yayin_durumu2.Text = "Yayın Yok";
                                         yayin_var_mi[1] = 0;
                                         button_yayinara2.Text = "Yayın Ara";
                                         break;
 
-                                    case '2':
+                                    case (byte)'2':
                                         label_yayin_durumu3.Text = "Yayın Yok";
                                         yayin_var_mi[2] = 0;
                                         button_yayinara3.Text = "Yayın Ara";
                                         break;
 
-                                    case '3':
+                                    case (byte)'3':
                                         label_yayin_durumu4.Text = "Yayın Yok";
                                         yayin_var_mi[3] = 0;
                                         button_yayinara4.Text = "Yayın Ara";
@@ -3508,7 +3507,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     { }
@@ -3518,7 +3517,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                     }
@@ -3531,7 +3530,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     { }
@@ -3541,7 +3540,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                     }

@@ -62,9 +62,9 @@ namespace WindowsFormsApplication1
                     // The first ping is wrapped so that an exception from Send does not leave the
                     // handler. The loop below then repeats the ping every 10 ms until a reply has
                     // Success status, with no upper limit.
-                    try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -83,9 +83,9 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -159,9 +159,9 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
-                    try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -172,10 +172,10 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); 
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
  
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -233,9 +233,9 @@ namespace WindowsFormsApplication1
                     
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -246,9 +246,9 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); 
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -307,9 +307,9 @@ namespace WindowsFormsApplication1
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -320,9 +320,9 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); 
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -379,9 +379,9 @@ namespace WindowsFormsApplication1
                     
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -392,9 +392,9 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); 
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -451,9 +451,9 @@ namespace WindowsFormsApplication1
                     
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -463,9 +463,9 @@ namespace WindowsFormsApplication1
                 Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
-                Thread.Sleep(500); try {Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                Thread.Sleep(500); try {Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -502,55 +502,7 @@ namespace WindowsFormsApplication1
 
 
 
-        /// <summary>
-        /// Per-slot last selected target index, where -1 means no target yet. The handlers compare
-        /// against it to decide whether SIL is needed and whether to count the channel.
-        /// </summary>
-        public int[] selected_index_prev;
-        /// <summary>
-        /// This holds the last ping reply. The wait loops reassign it and read its Status.
-        /// </summary>
-        private System.Net.NetworkInformation.PingReply DonenCevap;
-        private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.Label Ver_Yayin_say1;
-        private System.Windows.Forms.Label Ver_Yayin_say4;
-        private System.Windows.Forms.Label Ver_Yayin_say3;
-        private System.Windows.Forms.Label Ver_Yayin_say2;
-        /// <summary>
-        /// Set to 1 by other code, presumably while it changes selections itself, so the handlers
-        /// only record the index and send nothing.
-        /// </summary>
-        public int kanal_siliniyor;
-        /// <summary>
-        /// Per-receiver counts of channels placed on modulators. They are shown in the
-        /// Ver_Yayin_say labels and raised only on first assignment.
-        /// </summary>
-        private int modulatordeki_yayin_sayisi_alici1;
-        private int modulatordeki_yayin_sayisi_alici2;
-        private int modulatordeki_yayin_sayisi_alici3;
-        private int modulatordeki_yayin_sayisi_alici4;
-        private int yayin_araniyor;
-        private Tranciever[] Trancievers;
-        private Ping ping_at;
 
-        /// <summary>
-        /// Indexed by the two-digit field of receiver_kanal_sirasi. Each list needs an entry at
-        /// every index that field can hold for its receiver.
-        /// </summary>
-        public static List<TextBox> Alici1TextboxList;
-        public static List<TextBox> Alici2TextboxList;
-        public static List<TextBox> Alici3TextboxList;
-        public static List<TextBox> Alici4TextboxList;
-        /// <summary>
-        /// Target selector per channel slot. The SelectedIndex of each entry is sent as the device
-        /// number.
-        /// </summary>
-        public static List<ComboBox> RemuxComboBoxList;
-        /// <summary>
-        /// LCN text per channel slot. Each entry must be empty or hold a whole number, and only up
-        /// to 3 digits keeps the fixed-width form.
-        /// </summary>
-        public static List<TextBox> Lcn_tam_liste;
         
     }
 }

@@ -78,7 +78,7 @@ namespace WindowsFormsApplication1
                             Thread.Sleep(10);
                             // A ping failure inside the try is ignored, and DonenCevap keeps
                             // whatever reply it held before.
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
                         }
                         catch (Exception ee)
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication1
                         {
 
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
 
 
@@ -122,7 +122,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     catch (Exception ee)
@@ -134,7 +134,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
 
@@ -234,7 +234,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
                         }
                         catch (Exception ee)
@@ -246,7 +246,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
 
                           
@@ -268,7 +268,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     catch (Exception ee)
@@ -279,7 +279,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     tabPage2.Enabled = true;
@@ -365,7 +365,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
                         }
                         catch (Exception ee)
@@ -376,7 +376,7 @@ namespace WindowsFormsApplication1
                         {
 
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
 
                         }
@@ -396,7 +396,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     catch (Exception ee)
@@ -407,7 +407,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     tabPage2.Enabled = true;
@@ -491,7 +491,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                            
                         }
                         catch (Exception ee)
@@ -503,7 +503,7 @@ namespace WindowsFormsApplication1
                         {
 
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
                         }
                         tabPage2.Enabled = true;
@@ -523,7 +523,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ee)
                     {
@@ -533,7 +533,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     tabPage2.Enabled = true;
@@ -616,7 +616,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
                         }
                         catch (Exception ee)
@@ -628,7 +628,7 @@ namespace WindowsFormsApplication1
                         {
 
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
                         }
                         tabPage2.Enabled = true;
@@ -648,7 +648,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     catch (Exception ee)
@@ -659,7 +659,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     tabPage2.Enabled = true;
@@ -743,7 +743,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             
                         }
                         catch (Exception ee)
@@ -755,7 +755,7 @@ namespace WindowsFormsApplication1
                         {
 
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                            
 
                         }
@@ -775,7 +775,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     catch (Exception ee)
@@ -786,7 +786,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         
                     }
                     tabPage2.Enabled = true;

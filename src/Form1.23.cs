@@ -52,7 +52,7 @@ namespace WindowsFormsApplication1
             Thread.Sleep(10);
             // An exception from this first ping is swallowed. The loop below then tests whatever
             // reply DonenCevap already holds.
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           catch (Exception)
           {
@@ -62,7 +62,7 @@ namespace WindowsFormsApplication1
           while (this.DonenCevap.Status != IPStatus.Success)
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           // The tab and cursor are restored only once the device answers again.
           this.tabPage2.Enabled = true;
@@ -86,7 +86,7 @@ namespace WindowsFormsApplication1
         try
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         catch (Exception)
         {
@@ -94,7 +94,7 @@ namespace WindowsFormsApplication1
         while (this.DonenCevap.Status != IPStatus.Success)
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -170,7 +170,7 @@ namespace WindowsFormsApplication1
           try
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           catch (Exception)
           {
@@ -178,7 +178,7 @@ namespace WindowsFormsApplication1
           while (this.DonenCevap.Status != IPStatus.Success)
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -193,7 +193,7 @@ namespace WindowsFormsApplication1
         try
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         catch (Exception)
         {
@@ -201,7 +201,7 @@ namespace WindowsFormsApplication1
         while (this.DonenCevap.Status != IPStatus.Success)
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -262,7 +262,7 @@ namespace WindowsFormsApplication1
           try
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           catch (Exception)
           {
@@ -270,7 +270,7 @@ namespace WindowsFormsApplication1
           while (this.DonenCevap.Status != IPStatus.Success)
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication1
         try
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         catch (Exception)
         {
@@ -293,7 +293,7 @@ namespace WindowsFormsApplication1
         while (this.DonenCevap.Status != IPStatus.Success)
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -354,7 +354,7 @@ namespace WindowsFormsApplication1
           try
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           catch (Exception)
           {
@@ -362,7 +362,7 @@ namespace WindowsFormsApplication1
           while (this.DonenCevap.Status != IPStatus.Success)
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -377,7 +377,7 @@ namespace WindowsFormsApplication1
         try
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         catch (Exception)
         {
@@ -385,7 +385,7 @@ namespace WindowsFormsApplication1
         while (this.DonenCevap.Status != IPStatus.Success)
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -446,7 +446,7 @@ namespace WindowsFormsApplication1
           try
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           catch (Exception)
           {
@@ -454,7 +454,7 @@ namespace WindowsFormsApplication1
           while (this.DonenCevap.Status != IPStatus.Success)
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -469,7 +469,7 @@ namespace WindowsFormsApplication1
         try
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         catch (Exception)
         {
@@ -477,7 +477,7 @@ namespace WindowsFormsApplication1
         while (this.DonenCevap.Status != IPStatus.Success)
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -538,7 +538,7 @@ namespace WindowsFormsApplication1
           try
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           catch (Exception)
           {
@@ -546,7 +546,7 @@ namespace WindowsFormsApplication1
           while (this.DonenCevap.Status != IPStatus.Success)
           {
             Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send("10.0.34.184");
+            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -561,7 +561,7 @@ namespace WindowsFormsApplication1
         try
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         catch (Exception)
         {
@@ -569,7 +569,7 @@ namespace WindowsFormsApplication1
         while (this.DonenCevap.Status != IPStatus.Success)
         {
           Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send("10.0.34.184");
+          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;

@@ -12,49 +12,7 @@ namespace WindowsFormsApplication1
     public partial class Form1 : Form
     {
         #region VARIABLES
-        /// <summary>
-        /// Last SelectedIndex seen for each remux combo box, indexed like RemuxComboBoxList. A
-        /// value of -1 means the channel had no remux, so the next change sends only an add command
-        /// and counts it as new.
-        /// </summary>
-        public int[] selected_index_prev = new int[79];
-        private System.Net.NetworkInformation.PingReply DonenCevap;
-        private TabPage tabPage2;
-        private Label Ver_Yayin_say1;
-        private Label Ver_Yayin_say4;
-        private Label Ver_Yayin_say3;
-        private Label Ver_Yayin_say2;
-        /// <summary>
-        /// While this is 1, the remux handlers skip all device commands and only record the new
-        /// selection in selected_index_prev.
-        /// </summary>
-        public Int32 kanal_siliniyor;
-        Int32 modulatordeki_yayin_sayisi_alici1;
-        Int32 modulatordeki_yayin_sayisi_alici2;
-        Int32 modulatordeki_yayin_sayisi_alici3;
-        Int32 modulatordeki_yayin_sayisi_alici4;
-        /// <summary>
-        /// Set to 1 for the whole run of a remux handler and back to 0 at its end.
-        /// </summary>
-        Int32 yayin_araniyor;
-        Tranciever[] Trancievers;
-        System.Net.NetworkInformation.Ping ping_at;
         
-        /// <summary>
-        /// One list per receiver, indexed by the two digits after the receiver digit in
-        /// receiver_kanal_sirasi. The handlers colour the matching box when its channel gets a
-        /// remux.
-        /// </summary>
-        public static List<System.Windows.Forms.TextBox> Alici1TextboxList;
-        public static List<System.Windows.Forms.TextBox> Alici2TextboxList;
-        public static List<System.Windows.Forms.TextBox> Alici3TextboxList;
-        public static List<System.Windows.Forms.TextBox> Alici4TextboxList;
-        /// <summary>
-        /// RemuxComboBoxList, Lcn_tam_liste and the Trancievers[0] arrays share one index per
-        /// channel row. Handler N uses index N-1.
-        /// </summary>
-        public static List<ComboBox> RemuxComboBoxList;
-        public static List<TextBox> Lcn_tam_liste;
         #endregion
         #region Remux comboBox74,75,76,77,78,79
         #region comboBox74 
@@ -106,7 +64,7 @@ namespace WindowsFormsApplication1
                         {
                             // An exception here is swallowed, so DonenCevap keeps its earlier
                             // reply and the loop below checks that value.
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -118,7 +76,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -139,7 +97,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -149,7 +107,7 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -216,7 +174,7 @@ namespace WindowsFormsApplication1
                         Thread.Sleep(500);
                         try
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -226,7 +184,7 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
 
@@ -241,7 +199,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -250,7 +208,7 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -309,7 +267,7 @@ namespace WindowsFormsApplication1
                         Thread.Sleep(500);
                         try
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -318,7 +276,7 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -332,7 +290,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -341,7 +299,7 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -400,7 +358,7 @@ namespace WindowsFormsApplication1
                         Thread.Sleep(500);
                         try
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -410,7 +368,7 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -423,7 +381,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -434,7 +392,7 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -492,7 +450,7 @@ namespace WindowsFormsApplication1
                         Thread.Sleep(500);
                         try
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -501,7 +459,7 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -514,7 +472,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -525,7 +483,7 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -584,7 +542,7 @@ namespace WindowsFormsApplication1
                         Thread.Sleep(500);
                         try
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -594,7 +552,7 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -607,7 +565,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -617,7 +575,7 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;

@@ -56,7 +56,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -67,7 +67,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     // The tab is re-enabled only after the device answers, so the operator cannot
                     // queue another change mid-update.
@@ -87,7 +87,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -95,7 +95,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -174,7 +174,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -182,7 +182,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -197,7 +197,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -206,7 +206,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -272,7 +272,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -280,7 +280,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -296,7 +296,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -305,7 +305,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -374,7 +374,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -382,7 +382,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -398,7 +398,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -407,7 +407,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -474,7 +474,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -482,7 +482,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -498,7 +498,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -507,7 +507,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -572,7 +572,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -581,7 +581,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -600,11 +600,11 @@ namespace WindowsFormsApplication1
 
                 // This ping sits outside the try, so an exception here leaves the handler with the
                 // tab disabled.
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 try
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -613,7 +613,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
 

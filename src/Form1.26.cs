@@ -61,13 +61,13 @@ namespace WindowsFormsApplication1
                     // An exception from this first ping is swallowed, and DonenCevap keeps its
                     // previous reply. Pings inside the loop below are not wrapped in try, so an
                     // exception there leaves the handler with the tab disabled.
-                    try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
                     // The loop has no retry limit. If the device never answers, the form stays
                     // blocked here.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -84,11 +84,11 @@ namespace WindowsFormsApplication1
                 // Same wait-for-reply step as after the removal, so the counters and colours
                 // change only after the device is reachable again.
                 Thread.Sleep(500);
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (Exception) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                    Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -166,12 +166,12 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
-                    try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
                     // Waits with no limit for the device to answer.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -183,11 +183,11 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (Exception) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                    Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -257,12 +257,12 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
-                    try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
                     // Waits with no limit for the device to answer.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -274,11 +274,11 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (Exception) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                    Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -348,12 +348,12 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
-                    try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
                     // Waits with no limit for the device to answer.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -365,11 +365,11 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (Exception) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                    Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -438,12 +438,12 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
-                    try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
                     // Waits with no limit for the device to answer.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -455,11 +455,11 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (Exception) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                    Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -529,12 +529,12 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
-                    try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                    try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
                     // Waits with no limit for the device to answer.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -546,11 +546,11 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
-                try { Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184"); }
+                try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (Exception) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                    Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;

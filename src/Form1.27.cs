@@ -63,7 +63,7 @@ namespace WindowsFormsApplication1
                             Thread.Sleep(10);
                             // If this first ping throws, the exception is swallowed and DonenCevap
                             // keeps whatever reply an earlier call left in it.
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception) { }
                         
@@ -73,7 +73,7 @@ namespace WindowsFormsApplication1
                             while (DonenCevap.Status != IPStatus.Success)
                             {
                                 Thread.Sleep(10);
-                                DonenCevap = ping_at.Send("10.0.34.184");
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             }
                             
                             // The tab and cursor come back only after the device has answered. The
@@ -100,14 +100,14 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -187,7 +187,7 @@ namespace WindowsFormsApplication1
                       try
                       {
                           Thread.Sleep(10);
-                          DonenCevap = ping_at.Send("10.0.34.184");
+                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                       }
                       catch (Exception) { }
 
@@ -195,7 +195,7 @@ namespace WindowsFormsApplication1
                       while (DonenCevap.Status != IPStatus.Success)
                       {
                           Thread.Sleep(10);
-                          DonenCevap = ping_at.Send("10.0.34.184");
+                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                       }
 
                       tabPage2.Enabled = true;
@@ -213,14 +213,14 @@ namespace WindowsFormsApplication1
                   try
                   {
                       Thread.Sleep(10);
-                      DonenCevap = ping_at.Send("10.0.34.184");
+                      DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                   }
                   catch (Exception) { }
 
                   while (DonenCevap.Status != IPStatus.Success)
                   {
                       Thread.Sleep(10);
-                      DonenCevap = ping_at.Send("10.0.34.184");
+                      DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                   }
 
                   tabPage2.Enabled = true;
@@ -293,7 +293,7 @@ namespace WindowsFormsApplication1
                       try
                       {
                           Thread.Sleep(10);
-                          DonenCevap = ping_at.Send("10.0.34.184");
+                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                       }
                       catch (Exception) { }
 
@@ -301,7 +301,7 @@ namespace WindowsFormsApplication1
                       while (DonenCevap.Status != IPStatus.Success)
                       {
                           Thread.Sleep(10);
-                          DonenCevap = ping_at.Send("10.0.34.184");
+                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                       }
 
                       tabPage2.Enabled = true;
@@ -318,14 +318,14 @@ namespace WindowsFormsApplication1
                       try
                       {
                           Thread.Sleep(10);
-                          DonenCevap = ping_at.Send("10.0.34.184");
+                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                       }
                       catch (Exception) { }
 
                       while (DonenCevap.Status != IPStatus.Success)
                       {
                           Thread.Sleep(10);
-                          DonenCevap = ping_at.Send("10.0.34.184");
+                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                       }
 
                       tabPage2.Enabled = true;
@@ -396,7 +396,7 @@ namespace WindowsFormsApplication1
                             try
                             {
                                 Thread.Sleep(10);
-                                DonenCevap = ping_at.Send("10.0.34.184");
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             }
                             catch (Exception) { }
 
@@ -404,7 +404,7 @@ namespace WindowsFormsApplication1
                             while (DonenCevap.Status != IPStatus.Success)
                             {
                                 Thread.Sleep(10);
-                                DonenCevap = ping_at.Send("10.0.34.184");
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                             }
 
                                 tabPage2.Enabled = true;
@@ -422,14 +422,14 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception) { }
 
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -499,7 +499,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception) { }
 
@@ -507,7 +507,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -526,14 +526,14 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
               tabPage2.Enabled = true;
@@ -605,7 +605,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception) { }
 
@@ -613,7 +613,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -633,14 +633,14 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;

@@ -61,7 +61,7 @@ namespace WindowsFormsApplication1
                         Thread.Sleep(10);
                         // Any exception from the first ping is swallowed, and DonenCevap keeps
                         // whatever value it had before.
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     // The tab and cursor are restored only after a successful ping.
@@ -95,7 +95,7 @@ namespace WindowsFormsApplication1
                 try
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -104,7 +104,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -183,7 +183,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -193,7 +193,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -212,7 +212,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -221,7 +221,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -293,7 +293,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -303,7 +303,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -322,7 +322,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -331,7 +331,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -399,7 +399,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -409,7 +409,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -426,7 +426,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -435,7 +435,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -504,7 +504,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -514,7 +514,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -531,7 +531,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -540,7 +540,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -610,7 +610,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                         catch (Exception)
                         {
@@ -620,7 +620,7 @@ namespace WindowsFormsApplication1
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
                             Thread.Sleep(10);
-                            DonenCevap = ping_at.Send("10.0.34.184");
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
 
                         tabPage2.Enabled = true;
@@ -638,7 +638,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -647,7 +647,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;

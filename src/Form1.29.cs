@@ -62,7 +62,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -73,7 +73,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -97,7 +97,7 @@ namespace WindowsFormsApplication1
                 {
                     System.Threading.Thread.Sleep(10);
 
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -106,7 +106,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -192,7 +192,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -202,7 +202,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -220,7 +220,7 @@ namespace WindowsFormsApplication1
                 {
                     System.Threading.Thread.Sleep(10);
 
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -229,7 +229,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -307,7 +307,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -318,7 +318,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -335,7 +335,7 @@ namespace WindowsFormsApplication1
                 {
                     System.Threading.Thread.Sleep(10);
 
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -344,7 +344,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -419,7 +419,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -428,7 +428,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -445,7 +445,7 @@ namespace WindowsFormsApplication1
                 {
                     System.Threading.Thread.Sleep(10);
 
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -455,7 +455,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -529,7 +529,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -538,7 +538,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -556,7 +556,7 @@ namespace WindowsFormsApplication1
                 {
                     System.Threading.Thread.Sleep(10);
 
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -565,7 +565,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;
@@ -638,7 +638,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception ex)
                     {
@@ -647,7 +647,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     tabPage2.Enabled = true;
@@ -664,7 +664,7 @@ namespace WindowsFormsApplication1
                 {
                     System.Threading.Thread.Sleep(10);
 
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception ex)
                 {
@@ -674,7 +674,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
 
                 tabPage2.Enabled = true;

@@ -9,43 +9,14 @@ namespace WindowsFormsApplication1
 {
     partial class Form1
     {
-        public int[] selected_index_prev;
-        PingReply DonenCevap;
 
-        private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.Label Secilen_Yayin_say1;
-        private System.Windows.Forms.Label Ver_Yayin_say1;
-        private System.Windows.Forms.Label Ver_Yayin_say4;
         private System.Windows.Forms.Label Secilen_Yayin_say4;
-        private System.Windows.Forms.Label Ver_Yayin_say3;
         private System.Windows.Forms.Label Secilen_Yayin_say3;
-        private System.Windows.Forms.Label Ver_Yayin_say2;
         private System.Windows.Forms.Label Secilen_Yayin_say2;
-        private int vericilere_aktarılma_sirasi;
 
-        public static List<TextBox> Alici1TextboxList;
-        public static List<TextBox> Alici2TextboxList;
-        public static List<TextBox> Alici3TextboxList;
-        public static List<TextBox> Alici4TextboxList;
-        public static List<TextBox> RemuxTextboxList;
-        public static List<ComboBox> RemuxComboBoxList;
-        public static List<Button> KanalSilButtonList;
-        public static List<TextBox> Lcn_tam_liste;
-        public int kanal_siliniyor;
-        private int secilen_yayin_sayisi_alici1;
-        private int secilen_yayin_sayisi_alici2;
-        private int secilen_yayin_sayisi_alici3;
-        private int secilen_yayin_sayisi_alici4;
-        private int modulatordeki_yayin_sayisi_alici1;
-        private int modulatordeki_yayin_sayisi_alici2;
-        private int modulatordeki_yayin_sayisi_alici3;
-        private int modulatordeki_yayin_sayisi_alici4;
-        private int yayin_araniyor;
         
 
-        Receiver[] Receivers;
-        Tranciever[] Trancievers;
-        private Ping ping_at;
 
         private void buttonKanalSil35_Click_1(object sender, EventArgs e)
         {
@@ -131,10 +102,10 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-             DonenCevap = ping_at.Send("10.0.34.184");
+             DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
            tabPage2.Enabled = true;
@@ -232,10 +203,10 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-               DonenCevap = ping_at.Send("10.0.34.184");
+               DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
            while (DonenCevap.Status != IPStatus.Success)
             {
-                 DonenCevap = ping_at.Send("10.0.34.184");
+                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -332,10 +303,10 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-               DonenCevap = ping_at.Send("10.0.34.184");
+               DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
            while (DonenCevap.Status != IPStatus.Success)
             {
-                 DonenCevap = ping_at.Send("10.0.34.184");
+                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -433,10 +404,10 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-             DonenCevap = ping_at.Send("10.0.34.184");
+             DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -534,10 +505,10 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-             DonenCevap = ping_at.Send("10.0.34.184");
+             DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                 DonenCevap = ping_at.Send("10.0.34.184");
+                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

@@ -315,6 +315,256 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
+        /// Same logic as the receiver 3 handler, using receiver index 0, Alici1TextboxList and its
+        /// own counter.
+        /// </summary>
+        private void textBox_alici1_MouseClick(object sender, MouseEventArgs e)
+        {
+            int sinyal_var_mi = 0;
+            int secililen_bılgısayar_sıra = 0;
+            TextBox name = sender as TextBox;
+            int textbox_sıra_no = 0;
+
+            for (int j = 0; j < 50; j++)    //50yayın var yayın sayısınca dönen for
+            {
+                if (Alici1TextboxList[textbox_sıra_no].Text == name.Text)
+                {
+                    if (Receivers[0].kanal_no[textbox_sıra_no] != 0)    //SIFIR ISE BOS BIR TEXT BOX TIKLANMIŞ DEMEK
+                    {
+                        for (int q = 0; q <= vericilere_aktarılma_sirasi; q++)    //VERICILERE SECILEN GONDERILEN KANALLAR ICINDE ARAMA YAPIYOR
+                        {
+                            if ((Trancievers[0].kanal_no[q] == Receivers[0].kanal_no[textbox_sıra_no]) && (Trancievers[0].kanal_ismi[q] == Receivers[0].kanal_ismi[textbox_sıra_no]))
+                            {
+                                secililen_bılgısayar_sıra = q;
+                                sinyal_var_mi = 1;
+                                break;
+                            }
+                        }
+
+                        if (sinyal_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
+                        {
+                            kanal_siliniyor = 1;
+
+                            if (RemuxComboBoxList[secililen_bılgısayar_sıra].SelectedIndex != -1)
+                            {
+                                MessageBox.Show("Seçtiğiniz yayın vericilere aktarılmış. Kanalı silmek için \"QAM MODULATÖR AYARLARI\" sayfasından 'Kanal Sil' butonuna tıklayınız");
+                            }
+
+                            else
+                            {
+                                secilen_yayin_sayisi_alici1--;
+                                Receivers[0].secildimi[textbox_sıra_no] = 0;
+                                int siralamayı_guncelleme;
+                                siralamayı_guncelleme = 0;
+                                siralamayı_guncelleme = secililen_bılgısayar_sıra;
+
+                                while (Trancievers[0].kanal_no[siralamayı_guncelleme] != 0 && siralamayı_guncelleme <= 128)
+                                {
+                                    Alici1TextboxList[textbox_sıra_no].BackColor = System.Drawing.Color.White;
+
+                                    Trancievers[0].kanal_no[siralamayı_guncelleme] = Trancievers[0].kanal_no[siralamayı_guncelleme + 1];
+                                    Trancievers[0].kanal_ismi[siralamayı_guncelleme] = Trancievers[0].kanal_ismi[siralamayı_guncelleme + 1];
+                                    Trancievers[0].alıcı_no[siralamayı_guncelleme] = Trancievers[0].alıcı_no[siralamayı_guncelleme + 1];
+                                    Trancievers[0].kanal_tipi[siralamayı_guncelleme] = Trancievers[0].kanal_tipi[siralamayı_guncelleme + 1];
+                                    Trancievers[0].sifrelimi[siralamayı_guncelleme] = Trancievers[0].sifrelimi[siralamayı_guncelleme + 1];
+                                    Trancievers[0].receiver_kanal_sirasi[siralamayı_guncelleme] = Trancievers[0].receiver_kanal_sirasi[siralamayı_guncelleme + 1];
+
+                                    Lcn_tam_liste[siralamayı_guncelleme].Text = Lcn_tam_liste[siralamayı_guncelleme + 1].Text;
+
+                                    RemuxComboBoxList[siralamayı_guncelleme].SelectedIndex = RemuxComboBoxList[siralamayı_guncelleme + 1].SelectedIndex;  //Remux combo boxların secımlerını eski haline cevırdı
+
+                                    RemuxTextboxList[siralamayı_guncelleme].Text = (siralamayı_guncelleme + 1).ToString() + Trancievers[0].kanal_tipi[siralamayı_guncelleme + 1] + Trancievers[0].kanal_ismi[siralamayı_guncelleme + 1];
+
+                                    if (Trancievers[0].sifrelimi[siralamayı_guncelleme] == 1)
+                                        RemuxTextboxList[siralamayı_guncelleme].Text = RemuxTextboxList[siralamayı_guncelleme].Text + "    ($)";
+
+                                    RemuxTextboxList[siralamayı_guncelleme + 1].Text = "";
+
+                                    siralamayı_guncelleme++;
+                                }
+
+                                vericilere_aktarılma_sirasi--;
+                                RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+                                RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+                                Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+                                KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+                            }
+
+                            kanal_siliniyor = 0;
+                        }
+
+                        else
+                        {
+                            secilen_yayin_sayisi_alici1++;
+                            Alici1TextboxList[textbox_sıra_no].BackColor = System.Drawing.Color.LightSteelBlue;
+
+                            Receivers[0].secildimi[textbox_sıra_no] = 1;
+
+                            Trancievers[0].alıcı_no[vericilere_aktarılma_sirasi] = 0;
+                            Trancievers[0].kanal_no[vericilere_aktarılma_sirasi] = Receivers[0].kanal_no[textbox_sıra_no];
+                            Trancievers[0].kanal_ismi[vericilere_aktarılma_sirasi] = Receivers[0].kanal_ismi[textbox_sıra_no];
+                            Trancievers[0].kanal_tipi[vericilere_aktarılma_sirasi] = Receivers[0].kanal_tipi[textbox_sıra_no];
+                            Trancievers[0].sifrelimi[vericilere_aktarılma_sirasi] = Receivers[0].sifrelimi[textbox_sıra_no];
+                            Trancievers[0].receiver_kanal_sirasi[vericilere_aktarılma_sirasi] = "0" + textbox_sıra_no.ToString("D2");
+
+                            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = true;
+                            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = true;
+                            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = true;
+                            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = true;
+
+                            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = (vericilere_aktarılma_sirasi + 1).ToString() + Receivers[0].kanal_tipi[textbox_sıra_no] + Receivers[0].kanal_ismi[textbox_sıra_no];
+
+                            if (Receivers[0].sifrelimi[textbox_sıra_no] == 1)
+                                RemuxTextboxList[vericilere_aktarılma_sirasi].Text = RemuxTextboxList[vericilere_aktarılma_sirasi].Text + "    ($)";
+
+                            vericilere_aktarılma_sirasi++;
+                        }
+                    }
+
+                    else
+                    {
+                        MessageBox.Show("Seçtiğiniz Sekmede Yayın Yoktur");
+                    }
+
+                    break;
+                }
+
+                textbox_sıra_no++;
+            }
+
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+
+            Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
+        }
+
+        /// <summary>
+        /// Same logic as the receiver 3 handler, using receiver index 1, Alici2TextboxList and its
+        /// own counter.
+        /// </summary>
+        private void textBox_alici2_MouseClick(object sender, MouseEventArgs e)
+        {
+            int sinyal_var_mi = 0;
+            int secililen_bılgısayar_sıra = 0;
+            TextBox name = sender as TextBox;
+            int textbox_sıra_no = 0;
+
+            for (int j = 0; j < 50; j++)    //50yayın var yayın sayısınca dönen for
+            {
+                if (Alici2TextboxList[textbox_sıra_no].Text == name.Text)
+                {
+                    if (Receivers[1].kanal_no[textbox_sıra_no] != 0)    //SIFIR ISE BOS BIR TEXT BOX TIKLANMIŞ DEMEK
+                    {
+                        for (int q = 0; q <= vericilere_aktarılma_sirasi; q++)    //VERICILERE SECILEN GONDERILEN KANALLAR ICINDE ARAMA YAPIYOR
+                        {
+                            if ((Trancievers[0].kanal_no[q] == Receivers[1].kanal_no[textbox_sıra_no]) && (Trancievers[0].kanal_ismi[q] == Receivers[1].kanal_ismi[textbox_sıra_no]))
+                            {
+                                secililen_bılgısayar_sıra = q;
+                                sinyal_var_mi = 1;
+                                break;
+                            }
+                        }
+
+                        if (sinyal_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
+                        {
+                            kanal_siliniyor = 1;
+
+                            if (RemuxComboBoxList[secililen_bılgısayar_sıra].SelectedIndex != -1)
+                            {
+                                MessageBox.Show("Seçtiğiniz yayın vericilere aktarılmış. Kanalı silmek için \"QAM MODULATÖR AYARLARI\" sayfasından 'Kanal Sil' butonuna tıklayınız");
+                            }
+
+                            else
+                            {
+                                secilen_yayin_sayisi_alici2--;
+                                Receivers[1].secildimi[textbox_sıra_no] = 0;
+                                int siralamayı_guncelleme;
+                                siralamayı_guncelleme = 0;
+                                siralamayı_guncelleme = secililen_bılgısayar_sıra;
+
+                                while (Trancievers[0].kanal_no[siralamayı_guncelleme] != 0 && siralamayı_guncelleme <= 128)
+                                {
+                                    Alici2TextboxList[textbox_sıra_no].BackColor = System.Drawing.Color.White;
+
+                                    Trancievers[0].kanal_no[siralamayı_guncelleme] = Trancievers[0].kanal_no[siralamayı_guncelleme + 1];
+                                    Trancievers[0].kanal_ismi[siralamayı_guncelleme] = Trancievers[0].kanal_ismi[siralamayı_guncelleme + 1];
+                                    Trancievers[0].alıcı_no[siralamayı_guncelleme] = Trancievers[0].alıcı_no[siralamayı_guncelleme + 1];
+                                    Trancievers[0].kanal_tipi[siralamayı_guncelleme] = Trancievers[0].kanal_tipi[siralamayı_guncelleme + 1];
+                                    Trancievers[0].sifrelimi[siralamayı_guncelleme] = Trancievers[0].sifrelimi[siralamayı_guncelleme + 1];
+                                    Trancievers[0].receiver_kanal_sirasi[siralamayı_guncelleme] = Trancievers[0].receiver_kanal_sirasi[siralamayı_guncelleme + 1];
+
+                                    Lcn_tam_liste[siralamayı_guncelleme].Text = Lcn_tam_liste[siralamayı_guncelleme + 1].Text;
+
+                                    RemuxComboBoxList[siralamayı_guncelleme].SelectedIndex = RemuxComboBoxList[siralamayı_guncelleme + 1].SelectedIndex;  //Remux combo boxların secımlerını eski haline cevırdı
+
+                                    RemuxTextboxList[siralamayı_guncelleme].Text = (siralamayı_guncelleme + 1).ToString() + Trancievers[0].kanal_tipi[siralamayı_guncelleme + 1] + Trancievers[0].kanal_ismi[siralamayı_guncelleme + 1];
+
+                                    if (Trancievers[0].sifrelimi[siralamayı_guncelleme] == 1)
+                                        RemuxTextboxList[siralamayı_guncelleme].Text = RemuxTextboxList[siralamayı_guncelleme].Text + "    ($)";
+
+                                    RemuxTextboxList[siralamayı_guncelleme + 1].Text = "";
+
+                                    siralamayı_guncelleme++;
+                                }
+
+                                vericilere_aktarılma_sirasi--;
+                                RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = false;
+                                RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = false;
+                                Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = false;
+                                KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = false;
+                            }
+
+                            kanal_siliniyor = 0;
+                        }
+
+                        else
+                        {
+                            secilen_yayin_sayisi_alici2++;
+                            Alici2TextboxList[textbox_sıra_no].BackColor = System.Drawing.Color.LightSteelBlue;
+
+                            Receivers[1].secildimi[textbox_sıra_no] = 1;
+
+                            Trancievers[0].alıcı_no[vericilere_aktarılma_sirasi] = 1;
+                            Trancievers[0].kanal_no[vericilere_aktarılma_sirasi] = Receivers[1].kanal_no[textbox_sıra_no];
+                            Trancievers[0].kanal_ismi[vericilere_aktarılma_sirasi] = Receivers[1].kanal_ismi[textbox_sıra_no];
+                            Trancievers[0].kanal_tipi[vericilere_aktarılma_sirasi] = Receivers[1].kanal_tipi[textbox_sıra_no];
+                            Trancievers[0].sifrelimi[vericilere_aktarılma_sirasi] = Receivers[1].sifrelimi[textbox_sıra_no];
+                            Trancievers[0].receiver_kanal_sirasi[vericilere_aktarılma_sirasi] = "1" + textbox_sıra_no.ToString("D2");
+
+                            RemuxTextboxList[vericilere_aktarılma_sirasi].Enabled = true;
+                            RemuxComboBoxList[vericilere_aktarılma_sirasi].Enabled = true;
+                            Lcn_tam_liste[vericilere_aktarılma_sirasi].Enabled = true;
+                            KanalSilButtonList[vericilere_aktarılma_sirasi].Enabled = true;
+
+                            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = (vericilere_aktarılma_sirasi + 1).ToString() + Receivers[1].kanal_tipi[textbox_sıra_no] + Receivers[1].kanal_ismi[textbox_sıra_no];
+
+                            if (Receivers[1].sifrelimi[textbox_sıra_no] == 1)
+                                RemuxTextboxList[vericilere_aktarılma_sirasi].Text = RemuxTextboxList[vericilere_aktarılma_sirasi].Text + "    ($)";
+
+                            vericilere_aktarılma_sirasi++;
+                        }
+                    }
+
+                    else
+                    {
+                        MessageBox.Show("Seçtiğiniz Sekmede Yayın Yoktur");
+                    }
+
+                    break;
+                }
+
+                textbox_sıra_no++;
+            }
+
+            RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
+
+            Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
+
+            Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
+        }
+
+        /// <summary>
         /// Marks one LCN slot of receiver 1 as used and raises its selected count. With both TV and
         /// radio ticked, lcn_yap is the index itself. With only one ticked, lcn_yap counts channels
         /// of that type.

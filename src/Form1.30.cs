@@ -11,12 +11,6 @@ namespace WindowsFormsApplication1
 {
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// Last selection sent to the device for each slot, using the same index as
-        /// RemuxComboBoxList. -1 means nothing has been assigned yet, which controls both the
-        /// delete step and the count increase.
-        /// </summary>
-        public int[] selected_index_prev;
 
         #region ComboBoxlarin Degistirilmesi Sonucu Yayin Bulma Fonkksiyonlari
 
@@ -84,7 +78,7 @@ namespace WindowsFormsApplication1
                         // Only an exception from this first ping is caught. Pings inside the loop
                         // below are not wrapped, so an exception there leaves the handler with the
                         // tab still disabled.
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -94,7 +88,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -121,7 +115,7 @@ namespace WindowsFormsApplication1
 
                     Thread.Sleep(10);
 
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -129,7 +123,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -217,7 +211,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -225,7 +219,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -245,7 +239,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -253,7 +247,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -330,7 +324,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -338,7 +332,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -357,7 +351,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -365,7 +359,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -442,7 +436,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -450,7 +444,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -469,7 +463,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -477,7 +471,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -554,7 +548,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -562,7 +556,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -581,7 +575,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -589,7 +583,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -664,7 +658,7 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
@@ -672,7 +666,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -692,7 +686,7 @@ namespace WindowsFormsApplication1
                 {
 
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception)
                 {
@@ -700,7 +694,7 @@ namespace WindowsFormsApplication1
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -743,44 +737,7 @@ namespace WindowsFormsApplication1
 
 
         #region From Tags
-        private System.Windows.Forms.TabPage tabPage2;
-        private Label Ver_Yayin_say1;
-        private Label Ver_Yayin_say4;
-        private Label Ver_Yayin_say3;
-        private Label Ver_Yayin_say2;
-        /// <summary>
-        /// When this is 1, every slot handler skips sending and only stores the new selection.
-        /// </summary>
-        public int kanal_siliniyor;
-        /// <summary>
-        /// Number of slots assigned to receiver 0. It only goes up, on a slot's first assignment.
-        /// </summary>
-        private int modulatordeki_yayin_sayisi_alici1;
-        private int modulatordeki_yayin_sayisi_alici2;
-        private int modulatordeki_yayin_sayisi_alici3;
-        private int modulatordeki_yayin_sayisi_alici4;
-        private int yayin_araniyor;
-        private Tranciever[] Trancievers;
-        private PingReply DonenCevap;
-        private Ping ping_at;
-        /// <summary>
-        /// Indexed by the two-digit position taken from receiver_kanal_sirasi. Lists 1 to 4 belong
-        /// to receiver digits 0 to 3.
-        /// </summary>
-        public static List<TextBox> Alici1TextboxList;
-        public static List<TextBox> Alici2TextboxList;
-        public static List<TextBox> Alici3TextboxList;
-        public static List<TextBox> Alici4TextboxList;
-        /// <summary>
-        /// Shared with the slot handlers by index. Position 115 belongs to the handler named 116.
-        /// </summary>
-        public static List<ComboBox> RemuxComboBoxList;
 
-        /// <summary>
-        /// Holds each slot's LCN as text, at the same index as the slot's combo box. An empty box
-        /// is sent as LCN 0.
-        /// </summary>
-        public static List<TextBox> Lcn_tam_liste;
         #endregion
 
 

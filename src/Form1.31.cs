@@ -63,7 +63,7 @@ namespace WindowsFormsApplication1
                     try
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -89,14 +89,14 @@ namespace WindowsFormsApplication1
                 try
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -262,10 +262,10 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     // Exceptions from Send here are not caught.
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
@@ -385,10 +385,10 @@ namespace WindowsFormsApplication1
 
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 tabPage2.Enabled = true;
@@ -501,10 +501,10 @@ namespace WindowsFormsApplication1
 
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 tabPage2.Enabled = true;
@@ -615,10 +615,10 @@ namespace WindowsFormsApplication1
 
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
                 tabPage2.Enabled = true;
                 tabPage2.Enabled = true;

@@ -139,10 +139,10 @@ namespace WindowsFormsApplication1
             System.Threading.Thread.Sleep(500);
             // Ping.Send blocks until a reply arrives or its default timeout passes. The loop
             // repeats with no upper bound until a ping succeeds.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -250,10 +250,10 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -356,10 +356,10 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -462,10 +462,10 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -569,10 +569,10 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -587,69 +587,13 @@ namespace WindowsFormsApplication1
 
         }
 
-        /// <summary>
-        /// Number of filled rows in the outgoing lineup. It is also the index of the first free
-        /// row.
-        /// </summary>
-        private int vericilere_aktarılma_sirasi;
-        /// <summary>
-        /// Channels selected per receiver, numbered 1 to 4 for receiver indices 0 to 3.
-        /// </summary>
-        private int secilen_yayin_sayisi_alici1;
-        private int secilen_yayin_sayisi_alici2;
-        private int secilen_yayin_sayisi_alici3;
-        private int secilen_yayin_sayisi_alici4;
 
 
-        /// <summary>
-        /// Channels per receiver that are counted as placed on the modulators.
-        /// </summary>
-        private int modulatordeki_yayin_sayisi_alici1;
-        private int modulatordeki_yayin_sayisi_alici2;
-        private int modulatordeki_yayin_sayisi_alici3;
-        private int modulatordeki_yayin_sayisi_alici4;
 
-        /// <summary>
-        /// The last known remux selection for each lineup row, refreshed after every delete.
-        /// </summary>
-        public int[] selected_index_prev;
-        private int yayin_araniyor;
-        public int kanal_siliniyor;
 
-        /// <summary>
-        /// Four receivers, indexed 0 to 3 by the first digit of receiver_kanal_sirasi.
-        /// </summary>
-        Receiver[] Receivers = new Receiver[4];
-        /// <summary>
-        /// Only Trancievers[0] holds the outgoing lineup in these handlers.
-        /// </summary>
-        Tranciever[] Trancievers = new Tranciever[2];
-        System.Net.NetworkInformation.Ping ping_at;
-        System.Net.NetworkInformation.PingReply DonenCevap;
 
-        public static List<TextBox> Alici1TextboxList = new List<TextBox>();
-        public static List<TextBox> Alici2TextboxList = new List<TextBox>();
-        public static List<TextBox> Alici3TextboxList = new List<TextBox>();
-        public static List<TextBox> Alici4TextboxList = new List<TextBox>();
 
-        private TabPage tabPage2;
-        private Label Secilen_Yayin_say1;
-        private Label Ver_Yayin_say1;
-        private Label Ver_Yayin_say4;
-        private Label Secilen_Yayin_say4;
-        private Label Ver_Yayin_say3;
-        private Label Secilen_Yayin_say3;
-        private Label Ver_Yayin_say2;
-        private Label Secilen_Yayin_say2;
 
-        /// <summary>
-        /// These four lists are indexed by lineup row. The delete handlers read and write the same
-        /// index in all of them, so the lists must be kept the same length and in the same order.
-        /// </summary>
-        public static List<TextBox> RemuxTextboxList = new List<TextBox>();
-        public static List<ComboBox> RemuxComboBoxList = new List<ComboBox>();
-        public static List<Button> KanalSilButtonList = new List<Button>();
-        public static List<TextBox> Lcn_tam_liste = new List<TextBox>();
 
     }
 }

@@ -125,11 +125,11 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             // Pause before the first ping so the device has time to act on the delete command.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Ping.Send is synchronous. The loop repeats until a reply succeeds, with no limit on
             // attempts or total time.
             while(DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -227,10 +227,10 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             // Gives the device half a second before it is polled.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Blocks until one ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -325,10 +325,10 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             // Gives the device half a second before it is polled.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Blocks until one ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -420,10 +420,10 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             // Gives the device half a second before it is polled.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Blocks until one ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -514,10 +514,10 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             // Gives the device half a second before it is polled.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Blocks until one ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;

@@ -149,10 +149,10 @@ namespace WindowsFormsApplication1
             // and the wait cursor is the only sign of this.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             // The device answered a ping, so the operator may edit the output list again.
             tabPage2.Enabled = true;
@@ -274,10 +274,10 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no retry limit.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 
@@ -394,10 +394,10 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no retry limit.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 
@@ -513,10 +513,10 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no retry limit.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 
@@ -633,10 +633,10 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no retry limit.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 

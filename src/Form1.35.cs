@@ -149,12 +149,12 @@ namespace WindowsFormsApplication1
             // before pinging starts.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The loop repeats until a ping succeeds, with no limit on attempts. The UI thread
             // stays blocked and the tab stays disabled until then.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             #endregion
 
@@ -278,10 +278,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // This loop blocks the UI thread until a ping succeeds.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             #endregion
 
@@ -401,10 +401,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // The handler waits here until the device answers again.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             #endregion
 
@@ -520,10 +520,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // The handler waits here until the device answers again.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             #endregion
 
@@ -643,10 +643,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // The handler waits here until the device answers again.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             #endregion
 

@@ -145,8 +145,8 @@ namespace WindowsFormsApplication1
             // device replies, and the loop repeats with no limit.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
             tabPage2.Enabled = true;
@@ -273,8 +273,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until the device answers a ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
             tabPage2.Enabled = true;
@@ -393,8 +393,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until the device answers a ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
             tabPage2.Enabled = true;
@@ -511,8 +511,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until the device answers a ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
             tabPage2.Enabled = true;
@@ -628,8 +628,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until the device answers a ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
             tabPage2.Enabled = true;

@@ -127,8 +127,8 @@ namespace WindowsFormsApplication1
           // as long as the device does not answer.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send("10.0.34.184");
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
           // The tab is re-enabled only after the device answers, so no second delete can start
           // while the previous one is pending.
           tabPage2.Enabled = true;
@@ -240,8 +240,8 @@ namespace WindowsFormsApplication1
           // is unlocked.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send("10.0.34.184");
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
           tabPage2.Enabled = true;
           tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -345,8 +345,8 @@ namespace WindowsFormsApplication1
           // Blocks on the UI thread for 500 ms and then until a ping succeeds.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send("10.0.34.184");
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
           tabPage2.Enabled = true;
           tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -446,8 +446,8 @@ namespace WindowsFormsApplication1
           // Waits for the device to respond before control returns to the user.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send("10.0.34.184");
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
           tabPage2.Enabled = true;
           tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -546,8 +546,8 @@ namespace WindowsFormsApplication1
           // Blocks until the device answers a ping.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send("10.0.34.184");
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send("10.0.34.184");
+          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
           tabPage2.Enabled = true;
           tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;

@@ -10,39 +10,6 @@ namespace WindowsFormsApplication1
 {
     public partial class Form1 : Form
     {
-        public int[] selected_index_prev;
-        private PingReply DonenCevap;
-        private TabPage tabPage2;
-        private Label Secilen_Yayin_say1;
-        private Label Ver_Yayin_say1;
-        private Label Ver_Yayin_say4;
-        private Label Secilen_Yayin_say4;
-        private Label Ver_Yayin_say3;
-        private Label Secilen_Yayin_say3;
-        private Label Ver_Yayin_say2;
-        private Label Secilen_Yayin_say2;
-        private int vericilere_aktarılma_sirasi;
-        public int kanal_siliniyor;
-        private int secilen_yayin_sayisi_alici1;
-        private int secilen_yayin_sayisi_alici2;
-        private int secilen_yayin_sayisi_alici3;
-        private int secilen_yayin_sayisi_alici4;
-        private int modulatordeki_yayin_sayisi_alici1;
-        private int modulatordeki_yayin_sayisi_alici2;
-        private int modulatordeki_yayin_sayisi_alici3;
-        private int modulatordeki_yayin_sayisi_alici4;
-        private int yayin_araniyor;
-        private Form1.Receiver[] Receivers;
-        private Form1.Tranciever[] Trancievers;
-        private Ping ping_at;
-        public static List<TextBox> Alici1TextboxList;
-        public static List<TextBox> Alici2TextboxList;
-        public static List<TextBox> Alici3TextboxList;
-        public static List<TextBox> Alici4TextboxList;
-        public static List<TextBox> RemuxTextboxList;
-        public static List<ComboBox> RemuxComboBoxList;
-        public static List<Button> KanalSilButtonList;
-        public static List<TextBox> Lcn_tam_liste;
         /// <summary>
         /// Deletes row 39 of the modulator output list (shown to the operator as row 40). It tells
         /// the device to drop the channel, moves the rows below up by one, clears the freed last
@@ -166,7 +133,7 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
             // Each Send is synchronous and the loop retries until the status is Success. It has no
             // retry limit.
-            for (this.DonenCevap = (this.ping_at.Send("10.0.34.184")); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send("10.0.34.184")))
+            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
@@ -273,7 +240,7 @@ namespace WindowsFormsApplication1
             // Blocks the UI until a ping succeeds, after a fixed 500 ms pause.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            for (this.DonenCevap = (this.ping_at.Send("10.0.34.184")); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send("10.0.34.184")))
+            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
@@ -376,7 +343,7 @@ namespace WindowsFormsApplication1
             // Blocks the UI until a ping succeeds, after a fixed 500 ms pause.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            for (this.DonenCevap = (this.ping_at.Send("10.0.34.184")); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send("10.0.34.184")))
+            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
@@ -480,7 +447,7 @@ namespace WindowsFormsApplication1
             // Blocks the UI until a ping succeeds, after a fixed 500 ms pause.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            for (this.DonenCevap = (this.ping_at.Send("10.0.34.184")); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send("10.0.34.184")))
+            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
@@ -584,7 +551,7 @@ namespace WindowsFormsApplication1
             // Blocks the UI until a ping succeeds, after a fixed 500 ms pause.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            for (this.DonenCevap = (this.ping_at.Send("10.0.34.184")); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send("10.0.34.184")))
+            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;

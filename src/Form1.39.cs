@@ -11,11 +11,6 @@ namespace WindowsFormsApplication1
     {
 
         /// <summary>
-        /// One entry per lineup row, rows 0 to 128. Each delete handler refills it with every row's
-        /// combo SelectedIndex once the rows have been shifted.
-        /// </summary>
-        public int[] selected_index_prev = new int[129];
-        /// <summary>
         /// Removes lineup row 44, the row behind button 45. The steps are: tell the master device
         /// to drop the entry, shift the rows below it up one place, clear the last filled row,
         /// update the per-receiver counts, then wait until the master device answers pings again.
@@ -132,10 +127,10 @@ namespace WindowsFormsApplication1
 
             // Ping.Send blocks. The loop repeats until a reply has Status Success, and the UI
             // stays unresponsive until then.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -244,10 +239,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the master device answers a ping.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -352,10 +347,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the master device answers a ping.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -460,10 +455,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the master device answers a ping.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -568,10 +563,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the master device answers a ping.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

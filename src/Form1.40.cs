@@ -149,10 +149,10 @@ namespace WindowsFormsApplication1
             // repeats with no attempt limit until a ping succeeds.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             // Controls are re-enabled only after the device answers again.
             tabPage2.Enabled = true;
@@ -276,10 +276,10 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no attempt limit.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -397,10 +397,10 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no attempt limit.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -516,10 +516,10 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no attempt limit.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -638,10 +638,10 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no attempt limit.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

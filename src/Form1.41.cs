@@ -138,10 +138,10 @@ namespace WindowsFormsApplication1
             // After a 500 ms pause, this pings the device until it replies. The loop has no retry
             // limit and runs on the UI thread, so the form stays frozen until a reply arrives.
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 
@@ -250,10 +250,10 @@ namespace WindowsFormsApplication1
 
             // The handler blocks until the device replies to a ping.
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 
@@ -357,10 +357,10 @@ namespace WindowsFormsApplication1
 
             // The handler blocks until the device replies to a ping.
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 
@@ -464,10 +464,10 @@ namespace WindowsFormsApplication1
 
             // The handler blocks until the device replies to a ping.
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 
@@ -571,10 +571,10 @@ namespace WindowsFormsApplication1
 
             // The handler blocks until the device replies to a ping.
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
 

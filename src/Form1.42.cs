@@ -166,10 +166,10 @@ namespace WindowsFormsApplication1
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks the UI thread and repeats the ping until a reply with status Success arrives.
             // The tab page and the keep alive flag stay locked until then.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (!(DonenCevap.Status == IPStatus.Success))
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -304,10 +304,10 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks until the device answers ping.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (!(DonenCevap.Status == IPStatus.Success))
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -439,10 +439,10 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks until the device answers ping.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (!(DonenCevap.Status == IPStatus.Success))
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -573,10 +573,10 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks until the device answers ping.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (!(DonenCevap.Status == IPStatus.Success))
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -707,10 +707,10 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks until the device answers ping.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             while (!(DonenCevap.Status == IPStatus.Success))
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;

@@ -167,12 +167,12 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
             // Ping.Send throws PingException on errors such as an unresolvable host; a timeout
             // only returns a non-Success status.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The loop retries with no count or time limit, so the handler does not return until a
             // ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -296,11 +296,11 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The handler blocks here with no limit until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -416,11 +416,11 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The handler blocks here with no limit until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -536,11 +536,11 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The handler blocks here with no limit until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -656,11 +656,11 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The handler blocks here with no limit until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

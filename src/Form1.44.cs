@@ -3,66 +3,6 @@ namespace WindowsFormsApplication1
     public partial class Form1 : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Holds the combo box SelectedIndex of every output row, indices 0 to 128. The delete
-        /// handlers refresh it after each deletion so it matches the shifted rows.
-        /// </summary>
-        public int[] selected_index_prev;
-        private System.Net.NetworkInformation.PingReply DonenCevap;
-        private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.Label Secilen_Yayin_say1;
-        private System.Windows.Forms.Label Ver_Yayin_say1;
-        private System.Windows.Forms.Label Ver_Yayin_say4;
-        private System.Windows.Forms.Label Secilen_Yayin_say4;
-        private System.Windows.Forms.Label Ver_Yayin_say3;
-        private System.Windows.Forms.Label Secilen_Yayin_say3;
-        private System.Windows.Forms.Label Ver_Yayin_say2;
-        private System.Windows.Forms.Label Secilen_Yayin_say2;
-        /// <summary>
-        /// Number of filled output rows. After a deletion it is decremented and then used as the
-        /// index of the row to clear, so it must equal the count of filled rows before the handler
-        /// runs.
-        /// </summary>
-        private int vericilere_aktarılma_sirasi;
-        /// <summary>
-        /// 1 while a deletion is rewriting and clearing the row combo boxes, and 0 otherwise.
-        /// </summary>
-        public int kanal_siliniyor;
-        private int secilen_yayin_sayisi_alici1;
-        private int secilen_yayin_sayisi_alici2;
-        private int secilen_yayin_sayisi_alici3;
-        private int secilen_yayin_sayisi_alici4;
-        private int modulatordeki_yayin_sayisi_alici1;
-        private int modulatordeki_yayin_sayisi_alici2;
-        private int modulatordeki_yayin_sayisi_alici3;
-        private int modulatordeki_yayin_sayisi_alici4;
-        /// <summary>
-        /// The delete handlers set this to 1 on entry and to 0 only as their last step.
-        /// </summary>
-        private int yayin_araniyor;
-        /// <summary>
-        /// Indexed by the first character of a receiver_kanal_sirasi entry, which ranges from 0 to
-        /// 3. The switch in each delete handler expects that range.
-        /// </summary>
-        private Receiver[] Receivers;
-        private Tranciever[] Trancievers;
-        private System.Net.NetworkInformation.Ping ping_at;
-        /// <summary>
-        /// The four receiver lists are indexed by the two-digit slot number taken from
-        /// receiver_kanal_sirasi. A deleted channel's box is set back to white.
-        /// </summary>
-        public static System.Collections.Generic.List<System.Windows.Forms.TextBox> Alici1TextboxList;
-        public static System.Collections.Generic.List<System.Windows.Forms.TextBox> Alici2TextboxList;
-        public static System.Collections.Generic.List<System.Windows.Forms.TextBox> Alici3TextboxList;
-        public static System.Collections.Generic.List<System.Windows.Forms.TextBox> Alici4TextboxList;
-        public static System.Collections.Generic.List<System.Windows.Forms.TextBox> RemuxTextboxList;
-        public static System.Collections.Generic.List<System.Windows.Forms.ComboBox> RemuxComboBoxList;
-        public static System.Collections.Generic.List<System.Windows.Forms.Button> KanalSilButtonList;
-        /// <summary>
-        /// The LCN text of each output row. An empty box is sent to the device as 000, and any
-        /// other text must parse as an integer.
-        /// </summary>
-        public static System.Collections.Generic.List<System.Windows.Forms.TextBox> Lcn_tam_liste;
-        /// <summary>
         /// Deletes the channel in output row 75 (index 74). It sends a delete command to the device
         /// if the row was assigned, shifts every later row up by one, clears the last filled row,
         /// and updates the owning receiver's counters. It then blocks the UI thread until the
@@ -173,7 +113,7 @@ namespace WindowsFormsApplication1
             // waiting. There is no retry limit: the handler returns only once a reply succeeds.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send("10.0.34.184"); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send("10.0.34.184"))
+            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
@@ -276,7 +216,7 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping reply succeeds. There is no retry limit.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send("10.0.34.184"); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send("10.0.34.184"))
+            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
@@ -376,7 +316,7 @@ namespace WindowsFormsApplication1
             // The UI thread waits here until a ping reply succeeds.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send("10.0.34.184"); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send("10.0.34.184"))
+            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
@@ -474,7 +414,7 @@ namespace WindowsFormsApplication1
             // Blocks until a ping reply succeeds, with no retry limit.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send("10.0.34.184"); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send("10.0.34.184"))
+            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
@@ -573,7 +513,7 @@ namespace WindowsFormsApplication1
             // The UI thread sleeps 500 ms and then pings until a reply succeeds.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send("10.0.34.184"); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send("10.0.34.184"))
+            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
                 ;
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;

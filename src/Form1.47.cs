@@ -172,7 +172,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send("10.0.34.184")).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
                     // Re-enabling comes after the ping, so the channels of the deleting
                     // transceiver cannot be pulled until it is up again.
                     tabPage2.Enabled = true;
@@ -323,7 +323,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send("10.0.34.184")).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -465,7 +465,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send("10.0.34.184")).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -606,7 +606,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send("10.0.34.184")).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -747,7 +747,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send("10.0.34.184")).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;

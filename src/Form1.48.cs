@@ -174,11 +174,11 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -331,11 +331,11 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks the UI thread until the device answers, with no upper limit.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -481,11 +481,11 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the device answers, with no upper limit.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -632,11 +632,11 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the device answers, with no upper limit.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -781,11 +781,11 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the device answers, with no upper limit.
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;

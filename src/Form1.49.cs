@@ -127,8 +127,8 @@ namespace WindowsFormsApplication1
 
             // The UI thread blocks until a ping succeeds. The loop has no limit, so the form stays
             // frozen for as long as the device does not answer.
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -231,9 +231,9 @@ namespace WindowsFormsApplication1
             // The pause comes before the first ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Blocks until the device answers.
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -333,9 +333,9 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Waits without limit until the device replies.
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -434,9 +434,9 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Blocks until the device responds to a ping.
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -536,9 +536,9 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // Waits without limit for a successful ping.
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;

@@ -154,12 +154,12 @@ namespace WindowsFormsApplication1
             // This gives the device half a second to act on the delete before it is polled.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The loop retries with no limit and no delay until a ping succeeds. The form does not
             // respond until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -285,11 +285,11 @@ namespace WindowsFormsApplication1
             // The device gets half a second before the first ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The UI thread is blocked here until the device replies.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -414,11 +414,11 @@ namespace WindowsFormsApplication1
             // The device gets half a second before the first ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The UI stays blocked until the ping status is Success.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -541,11 +541,11 @@ namespace WindowsFormsApplication1
             // The device gets half a second before the first ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The UI stays blocked until the ping status is Success.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;
@@ -668,11 +668,11 @@ namespace WindowsFormsApplication1
             // The device gets half a second before the first ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send("10.0.34.184");
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             // The UI stays blocked until the ping status is Success.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
             tabPage2.Enabled = true;

@@ -117,7 +117,7 @@ namespace WindowsFormsApplication1
             // therefore does its own reset and returns, so that stale reply is never read.
             try
             {
-                 DonenCevap = ping_at.Send("10.0.34.184");
+                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
     
             catch (Exception)//Modülatöre Ping atmamıza rağmen bir hata yakalarsak ekranda bir kaç değişiklik yapıp bütün aygıtları sıfırlıyoruz.
@@ -525,6 +525,53 @@ namespace WindowsFormsApplication1
 
         }
         /// <summary>
+        /// Opens a new connection to the device without waiting for it. Once it is up, the next
+        /// timer1 tick starts the start-up status read.
+        /// </summary>
+        private void baglan()
+        {
+            Socket soket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            ClientSocket = soket;
+            try
+            {
+                soket.ReceiveTimeout = 1000;
+                soket.BeginConnect(Properties.Settings.Default.cihaz_ip, Properties.Settings.Default.cihaz_port, delegate (IAsyncResult sonuc)
+                {
+                    try
+                    {
+                        soket.EndConnect(sonuc);
+                        soket.NoDelay = true;
+                        baslangic_durumu_oku = 1;
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }, null);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Writes a command to the device, one byte per character. A closed connection is ignored;
+        /// the callers wait for the device with pings afterwards.
+        /// </summary>
+        private void Send(string komut)
+        {
+            byte[] veri = new byte[komut.Length];
+            for (int i = 0; i < komut.Length; i++)
+                veri[i] = (byte)komut[i];
+            try
+            {
+                ClientSocket.Send(veri);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Stops sending, then makes up to 101 Receive calls and stops at the first one that
         /// returns data. Any error ends the wait early, and Close always runs afterwards.
         /// </summary>
@@ -555,12 +602,12 @@ namespace WindowsFormsApplication1
             {
                 // The match compares text. RemoteEndPoint must print exactly as "address:port",
                 // and the state must print as its enum name.
-                if (c.RemoteEndPoint.ToString() == "10.0.34.184:9760" && c.State.ToString() == "Established")
+                if (c.RemoteEndPoint.ToString() == Properties.Settings.Default.cihaz_ip + ":" + Properties.Settings.Default.cihaz_port && c.State.ToString() == "Established")
                 {
                     tcp_durumu = 2;
                     break;
                 }
-                else if (c.RemoteEndPoint.ToString() == "10.0.34.184:9760" && c.State.ToString() == "SynSent")
+                else if (c.RemoteEndPoint.ToString() == Properties.Settings.Default.cihaz_ip + ":" + Properties.Settings.Default.cihaz_port && c.State.ToString() == "SynSent")
                 {
 					tcp_durumu = 1;
                     break;
@@ -594,11 +641,11 @@ namespace WindowsFormsApplication1
                 // then.
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -615,11 +662,11 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);     
                 
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
 
@@ -635,11 +682,11 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);      
                 
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
                 Cursor.Current = Cursors.Default;
@@ -654,11 +701,11 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);      
                 
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
                 Cursor.Current = Cursors.Default;
@@ -673,11 +720,11 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -693,11 +740,11 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
 
@@ -714,11 +761,11 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
                 }
@@ -734,11 +781,11 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send("10.0.34.184");
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
                 }
                 Cursor.Current = Cursors.Default;
@@ -771,7 +818,7 @@ namespace WindowsFormsApplication1
             try
             {
 
-                DonenCevap = ping_at.Send("10.0.34.184", ping_timeout);
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip, ping_timeout);
 
 
                 if (DonenCevap.Status == IPStatus.Success)

@@ -14,12 +14,7 @@ namespace WindowsFormsApplication1
     public partial class Form1 : Form
     {
         
-        private PingReply DonenCevap;
         private OpenFileDialog openFileDialog2;
-        public string ofd_path;
-        private Ping ping_at;
-        private string lnb_control;
-        public static yazilim_guncelleme yazilim_guncelle;
         
         private void backgroundWorker3_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -101,6 +96,110 @@ namespace WindowsFormsApplication1
             }
         }
 
+        private void textBox_freq1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBox_ModSr_KeyPress(sender, e);
+        }
+
+        private void textBox_sembol1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBox_ModSr_KeyPress(sender, e);
+        }
+
+        private void textBox_freq2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBox_ModSr_KeyPress(sender, e);
+        }
+
+        private void textBox_sembol2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBox_ModSr_KeyPress(sender, e);
+        }
+
+        private void textBox_freq3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBox_ModSr_KeyPress(sender, e);
+        }
+
+        private void textBox_sembol3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBox_ModSr_KeyPress(sender, e);
+        }
+
+        private void textBox_freq4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBox_ModSr_KeyPress(sender, e);
+        }
+
+        private void textBox_sembol4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            textBox_ModSr_KeyPress(sender, e);
+        }
+
+        /// <summary>
+        /// Opens receiver 1's key menu. On the first visit after a search the device is asked
+        /// for the receiver's CAM and channel data (REC1, then REC2).
+        /// </summary>
+        private void button_sifreislemleri1_Click(object sender, EventArgs e)
+        {
+            sfr1.label_CI_secilen_alici.Text = "ALICI 1";
+            sifre.alici_numarasi = "1";
+            if (sifre_islemleri_menusu_ilk[0] == 0)
+            {
+                Send("2002REC103");
+                sifre_islemleri_menusu_ilk[0] = 1;
+            }
+            sfr1.ShowDialog();
+        }
+
+        /// <summary>
+        /// Opens receiver 2's key menu. On the first visit after a search the device is asked
+        /// for the receiver's CAM and channel data (REC1, then REC2).
+        /// </summary>
+        private void button_sifreislemleri2_Click(object sender, EventArgs e)
+        {
+            sfr2.label_CI_secilen_alici.Text = "ALICI 2";
+            sifre.alici_numarasi = "2";
+            if (sifre_islemleri_menusu_ilk[1] == 0)
+            {
+                Send("2002REC113");
+                sifre_islemleri_menusu_ilk[1] = 1;
+            }
+            sfr2.ShowDialog();
+        }
+
+        /// <summary>
+        /// Opens receiver 3's key menu. On the first visit after a search the device is asked
+        /// for the receiver's CAM and channel data (REC1, then REC2).
+        /// </summary>
+        private void button_sifreislemleri3_Click(object sender, EventArgs e)
+        {
+            sfr3.label_CI_secilen_alici.Text = "ALICI 3";
+            sifre.alici_numarasi = "3";
+            if (sifre_islemleri_menusu_ilk[2] == 0)
+            {
+                Send("2002REC123");
+                sifre_islemleri_menusu_ilk[2] = 1;
+            }
+            sfr3.ShowDialog();
+        }
+
+        /// <summary>
+        /// Opens receiver 4's key menu. On the first visit after a search the device is asked
+        /// for the receiver's CAM and channel data (REC1, then REC2).
+        /// </summary>
+        private void button_sifreislemleri4_Click(object sender, EventArgs e)
+        {
+            sfr4.label_CI_secilen_alici.Text = "ALICI 4";
+            sifre.alici_numarasi = "4";
+            if (sifre_islemleri_menusu_ilk[3] == 0)
+            {
+                Send("2002REC133");
+                sifre_islemleri_menusu_ilk[3] = 1;
+            }
+            sfr4.ShowDialog();
+        }
+
         private void Form1_Load(object sender, EventArgs e)
         {
 
@@ -131,7 +230,7 @@ namespace WindowsFormsApplication1
                     // device never replies, the form stays frozen with the wait cursor.
                     do
                     {
-                        DonenCevap = ping_at.Send("10.0.34.184");
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     while (DonenCevap.Status != IPStatus.Success);
                     Cursor.Current = Cursors.Default;

@@ -11,7 +11,6 @@ namespace WindowsFormsApplication1
     public partial class Form1 : Form
     {
         public static sifre sfr1;
-        private System.Net.NetworkInformation.PingReply DonenCevap;
         private ProgressBar progressBar_seviye1;
         private Button button_yayinara1;
         private Label label_yayin_durumu1;
@@ -19,27 +18,10 @@ namespace WindowsFormsApplication1
         private Label Bulunan_Kanal_say1;
         private Label yuzdeLabelKalite1;
         private Label yuzdeLabelSeviye1;
-        private Label Secilen_Yayin_say1;
-        private Label Ver_Yayin_say1;
         public static ComboBox comboBox_pol1;
         public static ComboBox comboBox_diseqc1;
         public static TextBox textBox_sembol1;
         public static TextBox textBox_freq1;
-        private int veri_sifirla;
-        private int gonderilen_alici;
-        private int yayin_ara_mesgul;
-        private int alici_numarasi;
-        private string[] freq_prev;
-        private string[] sr_prev;
-        private int[] pol_prev;
-        private int[] dsq_prev;
-        private string[] kanallar_prev;
-        private int yayin_ara_iptal1;
-        private int yayin_araniyor;
-        private int[] sifre_islemleri_menusu_ilk;
-        private Receiver[] Receivers;
-        private System.Net.NetworkInformation.Ping ping_at;
-        public static List<TextBox> Alici1TextboxList;
 
 
 
@@ -63,7 +45,7 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(10);
                 // This first ping is wrapped so a thrown exception does not end the handler. The
                 // loop below then reads the reply left in DonenCevap.
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
             // Blocks until the device replies with Success. There is no retry limit or timeout
@@ -71,7 +53,7 @@ namespace WindowsFormsApplication1
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             System.Windows.Forms.Cursor.Current = Cursors.Default;
             // The single | evaluates both sides, so both text boxes are always read. Only

@@ -13,7 +13,6 @@ namespace WindowsFormsApplication1
     public partial class Form1 : Form
     {
         public static sifre sfr2 = new sifre();
-        private PingReply DonenCevap;
 
         private ProgressBar progressBar_seviye2;
         private Button button_yayinara2;
@@ -25,8 +24,6 @@ namespace WindowsFormsApplication1
 
         //komut sonuc label lar
         private Label Bulunan_Kanal_say2;
-        private Label Ver_Yayin_say2;
-        private Label Secilen_Yayin_say2;
 
         public static ComboBox comboBox_pol2;
         public static ComboBox comboBox_diseqc2;
@@ -38,31 +35,16 @@ namespace WindowsFormsApplication1
 
         //alıcı komut gönderim sırasının yönetilmesi için gerekli değişkenler
 
-        private int veri_sifirla;
-        private int gonderilen_alici;
-        private int yayin_ara_mesgul;
 
         //anlık alıcı numarasını güncelleyen ve denetleyen değişken
-        private int alici_numarasi;
 
         //frekans , sembol , uydu numarası , polarizasyon değerinin tutulduğu string dizisi
-        private string[] freq_prev;
-        private string[] sr_prev;
-        private int[] pol_prev;
-        private int[] dsq_prev;
-        private string[] kanallar_prev;
 
-        private int yayin_ara_iptal1;
-        private int yayin_araniyor;
 
-        private int[] sifre_islemleri_menusu_ilk;
-        private Receiver[] Receivers;
 
         //ping atma değişkeni
-        private Ping ping_at;
 
         // textboxlar listesi
-        public static List<TextBox> Alici2TextboxList;
 
         private void pictureBox_yayin_ara_2_Click(object sender, EventArgs e)
         {
@@ -77,7 +59,7 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(10);
                 // The ping is tried once here. The loop below then keeps retrying until the device
                 // at this address answers.
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception)
             {
@@ -89,7 +71,7 @@ namespace WindowsFormsApplication1
             while (DonenCevap.Status != IPStatus.Success)
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             Cursor.Current = Cursors.Default;
 

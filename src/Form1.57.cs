@@ -11,6 +11,7 @@ namespace WindowsFormsApplication1
 {
     public partial class Form1 : Form
     {
+        public static sifre sfr3;
         private void pictureBox_yayin_ara_3_Click(object sender, EventArgs e)
         {
             // This is set before the ping wait, so the scan-in-progress flag is raised even if the
@@ -21,7 +22,7 @@ namespace WindowsFormsApplication1
             try
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
             }
             catch (Exception err)
@@ -31,7 +32,7 @@ namespace WindowsFormsApplication1
             // stays frozen until the device is reachable.
             while (DonenCevap.Status != IPStatus.Success) //Alıcı ile bağlantı kurulana kadar bekle.
             {
-                Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
 
 
             }

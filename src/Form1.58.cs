@@ -10,6 +10,8 @@ namespace WindowsFormsApplication1
 {
     public partial class Form1 : Form
     {
+        public static sifre sfr4;
+
         /// <summary>
         /// pictureBox4 click methodu
         /// </summary>
@@ -26,7 +28,7 @@ namespace WindowsFormsApplication1
             try
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception)
             {
@@ -37,7 +39,7 @@ namespace WindowsFormsApplication1
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             // The wait cursor is reset once the device answers. This happens before validation, so
             // the message box below is shown with the normal cursor.
@@ -419,7 +421,7 @@ namespace WindowsFormsApplication1
             try
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception)
             {
@@ -427,7 +429,7 @@ namespace WindowsFormsApplication1
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             System.Windows.Forms.Cursor.Current = Cursors.Default;
             // The command is a fixed string with no receiver number or parameters.
@@ -439,7 +441,7 @@ namespace WindowsFormsApplication1
             try
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception)
             {
@@ -447,7 +449,7 @@ namespace WindowsFormsApplication1
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
                 Thread.Sleep(10);
-                DonenCevap = ping_at.Send("10.0.34.184");
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }

@@ -22,7 +22,7 @@ namespace WindowsFormsApplication1
             try
             {
                
-                System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
             
@@ -32,7 +32,7 @@ namespace WindowsFormsApplication1
                 // whatever it held before.
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                    System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                 }
             
              tabPage2.Enabled = true;
@@ -49,13 +49,13 @@ namespace WindowsFormsApplication1
             try
             {
 
-                System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
 
                 tabPage2.Enabled = true;
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication1
                     try
                     {
 
-                        System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
                     
@@ -101,7 +101,7 @@ namespace WindowsFormsApplication1
                         // ping.
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                            System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                         }
                     
                         Cursor.Current = Cursors.Default;
@@ -215,13 +215,13 @@ namespace WindowsFormsApplication1
                     try
                     {
 
-                        System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception) { }
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send("10.0.34.184");
+                        System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
 
                     Cursor.Current = Cursors.Default;

@@ -83,8 +83,8 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -170,8 +170,8 @@ namespace WindowsFormsApplication1
             
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -257,8 +257,8 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -344,8 +344,8 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -431,8 +431,8 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184");
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;

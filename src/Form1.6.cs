@@ -72,18 +72,6 @@ namespace WindowsFormsApplication1
             }     
         }
 
-        /// <summary>
-        /// Per-receiver channel data. The loops that use it index 50 slots, 0 to 49, in each array.
-        /// secildimi uses 1 for a selected channel. sifrelimi uses 1 for encrypted and 0 for free.
-        /// kanal_tipi holds ".TV ---" or ".RD ---" for a filled slot.
-        /// </summary>
-        struct Receiver
-        {
-            public int[] secildimi;
-            public int[] sifrelimi;
-            public string[] kanal_tipi;
-            public string[] kanal_ismi;
-        }
 
         /// <summary>
         /// Clears receiver 1's tuning fields and its 50-line channel list. The clear is refused

@@ -710,11 +710,11 @@ namespace WindowsFormsApplication1
             this.panel_verici_gonder.Controls.Add(this.Label_modulator_uyari3);
             this.panel_verici_gonder.Controls.Add(this.Label_modulator_uyari2);
             this.panel_verici_gonder.Controls.Add(this.Label_modulator_uyari1);
-            this.panel_verici_gonder.Controls.Add(this.anlik_veri_yuzde_4);
-            this.panel_verici_gonder.Controls.Add(this.anlik_veri_yuzde_3);
-            this.panel_verici_gonder.Controls.Add(this.anlik_veri_yuzde_2);
+            this.panel_verici_gonder.Controls.Add(anlik_veri_yuzde_4);
+            this.panel_verici_gonder.Controls.Add(anlik_veri_yuzde_3);
+            this.panel_verici_gonder.Controls.Add(anlik_veri_yuzde_2);
             this.panel_verici_gonder.Controls.Add(this.label13);
-            this.panel_verici_gonder.Controls.Add(this.anlik_veri_yuzde_1);
+            this.panel_verici_gonder.Controls.Add(anlik_veri_yuzde_1);
             this.panel_verici_gonder.Controls.Add(this.label15);
             this.panel_verici_gonder.Controls.Add(this.label14);
             this.panel_verici_gonder.Controls.Add(this.label12);
@@ -751,16 +751,16 @@ namespace WindowsFormsApplication1
             resources.ApplyResources(this.Label_modulator_uyari1, "Label_modulator_uyari1");
             this.Label_modulator_uyari1.ForeColor = System.Drawing.SystemColors.ControlText;
             this.Label_modulator_uyari1.Name = "Label_modulator_uyari1";
-            resources.ApplyResources(this.anlik_veri_yuzde_4, "anlik_veri_yuzde_4");
-            this.anlik_veri_yuzde_4.Name = "anlik_veri_yuzde_4";
-            resources.ApplyResources(this.anlik_veri_yuzde_3, "anlik_veri_yuzde_3");
-            this.anlik_veri_yuzde_3.Name = "anlik_veri_yuzde_3";
-            resources.ApplyResources(this.anlik_veri_yuzde_2, "anlik_veri_yuzde_2");
-            this.anlik_veri_yuzde_2.Name = "anlik_veri_yuzde_2";
+            resources.ApplyResources(anlik_veri_yuzde_4, "anlik_veri_yuzde_4");
+            anlik_veri_yuzde_4.Name = "anlik_veri_yuzde_4";
+            resources.ApplyResources(anlik_veri_yuzde_3, "anlik_veri_yuzde_3");
+            anlik_veri_yuzde_3.Name = "anlik_veri_yuzde_3";
+            resources.ApplyResources(anlik_veri_yuzde_2, "anlik_veri_yuzde_2");
+            anlik_veri_yuzde_2.Name = "anlik_veri_yuzde_2";
             resources.ApplyResources(this.label13, "label13");
             this.label13.Name = "label13";
-            resources.ApplyResources(this.anlik_veri_yuzde_1, "anlik_veri_yuzde_1");
-            this.anlik_veri_yuzde_1.Name = "anlik_veri_yuzde_1";
+            resources.ApplyResources(anlik_veri_yuzde_1, "anlik_veri_yuzde_1");
+            anlik_veri_yuzde_1.Name = "anlik_veri_yuzde_1";
             resources.ApplyResources(this.label15, "label15");
             this.label15.Name = "label15";
             resources.ApplyResources(this.label14, "label14");
@@ -777,8 +777,8 @@ namespace WindowsFormsApplication1
             this.panel_tvgonder.Controls.Add(this.pictureBox_Kurulumu_Tamamla);
             this.panel_tvgonder.Controls.Add(this.pictureBox_degisiklikleri_uygula);
             this.panel_tvgonder.Controls.Add(this.label29);
-            this.panel_tvgonder.Controls.Add(this.textBox_ModSr);
-            this.panel_tvgonder.Controls.Add(this.comboBoxQAM);
+            this.panel_tvgonder.Controls.Add(textBox_ModSr);
+            this.panel_tvgonder.Controls.Add(comboBoxQAM);
             this.panel_tvgonder.Controls.Add(this.label5);
             this.panel_tvgonder.Controls.Add(this.comboBox_verici4seviye);
             this.panel_tvgonder.Controls.Add(this.comboBox_verici3seviye);
@@ -817,19 +817,19 @@ namespace WindowsFormsApplication1
             this.pictureBox_degisiklikleri_uygula.MouseLeave += new System.EventHandler(this.pictureBox_degisiklikleri_uygula_MouseLeave);
             resources.ApplyResources(this.label29, "label29");
             this.label29.Name = "label29";
-            resources.ApplyResources(this.textBox_ModSr, "textBox_ModSr");
-            this.textBox_ModSr.Name = "textBox_ModSr";
-            this.textBox_ModSr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_ModSr_KeyPress);
-            this.comboBoxQAM.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxQAM.FormattingEnabled = true;
-            this.comboBoxQAM.Items.AddRange(new object[] {
+            resources.ApplyResources(textBox_ModSr, "textBox_ModSr");
+            textBox_ModSr.Name = "textBox_ModSr";
+            textBox_ModSr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_ModSr_KeyPress);
+            comboBoxQAM.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            comboBoxQAM.FormattingEnabled = true;
+            comboBoxQAM.Items.AddRange(new object[] {
             resources.GetString("comboBoxQAM.Items"),
             resources.GetString("comboBoxQAM.Items1"),
             resources.GetString("comboBoxQAM.Items2"),
             resources.GetString("comboBoxQAM.Items3"),
             resources.GetString("comboBoxQAM.Items4")});
-            resources.ApplyResources(this.comboBoxQAM, "comboBoxQAM");
-            this.comboBoxQAM.Name = "comboBoxQAM";
+            resources.ApplyResources(comboBoxQAM, "comboBoxQAM");
+            comboBoxQAM.Name = "comboBoxQAM";
             resources.ApplyResources(this.label5, "label5");
             this.label5.Name = "label5";
             this.comboBox_verici4seviye.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;

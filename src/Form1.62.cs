@@ -278,7 +278,7 @@ namespace WindowsFormsApplication1
             this.button_tvgonder.ForeColor = System.Drawing.SystemColors.ControlText;
             this.button_tvgonder.Name = "button_tvgonder";
             this.button_tvgonder.UseVisualStyleBackColor = true;
-            this.button_tvgonder.Click += new System.EventHandler(this.button_tvgonder_Click);
+            this.button_tvgonder.Click += new System.EventHandler(this.button_vericigonder_Click);
             // 
             // tabPage1
             // 
@@ -310,10 +310,10 @@ namespace WindowsFormsApplication1
             this.panel_alici2.Controls.Add(this.yuzdeLabelKalite2);
             this.panel_alici2.Controls.Add(this.panel_kanallistesi2);
             this.panel_alici2.Controls.Add(this.label10);
-            this.panel_alici2.Controls.Add(this.comboBox_pol2);
-            this.panel_alici2.Controls.Add(this.comboBox_diseqc2);
-            this.panel_alici2.Controls.Add(this.textBox_freq2);
-            this.panel_alici2.Controls.Add(this.textBox_sembol2);
+            this.panel_alici2.Controls.Add(comboBox_pol2);
+            this.panel_alici2.Controls.Add(comboBox_diseqc2);
+            this.panel_alici2.Controls.Add(textBox_freq2);
+            this.panel_alici2.Controls.Add(textBox_sembol2);
             this.panel_alici2.Controls.Add(this.progressBar_seviye2);
             this.panel_alici2.Controls.Add(this.label64);
             this.panel_alici2.Controls.Add(this.label65);
@@ -343,7 +343,7 @@ namespace WindowsFormsApplication1
             // panel9
             // 
             this.panel9.Controls.Add(this.radioButton_lnbpwrOff2);
-            this.panel9.Controls.Add(this.radioButton_lnbpwrOn2);
+            this.panel9.Controls.Add(radioButton_lnbpwrOn2);
             resources.ApplyResources(this.panel9, "panel9");
             this.panel9.Name = "panel9";
             // 
@@ -359,13 +359,13 @@ namespace WindowsFormsApplication1
             // 
             // radioButton_lnbpwrOn2
             // 
-            resources.ApplyResources(this.radioButton_lnbpwrOn2, "radioButton_lnbpwrOn2");
-            this.radioButton_lnbpwrOn2.BackColor = System.Drawing.Color.LightGray;
-            this.radioButton_lnbpwrOn2.ForeColor = System.Drawing.Color.DarkGreen;
-            this.radioButton_lnbpwrOn2.Name = "radioButton_lnbpwrOn2";
-            this.radioButton_lnbpwrOn2.TabStop = true;
-            this.radioButton_lnbpwrOn2.UseVisualStyleBackColor = false;
-            this.radioButton_lnbpwrOn2.CheckedChanged += new System.EventHandler(this.radioButton_lnbpwrOn2_CheckedChanged);
+            resources.ApplyResources(radioButton_lnbpwrOn2, "radioButton_lnbpwrOn2");
+            radioButton_lnbpwrOn2.BackColor = System.Drawing.Color.LightGray;
+            radioButton_lnbpwrOn2.ForeColor = System.Drawing.Color.DarkGreen;
+            radioButton_lnbpwrOn2.Name = "radioButton_lnbpwrOn2";
+            radioButton_lnbpwrOn2.TabStop = true;
+            radioButton_lnbpwrOn2.UseVisualStyleBackColor = false;
+            radioButton_lnbpwrOn2.CheckedChanged += new System.EventHandler(this.radioButton_lnbpwrOn2_CheckedChanged);
             // 
             // label9
             // 
@@ -896,37 +896,37 @@ namespace WindowsFormsApplication1
             // 
             // comboBox_pol2
             // 
-            this.comboBox_pol2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this.comboBox_pol2, "comboBox_pol2");
-            this.comboBox_pol2.FormattingEnabled = true;
-            this.comboBox_pol2.Items.AddRange(new object[] {
+            comboBox_pol2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(comboBox_pol2, "comboBox_pol2");
+            comboBox_pol2.FormattingEnabled = true;
+            comboBox_pol2.Items.AddRange(new object[] {
             resources.GetString("comboBox_pol2.Items"),
             resources.GetString("comboBox_pol2.Items1")});
-            this.comboBox_pol2.Name = "comboBox_pol2";
+            comboBox_pol2.Name = "comboBox_pol2";
             // 
             // comboBox_diseqc2
             // 
-            this.comboBox_diseqc2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this.comboBox_diseqc2, "comboBox_diseqc2");
-            this.comboBox_diseqc2.FormattingEnabled = true;
-            this.comboBox_diseqc2.Items.AddRange(new object[] {
+            comboBox_diseqc2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(comboBox_diseqc2, "comboBox_diseqc2");
+            comboBox_diseqc2.FormattingEnabled = true;
+            comboBox_diseqc2.Items.AddRange(new object[] {
             resources.GetString("comboBox_diseqc2.Items"),
             resources.GetString("comboBox_diseqc2.Items1"),
             resources.GetString("comboBox_diseqc2.Items2"),
             resources.GetString("comboBox_diseqc2.Items3")});
-            this.comboBox_diseqc2.Name = "comboBox_diseqc2";
+            comboBox_diseqc2.Name = "comboBox_diseqc2";
             // 
             // textBox_freq2
             // 
-            resources.ApplyResources(this.textBox_freq2, "textBox_freq2");
-            this.textBox_freq2.Name = "textBox_freq2";
-            this.textBox_freq2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_freq2_KeyPress);
+            resources.ApplyResources(textBox_freq2, "textBox_freq2");
+            textBox_freq2.Name = "textBox_freq2";
+            textBox_freq2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_freq2_KeyPress);
             // 
             // textBox_sembol2
             // 
-            resources.ApplyResources(this.textBox_sembol2, "textBox_sembol2");
-            this.textBox_sembol2.Name = "textBox_sembol2";
-            this.textBox_sembol2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_sembol2_KeyPress);
+            resources.ApplyResources(textBox_sembol2, "textBox_sembol2");
+            textBox_sembol2.Name = "textBox_sembol2";
+            textBox_sembol2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_sembol2_KeyPress);
             // 
             // progressBar_seviye2
             // 
@@ -1000,10 +1000,10 @@ namespace WindowsFormsApplication1
             this.panel_alici3.Controls.Add(this.yuzdeLabelSeviye3);
             this.panel_alici3.Controls.Add(this.panel_kanallistesi3);
             this.panel_alici3.Controls.Add(this.label71);
-            this.panel_alici3.Controls.Add(this.comboBox_pol3);
-            this.panel_alici3.Controls.Add(this.comboBox_diseqc3);
-            this.panel_alici3.Controls.Add(this.textBox_freq3);
-            this.panel_alici3.Controls.Add(this.textBox_sembol3);
+            this.panel_alici3.Controls.Add(comboBox_pol3);
+            this.panel_alici3.Controls.Add(comboBox_diseqc3);
+            this.panel_alici3.Controls.Add(textBox_freq3);
+            this.panel_alici3.Controls.Add(textBox_sembol3);
             this.panel_alici3.Controls.Add(this.progressBar_seviye3);
             this.panel_alici3.Controls.Add(this.label87);
             this.panel_alici3.Controls.Add(this.label88);
@@ -1033,7 +1033,7 @@ namespace WindowsFormsApplication1
             // panel10
             // 
             this.panel10.Controls.Add(this.radioButton_lnbpwrOff3);
-            this.panel10.Controls.Add(this.radioButton_lnbpwrOn3);
+            this.panel10.Controls.Add(radioButton_lnbpwrOn3);
             resources.ApplyResources(this.panel10, "panel10");
             this.panel10.Name = "panel10";
             // 
@@ -1049,13 +1049,13 @@ namespace WindowsFormsApplication1
             // 
             // radioButton_lnbpwrOn3
             // 
-            resources.ApplyResources(this.radioButton_lnbpwrOn3, "radioButton_lnbpwrOn3");
-            this.radioButton_lnbpwrOn3.BackColor = System.Drawing.Color.LightGray;
-            this.radioButton_lnbpwrOn3.ForeColor = System.Drawing.Color.DarkGreen;
-            this.radioButton_lnbpwrOn3.Name = "radioButton_lnbpwrOn3";
-            this.radioButton_lnbpwrOn3.TabStop = true;
-            this.radioButton_lnbpwrOn3.UseVisualStyleBackColor = false;
-            this.radioButton_lnbpwrOn3.CheckedChanged += new System.EventHandler(this.radioButton_lnbpwrOn3_CheckedChanged);
+            resources.ApplyResources(radioButton_lnbpwrOn3, "radioButton_lnbpwrOn3");
+            radioButton_lnbpwrOn3.BackColor = System.Drawing.Color.LightGray;
+            radioButton_lnbpwrOn3.ForeColor = System.Drawing.Color.DarkGreen;
+            radioButton_lnbpwrOn3.Name = "radioButton_lnbpwrOn3";
+            radioButton_lnbpwrOn3.TabStop = true;
+            radioButton_lnbpwrOn3.UseVisualStyleBackColor = false;
+            radioButton_lnbpwrOn3.CheckedChanged += new System.EventHandler(this.radioButton_lnbpwrOn3_CheckedChanged);
             // 
             // label23
             // 

@@ -29,10 +29,10 @@ namespace WindowsFormsApplication1
             this.textBox_alici1kanal4 = new System.Windows.Forms.TextBox();
             this.textBox_alici1kanal3 = new System.Windows.Forms.TextBox();
             this.textBox_alici1kanal2 = new System.Windows.Forms.TextBox();
-            this.comboBox_pol1 = new System.Windows.Forms.ComboBox();
-            this.comboBox_diseqc1 = new System.Windows.Forms.ComboBox();
-            this.textBox_freq1 = new System.Windows.Forms.TextBox();
-            this.textBox_sembol1 = new System.Windows.Forms.TextBox();
+            comboBox_pol1 = new System.Windows.Forms.ComboBox();
+            comboBox_diseqc1 = new System.Windows.Forms.ComboBox();
+            textBox_freq1 = new System.Windows.Forms.TextBox();
+            textBox_sembol1 = new System.Windows.Forms.TextBox();
             this.progressBar_seviye1 = new System.Windows.Forms.ProgressBar();
             this.label2 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
@@ -196,7 +196,7 @@ namespace WindowsFormsApplication1
             // 
             resources.ApplyResources(this.veltenixYazılımGüncellmesiToolStripMenuItem, "veltenixYazılımGüncellmesiToolStripMenuItem");
             this.veltenixYazılımGüncellmesiToolStripMenuItem.Name = "veltenixYazılımGüncellmesiToolStripMenuItem";
-            this.veltenixYazılımGüncellmesiToolStripMenuItem.Click += new System.EventHandler(this.veltenixYazılımGüncellmesiToolStripMenuItem_Click);
+            this.veltenixYazılımGüncellmesiToolStripMenuItem.Click += new System.EventHandler(this.divitronYazılımGüncellmesiToolStripMenuItem_Click);
             // 
             // yardimToolStripMenuItem
             // 

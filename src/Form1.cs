@@ -112,6 +112,10 @@ namespace WindowsFormsApplication1
         private Information[] Informations = new Information[1];
 
         private Ping ping_at = new Ping();
+        private Socket ClientSocket;
+        private System.IO.StreamWriter SW;
+        private int modulasyon_tipi = 0;
+        private sifre sfr;
 
         private int baglanti_istegi_gonder = 0;
         /// <summary>
@@ -220,6 +224,26 @@ namespace WindowsFormsApplication1
             // The worker starts last so that every generated control and array it may touch is
             // already built.
             backgroundWorker1.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Creates the receiver and transmitter tables and gives the modulator combos a selection,
+        /// so nothing reads them empty before the device status arrives.
+        /// </summary>
+        private void System_Init()
+        {
+            Trancievers = new Tranciever[4];
+            for (int i = 0; i < 4; i++)
+            {
+                Receivers[i] = new Receiver();
+                Trancievers[i] = new Tranciever();
+            }
+            comboBoxQAM.SelectedIndex = 0;
+            comboBox_verici_baslangicfreq.SelectedIndex = 0;
+            comboBox_verici1seviye.SelectedIndex = 0;
+            comboBox_verici2seviye.SelectedIndex = 0;
+            comboBox_verici3seviye.SelectedIndex = 0;
+            comboBox_verici4seviye.SelectedIndex = 0;
         }
     }
 }

@@ -1,4 +1,3 @@
-using _7zipWrapper;
 using System;
 using System.Drawing;
 using System.IO.Ports;
@@ -153,10 +152,10 @@ namespace WindowsFormsApplication1
             // pause and the ping loop.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184"); 
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
             // The loop repeats until a ping succeeds. It has no count or time limit, so the
             // handler returns only once the device answers.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             // The tab is enabled again only after the device answers.
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -274,9 +273,9 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184"); 
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
             // The loop blocks until the device answers ping.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -391,9 +390,9 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184"); 
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
             // The loop blocks until the device answers ping.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -508,9 +507,9 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184"); 
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
             // The loop blocks until the device answers ping.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -625,9 +624,9 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send("10.0.34.184"); 
+            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
             // The loop blocks until the device answers ping.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send("10.0.34.184"); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
