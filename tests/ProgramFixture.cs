@@ -1,0 +1,127 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Cihaz;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    /// <summary>
+    /// Runs the program as it runs itself: one Form1 on its own UI thread with its message loop,
+    /// the device setting pointed at the device stand-in on 127.0.0.1. Form1 keeps its row lists
+    /// in statics, so one Form1 serves the whole run, as one serves one program start.
+    /// </summary>
+    public class ProgramFixture : IDisposable
+    {
+        public CihazSunucusu Cihaz;
+        public Form1 Form;
+        Thread uiThread;
+
+        public ProgramFixture()
+        {
+            Type ayarTipi = typeof(Form1).Assembly.GetType("WindowsFormsApplication1.Properties.Settings");
+            ApplicationSettingsBase ayarlar = (ApplicationSettingsBase)ayarTipi.GetProperty("Default").GetValue(null);
+            Cihaz = new CihazSunucusu(TabloYolu(), 0, 0);
+            Cihaz.Baslat();
+            ayarlar["cihaz_ip"] = "127.0.0.1";
+            ayarlar["cihaz_port"] = Cihaz.Port;
+
+            ManualResetEvent hazir = new ManualResetEvent(false);
+            uiThread = new Thread(() =>
+            {
+                Form = new Form1();
+                Form.Shown += (s, e) => hazir.Set();
+                Application.Run(Form);
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
+            uiThread.Start();
+            Assert.True(hazir.WaitOne(60000), "Form1 did not open");
+        }
+
+        public static string TabloYolu()
+        {
+            string klasor = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(klasor, "stubs", "kanal_tablosu.txt")))
+                klasor = Path.GetDirectoryName(klasor);
+            return Path.Combine(klasor, "stubs", "kanal_tablosu.txt");
+        }
+
+        /// <summary>Runs an action on the UI thread and waits for it.</summary>
+        public void Calistir(Action is_)
+        {
+            Form.Invoke(is_);
+        }
+
+        public T Oku<T>(Func<T> okuma)
+        {
+            return (T)Form.Invoke(okuma);
+        }
+
+        public T Alan<T>(string ad)
+        {
+            FieldInfo f = typeof(Form1).GetField(ad, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            return (T)f.GetValue(f.IsStatic ? null : Form);
+        }
+
+        public void AlanYaz(string ad, object deger)
+        {
+            FieldInfo f = typeof(Form1).GetField(ad, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            f.SetValue(f.IsStatic ? null : Form, deger);
+        }
+
+        /// <summary>Calls one of Form1's event handlers on the UI thread, as the control would.</summary>
+        public void Olay(string isleyici, object gonderen, EventArgs e = null)
+        {
+            MethodInfo m = typeof(Form1).GetMethod(isleyici, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            Calistir(() => m.Invoke(Form, new object[] { gonderen, e ?? EventArgs.Empty }));
+        }
+
+        /// <summary>Starts a handler that opens a modal window, without waiting for it.</summary>
+        public void OlayBaslat(string isleyici, object gonderen, EventArgs e = null)
+        {
+            MethodInfo m = typeof(Form1).GetMethod(isleyici, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            Form.BeginInvoke((Action)(() => m.Invoke(Form, new object[] { gonderen, e ?? EventArgs.Empty })));
+        }
+
+        /// <summary>Waits, with the program running, until the condition holds.</summary>
+        public bool Bekle(Func<bool> kosul, int zamanAsimiMs = 20000)
+        {
+            Stopwatch sure = Stopwatch.StartNew();
+            while (sure.ElapsedMilliseconds < zamanAsimiMs)
+            {
+                if (Oku(kosul)) return true;
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+
+        /// <summary>The open window of the given type other than Form1 (a dialog or message box).</summary>
+        public Form AcikPencere(Func<Form, bool> uygun, int zamanAsimiMs = 20000)
+        {
+            Form bulunan = null;
+            Bekle(() =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f != Form && f.Visible && uygun(f)) { bulunan = f; return true; }
+                return false;
+            }, zamanAsimiMs);
+            return bulunan;
+        }
+
+        public void Dispose()
+        {
+            try { Calistir(() => { Form.Dispose(); }); } catch (Exception) { }
+            Cihaz.Durdur();
+        }
+    }
+
+    [CollectionDefinition("Program")]
+    public class ProgramKoleksiyonu : ICollectionFixture<ProgramFixture>
+    {
+    }
+}
