@@ -1,5 +1,5 @@
 // Stand-in for the head-end device: a small TCP server on 127.0.0.1 (port 9760) that answers the
-// configuration program's commands as /work/shared/protocol.md describes them. Every reply is
+// configuration program's commands as shared/protocol.md describes them. Every reply is
 // computed from its own state (tuning, LNB, assignments, keys, modulator settings) and from the
 // channel table file. It is not the real device and knows nothing about it beyond that protocol.
 using System;
@@ -64,6 +64,9 @@ namespace Cihaz
         public List<string> GonderilenYanitlar() { lock (kilit) return new List<string>(yanitlar); }
         public List<Atama> Atamalar() { lock (kilit) return new List<Atama>(atamalar); }
         public void KomutlariTemizle() { lock (kilit) { komutlar.Clear(); yanitlar.Clear(); } }
+        /// <summary>Takes a command into the state without a connection and without a reply, as a
+        /// device already set up before the program connects.</summary>
+        public void Uygula(string komut) { lock (kilit) Isle(Ascii(komut), komut); }
 
         /// <summary>Waits until a command starting with <paramref name="basi"/> has been received.</summary>
         public bool KomutBekle(string basi, int zamanAsimiMs = 5000)
