@@ -118,6 +118,19 @@ namespace WindowsFormsApplication1.Tests
             try { Calistir(() => { Form.Dispose(); }); } catch (Exception) { }
             Cihaz.Durdur();
         }
+
+        /// <summary>The open message box (Mono's MessageBoxForm) whose text starts with the given one.</summary>
+        public Form MesajKutusu(string metinBasi, int zamanAsimiMs = 20000)
+        {
+            return AcikPencere(f => f.GetType().Name == "MessageBoxForm" && ((string)f.GetType().GetField("msgbox_text",
+                BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).StartsWith(metinBasi), zamanAsimiMs);
+        }
+
+        /// <summary>Presses a message box's button by its text ("OK", "Yes", ...).</summary>
+        public void MesajDugmesi(Form kutu, string dugme = "OK")
+        {
+            Calistir(() => { foreach (Control c in kutu.Controls) if (c is Button && c.Text == dugme) ((Button)c).PerformClick(); });
+        }
     }
 
     [CollectionDefinition("Program")]
