@@ -506,8 +506,6 @@ RemuxComboBoxList.Add(comboBox_verici77);
 RemuxComboBoxList.Add(comboBox_verici78);
 RemuxComboBoxList.Add(comboBox_verici79);
 RemuxComboBoxList.Add(comboBox_verici80);
-RemuxComboBoxList.Add(comboBox_verici80);
-RemuxComboBoxList.Add(comboBox_verici80);
 RemuxComboBoxList.Add(comboBox_verici81);
 RemuxComboBoxList.Add(comboBox_verici82);
 RemuxComboBoxList.Add(comboBox_verici83);
@@ -543,7 +541,6 @@ RemuxComboBoxList.Add(comboBox_verici112);
 RemuxComboBoxList.Add(comboBox_verici113);
 RemuxComboBoxList.Add(comboBox_verici114);
 RemuxComboBoxList.Add(comboBox_verici115);
-RemuxComboBoxList.Add(comboBox_verici115);
 RemuxComboBoxList.Add(comboBox_verici116);
 RemuxComboBoxList.Add(comboBox_verici117);
 RemuxComboBoxList.Add(comboBox_verici118);
@@ -557,6 +554,9 @@ RemuxComboBoxList.Add(comboBox_verici125);
 RemuxComboBoxList.Add(comboBox_verici126);
 RemuxComboBoxList.Add(comboBox_verici127);
 RemuxComboBoxList.Add(comboBox_verici128);
+// Index 128 is the always-empty slot after the last row (as in the 129-slot Tranciever
+// arrays), read by the 0..128 loops and by the shifts that copy row i + 1 into row i.
+RemuxComboBoxList.Add(new ComboBox());
 }
 
 #endregion Methods
