@@ -101,7 +101,6 @@ namespace WindowsFormsApplication1
             KanalSilButtonList.Add(buttonKanalSil81);
             KanalSilButtonList.Add(buttonKanalSil82);
             KanalSilButtonList.Add(buttonKanalSil83);
-            KanalSilButtonList.Add(buttonKanalSil83);
             KanalSilButtonList.Add(buttonKanalSil84);
             KanalSilButtonList.Add(buttonKanalSil85);
             KanalSilButtonList.Add(buttonKanalSil86);
@@ -111,7 +110,6 @@ namespace WindowsFormsApplication1
             KanalSilButtonList.Add(buttonKanalSil90);
             KanalSilButtonList.Add(buttonKanalSil91);
             KanalSilButtonList.Add(buttonKanalSil92);
-            KanalSilButtonList.Add(buttonKanalSil93);
             KanalSilButtonList.Add(buttonKanalSil93);
             KanalSilButtonList.Add(buttonKanalSil94);
             KanalSilButtonList.Add(buttonKanalSil95);
@@ -542,7 +540,7 @@ namespace WindowsFormsApplication1
                         veri_sifirla = 1;
                         if (Lcn_tam_liste[secilen_kanal_sayisi].Text == "")
                         {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "--";
+                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "000";
                         }
                         else
                         {
@@ -591,7 +589,7 @@ namespace WindowsFormsApplication1
                         veri_sifirla = 1;
                         if (Lcn_tam_liste[secilen_kanal_sayisi].Text == "")
                         {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "--";
+                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "000";
                         }
                         else
                         {
@@ -640,7 +638,7 @@ namespace WindowsFormsApplication1
                         veri_sifirla = 1;
                         if (Lcn_tam_liste[secilen_kanal_sayisi].Text == "")
                         {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "--";
+                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "000";
                         }
                         else
                         {
