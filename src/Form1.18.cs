@@ -53,7 +53,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
                     // Keeps the operator from making another selection on the tab until the device
                     // answers.
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication1
                     Lcn_number = Convert.ToInt32(Lcn_tam_liste[37].Text);
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -217,7 +217,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -249,7 +249,7 @@ namespace WindowsFormsApplication1
                     Lcn_number = Convert.ToInt32(Lcn_tam_liste[38].Text);
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -361,7 +361,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -393,7 +393,7 @@ namespace WindowsFormsApplication1
                     Lcn_number = Convert.ToInt32(Lcn_tam_liste[39].Text);
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -504,7 +504,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -536,7 +536,7 @@ namespace WindowsFormsApplication1
                     Lcn_number = Convert.ToInt32(Lcn_tam_liste[40].Text);
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -647,7 +647,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -679,7 +679,7 @@ namespace WindowsFormsApplication1
                     Lcn_number = Convert.ToInt32(Lcn_tam_liste[41].Text);
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -789,7 +789,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -821,7 +821,7 @@ namespace WindowsFormsApplication1
                     Lcn_number = Convert.ToInt32(Lcn_tam_liste[42].Text);
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + " " + RemuxChoosenComboBoxIndex + " " + Browser_sti_index.ToString("D5") + " " + Lcn_number.ToString("D3"));
+                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
