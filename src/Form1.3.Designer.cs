@@ -68,7 +68,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -76,7 +76,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -84,7 +84,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -170,7 +170,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -178,7 +178,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -186,7 +186,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -194,7 +194,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -270,7 +270,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -278,7 +278,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -286,7 +286,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -294,7 +294,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -370,7 +370,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -378,7 +378,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -386,7 +386,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -394,7 +394,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -471,7 +471,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -479,7 +479,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -487,7 +487,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -495,7 +495,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remuxi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();

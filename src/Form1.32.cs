@@ -95,9 +95,8 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    // The modulator count is decremented even when no remux was selected. Only its
-                    // label update depends on the remux.
-                    modulatordeki_yayin_sayisi_alici1--;
+                    // The modulator count and its label change only when a remux was selected.
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (remux_no_temp != -1)
@@ -107,7 +106,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (remux_no_temp != -1)
@@ -116,7 +115,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (remux_no_temp != -1)
@@ -125,7 +124,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (remux_no_temp != -1)
@@ -213,7 +212,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (remux_no_temp != -1)
@@ -222,7 +221,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (remux_no_temp != -1)
@@ -231,7 +230,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (remux_no_temp != -1)
@@ -240,7 +239,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (remux_no_temp != -1)
@@ -319,7 +318,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (remux_no_temp != -1)
@@ -328,7 +327,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (remux_no_temp != -1)
@@ -337,7 +336,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (remux_no_temp != -1)
@@ -346,7 +345,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (remux_no_temp != -1)
@@ -425,7 +424,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (remux_no_temp != -1)
@@ -434,7 +433,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (remux_no_temp != -1)
@@ -443,7 +442,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (remux_no_temp != -1)
@@ -452,7 +451,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (remux_no_temp != -1)
@@ -532,7 +531,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (remux_no_temp != -1)
@@ -541,7 +540,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (remux_no_temp != -1)
@@ -550,7 +549,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (remux_no_temp != -1)
@@ -559,7 +558,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no_temp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (remux_no_temp != -1)

@@ -90,9 +90,8 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    // The modulator counter drops even when no modulator was selected. Only its
-                    // label refresh depends on modulator_no.
-                    modulatordeki_yayin_sayisi_alici1--;
+                    // The modulator counter and its label change only when a modulator was selected.
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (modulator_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     // White removes the selection highlight from the receiver list.
@@ -100,21 +99,21 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (modulator_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (modulator_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (modulator_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[yayın_no].BackColor = Color.White;
@@ -197,28 +196,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (modulator_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (modulator_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (modulator_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (modulator_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[yayın_no].BackColor = Color.White;
@@ -295,28 +294,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (modulator_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (modulator_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (modulator_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (modulator_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[yayın_no].BackColor = Color.White;
@@ -390,28 +389,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (modulator_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (modulator_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (modulator_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (modulator_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[yayın_no].BackColor = Color.White;
@@ -484,28 +483,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (modulator_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (modulator_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (modulator_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[yayın_no].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (modulator_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[yayın_no].BackColor = Color.White;

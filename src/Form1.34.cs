@@ -107,9 +107,9 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    // The "selected" count and the "on modulators" count both go down. The
-                    // modulator label is refreshed only when the row had an output.
-                    modulatordeki_yayin_sayisi_alici1--;
+                    // The "selected" count goes down. The "on modulators" count and its label change
+                    // only when the row had an output.
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (mhz_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
@@ -120,7 +120,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (mhz_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
@@ -129,7 +129,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (mhz_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
@@ -137,7 +137,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (mhz_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
@@ -239,7 +239,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (mhz_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
@@ -248,7 +248,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (mhz_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
@@ -256,7 +256,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (mhz_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
@@ -264,7 +264,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (mhz_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
@@ -359,7 +359,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (mhz_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
@@ -368,7 +368,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (mhz_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
@@ -376,7 +376,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (mhz_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
@@ -384,7 +384,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (mhz_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
@@ -478,7 +478,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (mhz_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
@@ -487,7 +487,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (mhz_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
@@ -495,7 +495,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (mhz_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
@@ -503,7 +503,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (mhz_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
@@ -598,7 +598,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (mhz_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
@@ -607,7 +607,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (mhz_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
@@ -615,7 +615,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (mhz_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
@@ -623,7 +623,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (mhz_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;

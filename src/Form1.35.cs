@@ -109,10 +109,10 @@ namespace WindowsFormsApplication1
             switch (receiver_no)
             {
                 case 0:
-                    // Both counters always drop by one, but the "Modülatörlerdeki" label is
-                    // redrawn only when a modulator was selected.
+                    // The selected count drops by one. The "Modülatörlerdeki" count and label change
+                    // only when a modulator was selected.
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     // A white background marks the entry on the receiver's list as no longer
@@ -121,21 +121,21 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[index_no].BackColor = System.Drawing.Color.White;
@@ -244,28 +244,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[index_no].BackColor = System.Drawing.Color.White;
@@ -367,28 +367,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[index_no].BackColor = System.Drawing.Color.White;
@@ -486,28 +486,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[index_no].BackColor = System.Drawing.Color.White;
@@ -609,28 +609,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[index_no].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (modulator_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (modulator_sirasi != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[index_no].BackColor = System.Drawing.Color.White;

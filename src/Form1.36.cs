@@ -104,10 +104,10 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    // The modulator counter is decremented in every case, but its label is
-                    // refreshed only when a modulator was selected for the row.
+                    // The modulator counter and its label change only when a modulator was selected
+                    // for the row.
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     // White background marks the receiver channel as no longer selected.
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -115,7 +115,7 @@ namespace WindowsFormsApplication1
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -123,7 +123,7 @@ namespace WindowsFormsApplication1
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -131,7 +131,7 @@ namespace WindowsFormsApplication1
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -234,7 +234,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -242,17 +242,16 @@ namespace WindowsFormsApplication1
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    // The label is refreshed only when a command was sent. The counter itself is
-                    // always decremented.
+                    // The counter and its label change only when a command was sent.
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -260,7 +259,7 @@ namespace WindowsFormsApplication1
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -356,7 +355,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -364,7 +363,7 @@ namespace WindowsFormsApplication1
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -372,7 +371,7 @@ namespace WindowsFormsApplication1
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -380,7 +379,7 @@ namespace WindowsFormsApplication1
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -475,7 +474,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -483,7 +482,7 @@ namespace WindowsFormsApplication1
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -491,7 +490,7 @@ namespace WindowsFormsApplication1
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -499,7 +498,7 @@ namespace WindowsFormsApplication1
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -592,7 +591,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -600,7 +599,7 @@ namespace WindowsFormsApplication1
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -608,7 +607,7 @@ namespace WindowsFormsApplication1
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
@@ -616,7 +615,7 @@ namespace WindowsFormsApplication1
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;

@@ -90,33 +90,33 @@ namespace WindowsFormsApplication1
           switch (receiver_kac_sayisi)
           {
               case 0:
-                  // Both counters go down by one. The "Modülatörlerdeki" label is refreshed only
-                  // when a modulator was assigned, since only then did the device receive a
+                  // The selected count goes down by one. The "Modülatörlerdeki" count and label change
+                  // only when a modulator was assigned, since only then did the device receive a
                   // command. The white background removes the colour that marked the channel as
                   // selected in the receiver's list.
                   secilen_yayin_sayisi_alici1--;
-                  modulatordeki_yayin_sayisi_alici1--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici1--;
                   Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                   if (modulator != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                   Alici1TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 1:
                   secilen_yayin_sayisi_alici2--;
-                  modulatordeki_yayin_sayisi_alici2--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici2--;
                   Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                   if (modulator != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                   Alici2TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 2:
                   secilen_yayin_sayisi_alici3--;
-                  modulatordeki_yayin_sayisi_alici3--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici3--;
                   Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                   if (modulator != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                   Alici3TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 3:
                   secilen_yayin_sayisi_alici4--;
-                  modulatordeki_yayin_sayisi_alici4--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici4--;
                   Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                   if (modulator != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                   Alici4TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
@@ -209,28 +209,28 @@ namespace WindowsFormsApplication1
           {
               case 0:
                   secilen_yayin_sayisi_alici1--;
-                  modulatordeki_yayin_sayisi_alici1--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici1--;
                   Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                   if (modulator != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                   Alici1TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 1:
                   secilen_yayin_sayisi_alici2--;
-                  modulatordeki_yayin_sayisi_alici2--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici2--;
                   Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                   if (modulator != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                   Alici2TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 2:
                   secilen_yayin_sayisi_alici3--;
-                  modulatordeki_yayin_sayisi_alici3--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici3--;
                   Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                   if (modulator != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                   Alici3TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 3:
                   secilen_yayin_sayisi_alici4--;
-                  modulatordeki_yayin_sayisi_alici4--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici4--;
                   Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                   if (modulator != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                   Alici4TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
@@ -314,28 +314,28 @@ namespace WindowsFormsApplication1
           {
               case 0:
                   secilen_yayin_sayisi_alici1--;
-                  modulatordeki_yayin_sayisi_alici1--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici1--;
                   Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                   if (modulator != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                   Alici1TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 1:
                   secilen_yayin_sayisi_alici2--;
-                  modulatordeki_yayin_sayisi_alici2--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici2--;
                   Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                   if (modulator != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                   Alici2TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 2:
                   secilen_yayin_sayisi_alici3--;
-                  modulatordeki_yayin_sayisi_alici3--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici3--;
                   Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                   if (modulator != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                   Alici3TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 3:
                   secilen_yayin_sayisi_alici4--;
-                  modulatordeki_yayin_sayisi_alici4--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici4--;
                   Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                   if (modulator != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                   Alici4TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
@@ -416,28 +416,28 @@ namespace WindowsFormsApplication1
           {
               case 0:
                   secilen_yayin_sayisi_alici1--;
-                  modulatordeki_yayin_sayisi_alici1--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici1--;
                   Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                   if (modulator != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                   Alici1TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 1:
                   secilen_yayin_sayisi_alici2--;
-                  modulatordeki_yayin_sayisi_alici2--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici2--;
                   Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                   if (modulator != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                   Alici2TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 2:
                   secilen_yayin_sayisi_alici3--;
-                  modulatordeki_yayin_sayisi_alici3--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici3--;
                   Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                   if (modulator != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                   Alici3TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 3:
                   secilen_yayin_sayisi_alici4--;
-                  modulatordeki_yayin_sayisi_alici4--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici4--;
                   Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                   if (modulator != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                   Alici4TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
@@ -516,28 +516,28 @@ namespace WindowsFormsApplication1
           {
               case 0:
                   secilen_yayin_sayisi_alici1--;
-                  modulatordeki_yayin_sayisi_alici1--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici1--;
                   Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                   if (modulator != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                   Alici1TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 1:
                   secilen_yayin_sayisi_alici2--;
-                  modulatordeki_yayin_sayisi_alici2--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici2--;
                   Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                   if (modulator != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                   Alici2TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 2:
                   secilen_yayin_sayisi_alici3--;
-                  modulatordeki_yayin_sayisi_alici3--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici3--;
                   Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                   if (modulator != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                   Alici3TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;
                   break;
               case 3:
                   secilen_yayin_sayisi_alici4--;
-                  modulatordeki_yayin_sayisi_alici4--;
+                  if (modulator != -1) modulatordeki_yayin_sayisi_alici4--;
                   Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                   if (modulator != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                   Alici4TextboxList[yayin_no_sayisi].BackColor = System.Drawing.Color.White;

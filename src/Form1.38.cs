@@ -92,10 +92,9 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    // The on-air counter drops even when no modulator was chosen. Only its label
-                    // waits for Index != -1, so the label can differ from the field until the next
-                    // refresh.
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    // The on-air counter and its label change only when a modulator was chosen
+                    // (Index != -1).
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -104,7 +103,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -112,7 +111,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -120,7 +119,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
@@ -206,7 +205,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -214,7 +213,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -222,7 +221,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -230,7 +229,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
@@ -309,7 +308,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -317,7 +316,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -325,7 +324,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -333,7 +332,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
@@ -413,7 +412,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -421,7 +420,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -429,7 +428,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -437,7 +436,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
@@ -517,7 +516,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -525,7 +524,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -533,7 +532,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -541,7 +540,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;

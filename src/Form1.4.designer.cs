@@ -67,7 +67,7 @@ namespace WindowsFormsApplication1
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -75,7 +75,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -83,7 +83,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -91,7 +91,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -194,7 +194,7 @@ namespace WindowsFormsApplication1
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -202,7 +202,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -210,7 +210,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -218,7 +218,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -321,7 +321,7 @@ namespace WindowsFormsApplication1
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -329,7 +329,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -337,7 +337,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -345,7 +345,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -450,7 +450,7 @@ namespace WindowsFormsApplication1
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -458,7 +458,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -466,7 +466,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -474,7 +474,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -577,7 +577,7 @@ namespace WindowsFormsApplication1
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -585,7 +585,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -593,7 +593,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -601,7 +601,7 @@ namespace WindowsFormsApplication1
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (listbox_siradaki_index_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();

@@ -59,7 +59,7 @@ namespace WindowsFormsApplication1
                 LCN = 0;
 
             // Nothing is sent when no modulator is selected (-1), but the local list is still
-            // shifted and the counters are still decremented. For example alicino 1, ModIndex 3,
+            // shifted and the selected count still decremented. For example alicino 1, ModIndex 3,
             // Frequency 474 and LCN 5 give "2001SIL 1300474005". alicino and ModIndex are appended
             // without padding, so the message length depends on their digit count. Frequency
             // always takes five digits and LCN three.
@@ -121,9 +121,8 @@ namespace WindowsFormsApplication1
                 case 0:
 
                     secilen_yayin_sayisi_alici1--;
-                    // This counter is decremented even when ModIndex is -1, but its label is
-                    // refreshed only when a command was sent.
-                    modulatordeki_yayin_sayisi_alici1--;
+                    // This counter and its label change only when a command was sent (ModIndex not -1).
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici1--;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (ModIndex != -1) this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     // White removes the highlight that marked this channel as selected on the
@@ -134,7 +133,7 @@ namespace WindowsFormsApplication1
                 case 1:
 
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici2--;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (ModIndex != -1) this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -143,7 +142,7 @@ namespace WindowsFormsApplication1
                 case 2:
 
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici3--;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (ModIndex != -1) this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -152,7 +151,7 @@ namespace WindowsFormsApplication1
                 case 3:
 
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici4--;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (ModIndex != -1) this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -266,7 +265,7 @@ namespace WindowsFormsApplication1
                 case 0:
 
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici1--;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (ModIndex != -1) this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -275,7 +274,7 @@ namespace WindowsFormsApplication1
                 case 1:
 
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici2--;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (ModIndex != -1) this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -284,7 +283,7 @@ namespace WindowsFormsApplication1
                 case 2:
 
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici3--;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (ModIndex != -1)  this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -293,7 +292,7 @@ namespace WindowsFormsApplication1
                 case 3:
 
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici4--;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (ModIndex != -1) this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -401,7 +400,7 @@ namespace WindowsFormsApplication1
                 case 0:
 
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici1--;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (ModIndex != -1)  this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -410,7 +409,7 @@ namespace WindowsFormsApplication1
                 case 1:
 
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici2--;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (ModIndex != -1) this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -419,7 +418,7 @@ namespace WindowsFormsApplication1
                 case 2:
 
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici3--;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (ModIndex != -1) this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -428,7 +427,7 @@ namespace WindowsFormsApplication1
                 case 3:
 
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici4--;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (ModIndex != -1) this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -536,7 +535,7 @@ namespace WindowsFormsApplication1
                 case 0:
 
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici1--;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (ModIndex != -1) this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -545,7 +544,7 @@ namespace WindowsFormsApplication1
                 case 1:
 
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici2--;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (ModIndex != -1) this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -554,7 +553,7 @@ namespace WindowsFormsApplication1
                 case 2:
 
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici3--;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (ModIndex != -1) this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -563,7 +562,7 @@ namespace WindowsFormsApplication1
                 case 3:
 
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici4--;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (ModIndex != -1) this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -669,7 +668,7 @@ namespace WindowsFormsApplication1
                 case 0:
 
                     secilen_yayin_sayisi_alici1--;
-                    modulatordeki_yayin_sayisi_alici1--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (ModIndex != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -678,7 +677,7 @@ namespace WindowsFormsApplication1
                 case 1:
 
                     secilen_yayin_sayisi_alici2--;
-                    modulatordeki_yayin_sayisi_alici2--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici2--;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (ModIndex != -1) this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -687,7 +686,7 @@ namespace WindowsFormsApplication1
                 case 2:
 
                     secilen_yayin_sayisi_alici3--;
-                    modulatordeki_yayin_sayisi_alici3--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici3--;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (ModIndex != -1) this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[kanal_sira_value].BackColor = Color.White;
@@ -696,7 +695,7 @@ namespace WindowsFormsApplication1
                 case 3:
 
                     secilen_yayin_sayisi_alici4--;
-                    modulatordeki_yayin_sayisi_alici4--;
+                    if (ModIndex != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (ModIndex != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[kanal_sira_value].BackColor = Color.White;

@@ -71,14 +71,13 @@ namespace WindowsFormsApplication1
             int index2 = System.Convert.ToInt16(str1);
             int index3 = System.Convert.ToInt16(str2);
             this.Receivers[index2].secildimi[index3] = 0;
-            // The selected count and the modulator count are both decremented for the owning
-            // receiver. The modulator label is rewritten only when the row had a modulator
-            // assigned.
+            // The selected count is decremented for the owning receiver. The modulator count and
+            // label change only when the row had a modulator assigned.
             switch (index2)
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -86,7 +85,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -94,7 +93,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -102,7 +101,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
@@ -182,7 +181,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -190,7 +189,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -198,7 +197,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -206,7 +205,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
@@ -282,7 +281,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -290,7 +289,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -298,7 +297,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -306,7 +305,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
@@ -380,7 +379,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -388,7 +387,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -396,7 +395,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -404,7 +403,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
@@ -479,7 +478,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
-                    --this.modulatordeki_yayin_sayisi_alici1;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
                     this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
@@ -487,7 +486,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
-                    --this.modulatordeki_yayin_sayisi_alici2;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
                     this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
@@ -495,7 +494,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
-                    --this.modulatordeki_yayin_sayisi_alici3;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
                     this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
@@ -503,7 +502,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
-                    --this.modulatordeki_yayin_sayisi_alici4;
+                    if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
                     this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
                         this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;

@@ -105,28 +105,28 @@ namespace WindowsFormsApplication1
             // labels. Any other digit skips all counter updates.
             switch (alici_part)
             {
-                // The selected-channel count and the modulator count are both decremented here.
-                // The modulator label is redrawn only when the row had a modulator. The freed
-                // channel's box on the receiver list goes back to white.
-                case 0: secilen_yayin_sayisi_alici1--; modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : "+secilen_yayin_sayisi_alici1.ToString();
+                // The selected-channel count is decremented here. The modulator count and label
+                // change only when the row had a modulator. The freed channel's box on the
+                // receiver list goes back to white.
+                case 0: secilen_yayin_sayisi_alici1--; if (index != -1) modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : "+secilen_yayin_sayisi_alici1.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 1: secilen_yayin_sayisi_alici2--; modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 2: secilen_yayin_sayisi_alici3--; modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 3: secilen_yayin_sayisi_alici4--; modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -222,25 +222,25 @@ namespace WindowsFormsApplication1
 
             switch (alici_part)
             {
-                case 0: secilen_yayin_sayisi_alici1--; modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                case 0: secilen_yayin_sayisi_alici1--; if (index != -1) modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 1: secilen_yayin_sayisi_alici2--; modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 2: secilen_yayin_sayisi_alici3--; modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 3: secilen_yayin_sayisi_alici4--; modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -329,25 +329,25 @@ namespace WindowsFormsApplication1
 
             switch (alici_part)
             {
-                case 0: secilen_yayin_sayisi_alici1--; modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                case 0: secilen_yayin_sayisi_alici1--; if (index != -1) modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 1: secilen_yayin_sayisi_alici2--; modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 2: secilen_yayin_sayisi_alici3--; modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 3: secilen_yayin_sayisi_alici4--; modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -436,25 +436,25 @@ namespace WindowsFormsApplication1
 
             switch (alici_part)
             {
-                case 0: secilen_yayin_sayisi_alici1--; modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                case 0: secilen_yayin_sayisi_alici1--; if (index != -1) modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 1: secilen_yayin_sayisi_alici2--; modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 2: secilen_yayin_sayisi_alici3--; modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 3: secilen_yayin_sayisi_alici4--; modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -544,25 +544,25 @@ namespace WindowsFormsApplication1
 
             switch (alici_part)
             {
-                case 0: secilen_yayin_sayisi_alici1--; modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
+                case 0: secilen_yayin_sayisi_alici1--; if (index != -1) modulatordeki_yayin_sayisi_alici1--; Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 1: secilen_yayin_sayisi_alici2--; modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
+                case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 2: secilen_yayin_sayisi_alici3--; modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
+                case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
                     break;
-                case 3: secilen_yayin_sayisi_alici4--; modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
+                case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();

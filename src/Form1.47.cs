@@ -109,12 +109,12 @@ yayin_araniyor = 1;
                         // counter.
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            modulatordeki_yayin_sayisi_alici1--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
 
-                            // Both counters are decremented, but the modulator label is refreshed
+                            // The selected count is decremented. The modulator count and label change
                             // only when the deleted row had a remux selected.
                             if (TsId_tmp != -1)
                                 Ver_Yayin_say1.Text = "Modülatörlerdeki   : " +
@@ -128,7 +128,7 @@ yayin_araniyor = 1;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            modulatordeki_yayin_sayisi_alici2--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
@@ -141,7 +141,7 @@ yayin_araniyor = 1;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            modulatordeki_yayin_sayisi_alici3--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
@@ -154,7 +154,7 @@ yayin_araniyor = 1;
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            modulatordeki_yayin_sayisi_alici4--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
@@ -267,7 +267,7 @@ yayin_araniyor = 1;
                     {
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            modulatordeki_yayin_sayisi_alici1--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
@@ -282,7 +282,7 @@ yayin_araniyor = 1;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            modulatordeki_yayin_sayisi_alici2--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
@@ -295,7 +295,7 @@ yayin_araniyor = 1;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            modulatordeki_yayin_sayisi_alici3--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
@@ -308,7 +308,7 @@ yayin_araniyor = 1;
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            modulatordeki_yayin_sayisi_alici4--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
@@ -409,7 +409,7 @@ yayin_araniyor = 1;
                     {
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            modulatordeki_yayin_sayisi_alici1--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
@@ -424,7 +424,7 @@ yayin_araniyor = 1;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            modulatordeki_yayin_sayisi_alici2--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
@@ -437,7 +437,7 @@ yayin_araniyor = 1;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            modulatordeki_yayin_sayisi_alici3--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
@@ -450,7 +450,7 @@ yayin_araniyor = 1;
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            modulatordeki_yayin_sayisi_alici4--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
@@ -550,7 +550,7 @@ yayin_araniyor = 1;
                     {
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            modulatordeki_yayin_sayisi_alici1--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
@@ -565,7 +565,7 @@ yayin_araniyor = 1;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            modulatordeki_yayin_sayisi_alici2--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
@@ -578,7 +578,7 @@ yayin_araniyor = 1;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            modulatordeki_yayin_sayisi_alici3--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
@@ -591,7 +591,7 @@ yayin_araniyor = 1;
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            modulatordeki_yayin_sayisi_alici4--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
@@ -691,7 +691,7 @@ yayin_araniyor = 1;
                     {
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            modulatordeki_yayin_sayisi_alici1--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
@@ -706,7 +706,7 @@ yayin_araniyor = 1;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            modulatordeki_yayin_sayisi_alici2--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
@@ -719,7 +719,7 @@ yayin_araniyor = 1;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            modulatordeki_yayin_sayisi_alici3--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
@@ -732,7 +732,7 @@ yayin_araniyor = 1;
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            modulatordeki_yayin_sayisi_alici4--;
+                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();

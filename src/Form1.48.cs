@@ -46,7 +46,7 @@ namespace WindowsFormsApplication1
 
 
             // SelectedIndex -1 means no modulator is chosen for this row, so no delete command
-            // goes out. The local list is still shifted and the counters still decremented.
+            // goes out. The local list is still shifted and the selected count still decremented.
             // Command layout: transceiver and modulator numbers unpadded, service zero-padded to 5
             // digits, LCN to 3. For example, transceiver 2, modulator 3, service 1234 and LCN 7
             // give "2001SIL 2301234007".
@@ -124,10 +124,10 @@ namespace WindowsFormsApplication1
             if (a1 == 0)
             {
 
-                // Both counts are decremented even when no modulator was set. The "on modulators"
-                // label is refreshed only when a delete command was actually sent.
+                // The selected count is decremented. The "on modulators" count and label change
+                // only when a delete command was actually sent.
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                 Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -139,7 +139,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -149,7 +149,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -159,7 +159,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -287,7 +287,7 @@ namespace WindowsFormsApplication1
             {
 
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                 Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -298,7 +298,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -308,7 +308,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -318,7 +318,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -437,7 +437,7 @@ namespace WindowsFormsApplication1
             {
 
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                 Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -448,7 +448,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -458,7 +458,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -468,7 +468,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -588,7 +588,7 @@ namespace WindowsFormsApplication1
             {
 
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                 Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -599,7 +599,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -609,7 +609,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -619,7 +619,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -737,7 +737,7 @@ namespace WindowsFormsApplication1
             {
 
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                 Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -748,7 +748,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -758,7 +758,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -768,7 +768,7 @@ namespace WindowsFormsApplication1
             else if (a1 == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();

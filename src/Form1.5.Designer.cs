@@ -60,7 +60,7 @@ namespace WindowsFormsApplication1
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        modulatordeki_yayin_sayisi_alici1--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -69,7 +69,7 @@ namespace WindowsFormsApplication1
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        modulatordeki_yayin_sayisi_alici2--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -78,7 +78,7 @@ namespace WindowsFormsApplication1
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        modulatordeki_yayin_sayisi_alici3--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -87,7 +87,7 @@ namespace WindowsFormsApplication1
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        modulatordeki_yayin_sayisi_alici4--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -171,7 +171,7 @@ namespace WindowsFormsApplication1
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        modulatordeki_yayin_sayisi_alici1--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -180,7 +180,7 @@ namespace WindowsFormsApplication1
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        modulatordeki_yayin_sayisi_alici2--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -189,7 +189,7 @@ namespace WindowsFormsApplication1
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        modulatordeki_yayin_sayisi_alici3--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -198,7 +198,7 @@ namespace WindowsFormsApplication1
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        modulatordeki_yayin_sayisi_alici4--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -281,7 +281,7 @@ namespace WindowsFormsApplication1
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        modulatordeki_yayin_sayisi_alici1--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -290,7 +290,7 @@ namespace WindowsFormsApplication1
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        modulatordeki_yayin_sayisi_alici2--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -299,7 +299,7 @@ namespace WindowsFormsApplication1
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        modulatordeki_yayin_sayisi_alici3--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -308,7 +308,7 @@ namespace WindowsFormsApplication1
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        modulatordeki_yayin_sayisi_alici4--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -393,7 +393,7 @@ namespace WindowsFormsApplication1
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        modulatordeki_yayin_sayisi_alici1--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -402,7 +402,7 @@ namespace WindowsFormsApplication1
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        modulatordeki_yayin_sayisi_alici2--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -411,7 +411,7 @@ namespace WindowsFormsApplication1
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        modulatordeki_yayin_sayisi_alici3--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -420,7 +420,7 @@ namespace WindowsFormsApplication1
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        modulatordeki_yayin_sayisi_alici4--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -505,7 +505,7 @@ namespace WindowsFormsApplication1
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        modulatordeki_yayin_sayisi_alici1--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -514,7 +514,7 @@ namespace WindowsFormsApplication1
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        modulatordeki_yayin_sayisi_alici2--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -523,7 +523,7 @@ namespace WindowsFormsApplication1
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        modulatordeki_yayin_sayisi_alici3--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
@@ -532,7 +532,7 @@ namespace WindowsFormsApplication1
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        modulatordeki_yayin_sayisi_alici4--;
+                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                         if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;

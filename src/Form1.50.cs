@@ -108,10 +108,10 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    // The modulator label is refreshed only when a command was sent to the device.
-                    // The counter above is decremented either way.
+                    // The modulator label, like the counter above, changes only when a command was sent
+                    // to the device.
                     if (k != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     // White clears the highlight that marked the channel as selected on receiver
@@ -121,7 +121,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -130,7 +130,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -139,7 +139,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -243,10 +243,9 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    // The counter is always decremented, but its label is refreshed only when the
-                    // device was told.
+                    // The counter and its label change only when the device was told.
                     if (k != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[ki].BackColor = System.Drawing.Color.White;
@@ -254,7 +253,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -263,7 +262,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -272,7 +271,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -373,7 +372,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     // The label is refreshed only when the device was told.
                     if (k != -1)
@@ -383,7 +382,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -392,7 +391,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -401,7 +400,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -501,7 +500,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -510,7 +509,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -519,7 +518,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -528,7 +527,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
@@ -627,7 +626,7 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     // The label is refreshed only when the device was told.
                     if (k != -1)
@@ -637,7 +636,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
@@ -646,7 +645,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
@@ -655,7 +654,7 @@ namespace WindowsFormsApplication1
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     if (k != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();

@@ -106,9 +106,8 @@ namespace WindowsFormsApplication1
                 // counter.
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                    // The modulator count is decremented even when no modulator was selected, but
-                    // its label is refreshed only when one was.
-                    modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                    // The modulator count and its label change only when a modulator was selected.
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     // A White background marks the slot as no longer selected in the receiver
@@ -117,21 +116,21 @@ namespace WindowsFormsApplication1
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                    modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                    modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                    modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
@@ -241,28 +240,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                    modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                    modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                    modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                    modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
@@ -359,28 +358,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                    modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                    modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                    modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                    modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
@@ -475,28 +474,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                    modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                    modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                    modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                    modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
@@ -591,28 +590,28 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
-                    modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
-                    modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
                     Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
-                    modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
                     Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
-                    modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
+                    if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
                     Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
