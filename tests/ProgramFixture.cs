@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -117,6 +118,21 @@ namespace WindowsFormsApplication1.Tests
         {
             try { Calistir(() => { Form.Dispose(); }); } catch (Exception) { }
             Cihaz.Durdur();
+        }
+
+        /// <summary>The open message box whose text contains <paramref name="metin"/>. Under Mono
+        /// a MessageBox is a Form of type MessageBox+MessageBoxForm in Application.OpenForms.</summary>
+        public Form MesajKutusu(string metin, int zamanAsimiMs = 20000)
+        {
+            FieldInfo yazi = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+                .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return AcikPencere(f => f.GetType().DeclaringType == typeof(MessageBox) && ((string)yazi.GetValue(f)).Contains(metin), zamanAsimiMs);
+        }
+
+        /// <summary>Presses the button with the given caption in an open window (message box or dialog).</summary>
+        public void Bas(Form pencere, string dugme)
+        {
+            Calistir(() => pencere.Controls.OfType<Button>().First(b => b.Text == dugme).PerformClick());
         }
     }
 

@@ -1,0 +1,202 @@
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    /// <summary>Output list (J9-J13, J17), on receiver 4 tuned to the stand-in's 10970 H C
+    /// transponder (SIDs 4001-4006). Each test starts from a cleared list and a fresh scan.</summary>
+    [Collection("Program")]
+    public class CikisTests
+    {
+        readonly ProgramFixture p;
+        public CikisTests(ProgramFixture p) { this.p = p; }
+
+        string Yazi(string alan) { return p.Oku(() => p.Alan<Control>(alan).Text); }
+        int Satir(string ad) { return p.Oku(() => Form1.RemuxTextboxList.FindIndex(t => t.Text.EndsWith("---" + ad))); }
+        void Sec(int kutu) { p.Olay("textBox_alici4_MouseClick", Form1.Alici4TextboxList[kutu], Tik); }
+        static readonly MouseEventArgs Tik = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+        void Modulator(int satir, int m) { p.Calistir(() => Form1.RemuxComboBoxList[satir].SelectedIndex = m); }
+
+        // Not inside a start-up read: done (baslangic_degerleri 0), or stalled with the device quiet.
+        void Hazir()
+        {
+            int n = -1;
+            Stopwatch sessiz = Stopwatch.StartNew();
+            Assert.True(p.Bekle(() =>
+            {
+                int k = p.Cihaz.AlinanKomutlar().Count;
+                if (k != n) { n = k; sessiz.Restart(); }
+                return p.Alan<Label>("label_bağlanti_uyari").Text == "Bağlantı Başarılı" && p.Alan<int>("baslangic_durumu_oku") == 0
+                    && p.Alan<int>("yayin_ara_mesgul") == 0 && (p.Alan<int>("baslangic_degerleri") == 0 || sessiz.ElapsedMilliseconds > 1000);
+            }, 30000));
+        }
+
+        void Temizle()
+        {
+            p.OlayBaslat("pictureBox_listeyi_temizle_Click", null);
+            p.Bas(p.AcikPencere(f => f.Text == "Uyarı!"), "Evet");
+            Assert.True(p.Bekle(() => Form1.RemuxTextboxList.All(t => t.Text == "")));
+        }
+
+        void Bosalt()
+        {
+            Hazir();
+            if (p.Oku(() => Form1.RemuxTextboxList.Any(t => t.Text != ""))) Temizle();
+        }
+
+        void Hazirla()
+        {
+            Bosalt();
+            p.Calistir(() =>
+            {
+                p.Alan<TextBox>("textBox_freq4").Text = "10970";
+                p.Alan<TextBox>("textBox_sembol4").Text = "27500";
+                p.Alan<ComboBox>("comboBox_pol4").SelectedIndex = 1;
+                p.Alan<ComboBox>("comboBox_diseqc4").SelectedIndex = 2;
+            });
+            p.Olay("pictureBox_yayin_ara_4_Click", null);
+            Assert.True(p.Bekle(() => p.Alan<int>("yayin_ara_mesgul") == 0 && Form1.Alici4TextboxList[5].Text.EndsWith("Bolge Radyo Turku")));
+        }
+
+        [Fact]
+        public void Kanal_secimi_satir_ekler_ikinci_tik_cikarir_modulatordeyse_uyarir()
+        {
+            Hazirla();
+            Sec(0);
+            Assert.Equal(0, Satir("Bolge Haber"));
+            Assert.True(p.Oku(() => Form1.KanalSilButtonList[0].Enabled && Form1.Alici4TextboxList[0].BackColor == Color.LightSteelBlue));
+            Sec(0);
+            Assert.Equal(-1, Satir("Bolge Haber"));
+            Assert.False(p.Oku(() => Form1.KanalSilButtonList[0].Enabled));
+            Sec(0);
+            Modulator(0, 0);
+            p.OlayBaslat("textBox_alici4_MouseClick", Form1.Alici4TextboxList[0], Tik);
+            p.Bas(p.MesajKutusu("'Kanal Sil'"), "OK");
+            Assert.Equal(0, Satir("Bolge Haber"));
+        }
+
+        [Fact]
+        public void Modulator_secimi_cihaza_atanir_degisince_eskisi_silinir()
+        {
+            Hazirla();
+            Sec(3);
+            p.Calistir(() => Form1.Lcn_tam_liste[0].Text = "12");
+            Modulator(0, 1);
+            Assert.Equal("r3 m1 SID 4004 LCN 12", p.Cihaz.Atamalar().Single().ToString());
+            Assert.Equal("Modülatörlerdeki   : 1", Yazi("Ver_Yayin_say4"));
+            Assert.Equal(Color.SpringGreen, p.Oku(() => Form1.Alici4TextboxList[3].BackColor));
+            Modulator(0, 2);
+            Assert.Equal("r3 m2 SID 4004 LCN 12", p.Cihaz.Atamalar().Single().ToString());
+            Assert.Equal("Modülatörlerdeki   : 1", Yazi("Ver_Yayin_say4"));
+        }
+
+        [Fact]
+        public void Satir_40_ve_90_modulator_secimi_kendi_satirina_bosluksuz_uygulanir()
+        {
+            Bosalt();
+            p.Cihaz.Durdur();
+            Assert.True(p.Bekle(() => p.Alan<Label>("label_bağlanti_uyari").Text.StartsWith("Bağlantı Hatası")));
+            p.Cihaz.Uygula("200#STC-#!#");
+            for (int r = 0; r < 4; r++)
+            {
+                p.Cihaz.Uygula("201AA" + r + "10970275001" + "23");
+                for (int sid = 4001; sid <= 4006; sid++)
+                    for (int m = 0; m < 4; m++)
+                        p.Cihaz.Uygula("2001STC " + r + m + sid.ToString("D5") + "000");
+            }
+            p.Cihaz.Baslat();
+            try
+            {
+                // The start-up read fills 96 rows: row 24r+4k+m+1 is receiver r, SID 4001+k, modulator m.
+                Assert.True(p.Bekle(() => Form1.RemuxTextboxList[95].Text != "", 30000));
+                Hazir();
+                Assert.True(p.Oku(() => p.Alan<Button>("buttonKanalSil96").Enabled && !p.Alan<Button>("buttonKanalSil97").Enabled));
+                Assert.EndsWith("Bolge Radyo", p.Oku(() => Form1.RemuxTextboxList[89].Text));
+                Assert.Equal(1, p.Oku(() => p.Alan<ComboBox>("comboBox_verici90").SelectedIndex));
+                p.Cihaz.KomutlariTemizle();
+                p.Calistir(() => p.Alan<ComboBox>("comboBox_verici90").SelectedIndex = 3);
+                p.Calistir(() => p.Alan<ComboBox>("comboBox_verici40").SelectedIndex = 0);
+                Assert.Equal(new[] { "2001SIL 3104005000", "2001STC 3304005000", "2001SIL 1304004000", "2001STC 1004004000" },
+                    p.Cihaz.AlinanKomutlar().Where(k => k.StartsWith("2001S")));
+            }
+            finally { Temizle(); p.Cihaz.FabrikaAyarlari(); }
+        }
+
+        [Fact]
+        public void Satir_silinince_alttaki_kayar_cihaz_birakir_sayac_yalniz_atanmis_icin_duser()
+        {
+            Hazirla();
+            for (int k = 0; k < 6; k++) Sec(k);
+            Modulator(4, 0);
+            p.Olay("buttonKanalSil5_Click_1", null);
+            Assert.Empty(p.Cihaz.Atamalar());
+            Assert.Equal("5.RD ---Bolge Radyo Turku", p.Oku(() => Form1.RemuxTextboxList[4].Text));
+            Assert.Equal("Modülatörlerdeki   : 0", Yazi("Ver_Yayin_say4"));
+            // Row 5 now holds a channel without a modulator: deleting it leaves that count alone.
+            p.Olay("buttonKanalSil5_Click_1", null);
+            Modulator(0, 0);
+            Assert.Equal("Modülatörlerdeki   : 1", Yazi("Ver_Yayin_say4"));
+            Assert.Equal("Seçilen                : 4", Yazi("Secilen_Yayin_say4"));
+        }
+
+        [Fact]
+        public void Liste_temizlenince_cihaz_ve_liste_sifirlanir()
+        {
+            Hazirla();
+            Sec(0);
+            Sec(1);
+            Modulator(1, 2);
+            p.Cihaz.KomutlariTemizle();
+            Temizle();
+            Assert.True(p.Cihaz.KomutBekle("2001GDFR3"));
+            Assert.Equal(new[] { "200#STC-#!#", "2001GDFR3" }, p.Cihaz.AlinanKomutlar());
+            Assert.Empty(p.Cihaz.Atamalar());
+            Assert.True(p.Oku(() => Form1.RemuxComboBoxList.All(c => c.SelectedIndex == -1) && Form1.Alici4TextboxList[1].BackColor == Color.White));
+            Assert.Equal("Modülatörlerdeki   :", Yazi("Ver_Yayin_say4"));
+        }
+
+        [Fact]
+        public void Yuk_yenilenince_cihazin_orani_ve_90_ustu_uyari_gorunur()
+        {
+            Hazirla();
+            p.Cihaz.Uygula("2014a03060" + "1\u007f1\u007f1\u007f1\u007f" + "60003");
+            TabControl sekmeler = p.Alan<TabControl>("tabControl1");
+            try
+            {
+                for (int k = 0; k < 6; k++) { Sec(k); Modulator(k, 1); }
+                p.Calistir(() => sekmeler.SelectedIndex = 1);
+                p.Olay("pictureBox_data_yogunlugu_guncelle_Click", null);
+                int oran = 100 * p.Cihaz.ModulatorYuku(1) / p.Cihaz.Modulator.Kapasite;
+                Assert.InRange(oran, 91, 100);
+                Assert.True(p.Bekle(() => Form1.anlik_veri_yuzde_2.Text == "% " + oran));
+                Assert.True(p.Oku(() => p.Alan<ProgressBar>("progressBar_anlik2").Value == oran && p.Alan<Label>("Label_modulator_uyari2").Visible));
+            }
+            finally
+            {
+                p.Cihaz.Uygula("2014a23060" + "1\u007f1\u007f1\u007f1\u007f" + "69003");
+                p.Calistir(() => sekmeler.SelectedIndex = 0);
+            }
+        }
+
+        [Fact]
+        public void Kanallari_gonder_butonu_listeyi_cihaza_butun_gonderir()
+        {
+            Hazirla();
+            for (int k = 0; k < 3; k++) Sec(k);
+            p.Calistir(() => Form1.Lcn_tam_liste[1].Text = "15");
+            Modulator(0, 2);
+            p.Cihaz.KomutlariTemizle();
+            p.Olay("button_vericigonder_Click", p.Alan<Button>("button_tvgonder"));
+            // Every row without a modulator got one; the list goes out whole and the stand-in keeps exactly it.
+            int[] m = p.Oku(() => Form1.RemuxComboBoxList.Take(3).Select(c => c.SelectedIndex).ToArray());
+            Assert.True(m[0] == 2 && m.All(x => x >= 0 && x <= 3));
+            int[] lcn = { 0, 15, 0 };
+            Assert.Equal("200#STC-" + string.Concat(Enumerable.Range(0, 3).Select(i => "3" + m[i] + (4001 + i).ToString("D5") + lcn[i].ToString("D3"))) + "#!#",
+                p.Cihaz.AlinanKomutlar().Single(k => k.StartsWith("200#STC-")));
+            Assert.Equal(Enumerable.Range(0, 3).Select(i => "r3 m" + m[i] + " SID " + (4001 + i) + " LCN " + lcn[i]), p.Cihaz.Atamalar().Select(a => a.ToString()));
+        }
+    }
+}
