@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -119,17 +120,19 @@ namespace WindowsFormsApplication1.Tests
             Cihaz.Durdur();
         }
 
-        /// <summary>The open message box (Mono's MessageBoxForm) whose text starts with the given one.</summary>
-        public Form MesajKutusu(string metinBasi, int zamanAsimiMs = 20000)
+        /// <summary>The open message box whose text contains <paramref name="metin"/>. Under Mono
+        /// a MessageBox is a Form of type MessageBox+MessageBoxForm in Application.OpenForms.</summary>
+        public Form MesajKutusu(string metin, int zamanAsimiMs = 20000)
         {
-            return AcikPencere(f => f.GetType().Name == "MessageBoxForm" && ((string)f.GetType().GetField("msgbox_text",
-                BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).StartsWith(metinBasi), zamanAsimiMs);
+            FieldInfo yazi = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+                .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return AcikPencere(f => f.GetType().DeclaringType == typeof(MessageBox) && ((string)yazi.GetValue(f)).Contains(metin), zamanAsimiMs);
         }
 
-        /// <summary>Presses a message box's button by its text ("OK", "Yes", ...).</summary>
-        public void MesajDugmesi(Form kutu, string dugme = "OK")
+        /// <summary>Presses the button with the given caption in an open window (message box or dialog).</summary>
+        public void Bas(Form pencere, string dugme)
         {
-            Calistir(() => { foreach (Control c in kutu.Controls) if (c is Button && c.Text == dugme) ((Button)c).PerformClick(); });
+            Calistir(() => pencere.Controls.OfType<Button>().First(b => b.Text == dugme).PerformClick());
         }
     }
 
