@@ -25,7 +25,15 @@ namespace WindowsFormsApplication1.Tests
         {
             Type ayarTipi = typeof(Form1).Assembly.GetType("WindowsFormsApplication1.Properties.Settings");
             ApplicationSettingsBase ayarlar = (ApplicationSettingsBase)ayarTipi.GetProperty("Default").GetValue(null);
-            Cihaz = new CihazSunucusu(TabloYolu(), 0, 0);
+            // The program starts netsh and tftp by name: the stand-ins in stubs/ come first on PATH,
+            // and the tftp stand-in hands files to this device stand-in's TFTP port.
+            string stubs = Path.GetDirectoryName(TabloYolu());
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            System.Net.Sockets.UdpClient bos = new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 0));
+            int tftpPort = ((System.Net.IPEndPoint)bos.Client.LocalEndPoint).Port;
+            bos.Close();
+            Environment.SetEnvironmentVariable("CIHAZ_TFTP_PORT", tftpPort.ToString());
+            Cihaz = new CihazSunucusu(TabloYolu(), 0, tftpPort);
             Cihaz.Baslat();
             ayarlar["cihaz_ip"] = "127.0.0.1";
             ayarlar["cihaz_port"] = Cihaz.Port;
@@ -111,6 +119,17 @@ namespace WindowsFormsApplication1.Tests
                 return false;
             }, zamanAsimiMs);
             return bulunan;
+        }
+
+        /// <summary>Presses the button with the given text on an open window (dialog or message box).</summary>
+        public void Dugme(Form pencere, string yazi)
+        {
+            Calistir(() =>
+            {
+                foreach (Control c in pencere.Controls)
+                    if (c is Button && c.Text == yazi) { ((Button)c).PerformClick(); return; }
+                throw new InvalidOperationException("no button " + yazi + " on " + pencere.Text);
+            });
         }
 
         public void Dispose()
