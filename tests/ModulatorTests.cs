@@ -40,7 +40,7 @@ namespace WindowsFormsApplication1.Tests
             p.Cihaz.KomutlariTemizle();
             p.Olay("pictureBox_degisiklikleri_uygula_Click", p.Alan<PictureBox>("pictureBox_degisiklikleri_uygula"));
             Assert.True(p.Cihaz.KomutBekle("2014a"));
-            Assert.Equal("2014a431401\x7f0\x7f1\x281\x7f68753", p.Cihaz.AlinanKomutlar().Last());
+            Assert.Equal("2014a431401" + (char)127 + "0" + (char)127 + "1" + (char)40 + "1" + (char)127 + "68753", p.Cihaz.AlinanKomutlar().Last());
             Assert.Equal(4, p.Cihaz.Modulator.Qam);
 
             // The next status read brings the device's settings back to the screen.
@@ -60,9 +60,9 @@ namespace WindowsFormsApplication1.Tests
             p.Calistir(() => { Combo("comboBox_verici_baslangicfreq").SelectedIndex = 40; Form1.textBox_ModSr.Text = "7000"; });
             p.Cihaz.KomutlariTemizle();
             p.OlayBaslat("pictureBox_degisiklikleri_uygula_Click", p.Alan<PictureBox>("pictureBox_degisiklikleri_uygula"));
-            Form uyari = p.AcikPencere(f => f.Controls.OfType<Control>().Any(c => c.Text.Contains("6000-6960")));
+            Form uyari = p.MesajKutusu("Lütfen 306 MHz üzerinde SR bilgisini");
             Assert.NotNull(uyari);
-            p.Calistir(() => uyari.Close());
+            p.MesajDugmesi(uyari);
             Assert.False(p.Cihaz.KomutBekle("2014a", 1500));
         }
 
@@ -113,9 +113,9 @@ namespace WindowsFormsApplication1.Tests
             p.Calistir(() => p.Form.ofd_path = dosya);
             p.Form.BeginInvoke((Action)(() => Form1.yazilim_guncelle.ShowDialog()));
             p.Dugme(p.AcikPencere(f => f is yazilim_guncelleme), "Evet");
-            Form sonuc = p.AcikPencere(f => f.Controls.OfType<Control>().Any(c => c.Text.Contains("Yazılım cihaza gönderildi")));
+            Form sonuc = p.MesajKutusu("Yazılım cihaza gönderildi");
             Assert.NotNull(sonuc);
-            p.Calistir(() => sonuc.Close());
+            p.MesajDugmesi(sonuc);
             Assert.Equal(icerik, p.Cihaz.YazilimDosyasi);
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -121,15 +122,12 @@ namespace WindowsFormsApplication1.Tests
             return bulunan;
         }
 
-        /// <summary>Presses the button with the given text on an open window (dialog or message box).</summary>
+        /// <summary>Presses the button with the given text on an open dialog, without waiting for
+        /// what the click then does (it may open another modal window).</summary>
         public void Dugme(Form pencere, string yazi)
         {
-            Calistir(() =>
-            {
-                foreach (Control c in pencere.Controls)
-                    if (c is Button && c.Text == yazi) { ((Button)c).PerformClick(); return; }
-                throw new InvalidOperationException("no button " + yazi + " on " + pencere.Text);
-            });
+            Button dugme = Oku(() => pencere.Controls.OfType<Button>().First(c => c.Text == yazi));
+            Form.BeginInvoke((Action)(() => dugme.PerformClick()));
         }
 
         public void Dispose()
