@@ -62,7 +62,7 @@ namespace WindowsFormsApplication1.Tests
             p.OlayBaslat("pictureBox_degisiklikleri_uygula_Click", p.Alan<PictureBox>("pictureBox_degisiklikleri_uygula"));
             Form uyari = p.MesajKutusu("Lütfen 306 MHz üzerinde SR bilgisini");
             Assert.NotNull(uyari);
-            p.MesajDugmesi(uyari);
+            p.Bas(uyari, "OK");
             Assert.False(p.Cihaz.KomutBekle("2014a", 1500));
         }
 
@@ -115,7 +115,7 @@ namespace WindowsFormsApplication1.Tests
             p.Dugme(p.AcikPencere(f => f is yazilim_guncelleme), "Evet");
             Form sonuc = p.MesajKutusu("Yazılım cihaza gönderildi");
             Assert.NotNull(sonuc);
-            p.MesajDugmesi(sonuc);
+            p.Bas(sonuc, "OK");
             Assert.Equal(icerik, p.Cihaz.YazilimDosyasi);
         }
     }
