@@ -2097,6 +2097,9 @@ namespace WindowsFormsApplication1
                                             // An empty name does not use up a row. The counter is
                                             // stepped back so the next record fills the same row,
                                             // but i has already moved past the record's header.
+                                            // The type set for it is dropped as well, so the
+                                            // filters do not show the empty row.
+                                            Receivers[0].kanal_tipi[siralammaveri] = null;
                                             siralammaveri--;
                                         }
 

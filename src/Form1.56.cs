@@ -79,6 +79,10 @@ namespace WindowsFormsApplication1
             {
                 MessageBox.Show("Lütfen \"Frekans\" ve \"Sembol Oranı\" alanlarını doldurunuz...");
             }
+            else if (comboBox_pol2.SelectedIndex == -1 | comboBox_diseqc2.SelectedIndex == -1)
+            {
+                MessageBox.Show("Lütfen \"Polarizasyon\" ve\\veya \"Anten\" seçiniz...");
+            }
             else
             {
                 // The button text holds the search state. "Yayın Ara" means idle and any other

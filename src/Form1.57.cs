@@ -40,6 +40,7 @@ namespace WindowsFormsApplication1
             // Empty frequency or symbol-rate fields stop here, after the device has answered. Only
             // emptiness is checked, not whether the text is numeric.
             if (textBox_freq3.Text == "" || textBox_sembol3.Text == "") { MessageBox.Show("Lütfen \"Frekans\" ve \"Sembol Oranı\" alanlarını doldurunuz..."); }
+            else if (comboBox_pol3.SelectedIndex == -1 | comboBox_diseqc3.SelectedIndex == -1) { MessageBox.Show("Lütfen \"Polarizasyon\" ve\\veya \"Anten\" seçiniz..."); }
             else
             {
                 // The button caption doubles as the scan state. "Yayın Ara" means idle, and any

@@ -48,6 +48,8 @@ namespace WindowsFormsApplication1
             // is checked by the switches further down, but their content is not.
             if (textBox_freq4.Text == "" || textBox_sembol4.Text == "")
                 MessageBox.Show("Lütfen \"Frekans\" ve \"Sembol Oranı\" alanlarını doldurunuz..."); 
+            else if (comboBox_pol4.SelectedIndex == -1 | comboBox_diseqc4.SelectedIndex == -1)
+                MessageBox.Show("Lütfen \"Polarizasyon\" ve\\veya \"Anten\" seçiniz...");
             else
             {
                 // The button caption also serves as the state. "Yayın Ara" means no scan is

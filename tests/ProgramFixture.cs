@@ -118,6 +118,25 @@ namespace WindowsFormsApplication1.Tests
             try { Calistir(() => { Form.Dispose(); }); } catch (Exception) { }
             Cihaz.Durdur();
         }
+
+        /// <summary>
+        /// Waits for a message box (Mono shows it as its own MessageBoxForm), presses its button
+        /// with the given text, or its first one, and returns its message; null if none opened.
+        /// </summary>
+        public string MesajKapat(string dugme = null, int zamanAsimiMs = 20000)
+        {
+            Form kutu = AcikPencere(f => f.GetType().Name == "MessageBoxForm", zamanAsimiMs);
+            if (kutu == null) return null;
+            string metin = Oku(() =>
+            {
+                string m = (string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu);
+                foreach (Control c in kutu.Controls)
+                    if (c is Button && (dugme == null || c.Text == dugme)) { ((Button)c).PerformClick(); break; }
+                return m;
+            });
+            Bekle(() => !kutu.Visible, 5000);
+            return metin;
+        }
     }
 
     [CollectionDefinition("Program")]

@@ -1,0 +1,126 @@
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    [Collection("Program")]
+    public class AliciTests
+    {
+        readonly ProgramFixture p;
+        static bool sakin;
+
+        public AliciTests(ProgramFixture p)
+        {
+            this.p = p;
+            Assert.True(p.Bekle(() => p.Alan<Label>("label_bağlanti_uyari").Text == "Bağlantı Başarılı", 30000));
+            // A start-up read still running would refill the lists: wait until the program is quiet.
+            for (int n = -1; !sakin; )
+                if (!(sakin = n == (n = p.Cihaz.AlinanKomutlar().Count))) Thread.Sleep(2000);
+        }
+
+        void Ara(int n, string frekans, string sembol, int pol, int diseqc, bool bekle = true)
+        {
+            p.Calistir(() =>
+            {
+                p.Alan<TextBox>("textBox_freq" + n).Text = frekans;
+                p.Alan<TextBox>("textBox_sembol" + n).Text = sembol;
+                p.Alan<ComboBox>("comboBox_pol" + n).SelectedIndex = pol;
+                p.Alan<ComboBox>("comboBox_diseqc" + n).SelectedIndex = diseqc;
+            });
+            if (bekle) p.Olay("pictureBox_yayin_ara_" + n + "_Click", null);
+            else p.OlayBaslat("pictureBox_yayin_ara_" + n + "_Click", null);
+        }
+
+        bool Bulundu(int n) { return p.Bekle(() => p.Alan<Label>("label_yayin_durumu" + n).Text == "Yayın Var" && p.Alan<Button>("button_yayinara" + n).Text == "Yayın Ara", 15000); }
+
+        string[] Liste(int n) { return p.Oku(() => Enumerable.Range(1, 50).Select(k => p.Alan<TextBox>("textBox_alici" + n + "kanal" + k).Text).TakeWhile(t => t != "").ToArray()); }
+
+        [Fact]
+        public void Arama_listeyi_cihazin_tablosundan_doldurur()
+        {
+            Ara(3, "12130", "2750", 0, 3);
+            Assert.True(p.Cihaz.KomutBekle("201AA21213002750033"));
+            Assert.True(Bulundu(3));
+            Assert.Equal(new[] { "1.TV ---Yerel Kanal", "2.RD ---Yerel Radyo", "3.RD ---Yerel Radyo Klasik    ($)" }, Liste(3));
+            Assert.Equal("Bulunan               : 3", p.Oku(() => p.Alan<Label>("Bulunan_Kanal_say3").Text));
+        }
+
+        [Fact]
+        public void Bilinmeyen_transponder_denemelerden_sonra_hata_verir()
+        {
+            p.Cihaz.KomutlariTemizle();
+            p.Cihaz.KilitsizDurum = '0';
+            try
+            {
+                Ara(4, "11111", "22000", 0, 0);
+                Assert.StartsWith("Alıcı ile Haberleşme Sağlanamıyor", p.MesajKapat());
+                Assert.Equal(6, p.Cihaz.AlinanKomutlar().Count(k => k == "201AA31111122000003"));
+                Assert.Equal("Yayın Yok", p.Oku(() => p.Alan<Label>("label_yayin_durumu4").Text));
+            }
+            finally { p.Cihaz.KilitsizDurum = '3'; }
+        }
+
+        [Fact]
+        public void Polarizasyon_secilmeden_arama_gonderilmez()
+        {
+            p.Cihaz.KomutlariTemizle();
+            Ara(2, "11750", "27500", -1, 1, false);
+            Assert.Equal("Lütfen \"Polarizasyon\" ve\\veya \"Anten\" seçiniz...", p.MesajKapat());
+            Assert.DoesNotContain(p.Cihaz.AlinanKomutlar(), k => k.StartsWith("201AA"));
+        }
+
+        [Fact]
+        public void Lnb_dugmeleri_komutu_gonderir_cihaz_tutar()
+        {
+            RadioButton acik = p.Alan<RadioButton>("radioButton_lnbpwrOn1"), kapali = p.Alan<RadioButton>("radioButton_lnbpwrOff1");
+            Assert.True(p.Bekle(() => p.Alan<int>("lnb_baslangic") == 1 && acik.Checked));
+            p.Calistir(() => kapali.Checked = true);
+            Assert.Contains("2000LNB0003", p.Cihaz.AlinanKomutlar());
+            Assert.False(p.Cihaz.Alicilar[0].LnbAcik);
+            p.Calistir(() => acik.Checked = true);
+            Assert.Contains("2000LNB0103", p.Cihaz.AlinanKomutlar());
+            Assert.True(p.Cihaz.Alicilar[0].LnbAcik);
+        }
+
+        [Fact]
+        public void Secili_kanal_varken_sil_reddedilir()
+        {
+            Ara(4, "10970", "27500", 1, 2);
+            Assert.True(Bulundu(4));
+            TextBox kanal = p.Alan<TextBox>("textBox_alici4kanal1");
+            MouseEventArgs tik = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            p.Olay("textBox_alici4_MouseClick", kanal, tik);
+            p.OlayBaslat("Sil4_Click", null);
+            Assert.StartsWith("Lütfen alıcıda bulunan seçili yayınları", p.MesajKapat());
+            Assert.Equal(6, Liste(4).Length);
+            p.Olay("textBox_alici4_MouseClick", kanal, tik);
+            p.Olay("Sil4_Click", null);
+            Assert.Empty(Liste(4));
+            Assert.Equal("", p.Oku(() => p.Alan<TextBox>("textBox_freq4").Text));
+        }
+
+        [Fact]
+        public void Tv_kutusu_kaldirilinca_yalniz_radyolar_kalir()
+        {
+            Ara(1, "11054", "30000", 1, 0);
+            Assert.True(Bulundu(1));
+            CheckBox tv = p.Alan<CheckBox>("TV1");
+            p.Calistir(() => tv.Checked = false);
+            Assert.Equal(new[] { "1.RD ---Ornek Radyo Bir" }, Liste(1));
+            p.Calistir(() => tv.Checked = true);
+            Assert.Equal(5, Liste(1).Length);
+        }
+
+        [Fact]
+        public void Frekans_kutusu_harf_almaz()
+        {
+            KeyPressEventArgs harf = new KeyPressEventArgs('a'), rakam = new KeyPressEventArgs('5');
+            p.Olay("textBox_freq3_KeyPress", p.Alan<TextBox>("textBox_freq3"), harf);
+            p.Olay("textBox_freq3_KeyPress", p.Alan<TextBox>("textBox_freq3"), rakam);
+            Assert.True(harf.Handled);
+            Assert.False(rakam.Handled);
+        }
+    }
+}
