@@ -9,19 +9,15 @@ namespace WindowsFormsApplication1.Tests
     public class AliciTests
     {
         readonly ProgramFixture p;
-        static bool sakin;
-
         public AliciTests(ProgramFixture p)
         {
             this.p = p;
-            Assert.True(p.Bekle(() => p.Alan<Label>("label_bağlanti_uyari").Text == "Bağlantı Başarılı", 30000));
-            // A start-up read still running would refill the lists: wait until the program is quiet.
-            for (int n = -1; !sakin; )
-                if (!(sakin = n == (n = p.Cihaz.AlinanKomutlar().Count))) Thread.Sleep(2000);
+            p.Hazir();
         }
 
         void Ara(int n, string frekans, string sembol, int pol, int diseqc, bool bekle = true)
         {
+            p.Bosalt();
             p.Calistir(() =>
             {
                 p.Alan<TextBox>("textBox_freq" + n).Text = frekans;

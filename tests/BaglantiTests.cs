@@ -15,11 +15,11 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Cihaz_gidince_hata_gelince_basari_gosterir()
         {
-            Assert.True(p.Bekle(() => Durum() == "Bağlantı Başarılı"));
+            Assert.True(p.Bekle(() => Durum().StartsWith("Bağlantı Başarılı")));
             p.Cihaz.Durdur();
             Assert.True(p.Bekle(() => Durum().StartsWith("Bağlantı Hatası")));
             p.Cihaz.Baslat();
-            Assert.True(p.Bekle(() => Durum() == "Bağlantı Başarılı"));
+            Assert.True(p.Bekle(() => Durum().StartsWith("Bağlantı Başarılı")));
         }
 
         [Fact]

@@ -20,36 +20,9 @@ namespace WindowsFormsApplication1.Tests
         static readonly MouseEventArgs Tik = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
         void Modulator(int satir, int m) { p.Calistir(() => Form1.RemuxComboBoxList[satir].SelectedIndex = m); }
 
-        // Not inside a start-up read: done (baslangic_degerleri 0), or stalled with the device quiet.
-        void Hazir()
-        {
-            int n = -1;
-            Stopwatch sessiz = Stopwatch.StartNew();
-            Assert.True(p.Bekle(() =>
-            {
-                int k = p.Cihaz.AlinanKomutlar().Count;
-                if (k != n) { n = k; sessiz.Restart(); }
-                return p.Alan<Label>("label_bağlanti_uyari").Text == "Bağlantı Başarılı" && p.Alan<int>("baslangic_durumu_oku") == 0
-                    && p.Alan<int>("yayin_ara_mesgul") == 0 && (p.Alan<int>("baslangic_degerleri") == 0 || sessiz.ElapsedMilliseconds > 1000);
-            }, 30000));
-        }
-
-        void Temizle()
-        {
-            p.OlayBaslat("pictureBox_listeyi_temizle_Click", null);
-            p.Bas(p.AcikPencere(f => f.Text == "Uyarı!"), "Evet");
-            Assert.True(p.Bekle(() => Form1.RemuxTextboxList.All(t => t.Text == "")));
-        }
-
-        void Bosalt()
-        {
-            Hazir();
-            if (p.Oku(() => Form1.RemuxTextboxList.Any(t => t.Text != ""))) Temizle();
-        }
-
         void Hazirla()
         {
-            Bosalt();
+            p.Bosalt();
             p.Calistir(() =>
             {
                 p.Alan<TextBox>("textBox_freq4").Text = "10970";
@@ -96,7 +69,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Satir_40_ve_90_modulator_secimi_kendi_satirina_bosluksuz_uygulanir()
         {
-            Bosalt();
+            p.Bosalt();
             p.Cihaz.Durdur();
             Assert.True(p.Bekle(() => p.Alan<Label>("label_bağlanti_uyari").Text.StartsWith("Bağlantı Hatası")));
             p.Cihaz.Uygula("200#STC-#!#");
@@ -112,7 +85,7 @@ namespace WindowsFormsApplication1.Tests
             {
                 // The start-up read fills 96 rows: row 24r+4k+m+1 is receiver r, SID 4001+k, modulator m.
                 Assert.True(p.Bekle(() => Form1.RemuxTextboxList[95].Text != "", 30000));
-                Hazir();
+                p.Hazir();
                 Assert.True(p.Oku(() => p.Alan<Button>("buttonKanalSil96").Enabled && !p.Alan<Button>("buttonKanalSil97").Enabled));
                 Assert.EndsWith("Bolge Radyo", p.Oku(() => Form1.RemuxTextboxList[89].Text));
                 Assert.Equal(1, p.Oku(() => p.Alan<ComboBox>("comboBox_verici90").SelectedIndex));
@@ -122,7 +95,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(new[] { "2001SIL 3104005000", "2001STC 3304005000", "2001SIL 1304004000", "2001STC 1004004000" },
                     p.Cihaz.AlinanKomutlar().Where(k => k.StartsWith("2001S")));
             }
-            finally { Temizle(); p.Cihaz.FabrikaAyarlari(); }
+            finally { p.Temizle(); p.Cihaz.FabrikaAyarlari(); }
         }
 
         [Fact]
@@ -150,7 +123,7 @@ namespace WindowsFormsApplication1.Tests
             Sec(1);
             Modulator(1, 2);
             p.Cihaz.KomutlariTemizle();
-            Temizle();
+            p.Temizle();
             Assert.True(p.Cihaz.KomutBekle("2001GDFR3"));
             Assert.Equal(new[] { "200#STC-#!#", "2001GDFR3" }, p.Cihaz.AlinanKomutlar());
             Assert.Empty(p.Cihaz.Atamalar());

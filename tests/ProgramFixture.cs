@@ -130,6 +130,33 @@ namespace WindowsFormsApplication1.Tests
             Form.BeginInvoke((Action)(() => dugme.PerformClick()));
         }
 
+        // Not inside a start-up read: done (baslangic_degerleri 0), or stalled with the device quiet.
+        public void Hazir()
+        {
+            int n = -1;
+            Stopwatch sessiz = Stopwatch.StartNew();
+            Assert.True(Bekle(() =>
+            {
+                int k = Cihaz.AlinanKomutlar().Count;
+                if (k != n) { n = k; sessiz.Restart(); }
+                return Alan<Label>("label_bağlanti_uyari").Text.StartsWith("Bağlantı Başarılı") && Alan<int>("baslangic_durumu_oku") == 0
+                    && Alan<int>("yayin_ara_mesgul") == 0 && (Alan<int>("baslangic_degerleri") == 0 || sessiz.ElapsedMilliseconds > 1000);
+            }, 30000));
+        }
+
+        public void Temizle()
+        {
+            OlayBaslat("pictureBox_listeyi_temizle_Click", null);
+            Bas(AcikPencere(f => f.Text == "Uyarı!"), "Evet");
+            Assert.True(Bekle(() => Form1.RemuxTextboxList.All(t => t.Text == "")));
+        }
+
+        public void Bosalt()
+        {
+            Hazir();
+            if (Oku(() => Form1.RemuxTextboxList.Any(t => t.Text != ""))) Temizle();
+        }
+
         public void Dispose()
         {
             try { Calistir(() => { Form.Dispose(); }); } catch (Exception) { }

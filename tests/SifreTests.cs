@@ -14,7 +14,7 @@ namespace WindowsFormsApplication1.Tests
         // Receiver 2 locked on TP 11750 V B: Deneme Dizi, Deneme Sinema HD, Deneme Muzik, Deneme Radyo.
         sifre MenuAc()
         {
-            Assert.True(p.Bekle(() => p.Alan<Label>("label_bağlanti_uyari").Text == "Bağlantı Başarılı", 30000));
+            p.Hazir();
             p.Cihaz.Uygula("201AA11175027500013");
             p.Calistir(() => p.Alan<int[]>("sifre_islemleri_menusu_ilk")[1] = 0); // as after a search
             p.Cihaz.KomutlariTemizle();
