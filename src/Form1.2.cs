@@ -3547,8 +3547,10 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                     dosyadan_oku = 1;
 
-                    // ShowDialog blocks this tick until the loading screen closes. The timer's
-                    // later ticks keep arriving through the modal message loop.
+                    // ShowDialog blocks this tick until the loading screen closes. Under Mono this
+                    // timer does not tick again before its tick returns, so state 1 is also taken
+                    // up from the screen's message loop; whichever comes first starts the worker.
+                    BeginInvoke((MethodInvoker)delegate { if (dosyadan_oku == 1) { backgroundWorker2.RunWorkerAsync(); dosyadan_oku = 0; } });
                     yukleme_ekrani.ShowDialog();
                 }
                 // At state 2, the Windows package manager is run in a visible command window to

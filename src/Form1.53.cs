@@ -1268,7 +1268,7 @@ namespace WindowsFormsApplication1
                     text = SR.ReadLine();
                 }
 
-                textBox_ModSr.Text = text;
+                String mod_sr = text;
                 for (i = 0; i <= 3; i++)
                 {
                     text = SR.ReadLine();
@@ -1282,6 +1282,9 @@ namespace WindowsFormsApplication1
                 // or nothing is selected.
                 text = text.Substring(text.IndexOf("    (") + 5, text.IndexOf("))") - text.IndexOf("    (") - 4);
                 comboBox_verici_baslangicfreq.SelectedItem = text;
+                // The symbol rate goes in after the start channel, whose change handler writes its
+                // default rate into the same box.
+                textBox_ModSr.Text = mod_sr;
                 if (yayin_durumu1 == "Etkin)") checkBox_verici1.Checked = true; else checkBox_verici1.Checked = false;
                 text = SR.ReadLine();
                 yayin_durumu1 = text.Substring(text.IndexOf(")  (") + 4);

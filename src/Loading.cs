@@ -13,5 +13,15 @@ namespace WindowsFormsApplication1
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// The worker hides the window from its own thread. Under Mono a window is only hidden on
+        /// the thread that made it (elsewhere the hide waits for ever), so it is handed over.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (InvokeRequired) Invoke((Action)(() => base.SetVisibleCore(value)));
+            else base.SetVisibleCore(value);
+        }
     }
 }
