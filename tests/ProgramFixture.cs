@@ -118,6 +118,34 @@ namespace WindowsFormsApplication1.Tests
             try { Calistir(() => { Form.Dispose(); }); } catch (Exception) { }
             Cihaz.Durdur();
         }
+
+        /// <summary>Presses the button with this text in an open window (a dialog, or Mono's message
+        /// box, whose OK is a plain Button) on the window's own thread, without waiting: the click
+        /// may open the next modal window.</summary>
+        public void Bas(Form pencere, string yazi)
+        {
+            Button b = (Button)pencere.Invoke((Func<Button>)(() => Dugme(pencere, yazi)));
+            Assert.True(b != null, "no button " + yazi);
+            pencere.BeginInvoke((Action)(() => b.PerformClick()));
+        }
+
+        static Button Dugme(Control ust, string yazi)
+        {
+            foreach (Control c in ust.Controls)
+            {
+                Button b = c is Button && c.Text == yazi ? (Button)c : Dugme(c, yazi);
+                if (b != null) return b;
+            }
+            return null;
+        }
+
+        /// <summary>The open message box (under Mono a MessageBoxForm, its text in msgbox_text).</summary>
+        public Form MesajKutusu(out string metin, int zamanAsimiMs = 20000)
+        {
+            Form kutu = AcikPencere(f => f.GetType().Name == "MessageBoxForm", zamanAsimiMs);
+            metin = kutu == null ? null : (string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu);
+            return kutu;
+        }
     }
 
     [CollectionDefinition("Program")]
