@@ -122,14 +122,6 @@ namespace WindowsFormsApplication1.Tests
             return bulunan;
         }
 
-        /// <summary>Presses the button with the given text on an open dialog, without waiting for
-        /// what the click then does (it may open another modal window).</summary>
-        public void Dugme(Form pencere, string yazi)
-        {
-            Button dugme = Oku(() => pencere.Controls.OfType<Button>().First(c => c.Text == yazi));
-            Form.BeginInvoke((Action)(() => dugme.PerformClick()));
-        }
-
         // Not inside a start-up read: done (baslangic_degerleri 0), or stalled with the device quiet.
         public void Hazir()
         {
@@ -195,6 +187,34 @@ namespace WindowsFormsApplication1.Tests
             });
             Bekle(() => !kutu.Visible, 5000);
             return metin;
+        }
+
+        /// <summary>Presses the button with this text in an open window (a dialog, or Mono's message
+        /// box, whose OK is a plain Button) on the window's own thread, without waiting: the click
+        /// may open the next modal window.</summary>
+        public void Dugme(Form pencere, string yazi)
+        {
+            Button b = (Button)pencere.Invoke((Func<Button>)(() => DugmeBul(pencere, yazi)));
+            Assert.True(b != null, "no button " + yazi);
+            pencere.BeginInvoke((Action)(() => b.PerformClick()));
+        }
+
+        static Button DugmeBul(Control ust, string yazi)
+        {
+            foreach (Control c in ust.Controls)
+            {
+                Button b = c is Button && c.Text == yazi ? (Button)c : DugmeBul(c, yazi);
+                if (b != null) return b;
+            }
+            return null;
+        }
+
+        /// <summary>The open message box (under Mono a MessageBoxForm, its text in msgbox_text).</summary>
+        public Form MesajKutusu(out string metin, int zamanAsimiMs = 20000)
+        {
+            Form kutu = AcikPencere(f => f.GetType().Name == "MessageBoxForm", zamanAsimiMs);
+            metin = kutu == null ? null : (string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu);
+            return kutu;
         }
     }
 
