@@ -10,7 +10,7 @@ namespace WindowsFormsApplication1.Tests
     public class ModulatorTests
     {
         readonly ProgramFixture p;
-        public ModulatorTests(ProgramFixture p) { this.p = p; }
+        public ModulatorTests(ProgramFixture p) { this.p = p; p.Hazir(); }
 
         ComboBox Combo(string ad) { return p.Alan<ComboBox>(ad); }
 
