@@ -11,7 +11,7 @@ namespace WindowsFormsApplication1.Tests
     public class KurulumDosyasiTests
     {
         readonly ProgramFixture p;
-        public KurulumDosyasiTests(ProgramFixture p) { this.p = p; }
+        public KurulumDosyasiTests(ProgramFixture p) { this.p = p; p.Hazir(); }
 
         // Dosya -> Kurulumu Kaydet; the folder as the "Klasör Seç" dialog leaves it.
         Kaydet KaydetAc(string klasor, string seriNo)
