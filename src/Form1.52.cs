@@ -525,8 +525,9 @@ namespace WindowsFormsApplication1
 
         }
         /// <summary>
-        /// Opens a new connection to the device without waiting for it. Once it is up, the next
-        /// timer1 tick starts the start-up status read.
+        /// Opens a new connection to the device without waiting for it. Once it is up and no status
+        /// block has been read yet, the next timer1 tick starts the start-up status read. Later
+        /// reconnects leave the screen as it is; "Yenile" reads the device again.
         /// </summary>
         private void baglan()
         {
@@ -541,7 +542,7 @@ namespace WindowsFormsApplication1
                     {
                         soket.EndConnect(sonuc);
                         soket.NoDelay = true;
-                        baslangic_durumu_oku = 1;
+                        if (baslangic_durumu_okuma_kontrol == 0) baslangic_durumu_oku = 1;
                     }
                     catch (Exception)
                     {

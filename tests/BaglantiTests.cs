@@ -18,8 +18,10 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(p.Bekle(() => Durum().StartsWith("Bağlantı Başarılı")));
             p.Cihaz.Durdur();
             Assert.True(p.Bekle(() => Durum().StartsWith("Bağlantı Hatası")));
+            p.Cihaz.KomutlariTemizle();
             p.Cihaz.Baslat();
             Assert.True(p.Bekle(() => Durum().StartsWith("Bağlantı Başarılı")));
+            Assert.False(p.Cihaz.KomutBekle("200BB3", 3000)); // read once: a reconnect leaves the screen as it is
         }
 
         [Fact]
@@ -30,6 +32,7 @@ namespace WindowsFormsApplication1.Tests
             p.Cihaz.Uygula("201AA11175027500013");
             p.Cihaz.Uygula("2001STC 1202001007");
             p.Cihaz.KomutlariTemizle();
+            p.AlanYaz("baslangic_durumu_okuma_kontrol", 0); // as when the program started before the device
             p.Cihaz.Baslat();
 
             Assert.True(p.Bekle(() => p.Alan<TextBox>("textBox_freq2").Text == "11750", 30000));

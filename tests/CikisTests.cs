@@ -80,6 +80,7 @@ namespace WindowsFormsApplication1.Tests
                     for (int m = 0; m < 4; m++)
                         p.Cihaz.Uygula("2001STC " + r + m + sid.ToString("D5") + "000");
             }
+            p.AlanYaz("baslangic_durumu_okuma_kontrol", 0);
             p.Cihaz.Baslat();
             try
             {

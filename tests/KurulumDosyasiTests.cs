@@ -63,6 +63,7 @@ namespace WindowsFormsApplication1.Tests
                 "2001STC 1202003000", "2001STC 0301005005", "2014a331401e0\u007f1H1(65003", "2001***1\x04#}", "2001+++111###0123456789AB*\x03-!" })
                 p.Cihaz.Uygula(k);
             p.Cihaz.KomutlariTemizle();
+            p.AlanYaz("baslangic_durumu_okuma_kontrol", 0);
             p.Cihaz.Baslat();
             Assert.True(p.Cihaz.KomutBekle("2001GDFR3", 60000));
             Assert.True(p.Bekle(() => Form1.RemuxTextboxList[2].Text != ""));
@@ -100,6 +101,7 @@ namespace WindowsFormsApplication1.Tests
             p.Cihaz.Durdur();
             p.Cihaz.FabrikaAyarlari();
             p.Cihaz.KomutlariTemizle();
+            p.AlanYaz("baslangic_durumu_okuma_kontrol", 0);
             p.Cihaz.Baslat();
             Assert.True(p.Cihaz.KomutBekle("200BB3", 30000));
             Assert.True(p.Bekle(() => p.Alan<TextBox>("textBox_freq1").Text == "00000"));
@@ -109,7 +111,6 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(p.Bekle(() => !yukleme.Visible, 180000));
             Assert.StartsWith("Kurulum başarıyla tamamlandı.", Loading.label1.Text);
             Assert.Equal(kurulum, CihazDurumu());
-            Assert.True(p.Cihaz.KomutBekle("2001GDFR3", 60000)); // the read after the program reconnects
             p.Cihaz.FabrikaAyarlari();
             Directory.Delete(klasor, true);
         }

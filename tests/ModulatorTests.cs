@@ -47,6 +47,7 @@ namespace WindowsFormsApplication1.Tests
             p.Calistir(() => { Form1.comboBoxQAM.SelectedIndex = 0; Combo("comboBox_verici3seviye").SelectedIndex = 0; });
             p.Cihaz.Durdur();
             Assert.True(p.Bekle(() => p.Alan<Label>("label_bağlanti_uyari").Text.StartsWith("Bağlantı Hatası")));
+            p.AlanYaz("baslangic_durumu_okuma_kontrol", 0);
             p.Cihaz.Baslat();
             Assert.True(p.Bekle(() => Form1.comboBoxQAM.SelectedIndex == 4 && Combo("comboBox_verici3seviye").SelectedIndex == 10));
             Assert.False(p.Oku(() => p.Alan<CheckBox>("checkBox_verici2").Checked));
@@ -80,12 +81,15 @@ namespace WindowsFormsApplication1.Tests
         public void Fabrika_ayarlari_onaydan_sonra_cihazi_sifirlar()
         {
             p.Cihaz.Uygula("2001STC 0000001005");
+            Label durum = p.Alan<Label>("label_bağlanti_uyari");
+            var yazilar = new System.Collections.Concurrent.ConcurrentQueue<string>(); // the timers overwrite the label soon after
+            p.Calistir(() => durum.TextChanged += (s, e) => yazilar.Enqueue(durum.Text));
             p.OlayBaslat("fabrikaToolStripMenuItem_Click", p.Alan<ToolStripMenuItem>("fabrikaToolStripMenuItem"));
             Form soru = p.AcikPencere(f => f.Text == "Uyarı!");
             p.Dugme(soru, "Evet");
             Assert.True(p.Cihaz.KomutBekle("2000FORMAT3"));
             Assert.Empty(p.Cihaz.Atamalar());
-            Assert.StartsWith("Cihaz resetlendi", p.Oku(() => p.Alan<Label>("label_bağlanti_uyari").Text));
+            Assert.Contains(yazilar, y => y.StartsWith("Cihaz resetlendi"));
         }
 
         [Fact]

@@ -122,7 +122,8 @@ namespace WindowsFormsApplication1.Tests
             return bulunan;
         }
 
-        // Not inside a start-up read: done (baslangic_degerleri 0), or stalled with the device quiet.
+        // Not inside a start-up read and no reply awaited: done (baslangic_degerleri and yayin_araniyor 0), or stalled with the
+        // device quiet for longer than the read's own pauses (1 s between receivers).
         public void Hazir()
         {
             int n = -1;
@@ -132,7 +133,7 @@ namespace WindowsFormsApplication1.Tests
                 int k = Cihaz.AlinanKomutlar().Count;
                 if (k != n) { n = k; sessiz.Restart(); }
                 return Alan<Label>("label_bağlanti_uyari").Text.StartsWith("Bağlantı Başarılı") && Alan<int>("baslangic_durumu_oku") == 0
-                    && Alan<int>("yayin_ara_mesgul") == 0 && (Alan<int>("baslangic_degerleri") == 0 || sessiz.ElapsedMilliseconds > 1000);
+                    && Alan<int>("yayin_ara_mesgul") == 0 && ((Alan<int>("baslangic_degerleri") == 0 && Alan<int>("yayin_araniyor") == 0) || sessiz.ElapsedMilliseconds > 2500);
             }, 30000));
         }
 
