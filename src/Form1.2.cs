@@ -3555,6 +3555,8 @@ namespace WindowsFormsApplication1
                     // up from the screen's message loop; whichever comes first starts the worker.
                     BeginInvoke((MethodInvoker)delegate { if (dosyadan_oku == 1) { backgroundWorker2.RunWorkerAsync(); dosyadan_oku = 0; } });
                     yukleme_ekrani.ShowDialog();
+                    // The loading screen is hidden, not closed; Mono leaves this window disabled then.
+                    Enabled = true;
                 }
                 // At state 2, the Windows package manager is run in a visible command window to
                 // install the TFTP client. The /k switch keeps that window open after the command

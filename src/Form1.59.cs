@@ -383,6 +383,8 @@ namespace WindowsFormsApplication1
             // ShowDialog blocks until the save dialog closes. button2 stays disabled for that
             // dialog.
             kayit.ShowDialog();
+            // Kaydet ends by hiding itself; Mono ends the dialog then but leaves this window disabled.
+            Enabled = true;
             
        }
 

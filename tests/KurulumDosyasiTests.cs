@@ -90,6 +90,7 @@ namespace WindowsFormsApplication1.Tests
             string klasor = Path.Combine(Path.GetTempPath(), "kurulum" + Guid.NewGuid().ToString("N"));
             Kaydet kaydet = KaydetAc(klasor, "T9");
             Assert.True(p.Bekle(() => !kaydet.Visible));
+            Assert.True(p.Bekle(() => p.Oku(() => p.Form.Enabled))); // usable again after the dialog
             string dosya = Directory.GetFiles(klasor).Single();
             Assert.Matches(@"^T9_\d+\.\d+\.\d{4}_\d+\.\d+\.\d+\.txt$", Path.GetFileName(dosya));
             string metin = File.ReadAllText(dosya);
@@ -109,6 +110,7 @@ namespace WindowsFormsApplication1.Tests
             Form yukleme = p.AcikPencere(f => f is Loading);
             Assert.True(p.Bekle(() => Loading.label2.Text.StartsWith("Kalan Süre: Yaklaşık") && Loading.progressBar1.Maximum > 0));
             Assert.True(p.Bekle(() => !yukleme.Visible, 180000));
+            Assert.True(p.Bekle(() => p.Oku(() => p.Form.Enabled)));
             Assert.StartsWith("Kurulum başarıyla tamamlandı.", Loading.label1.Text);
             Assert.Equal(kurulum, CihazDurumu());
             p.Cihaz.FabrikaAyarlari();
