@@ -827,6 +827,7 @@ namespace WindowsFormsApplication1
             resources.ApplyResources(this.button_yayinara2, "button_yayinara2");
             this.button_yayinara2.Name = "button_yayinara2";
             this.button_yayinara2.UseVisualStyleBackColor = true;
+            this.button_yayinara2.Click += new System.EventHandler(this.pictureBox_yayin_ara_2_Click);
             // 
             // label_yayin_durumu2
             // 
@@ -908,6 +909,7 @@ namespace WindowsFormsApplication1
             resources.ApplyResources(this.button_yayinara3, "button_yayinara3");
             this.button_yayinara3.Name = "button_yayinara3";
             this.button_yayinara3.UseVisualStyleBackColor = true;
+            this.button_yayinara3.Click += new System.EventHandler(this.pictureBox_yayin_ara_3_Click);
             // 
             // label_yayin_durumu3
             // 
@@ -989,6 +991,7 @@ namespace WindowsFormsApplication1
             resources.ApplyResources(this.button_yayinara4, "button_yayinara4");
             this.button_yayinara4.Name = "button_yayinara4";
             this.button_yayinara4.UseVisualStyleBackColor = true;
+            this.button_yayinara4.Click += new System.EventHandler(this.pictureBox_yayin_ara_4_Click);
             // 
             // label_yayin_durumu4
             // 
@@ -1055,6 +1058,7 @@ namespace WindowsFormsApplication1
             resources.ApplyResources(this.button_yayinara1, "button_yayinara1");
             this.button_yayinara1.Name = "button_yayinara1";
             this.button_yayinara1.UseVisualStyleBackColor = true;
+            this.button_yayinara1.Click += new System.EventHandler(this.pictureBox_yayin_ara_1_Click);
             // 
             // label_yayin_durumu1
             // 
@@ -1071,7 +1075,7 @@ namespace WindowsFormsApplication1
             resources.ApplyResources(this.button2, "button2");
             this.button2.Name = "button2";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.button2.Click += new System.EventHandler(this.pictureBox_yenile_Click);
             // 
             // label11
             // 

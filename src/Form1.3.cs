@@ -65,7 +65,6 @@ namespace WindowsFormsApplication1
                             {
                                 secilen_yayin_sayisi_alici3--;
                                 Receivers[2].secildimi[textbox_sıra_no] = 0;
-                                kontrol_alıcı3_reset(textbox_sıra_no);
                                 int siralamayı_guncelleme;
                                 siralamayı_guncelleme = 0;
                                 siralamayı_guncelleme = secililen_bılgısayar_sıra;
@@ -134,7 +133,6 @@ namespace WindowsFormsApplication1
                             Alici3TextboxList[textbox_sıra_no].BackColor = System.Drawing.Color.LightSteelBlue;
                             
                             Receivers[2].secildimi[textbox_sıra_no] = 1;
-                            kontrol_alıcı3_set(textbox_sıra_no);
 
                             // Receivers are numbered from 0 here, so receiver 3 is stored as 2.
                             Trancievers[0].alıcı_no[vericilere_aktarılma_sirasi] = 2;
@@ -229,7 +227,6 @@ namespace WindowsFormsApplication1
                             {
                                 secilen_yayin_sayisi_alici4--;
                                 Receivers[3].secildimi[textbox_sıra_no] = 0;
-                                kontrol_alıcı4_reset(textbox_sıra_no);
                                 int siralamayı_guncelleme;
                                 siralamayı_guncelleme = 0;
                                 siralamayı_guncelleme = secililen_bılgısayar_sıra;
@@ -275,7 +272,6 @@ namespace WindowsFormsApplication1
                             Alici4TextboxList[textbox_sıra_no].BackColor = System.Drawing.Color.LightSteelBlue;
 
                             Receivers[3].secildimi[textbox_sıra_no] = 1;
-                            kontrol_alıcı4_set(textbox_sıra_no);
 
                             // Receiver 4 is stored as 3, zero-based.
                             Trancievers[0].alıcı_no[vericilere_aktarılma_sirasi] = 3;
@@ -358,7 +354,6 @@ namespace WindowsFormsApplication1
                             {
                                 secilen_yayin_sayisi_alici1--;
                                 Receivers[0].secildimi[textbox_sıra_no] = 0;
-                                kontrol_alıcı1_reset(textbox_sıra_no);
                                 int siralamayı_guncelleme;
                                 siralamayı_guncelleme = 0;
                                 siralamayı_guncelleme = secililen_bılgısayar_sıra;
@@ -404,7 +399,6 @@ namespace WindowsFormsApplication1
                             Alici1TextboxList[textbox_sıra_no].BackColor = System.Drawing.Color.LightSteelBlue;
 
                             Receivers[0].secildimi[textbox_sıra_no] = 1;
-                            kontrol_alıcı1_set(textbox_sıra_no);
 
                             Trancievers[0].alıcı_no[vericilere_aktarılma_sirasi] = 0;
                             Trancievers[0].kanal_no[vericilere_aktarılma_sirasi] = Receivers[0].kanal_no[textbox_sıra_no];
@@ -485,7 +479,6 @@ namespace WindowsFormsApplication1
                             {
                                 secilen_yayin_sayisi_alici2--;
                                 Receivers[1].secildimi[textbox_sıra_no] = 0;
-                                kontrol_alıcı2_reset(textbox_sıra_no);
                                 int siralamayı_guncelleme;
                                 siralamayı_guncelleme = 0;
                                 siralamayı_guncelleme = secililen_bılgısayar_sıra;
@@ -531,7 +524,6 @@ namespace WindowsFormsApplication1
                             Alici2TextboxList[textbox_sıra_no].BackColor = System.Drawing.Color.LightSteelBlue;
 
                             Receivers[1].secildimi[textbox_sıra_no] = 1;
-                            kontrol_alıcı2_set(textbox_sıra_no);
 
                             Trancievers[0].alıcı_no[vericilere_aktarılma_sirasi] = 1;
                             Trancievers[0].kanal_no[vericilere_aktarılma_sirasi] = Receivers[1].kanal_no[textbox_sıra_no];

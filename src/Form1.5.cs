@@ -405,16 +405,12 @@ namespace WindowsFormsApplication1
 
         public string KEEP_CHANNELS()
         {
-            int secilen_kanal_sayisi = 0;
             string kanallar = "";
             Random rnd = new Random();
 
-            // Total number of selected channels across the four receivers. Exactly that many remux
-            // combo boxes are visited, so RemuxComboBoxList needs at least this many entries or
-            // indexing throws.
-            secilen_kanal_sayisi = Receivers[0].secilen_kanal_sayisi + Receivers[1].secilen_kanal_sayisi + Receivers[2].secilen_kanal_sayisi + Receivers[3].secilen_kanal_sayisi;
-
-            for (int i = 0; i < secilen_kanal_sayisi; i++)
+            // Visits every row of the output list; the rows are filled from the top, so the first
+            // row with channel number 0 ends the list.
+            for (int i = 0; Trancievers[0].kanal_no[i] != 0; i++)
             {
                 // A channel with no remux chosen is given a random index from 0 to 3 (the upper
                 // bound of Next is exclusive). This must run before the Receiver methods, which
@@ -425,8 +421,8 @@ namespace WindowsFormsApplication1
                 }
             }
 
-            // The order of receivers 0 to 3 must match the offsets each Receiver method uses into
-            // the shared box lists.
+            // Each Receiver method sends its own receiver's rows, so the list goes out grouped by
+            // receiver.
             kanallar = Receiver0() + Receiver1() + Receiver2() + Receiver3();
 
             return kanallar;
@@ -434,7 +430,6 @@ namespace WindowsFormsApplication1
 
         public string Receiver0()
         {
-            int secilen_lcn_sayisi = 0;
             string kanallar = "";
             byte[] bytelarray = new byte[2];
             int ReceiverTipi;
@@ -444,83 +439,72 @@ namespace WindowsFormsApplication1
             int byte3;
             ushort byte4;
 
-            if (Receivers[0].secilen_kanal_sayisi > 0)
+            // Walks the rows of the output list and sends each row that holds a channel of this
+            // receiver, with that row's own LCN and modulator boxes.
+            for (int i = 0; Trancievers[0].kanal_no[i] != 0; i++)
             {
-                // Scans all 32 LCN slots of the receiver. Only slots marked 1 are output, and they
-                // go out in slot order.
-                for (int i = 0; i < 32; i++)
+                if (Trancievers[0].alıcı_no[i] == 0)
                 {
-                    if (Receivers[0].lcn_durumu[i] == 1)
+                    byte4 = 0;
+                    veri_sifirla = 1;
+                    if (Lcn_tam_liste[i].Text == "")
                     {
-                        byte4 = 0;
-                        veri_sifirla = 1;
-                        // The LCN box is matched to this channel by a running position, not by i.
-                        // Receiver0 starts at position 0, and each later receiver starts after the
-                        // selections of the receivers before it. The boxes therefore line up only
-                        // if the number of lcn_durumu entries equal to 1 matches
-                        // secilen_kanal_sayisi for each receiver.
-                        if (Lcn_tam_liste[secilen_lcn_sayisi].Text == "")
-                        {
-                            Lcn_tam_liste[secilen_lcn_sayisi].Text = "000";
-                        }
-                        else
-                        {
-                            // Convert.ToUInt16 throws on text that is not numeric, negative, or
-                            // above 65535, and that exception leaves this click handler without
-                            // sending anything.
-                            byte4 = Convert.ToUInt16(Lcn_tam_liste[secilen_lcn_sayisi].Text);
-                        }
-                        // Values below 10 are shown with a leading zero, so "7" becomes "07". An
-                        // empty box leaves byte4 at 0, so the text shown ends as "00" while "000"
-                        // is sent.
-                        if (byte4<10 )
-                        {
-                            Lcn_tam_liste[secilen_lcn_sayisi].Text = '0' + byte4.ToString();
-                        }
-                        
-
-                        // Splits kanal_no into thousands, hundreds, tens and units digits for the
-                        // device-side text. For example, 1234 gives 1, 2, 3 and 4, and 56 gives 0,
-                        // 0, 5 and 6. Values of 10000 or more put more than one digit into byte0.
-                        byte0 = Receivers[0].kanal_no[i] / 1000;
-                        byte1 = (Receivers[0].kanal_no[i] - byte0 * 1000) / 100;
-                        byte2 = (Receivers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100)) / 10;
-                        byte3 = Receivers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100 + byte2 * 10);
-
-                        // The receiver digit and the remux index are joined as text and then
-                        // parsed, so the result is a two-digit decimal code: receiver 0 with index
-                        // 2 gives "02", which becomes 2, and receiver 3 with index 1 gives "31",
-                        // which becomes 31. This relies on KEEP_CHANNELS having replaced every
-                        // index of -1, because "0-1" cannot be parsed and Convert.ToInt16 would
-                        // throw.
-                        ReceiverTipi = Convert.ToInt16('0' + RemuxComboBoxList[secilen_lcn_sayisi].SelectedIndex.ToString());
-                        // Only byte 0 of the little-endian result is used. Every code from "00" to
-                        // "39" fits in that one byte, so ToString("D2") gives back the same two
-                        // digits.
-                        bytelarray = BitConverter.GetBytes(ReceiverTipi);
-
-                        // Each entry is 10 characters: a two-digit type code, the channel number
-                        // padded to five digits, and the LCN padded to three. For example,
-                        // receiver 1, remux index 2, channel 1234 and LCN 7 give "12" + "01234" +
-                        // "007" = "1201234007". Entries are simply concatenated, so the device
-                        // splits them by fixed width; a channel number above 99999 or an LCN above
-                        // 999 would make an entry longer and shift every field after it.
-                        kanallar = kanallar + bytelarray[0].ToString("D2") + Receivers[0].kanal_no[i].ToString("D5") + byte4.ToString("D3");
-                        // This builds the device-side text: receiver digit, remux index, the four
-                        // channel digits, then the LCN text, with '-' separators. For example,
-                        // "121234-07-". The text is appended to Trancievers[0].kanallar; this
-                        // method never clears that field.
-                        Trancievers[0].kanallar = Trancievers[0].kanallar + '0' + RemuxComboBoxList[secilen_lcn_sayisi].SelectedIndex.ToString() + byte0.ToString() + byte1.ToString() + byte2.ToString() + byte3.ToString() + '-' + Lcn_tam_liste[secilen_lcn_sayisi].Text + '-';
-                        secilen_lcn_sayisi = secilen_lcn_sayisi + 1;
+                        Lcn_tam_liste[i].Text = "000";
                     }
+                    else
+                    {
+                        // Convert.ToUInt16 throws on text that is not numeric, negative, or
+                        // above 65535, and that exception leaves this click handler without
+                        // sending anything.
+                        byte4 = Convert.ToUInt16(Lcn_tam_liste[i].Text);
+                    }
+                    // Values below 10 are shown with a leading zero, so "7" becomes "07". An
+                    // empty box leaves byte4 at 0, so the text shown ends as "00" while "000"
+                    // is sent.
+                    if (byte4<10 )
+                    {
+                        Lcn_tam_liste[i].Text = '0' + byte4.ToString();
+                    }
+                    
+
+                    // Splits kanal_no into thousands, hundreds, tens and units digits for the
+                    // device-side text. For example, 1234 gives 1, 2, 3 and 4, and 56 gives 0,
+                    // 0, 5 and 6. Values of 10000 or more put more than one digit into byte0.
+                    byte0 = Trancievers[0].kanal_no[i] / 1000;
+                    byte1 = (Trancievers[0].kanal_no[i] - byte0 * 1000) / 100;
+                    byte2 = (Trancievers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100)) / 10;
+                    byte3 = Trancievers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100 + byte2 * 10);
+
+                    // The receiver digit and the remux index are joined as text and then
+                    // parsed, so the result is a two-digit decimal code: receiver 0 with index
+                    // 2 gives "02", which becomes 2, and receiver 3 with index 1 gives "31",
+                    // which becomes 31. This relies on KEEP_CHANNELS having replaced every
+                    // index of -1, because "0-1" cannot be parsed and Convert.ToInt16 would
+                    // throw.
+                    ReceiverTipi = Convert.ToInt16('0' + RemuxComboBoxList[i].SelectedIndex.ToString());
+                    // Only byte 0 of the little-endian result is used. Every code from "00" to
+                    // "39" fits in that one byte, so ToString("D2") gives back the same two
+                    // digits.
+                    bytelarray = BitConverter.GetBytes(ReceiverTipi);
+
+                    // Each entry is 10 characters: a two-digit type code, the channel number
+                    // padded to five digits, and the LCN padded to three. For example,
+                    // receiver 1, remux index 2, channel 1234 and LCN 7 give "12" + "01234" +
+                    // "007" = "1201234007". Entries are simply concatenated, so the device
+                    // splits them by fixed width; a channel number above 99999 or an LCN above
+                    // 999 would make an entry longer and shift every field after it.
+                    kanallar = kanallar + bytelarray[0].ToString("D2") + Trancievers[0].kanal_no[i].ToString("D5") + byte4.ToString("D3");
+                    // This builds the device-side text: receiver digit, remux index, the four
+                    // channel digits, then the LCN text, with '-' separators. For example,
+                    // "121234-07-". The text is appended to Trancievers[0].kanallar; this
+                    // method never clears that field.
+                    Trancievers[0].kanallar = Trancievers[0].kanallar + '0' + RemuxComboBoxList[i].SelectedIndex.ToString() + byte0.ToString() + byte1.ToString() + byte2.ToString() + byte3.ToString() + '-' + Lcn_tam_liste[i].Text + '-';
                 }
             }
             return kanallar;
         }
         public string Receiver1()
         {
-            // Receiver 1's LCN and remux boxes start right after receiver 0's selected channels.
-            int secilen_kanal_sayisi = Receivers[0].secilen_kanal_sayisi;
             string kanallar = "";
             byte[] bytelarray = new byte[2];
             int ReceiverTipi;
@@ -530,37 +514,33 @@ namespace WindowsFormsApplication1
             int byte3;
             ushort byte4;
 
-            if (Receivers[1].secilen_kanal_sayisi > 0)
+            for (int i = 0; Trancievers[0].kanal_no[i] != 0; i++)
             {
-                for (int i = 0; i < 32; i++)
+                if (Trancievers[0].alıcı_no[i] == 1)
                 {
-                    if (Receivers[1].lcn_durumu[i] == 1)
+                    byte4 = 0;
+                    veri_sifirla = 1;
+                    if (Lcn_tam_liste[i].Text == "")
                     {
-                        byte4 = 0;
-                        veri_sifirla = 1;
-                        if (Lcn_tam_liste[secilen_kanal_sayisi].Text == "")
-                        {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "000";
-                        }
-                        else
-                        {
-                            byte4 = Convert.ToUInt16(Lcn_tam_liste[secilen_kanal_sayisi].Text);
-                        }
-                        if (byte4 < 10)
-                        {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = '0' + byte4.ToString();
-                        }
-                        byte0 = Receivers[1].kanal_no[i] / 1000;
-                        byte1 = (Receivers[1].kanal_no[i] - byte0 * 1000) / 100;
-                        byte2 = (Receivers[1].kanal_no[i] - (byte0 * 1000 + byte1 * 100)) / 10;
-                        byte3 = Receivers[1].kanal_no[i] - (byte0 * 1000 + byte1 * 100 + byte2 * 10);
-                        ReceiverTipi = Convert.ToInt16('1' + RemuxComboBoxList[secilen_kanal_sayisi].SelectedIndex.ToString());
-                        bytelarray = BitConverter.GetBytes(ReceiverTipi);
-
-                        kanallar = kanallar + bytelarray[0].ToString("D2") + Receivers[1].kanal_no[i].ToString("D5") + byte4.ToString("D3");
-                        Trancievers[1].kanallar = Trancievers[1].kanallar + '1' + RemuxComboBoxList[secilen_kanal_sayisi].SelectedIndex.ToString() + byte0.ToString() + byte1.ToString() + byte2.ToString() + byte3.ToString() + '-' + Lcn_tam_liste[secilen_kanal_sayisi].Text + '-';
-                        secilen_kanal_sayisi = secilen_kanal_sayisi + 1;
+                        Lcn_tam_liste[i].Text = "000";
                     }
+                    else
+                    {
+                        byte4 = Convert.ToUInt16(Lcn_tam_liste[i].Text);
+                    }
+                    if (byte4 < 10)
+                    {
+                        Lcn_tam_liste[i].Text = '0' + byte4.ToString();
+                    }
+                    byte0 = Trancievers[0].kanal_no[i] / 1000;
+                    byte1 = (Trancievers[0].kanal_no[i] - byte0 * 1000) / 100;
+                    byte2 = (Trancievers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100)) / 10;
+                    byte3 = Trancievers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100 + byte2 * 10);
+                    ReceiverTipi = Convert.ToInt16('1' + RemuxComboBoxList[i].SelectedIndex.ToString());
+                    bytelarray = BitConverter.GetBytes(ReceiverTipi);
+
+                    kanallar = kanallar + bytelarray[0].ToString("D2") + Trancievers[0].kanal_no[i].ToString("D5") + byte4.ToString("D3");
+                    Trancievers[1].kanallar = Trancievers[1].kanallar + '1' + RemuxComboBoxList[i].SelectedIndex.ToString() + byte0.ToString() + byte1.ToString() + byte2.ToString() + byte3.ToString() + '-' + Lcn_tam_liste[i].Text + '-';
                 }
             }
             return kanallar;
@@ -568,8 +548,6 @@ namespace WindowsFormsApplication1
 
         public string Receiver2()
         {
-            // Receiver 2's boxes start after the selections of receivers 0 and 1.
-            int secilen_kanal_sayisi = Receivers[0].secilen_kanal_sayisi + Receivers[1].secilen_kanal_sayisi;
             string kanallar = "";
             byte[] bytelarray = new byte[2];
             int ReceiverTipi;
@@ -579,46 +557,39 @@ namespace WindowsFormsApplication1
             int byte3;
             ushort byte4;
 
-            if (Receivers[2].secilen_kanal_sayisi > 0)
+            for (int i = 0; Trancievers[0].kanal_no[i] != 0; i++)
             {
-                for (int i = 0; i < 32; i++)
+                if (Trancievers[0].alıcı_no[i] == 2)
                 {
-                    if (Receivers[2].lcn_durumu[i] == 1)
+                    byte4 = 0;
+                    veri_sifirla = 1;
+                    if (Lcn_tam_liste[i].Text == "")
                     {
-                        byte4 = 0;
-                        veri_sifirla = 1;
-                        if (Lcn_tam_liste[secilen_kanal_sayisi].Text == "")
-                        {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "000";
-                        }
-                        else
-                        {
-                            byte4 = Convert.ToUInt16(Lcn_tam_liste[secilen_kanal_sayisi].Text);
-                        }
-                        if (byte4 < 10)
-                        {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = '0' + byte4.ToString();
-                        }
-                        byte0 = Receivers[2].kanal_no[i] / 1000;
-                        byte1 = (Receivers[2].kanal_no[i] - byte0 * 1000) / 100;
-                        byte2 = (Receivers[2].kanal_no[i] - (byte0 * 1000 + byte1 * 100)) / 10;
-                        byte3 = Receivers[2].kanal_no[i] - (byte0 * 1000 + byte1 * 100 + byte2 * 10);
-                        ReceiverTipi = Convert.ToInt16('2' + RemuxComboBoxList[secilen_kanal_sayisi].SelectedIndex.ToString());
-                        bytelarray = BitConverter.GetBytes(ReceiverTipi);
-
-                        kanallar = kanallar + bytelarray[0].ToString("D2") + Receivers[2].kanal_no[i].ToString("D5") + byte4.ToString("D3");
-                        Trancievers[2].kanallar = Trancievers[2].kanallar + '2' + RemuxComboBoxList[secilen_kanal_sayisi].SelectedIndex.ToString() + byte0.ToString() + byte1.ToString() + byte2.ToString() + byte3.ToString() + '-' + Lcn_tam_liste[secilen_kanal_sayisi].Text + '-';
-                        secilen_kanal_sayisi = secilen_kanal_sayisi + 1;
+                        Lcn_tam_liste[i].Text = "000";
                     }
+                    else
+                    {
+                        byte4 = Convert.ToUInt16(Lcn_tam_liste[i].Text);
+                    }
+                    if (byte4 < 10)
+                    {
+                        Lcn_tam_liste[i].Text = '0' + byte4.ToString();
+                    }
+                    byte0 = Trancievers[0].kanal_no[i] / 1000;
+                    byte1 = (Trancievers[0].kanal_no[i] - byte0 * 1000) / 100;
+                    byte2 = (Trancievers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100)) / 10;
+                    byte3 = Trancievers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100 + byte2 * 10);
+                    ReceiverTipi = Convert.ToInt16('2' + RemuxComboBoxList[i].SelectedIndex.ToString());
+                    bytelarray = BitConverter.GetBytes(ReceiverTipi);
+
+                    kanallar = kanallar + bytelarray[0].ToString("D2") + Trancievers[0].kanal_no[i].ToString("D5") + byte4.ToString("D3");
+                    Trancievers[2].kanallar = Trancievers[2].kanallar + '2' + RemuxComboBoxList[i].SelectedIndex.ToString() + byte0.ToString() + byte1.ToString() + byte2.ToString() + byte3.ToString() + '-' + Lcn_tam_liste[i].Text + '-';
                 }
             }
             return kanallar;
         }
         public string Receiver3()
         {
-            // Receiver 3's boxes start after the selections of receivers 0, 1 and 2.
-            int secilen_kanal_sayisi = Receivers[0].secilen_kanal_sayisi + Receivers[1].secilen_kanal_sayisi + Receivers[2].secilen_kanal_sayisi;
-
             string kanallar = "";
             byte[] bytelarray = new byte[2];
             int ReceiverTipi;
@@ -628,37 +599,33 @@ namespace WindowsFormsApplication1
             int byte3;
             ushort byte4;
 
-            if (Receivers[3].secilen_kanal_sayisi > 0)
+            for (int i = 0; Trancievers[0].kanal_no[i] != 0; i++)
             {
-                for (int i = 0; i < 32; i++)
+                if (Trancievers[0].alıcı_no[i] == 3)
                 {
-                    if (Receivers[3].lcn_durumu[i] == 1)
+                    byte4 = 0;
+                    veri_sifirla = 1;
+                    if (Lcn_tam_liste[i].Text == "")
                     {
-                        byte4 = 0;
-                        veri_sifirla = 1;
-                        if (Lcn_tam_liste[secilen_kanal_sayisi].Text == "")
-                        {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = "000";
-                        }
-                        else
-                        {
-                            byte4 = Convert.ToUInt16(Lcn_tam_liste[secilen_kanal_sayisi].Text);
-                        }
-                        if (byte4 < 10)
-                        {
-                            Lcn_tam_liste[secilen_kanal_sayisi].Text = '0' + byte4.ToString();
-                        }
-                        byte0 = Receivers[3].kanal_no[i] / 1000;
-                        byte1 = (Receivers[3].kanal_no[i] - byte0 * 1000) / 100;
-                        byte2 = (Receivers[3].kanal_no[i] - (byte0 * 1000 + byte1 * 100)) / 10;
-                        byte3 = Receivers[3].kanal_no[i] - (byte0 * 1000 + byte1 * 100 + byte2 * 10);
-                        ReceiverTipi = Convert.ToInt16('3' + RemuxComboBoxList[secilen_kanal_sayisi].SelectedIndex.ToString());
-                        bytelarray = BitConverter.GetBytes(ReceiverTipi);
-
-                        kanallar = kanallar + bytelarray[0].ToString("D2") + Receivers[3].kanal_no[i].ToString("D5") + byte4.ToString("D3");
-                        Trancievers[3].kanallar = Trancievers[3].kanallar + '3' + RemuxComboBoxList[secilen_kanal_sayisi].SelectedIndex.ToString() + byte0.ToString() + byte1.ToString() + byte2.ToString() + byte3.ToString() + '-' + Lcn_tam_liste[secilen_kanal_sayisi].Text + '-';
-                        secilen_kanal_sayisi = secilen_kanal_sayisi + 1;
+                        Lcn_tam_liste[i].Text = "000";
                     }
+                    else
+                    {
+                        byte4 = Convert.ToUInt16(Lcn_tam_liste[i].Text);
+                    }
+                    if (byte4 < 10)
+                    {
+                        Lcn_tam_liste[i].Text = '0' + byte4.ToString();
+                    }
+                    byte0 = Trancievers[0].kanal_no[i] / 1000;
+                    byte1 = (Trancievers[0].kanal_no[i] - byte0 * 1000) / 100;
+                    byte2 = (Trancievers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100)) / 10;
+                    byte3 = Trancievers[0].kanal_no[i] - (byte0 * 1000 + byte1 * 100 + byte2 * 10);
+                    ReceiverTipi = Convert.ToInt16('3' + RemuxComboBoxList[i].SelectedIndex.ToString());
+                    bytelarray = BitConverter.GetBytes(ReceiverTipi);
+
+                    kanallar = kanallar + bytelarray[0].ToString("D2") + Trancievers[0].kanal_no[i].ToString("D5") + byte4.ToString("D3");
+                    Trancievers[3].kanallar = Trancievers[3].kanallar + '3' + RemuxComboBoxList[i].SelectedIndex.ToString() + byte0.ToString() + byte1.ToString() + byte2.ToString() + byte3.ToString() + '-' + Lcn_tam_liste[i].Text + '-';
                 }
             }
             return kanallar;

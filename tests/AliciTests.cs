@@ -15,7 +15,7 @@ namespace WindowsFormsApplication1.Tests
             p.Hazir();
         }
 
-        void Ara(int n, string frekans, string sembol, int pol, int diseqc, bool bekle = true)
+        void Doldur(int n, string frekans, string sembol, int pol, int diseqc)
         {
             p.Bosalt();
             p.Calistir(() =>
@@ -25,6 +25,11 @@ namespace WindowsFormsApplication1.Tests
                 p.Alan<ComboBox>("comboBox_pol" + n).SelectedIndex = pol;
                 p.Alan<ComboBox>("comboBox_diseqc" + n).SelectedIndex = diseqc;
             });
+        }
+
+        void Ara(int n, string frekans, string sembol, int pol, int diseqc, bool bekle = true)
+        {
+            Doldur(n, frekans, sembol, pol, diseqc);
             if (bekle) p.Olay("pictureBox_yayin_ara_" + n + "_Click", null);
             else p.OlayBaslat("pictureBox_yayin_ara_" + n + "_Click", null);
         }
@@ -41,6 +46,24 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(Bulundu(3));
             Assert.Equal(new[] { "1.TV ---Yerel Kanal", "2.RD ---Yerel Radyo", "3.RD ---Yerel Radyo Klasik    ($)" }, Liste(3));
             Assert.Equal("Bulunan               : 3", p.Oku(() => p.Alan<Label>("Bulunan_Kanal_say3").Text));
+        }
+
+        [Fact]
+        public void Yayin_ara_dugmesi_aramayi_baslatir_aramada_iken_iptal_eder()
+        {
+            Button dugme = p.Alan<Button>("button_yayinara1");
+            Doldur(1, "11750", "27500", 0, 1);
+            p.Cihaz.KomutlariTemizle();
+            p.Calistir(() => dugme.PerformClick());
+            Assert.True(p.Cihaz.KomutBekle("201AA01175027500013"));
+            // Read and click in one go: the search's own reply would also set the caption back.
+            string[] yazilar = p.Oku(() =>
+            {
+                string once = dugme.Text;
+                dugme.PerformClick();
+                return new[] { once, dugme.Text, p.Alan<Label>("label_yayin_durumu1").Text };
+            });
+            Assert.Equal(new[] { "Aramayı İptal Et", "Yayın Ara", "Arama İptal Edildi" }, yazilar);
         }
 
         [Fact]

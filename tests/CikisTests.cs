@@ -156,21 +156,33 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
-        public void Kanallari_gonder_butonu_listeyi_cihaza_butun_gonderir()
+        public void Kanallari_gonder_cikis_listesinin_satirlarini_kendi_modulator_ve_lcn_leriyle_gonderir()
         {
-            Hazirla();
-            for (int k = 0; k < 3; k++) Sec(k);
-            p.Calistir(() => Form1.Lcn_tam_liste[1].Text = "15");
-            Modulator(0, 2);
-            p.Cihaz.KomutlariTemizle();
-            p.Olay("button_vericigonder_Click", p.Alan<Button>("button_tvgonder"));
-            // Every row without a modulator got one; the list goes out whole and the stand-in keeps exactly it.
-            int[] m = p.Oku(() => Form1.RemuxComboBoxList.Take(3).Select(c => c.SelectedIndex).ToArray());
-            Assert.True(m[0] == 2 && m.All(x => x >= 0 && x <= 3));
-            int[] lcn = { 0, 15, 0 };
-            Assert.Equal("200#STC-" + string.Concat(Enumerable.Range(0, 3).Select(i => "3" + m[i] + (4001 + i).ToString("D5") + lcn[i].ToString("D3"))) + "#!#",
-                p.Cihaz.AlinanKomutlar().Single(k => k.StartsWith("200#STC-")));
-            Assert.Equal(Enumerable.Range(0, 3).Select(i => "r3 m" + m[i] + " SID " + (4001 + i) + " LCN " + lcn[i]), p.Cihaz.Atamalar().Select(a => a.ToString()));
+            p.Bosalt();
+            p.Cihaz.Durdur();
+            Assert.True(p.Bekle(() => p.Alan<Label>("label_bağlanti_uyari").Text.StartsWith("Bağlantı Hatası")));
+            p.Cihaz.Uygula("200#STC-#!#");
+            p.Cihaz.Uygula("201AA3" + "10970275001" + "23");
+            p.Cihaz.Uygula("2001STC 3104004012");
+            p.Cihaz.Uygula("2001STC 3304005007");
+            p.AlanYaz("baslangic_durumu_okuma_kontrol", 0);
+            p.Cihaz.Baslat();
+            try
+            {
+                Assert.True(p.Bekle(() => Form1.RemuxTextboxList[1].Text != "", 30000));
+                p.Hazir();
+                Assert.Equal(new[] { 0, 1 }, new[] { Satir("Bolge Hava"), Satir("Bolge Radyo") });
+                Sec(0); // first in the receiver's list, last in the output list, no modulator
+                Assert.Equal(2, Satir("Bolge Haber"));
+                p.Olay("buttonKanalSil1_Click_1", null);
+                p.Cihaz.KomutlariTemizle();
+                p.Olay("button_vericigonder_Click", p.Alan<Button>("button_tvgonder"));
+                int m = p.Oku(() => Form1.RemuxComboBoxList[1].SelectedIndex);
+                Assert.InRange(m, 0, 3);
+                Assert.Equal("200#STC-3304005007" + "3" + m + "04001000#!#", p.Cihaz.AlinanKomutlar().Single(k => k.StartsWith("200#STC-")));
+                Assert.Equal(new[] { "r3 m3 SID 4005 LCN 7", "r3 m" + m + " SID 4001 LCN 0" }, p.Cihaz.Atamalar().Select(a => a.ToString()));
+            }
+            finally { p.Temizle(); p.Cihaz.FabrikaAyarlari(); }
         }
     }
 }
