@@ -26,7 +26,7 @@ if [ -z "${DISPLAY:-}" ]; then
     sleep 1
 fi
 
-ip netns exec $ag mono "$kok/stubs/Cihaz/bin/Debug/net48/Cihaz.exe" 9760 "$kok/stubs/kanal_tablosu.txt" &
+ip netns exec $ag mono "$kok/stubs/Cihaz/bin/Debug/net48/Cihaz.exe" 9760 "$kok/stubs/kanal_tablosu.txt" "$@" &
 cihaz=$!
 trap 'kill $cihaz 2>/dev/null || true' EXIT
 sleep 1

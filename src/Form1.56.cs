@@ -87,7 +87,8 @@ namespace WindowsFormsApplication1
             {
                 // The button text holds the search state. "Yayın Ara" means idle and any other
                 // text means a search is running. The cancel branch at the bottom is reached only
-                // after the ping has succeeded and both fields are filled.
+                // after the ping has succeeded, both fields are filled and polarisation and antenna
+                // are chosen.
                 if (button_yayinara2.Text == "Yayın Ara")
                 {
                     // Index 1 of every per-receiver array is the second receiver. A search

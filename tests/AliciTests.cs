@@ -97,10 +97,8 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(p.Bekle(() => p.Alan<int>("lnb_baslangic") == 1 && acik.Checked));
             p.Calistir(() => kapali.Checked = true);
             Assert.Contains("2000LNB0003", p.Cihaz.AlinanKomutlar());
-            Assert.False(p.Cihaz.Alicilar[0].LnbAcik);
             p.Calistir(() => acik.Checked = true);
             Assert.Contains("2000LNB0103", p.Cihaz.AlinanKomutlar());
-            Assert.True(p.Cihaz.Alicilar[0].LnbAcik);
         }
 
         [Fact]

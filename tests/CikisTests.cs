@@ -47,7 +47,7 @@ namespace WindowsFormsApplication1.Tests
             Sec(0);
             Modulator(0, 0);
             p.OlayBaslat("textBox_alici4_MouseClick", Form1.Alici4TextboxList[0], Tik);
-            p.Bas(p.MesajKutusu("'Kanal Sil'"), "OK");
+            Assert.Contains("'Kanal Sil'", p.MesajKapat());
             Assert.Equal(0, Satir("Bolge Haber"));
         }
 
@@ -159,6 +159,7 @@ namespace WindowsFormsApplication1.Tests
         public void Kanallari_gonder_cikis_listesinin_satirlarini_kendi_modulator_ve_lcn_leriyle_gonderir()
         {
             p.Bosalt();
+            p.Olay("Sil4_Click", null); // receiver 4's list empty, as at a program start
             p.Cihaz.Durdur();
             Assert.True(p.Bekle(() => p.Alan<Label>("label_bağlanti_uyari").Text.StartsWith("Bağlantı Hatası")));
             p.Cihaz.Uygula("200#STC-#!#");

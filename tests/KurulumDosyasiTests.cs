@@ -122,8 +122,7 @@ namespace WindowsFormsApplication1.Tests
         {
             string klasor = Path.Combine(Path.GetTempPath(), "kurulum" + Guid.NewGuid().ToString("N"));
             Kaydet kaydet = KaydetAc(klasor, "");
-            string metin;
-            p.Dugme(p.MesajKutusu(out metin), "OK");
+            string metin = p.MesajKapat();
             Assert.Equal("Lütfen cihazın seri numarasını giriniz..", metin);
             Assert.Empty(Directory.GetFiles(klasor));
             Assert.False(p.Cihaz.KomutBekle("2001KAYIT3", 1000));
@@ -137,8 +136,7 @@ namespace WindowsFormsApplication1.Tests
             string dosya = Path.GetTempFileName();
             File.WriteAllText(dosya, "merhaba\r\n");
             Yukle(dosya);
-            string metin;
-            p.Dugme(p.MesajKutusu(out metin), "OK");
+            string metin = p.MesajKapat();
             Assert.StartsWith("Hatalı kurulum dosyası.", metin);
             Assert.True(p.Bekle(() => !Application.OpenForms.OfType<Loading>().Any(f => f.Visible)));
             Assert.Contains("200#STC-#!#", p.Cihaz.AlinanKomutlar());

@@ -61,9 +61,7 @@ namespace WindowsFormsApplication1.Tests
             p.Calistir(() => { Combo("comboBox_verici_baslangicfreq").SelectedIndex = 40; Form1.textBox_ModSr.Text = "7000"; });
             p.Cihaz.KomutlariTemizle();
             p.OlayBaslat("pictureBox_degisiklikleri_uygula_Click", p.Alan<PictureBox>("pictureBox_degisiklikleri_uygula"));
-            Form uyari = p.MesajKutusu("Lütfen 306 MHz üzerinde SR bilgisini");
-            Assert.NotNull(uyari);
-            p.Bas(uyari, "OK");
+            Assert.Contains("Lütfen 306 MHz üzerinde SR bilgisini", p.MesajKapat());
             Assert.False(p.Cihaz.KomutBekle("2014a", 1500));
         }
 
@@ -117,9 +115,7 @@ namespace WindowsFormsApplication1.Tests
             p.Calistir(() => p.Form.ofd_path = dosya);
             p.Form.BeginInvoke((Action)(() => Form1.yazilim_guncelle.ShowDialog()));
             p.Dugme(p.AcikPencere(f => f is yazilim_guncelleme), "Evet");
-            Form sonuc = p.MesajKutusu("Yazılım cihaza gönderildi");
-            Assert.NotNull(sonuc);
-            p.Bas(sonuc, "OK");
+            Assert.Contains("Yazılım cihaza gönderildi", p.MesajKapat());
             Assert.Equal(icerik, p.Cihaz.YazilimDosyasi);
         }
     }

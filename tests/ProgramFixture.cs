@@ -140,7 +140,7 @@ namespace WindowsFormsApplication1.Tests
         public void Temizle()
         {
             OlayBaslat("pictureBox_listeyi_temizle_Click", null);
-            Bas(AcikPencere(f => f.Text == "Uyarı!"), "Evet");
+            Dugme(AcikPencere(f => f.Text == "Uyarı!"), "Evet");
             Assert.True(Bekle(() => Form1.RemuxTextboxList.All(t => t.Text == "")));
         }
 
@@ -156,36 +156,21 @@ namespace WindowsFormsApplication1.Tests
             Cihaz.Durdur();
         }
 
-        /// <summary>The open message box whose text contains <paramref name="metin"/>. Under Mono
-        /// a MessageBox is a Form of type MessageBox+MessageBoxForm in Application.OpenForms.</summary>
-        public Form MesajKutusu(string metin, int zamanAsimiMs = 20000)
-        {
-            FieldInfo yazi = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
-                .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return AcikPencere(f => f.GetType().DeclaringType == typeof(MessageBox) && ((string)yazi.GetValue(f)).Contains(metin), zamanAsimiMs);
-        }
-
-        /// <summary>Presses the button with the given caption in an open window (message box or dialog).</summary>
-        public void Bas(Form pencere, string dugme)
-        {
-            Calistir(() => pencere.Controls.OfType<Button>().First(b => b.Text == dugme).PerformClick());
-        }
-
         /// <summary>
-        /// Waits for a message box (Mono shows it as its own MessageBoxForm), presses its button
-        /// with the given text, or its first one, and returns its message; null if none opened.
+        /// Waits for a message box (Mono shows it as its own MessageBoxForm, its text in
+        /// msgbox_text), presses its first button on the box's own thread and returns its message;
+        /// null if none opened.
         /// </summary>
-        public string MesajKapat(string dugme = null, int zamanAsimiMs = 20000)
+        public string MesajKapat(int zamanAsimiMs = 20000)
         {
             Form kutu = AcikPencere(f => f.GetType().Name == "MessageBoxForm", zamanAsimiMs);
             if (kutu == null) return null;
-            string metin = Oku(() =>
+            string metin = (string)kutu.Invoke((Func<string>)(() =>
             {
                 string m = (string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu);
-                foreach (Control c in kutu.Controls)
-                    if (c is Button && (dugme == null || c.Text == dugme)) { ((Button)c).PerformClick(); break; }
+                kutu.Controls.OfType<Button>().First().PerformClick();
                 return m;
-            });
+            }));
             Bekle(() => !kutu.Visible, 5000);
             return metin;
         }
@@ -208,14 +193,6 @@ namespace WindowsFormsApplication1.Tests
                 if (b != null) return b;
             }
             return null;
-        }
-
-        /// <summary>The open message box (under Mono a MessageBoxForm, its text in msgbox_text).</summary>
-        public Form MesajKutusu(out string metin, int zamanAsimiMs = 20000)
-        {
-            Form kutu = AcikPencere(f => f.GetType().Name == "MessageBoxForm", zamanAsimiMs);
-            metin = kutu == null ? null : (string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu);
-            return kutu;
         }
     }
 

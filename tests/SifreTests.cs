@@ -68,9 +68,7 @@ namespace WindowsFormsApplication1.Tests
         {
             sifre s = MenuAc();
             Biss1(s, "0123456789A");
-            Form uyari = p.MesajKutusu("Lütfen uygun BISS-1 parametrelerini giriniz.");
-            Assert.NotNull(uyari);
-            p.Bas(uyari, "OK");
+            Assert.Contains("Lütfen uygun BISS-1 parametrelerini giriniz.", p.MesajKapat());
             Assert.False(p.Cihaz.KomutBekle("2001+++", 500));
             Kapat(s);
         }
@@ -81,7 +79,7 @@ namespace WindowsFormsApplication1.Tests
             sifre s = MenuAc();
             Biss1(s, "0123456789AB");
             Assert.True(p.Cihaz.KomutBekle("2001+++211###0123456789AB*\u0002-!", 5000));
-            p.Bas(p.MesajKutusu("Şifre çözme işlemi tamamlandı.", 25000), "OK");
+            Assert.Contains("Şifre çözme işlemi tamamlandı.", p.MesajKapat(25000));
             Kapat(s);
         }
 
@@ -95,7 +93,7 @@ namespace WindowsFormsApplication1.Tests
                 Dugme(s, "button_kanal_cam_coz").PerformClick();
             });
             Assert.True(p.Cihaz.KomutBekle("2001***2\u0004#", 5000));
-            p.Bas(p.MesajKutusu("Şifre çözme işlemi tamamlandı.", 25000), "OK");
+            Assert.Contains("Şifre çözme işlemi tamamlandı.", p.MesajKapat(25000));
             Kapat(s);
         }
     }

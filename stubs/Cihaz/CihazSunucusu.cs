@@ -51,10 +51,8 @@ namespace Cihaz
         /// <summary>Set by 2001KAYIT3, cleared by a factory reset.</summary>
         public bool Kaydedildi { get; private set; }
         public byte[] YazilimDosyasi { get; private set; }
-        public string YazilimDosyaAdi { get; private set; }
         /// <summary>AA status sent when a tune finds no transponder: '3' (no signal) or '0' (no answer, the program retries).</summary>
         public char KilitsizDurum { get; set; } = '3';
-        public bool IstemciBagli { get { var b = etkin; return b != null && !b.Kapali; } }
         /// <summary>Where to write a line per command and reply (null: nowhere).</summary>
         public TextWriter Gunluk { get; set; }
 
@@ -126,7 +124,7 @@ namespace Cihaz
 
         void YazilimAlindi(string ad, byte[] veri)
         {
-            lock (kilit) { YazilimDosyaAdi = ad; YazilimDosyasi = veri; }
+            lock (kilit) YazilimDosyasi = veri;
             Yaz("TFTP: received " + ad + " (" + veri.Length + " bytes)");
         }
 
@@ -294,15 +292,7 @@ namespace Cihaz
                     return n >= 15 ? 12 : 0;
                 case "2001STC ":
                 case "2001SIL ":
-                    {
-                        if (n < 10) return 0;
-                        int i = b[bas + 9] == ' ' ? 21 : 18; // spaced variant: r ' ' m ' ' SID ' ' LCN
-                        if (n < i) return 0;
-                        if (b[bas + i - 3] == '-') { if (n < i + 1) return 0; i++; } // negative LCN
-                        // An LCN above 999 is wider: take further digits unless they start a command.
-                        while (i < n && b[bas + i] >= '0' && b[bas + i] <= '9' && !KomutBaslangici(b, bas + i, son)) i++;
-                        return i;
-                    }
+                    return n >= 18 ? 18 : 0;
                 case "200#STC-":
                     for (int i = 8; i + 2 < n; i++)
                         if (b[bas + i] == '#' && b[bas + i + 1] == '!' && b[bas + i + 2] == '#') return i + 3;
@@ -609,10 +599,10 @@ namespace Cihaz
             return y;
         }
 
-        // "2001STC " / "2001SIL " r m SID5 LCN3, or the spaced form.
+        // "2001STC " / "2001SIL " r m SID5 LCN3.
         void Yonlendir(string s)
         {
-            string g = s.Substring(8).Replace(" ", "");
+            string g = s.Substring(8);
             int r = Alici(g[0]), m = Alici(g[1]);
             int sid = int.Parse(g.Substring(2, 5)), lcn = int.Parse(g.Substring(7));
             int i = atamalar.FindIndex(a => a.Alici == r && a.Modulator == m && a.Sid == sid);

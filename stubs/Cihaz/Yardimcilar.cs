@@ -220,7 +220,7 @@ namespace Cihaz
         public override string ToString() { return "r" + Alici + " m" + Modulator + " SID " + Sid + " LCN " + Lcn; }
     }
 
-    /// <summary>Minimal TFTP server that accepts write requests (octet or netascii) one at a time.</summary>
+    /// <summary>Minimal TFTP server that accepts octet write requests one at a time.</summary>
     public class TftpSunucusu
     {
         readonly UdpClient udp;
@@ -256,23 +256,15 @@ namespace Cihaz
                 try { p = udp.Receive(ref uzak); }
                 catch (Exception) { if (calisiyor) continue; return; }
                 int op = p.Length >= 2 ? p[0] << 8 | p[1] : 0;
-                if (op != 2)
-                {
-                    // Only writes are served (RRQ and anything else get "illegal operation").
-                    Gonder(udp, uzak, Hata(op == 1 ? 2 : 4, op == 1 ? "only writes are accepted" : "illegal operation"));
-                    continue;
-                }
-                string[] alan = Encoding.ASCII.GetString(p, 2, p.Length - 2).Split('\0');
-                if (alan.Length < 2) { Gonder(udp, uzak, Hata(4, "bad request")); continue; }
-                string mod = alan[1].ToLowerInvariant();
-                if (mod != "octet" && mod != "netascii") { Gonder(udp, uzak, Hata(0, "mode not supported")); continue; }
-                try { Al(uzak, alan[0], mod == "netascii"); }
+                string[] alan = op == 2 ? Encoding.ASCII.GetString(p, 2, p.Length - 2).Split('\0') : new string[0];
+                if (alan.Length < 2 || alan[1].ToLowerInvariant() != "octet") { Gonder(udp, uzak, Hata(4, "only octet writes are accepted")); continue; }
+                try { Al(uzak, alan[0]); }
                 catch (Exception e) { gunluk("TFTP: " + e.Message); }
             }
         }
 
         // Receives one file on a fresh port (the transfer ID), ACK by ACK.
-        void Al(IPEndPoint uzak, string ad, bool netascii)
+        void Al(IPEndPoint uzak, string ad)
         {
             using (var tid = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
@@ -306,24 +298,11 @@ namespace Cihaz
                     Gonder(tid, uzak, sonAck); // a duplicate block is ACKed again
                     if (blok == (ushort)(beklenen - 1) && p.Length - 4 < 512)
                     {
-                        byte[] dosya = veri.ToArray();
-                        if (netascii) dosya = NetasciiCoz(dosya);
-                        alindi(ad, dosya);
+                        alindi(ad, veri.ToArray());
                         return;
                     }
                 }
             }
-        }
-
-        static byte[] NetasciiCoz(byte[] d)
-        {
-            var m = new MemoryStream();
-            for (int i = 0; i < d.Length; i++)
-            {
-                if (d[i] == 13 && i + 1 < d.Length && (d[i + 1] == 10 || d[i + 1] == 0)) { m.WriteByte(d[i + 1] == 10 ? (byte)10 : (byte)13); i++; }
-                else m.WriteByte(d[i]);
-            }
-            return m.ToArray();
         }
 
         static byte[] Ack(ushort blok) { return new byte[] { 0, 4, (byte)(blok >> 8), (byte)blok }; }
