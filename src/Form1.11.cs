@@ -404,9 +404,9 @@ namespace WindowsFormsApplication1
                 {
                     illegal_transport_stream = (int)selected_index_prev[0];
 
-                    // An empty LCN box sends 000. Text that is not a number throws here, before
-                    // anything is sent.
-                    if (Lcn_tam_liste[0].Text != "") lcn_sonra = Convert.ToInt32(Lcn_tam_liste[0].Text);
+                    // An empty LCN box sends 000. Text that is not a number ends the handler
+                    // here, before anything is sent.
+                    if (Lcn_tam_liste[0].Text != "" && !int.TryParse(Lcn_tam_liste[0].Text, out lcn_sonra)) { yayin_araniyor = 0; return; }
 
                     // Message layout: "2001", the command word and a space, then edit_no and the
                     // stream index with no padding, then the channel number as 5 digits and the
@@ -454,7 +454,7 @@ namespace WindowsFormsApplication1
                 // used for SIL above.
                 illegal_transport_stream = (int)RemuxComboBoxList[0].SelectedIndex;
 
-                if (Lcn_tam_liste[0].Text != "") lcn_sonra = Convert.ToInt32(Lcn_tam_liste[0].Text);
+                if (Lcn_tam_liste[0].Text != "" && !int.TryParse(Lcn_tam_liste[0].Text, out lcn_sonra)) { yayin_araniyor = 0; return; }
 
                 // Same layout as SIL but with the STC command, now carrying the newly chosen
                 // stream index.
