@@ -21,7 +21,7 @@ namespace WindowsFormsApplication1
 
         private void comboBox_verici8_SelectedIndexChanged_1(object sender, EventArgs e)
         {
-            // Raised for the whole handler and cleared only at the end, so other code that reads
+            // Raised for the whole handler and cleared when it returns, so other code that reads
             // it sees that an assignment is in progress. It is cleared on both paths, including
             // when nothing is sent.
             yayin_araniyor = 1;
@@ -53,9 +53,12 @@ namespace WindowsFormsApplication1
                     Stream_No = selected_index_prev[7];
 
                     // An empty LCN box becomes 0, which is sent as "000". A non-numeric entry
-                    // makes ToInt32 throw before anything is sent.
-                    if (Lcn_tam_liste[7].Text != "")
-                        Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[7].Text);
+                    // ends the handler before anything is sent.
+                    if (Lcn_tam_liste[7].Text != "" && !int.TryParse(Lcn_tam_liste[7].Text, out Lcn_num))
+                    {
+                        yayin_araniyor = 0;
+                        return;
+                    }
 
                     // Built as prefix + receiver + stream + channel in 5 digits + LCN in 3 digits.
                     // For example receiver 2, stream 5, channel 37 and LCN 12 give "2001SIL
@@ -101,8 +104,11 @@ namespace WindowsFormsApplication1
                 // to the current selection for the assignment.
                 Stream_No = RemuxComboBoxList[7].SelectedIndex;
 
-                if (Lcn_tam_liste[7].Text != "")
-                    Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[7].Text);
+                if (Lcn_tam_liste[7].Text != "" && !int.TryParse(Lcn_tam_liste[7].Text, out Lcn_num))
+                {
+                    yayin_araniyor = 0;
+                    return;
+                }
 
                 // The same layout as the removal message, but it carries the newly selected stream
                 // index.
@@ -203,8 +209,11 @@ namespace WindowsFormsApplication1
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
                     Stream_No = selected_index_prev[8];
 
-                    if (Lcn_tam_liste[8].Text != "")
-                        Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[8].Text);
+                    if (Lcn_tam_liste[8].Text != "" && !int.TryParse(Lcn_tam_liste[8].Text, out Lcn_num))
+                    {
+                        yayin_araniyor = 0;
+                        return;
+                    }
 
                     // The removal message uses the previous index, for example receiver 1, stream
                     // 3, channel 120, LCN 0 gives "2001SIL 1300120000".
@@ -238,8 +247,11 @@ namespace WindowsFormsApplication1
                 // Switches back to the current selection for the assignment.
                 Stream_No = RemuxComboBoxList[8].SelectedIndex;
 
-                if (Lcn_tam_liste[8].Text != "")
-                    Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[8].Text);
+                if (Lcn_tam_liste[8].Text != "" && !int.TryParse(Lcn_tam_liste[8].Text, out Lcn_num))
+                {
+                    yayin_araniyor = 0;
+                    return;
+                }
 
                 Send("2001STC " + alıcı_no_temp + Stream_No +
                             (kanal_no_temp).ToString("D5") +
@@ -325,8 +337,11 @@ namespace WindowsFormsApplication1
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
                     Stream_No = selected_index_prev[9];
 
-                    if (Lcn_tam_liste[9].Text != "")
-                        Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[9].Text);
+                    if (Lcn_tam_liste[9].Text != "" && !int.TryParse(Lcn_tam_liste[9].Text, out Lcn_num))
+                    {
+                        yayin_araniyor = 0;
+                        return;
+                    }
 
                     // Channel is padded to 5 digits and LCN to 3. Receiver and stream are sent
                     // unpadded.
@@ -360,8 +375,11 @@ namespace WindowsFormsApplication1
                 // Resets to the current selection for the assignment.
                 Stream_No = RemuxComboBoxList[9].SelectedIndex;
 
-                if (Lcn_tam_liste[9].Text != "")
-                    Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[9].Text);
+                if (Lcn_tam_liste[9].Text != "" && !int.TryParse(Lcn_tam_liste[9].Text, out Lcn_num))
+                {
+                    yayin_araniyor = 0;
+                    return;
+                }
 
                 Send("2001STC " + alıcı_no_temp + Stream_No +
                             (kanal_no_temp).ToString("D5") +
@@ -446,8 +464,11 @@ namespace WindowsFormsApplication1
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
                     Stream_No = selected_index_prev[10];
 
-                    if (Lcn_tam_liste[10].Text != "")
-                        Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[10].Text);
+                    if (Lcn_tam_liste[10].Text != "" && !int.TryParse(Lcn_tam_liste[10].Text, out Lcn_num))
+                    {
+                        yayin_araniyor = 0;
+                        return;
+                    }
 
                     // The removal carries the previous stream index, not the new one.
                     Send("2001SIL " + alıcı_no_temp + Stream_No +
@@ -480,8 +501,11 @@ namespace WindowsFormsApplication1
                 // The current selection is used for the assignment.
                 Stream_No = RemuxComboBoxList[10].SelectedIndex;
 
-                if (Lcn_tam_liste[10].Text != "")
-                    Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[10].Text);
+                if (Lcn_tam_liste[10].Text != "" && !int.TryParse(Lcn_tam_liste[10].Text, out Lcn_num))
+                {
+                    yayin_araniyor = 0;
+                    return;
+                }
 
                 Send("2001STC " + alıcı_no_temp + Stream_No +
                             (kanal_no_temp).ToString("D5") +
@@ -568,8 +592,11 @@ namespace WindowsFormsApplication1
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
                     Stream_No = selected_index_prev[11];
 
-                    if (Lcn_tam_liste[11].Text != "")
-                        Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[11].Text);
+                    if (Lcn_tam_liste[11].Text != "" && !int.TryParse(Lcn_tam_liste[11].Text, out Lcn_num))
+                    {
+                        yayin_araniyor = 0;
+                        return;
+                    }
 
                     // The removal message for the previously selected stream.
                     Send("2001SIL " + alıcı_no_temp + Stream_No +
@@ -602,8 +629,11 @@ namespace WindowsFormsApplication1
                 // Returns to the current selection for the assignment.
                 Stream_No = RemuxComboBoxList[11].SelectedIndex;
 
-                if (Lcn_tam_liste[11].Text != "")
-                    Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[11].Text);
+                if (Lcn_tam_liste[11].Text != "" && !int.TryParse(Lcn_tam_liste[11].Text, out Lcn_num))
+                {
+                    yayin_araniyor = 0;
+                    return;
+                }
 
                 Send("2001STC " + alıcı_no_temp + Stream_No +
                             (kanal_no_temp).ToString("D5") +
@@ -693,8 +723,11 @@ namespace WindowsFormsApplication1
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
                     Stream_No = selected_index_prev[12];
 
-                    if (Lcn_tam_liste[12].Text != "")
-                        Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[12].Text);
+                    if (Lcn_tam_liste[12].Text != "" && !int.TryParse(Lcn_tam_liste[12].Text, out Lcn_num))
+                    {
+                        yayin_araniyor = 0;
+                        return;
+                    }
 
                     // The removal uses the earlier stream index.
                     Send("2001SIL " + alıcı_no_temp + Stream_No +
@@ -727,8 +760,11 @@ namespace WindowsFormsApplication1
                 // The current selection is used for the assignment.
                 Stream_No = RemuxComboBoxList[12].SelectedIndex;
 
-                if (Lcn_tam_liste[12].Text != "")
-                    Lcn_num = System.Convert.ToInt32(Lcn_tam_liste[12].Text);
+                if (Lcn_tam_liste[12].Text != "" && !int.TryParse(Lcn_tam_liste[12].Text, out Lcn_num))
+                {
+                    yayin_araniyor = 0;
+                    return;
+                }
 
                 Send("2001STC " + alıcı_no_temp + Stream_No +
                             (kanal_no_temp).ToString("D5") +
