@@ -18,7 +18,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void comboBox_verici26_SelectedIndexChanged_1(object sender, EventArgs e)
         {
-            // This stays 1 for the whole handler and goes back to 0 only at the end, so other code
+            // This stays 1 for the whole handler and goes back to 0 only when it exits, so other code
             // can tell that a channel change is in progress.
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[25];
@@ -39,8 +39,8 @@ namespace WindowsFormsApplication1
                     // newly selected one. With LCN set automatically the two can differ.
                     selected_index = selected_index_prev[25];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
                     // An empty LCN box leaves lcn at 0, which is sent as "000". Text that is not a
-                    // number makes Convert.ToInt32 throw, and then the command is not sent.
-                    if (Lcn_tam_liste[25].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[25].Text);
+                    // number ends the handler here, and then the command is not sent.
+                    if (Lcn_tam_liste[25].Text != "" && !int.TryParse(Lcn_tam_liste[25].Text, out lcn)) { yayin_araniyor = 0; return; }
                     // alici_no and the index are appended without padding, and the next two fields
                     // are zero-padded. Example: alici_no 2, index 5, kanal 37, lcn 12 gives
                     // "2001SIL 2500037012". An index of 12 makes the string one digit longer, so
@@ -75,7 +75,7 @@ namespace WindowsFormsApplication1
                 selected_index = RemuxComboBoxList[25].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
                 // The LCN box is read again because the assign command builds its own value. An
                 // empty box still leaves lcn at 0 or at the value read above.
-                if (Lcn_tam_liste[25].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[25].Text);
+                if (Lcn_tam_liste[25].Text != "" && !int.TryParse(Lcn_tam_liste[25].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // Same format as the remove command, with the STC prefix. This is always sent
                 // after the remove command has been confirmed, never before it.
                 Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
@@ -135,7 +135,7 @@ namespace WindowsFormsApplication1
             // This runs whether or not commands were sent, so the flag is always cleared on normal
             // exit.
             yayin_araniyor = 0;
-            // The previous index is always updated, even when the guard skipped the work, so the
+            // The previous index is updated here, even when the guard skipped the work, so the
             // next change compares against what is shown now.
             selected_index_prev[25] = RemuxComboBoxList[25].SelectedIndex;
         }
@@ -158,7 +158,7 @@ namespace WindowsFormsApplication1
                 {
                     // The remove command uses the index the device had, which is the previous one.
                     selected_index = selected_index_prev[26];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
-                    if (Lcn_tam_liste[26].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[26].Text);
+                    if (Lcn_tam_liste[26].Text != "" && !int.TryParse(Lcn_tam_liste[26].Text, out lcn)) { yayin_araniyor = 0; return; }
                     // Example: alici_no 1, index 3, kanal 4, lcn 0 gives "2001SIL 13" + "00004" +
                     // "000".
                     Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
@@ -179,7 +179,7 @@ namespace WindowsFormsApplication1
 
                 // The new selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[26].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
-                if (Lcn_tam_liste[26].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[26].Text);
+                if (Lcn_tam_liste[26].Text != "" && !int.TryParse(Lcn_tam_liste[26].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
@@ -226,7 +226,7 @@ namespace WindowsFormsApplication1
                 }
             }
             yayin_araniyor = 0;
-            // Always stored, so repeated events with the same index are skipped.
+            // Stored whenever the handler runs to the end, so repeated events with the same index are skipped.
             selected_index_prev[26] = RemuxComboBoxList[26].SelectedIndex;
         }
 
@@ -248,7 +248,7 @@ namespace WindowsFormsApplication1
                 {
                     // The remove command carries the previous index.
                     selected_index = selected_index_prev[27];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
-                    if (Lcn_tam_liste[27].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[27].Text);
+                    if (Lcn_tam_liste[27].Text != "" && !int.TryParse(Lcn_tam_liste[27].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
@@ -267,7 +267,7 @@ namespace WindowsFormsApplication1
 
                 // The current selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[27].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
-                if (Lcn_tam_liste[27].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[27].Text);
+                if (Lcn_tam_liste[27].Text != "" && !int.TryParse(Lcn_tam_liste[27].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
@@ -315,7 +315,7 @@ namespace WindowsFormsApplication1
                 }
             }
             yayin_araniyor = 0;
-            // Always stored, whether or not commands were sent.
+            // Stored whenever the handler runs to the end.
             selected_index_prev[27] = RemuxComboBoxList[27].SelectedIndex;
         }
 
@@ -337,7 +337,7 @@ namespace WindowsFormsApplication1
                 {
                     // The remove command carries the previous index.
                     selected_index = selected_index_prev[28];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
-                    if (Lcn_tam_liste[28].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[28].Text);
+                    if (Lcn_tam_liste[28].Text != "" && !int.TryParse(Lcn_tam_liste[28].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
@@ -356,7 +356,7 @@ namespace WindowsFormsApplication1
 
                 // The current selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[28].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
-                if (Lcn_tam_liste[28].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[28].Text);
+                if (Lcn_tam_liste[28].Text != "" && !int.TryParse(Lcn_tam_liste[28].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
@@ -404,7 +404,7 @@ namespace WindowsFormsApplication1
                 }
             }
             yayin_araniyor = 0;
-            // Always stored, whether or not commands were sent.
+            // Stored whenever the handler runs to the end.
             selected_index_prev[28] = RemuxComboBoxList[28].SelectedIndex;
         }
 
@@ -426,7 +426,7 @@ namespace WindowsFormsApplication1
                 {
                     // The remove command carries the previous index.
                     selected_index = selected_index_prev[29];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
-                    if (Lcn_tam_liste[29].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[29].Text);
+                    if (Lcn_tam_liste[29].Text != "" && !int.TryParse(Lcn_tam_liste[29].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
@@ -445,7 +445,7 @@ namespace WindowsFormsApplication1
 
                 // The current selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[29].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
-                if (Lcn_tam_liste[29].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[29].Text);
+                if (Lcn_tam_liste[29].Text != "" && !int.TryParse(Lcn_tam_liste[29].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
@@ -493,7 +493,7 @@ namespace WindowsFormsApplication1
                 }
             }
             yayin_araniyor = 0;
-            // Always stored, whether or not commands were sent.
+            // Stored whenever the handler runs to the end.
             selected_index_prev[29] = RemuxComboBoxList[29].SelectedIndex;
         }
 
@@ -515,7 +515,7 @@ namespace WindowsFormsApplication1
                 {
                     // The remove command carries the previous index.
                     selected_index = selected_index_prev[30];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
-                    if (Lcn_tam_liste[30].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[30].Text);
+                    if (Lcn_tam_liste[30].Text != "" && !int.TryParse(Lcn_tam_liste[30].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
@@ -534,7 +534,7 @@ namespace WindowsFormsApplication1
 
                 // The current selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[30].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
-                if (Lcn_tam_liste[30].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[30].Text);
+                if (Lcn_tam_liste[30].Text != "" && !int.TryParse(Lcn_tam_liste[30].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
@@ -582,7 +582,7 @@ namespace WindowsFormsApplication1
                 }
             }
             yayin_araniyor = 0;
-            // Always stored, whether or not commands were sent.
+            // Stored whenever the handler runs to the end.
             selected_index_prev[30] = RemuxComboBoxList[30].SelectedIndex;
         }
     }
