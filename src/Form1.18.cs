@@ -34,7 +34,7 @@ namespace WindowsFormsApplication1
 
 
             // Stays 0 when the LCN textbox is empty, so the command then carries "000".
-            // Non-numeric text makes Convert.ToInt32 throw, and the handler stops before sending.
+            // Non-numeric text stops the handler before sending.
             int Lcn_number=0;
 
             // channel selected zaten seciliyse eskisinin ustune yazdirmayacak
@@ -49,7 +49,7 @@ namespace WindowsFormsApplication1
                     RemuxChoosenComboBoxIndex = selected_index_prev[37];
 
                     if (Lcn_tam_liste[37].Text != "")       // 38. kanal ekliyor - 37 index
-                      Lcn_number = Convert.ToInt32(Lcn_tam_liste[37].Text);
+                      if (!int.TryParse(Lcn_tam_liste[37].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
