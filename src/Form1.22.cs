@@ -44,9 +44,9 @@ namespace WindowsFormsApplication1
                     p = selected_index_prev[61];
 
                     // An empty LCN box is sent as 000. Any other text must parse as an integer, or
-                    // Convert.ToInt32 throws.
+                    // the handler ends.
                     if (Lcn_tam_liste[61].Text != "")
-                        lcn1 = Convert.ToInt32(Lcn_tam_liste[61].Text);
+                        if (!int.TryParse(Lcn_tam_liste[61].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                     // Command layout: o and p as plain digits, r padded to 5 digits, LCN padded to
                     // 3. For o=1, p=2, r=345, LCN 7 this gives "2001SIL 1200345007". o and p are
@@ -85,7 +85,7 @@ namespace WindowsFormsApplication1
                 // The add command always uses the remux just selected.
                 p = RemuxComboBoxList[61].SelectedIndex;
                 if (Lcn_tam_liste[61].Text != "")
-                    lcn1 = Convert.ToInt32(Lcn_tam_liste[61].Text);
+                    if (!int.TryParse(Lcn_tam_liste[61].Text, out lcn1)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -178,7 +178,7 @@ namespace WindowsFormsApplication1
                 {
                     p = selected_index_prev[62];
                     if (Lcn_tam_liste[62].Text != "")
-                        lcn1 = Convert.ToInt32(Lcn_tam_liste[62].Text);
+                        if (!int.TryParse(Lcn_tam_liste[62].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                     // Example: o=2, p=0, r=12, LCN 0 gives "2001SIL 2000012000".
                     Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
@@ -207,7 +207,7 @@ namespace WindowsFormsApplication1
                 // The add uses the new remux index. lcn1 is read again in case the box changed.
                 p = RemuxComboBoxList[62].SelectedIndex;
                 if (Lcn_tam_liste[62].Text != "")
-                    lcn1 = Convert.ToInt32(Lcn_tam_liste[62].Text);
+                    if (!int.TryParse(Lcn_tam_liste[62].Text, out lcn1)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -291,7 +291,7 @@ namespace WindowsFormsApplication1
                     // The removal targets the previous remux.
                     p = selected_index_prev[63];
                     if (Lcn_tam_liste[63].Text != "")
-                        lcn1 = Convert.ToInt32(Lcn_tam_liste[63].Text);
+                        if (!int.TryParse(Lcn_tam_liste[63].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                     // r is padded to 5 digits and LCN to 3. o and p go in unpadded.
                     Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
@@ -319,7 +319,7 @@ namespace WindowsFormsApplication1
 
                 p = RemuxComboBoxList[63].SelectedIndex;
                 if (Lcn_tam_liste[63].Text != "")
-                    lcn1 = Convert.ToInt32(Lcn_tam_liste[63].Text);
+                    if (!int.TryParse(Lcn_tam_liste[63].Text, out lcn1)) { yayin_araniyor = 0; return; }
                 // Sent only after the device answers again following any removal.
                 Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -403,7 +403,7 @@ namespace WindowsFormsApplication1
                 {
                     p = selected_index_prev[64];
                     if (Lcn_tam_liste[64].Text != "")
-                        lcn1 = Convert.ToInt32(Lcn_tam_liste[64].Text);
+                        if (!int.TryParse(Lcn_tam_liste[64].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                     // Empty LCN text is sent as 000.
                     Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
@@ -431,7 +431,7 @@ namespace WindowsFormsApplication1
 
                 p = RemuxComboBoxList[64].SelectedIndex;
                 if (Lcn_tam_liste[64].Text != "")
-                    lcn1 = Convert.ToInt32(Lcn_tam_liste[64].Text);
+                    if (!int.TryParse(Lcn_tam_liste[64].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                 // Example: o=1, p=3, r=7, LCN 25 gives "2001STC 1300007025".
                 Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
@@ -514,7 +514,7 @@ namespace WindowsFormsApplication1
                     // The removal uses the remux the channel is leaving.
                     p = selected_index_prev[65];
                     if (Lcn_tam_liste[65].Text != "")
-                        lcn1 = Convert.ToInt32(Lcn_tam_liste[65].Text);
+                        if (!int.TryParse(Lcn_tam_liste[65].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                     // A non-numeric LCN box throws before anything is sent.
                     Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
@@ -542,7 +542,7 @@ namespace WindowsFormsApplication1
 
                 p = RemuxComboBoxList[65].SelectedIndex;
                 if (Lcn_tam_liste[65].Text != "")
-                    lcn1 = Convert.ToInt32(Lcn_tam_liste[65].Text);
+                    if (!int.TryParse(Lcn_tam_liste[65].Text, out lcn1)) { yayin_araniyor = 0; return; }
                 // Adds to the newly chosen remux.
                 Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -626,7 +626,7 @@ namespace WindowsFormsApplication1
                     p = selected_index_prev[66];
 
                     if (Lcn_tam_liste[66].Text != "")
-                        lcn1 = Convert.ToInt32(Lcn_tam_liste[66].Text);
+                        if (!int.TryParse(Lcn_tam_liste[66].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                     // Layout: o, p, r in 5 digits, LCN in 3.
                     Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
@@ -654,7 +654,7 @@ namespace WindowsFormsApplication1
 
                 p = RemuxComboBoxList[66].SelectedIndex;
                 if (Lcn_tam_liste[66].Text != "")
-                    lcn1 = Convert.ToInt32(Lcn_tam_liste[66].Text);
+                    if (!int.TryParse(Lcn_tam_liste[66].Text, out lcn1)) { yayin_araniyor = 0; return; }
                 // New remux for the add command.
                 Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
