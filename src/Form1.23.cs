@@ -17,7 +17,7 @@ namespace WindowsFormsApplication1
     private void comboBox_verici68_SelectedIndexChanged_1(object sender, EventArgs e)
     {
       // yayin_araniyor stays 1 while this handler runs, including the blocking waits. It is set
-      // back to 0 at the end on every path, because nothing in the body returns early.
+      // back to 0 at the end, or where a non-numeric LCN ends the handler early.
       this.yayin_araniyor = 1;
       int alıcı_no = this.Trancievers[0].alıcı_no[67];
       int kanal_no = this.Trancievers[0].kanal_no[67];
@@ -31,10 +31,10 @@ namespace WindowsFormsApplication1
         if (this.selected_index_prev[67] != -1)
         {
           int eski_index = this.selected_index_prev[67];
-          // An empty LCN box sends 0. Any other text must parse as an integer, or Convert.ToInt32
-          // throws before any command is sent.
+          // An empty LCN box sends 0. Any other text must parse as an integer, or the handler
+          // ends before any command is sent.
           if (Form1.Lcn_tam_liste[67].Text != "")
-            lcn = Convert.ToInt32(Form1.Lcn_tam_liste[67].Text);
+            if (!int.TryParse(Form1.Lcn_tam_liste[67].Text, out lcn)) { this.yayin_araniyor = 0; return; }
           // The remove command carries the old index so the device drops the previous assignment
           // before the new one is added. Example: receiver 2, old index 3, channel 417, LCN 12
           // gives "2001SIL 2300417012". The receiver number and the index have no padding, so the
@@ -74,7 +74,7 @@ namespace WindowsFormsApplication1
         // lcn may already hold the value parsed for the remove command. It is parsed again here so
         // the add command also covers the path where no remove was sent.
         if (Form1.Lcn_tam_liste[67].Text != "")
-          lcn = Convert.ToInt32(Form1.Lcn_tam_liste[67].Text);
+          if (!int.TryParse(Form1.Lcn_tam_liste[67].Text, out lcn)) { this.yayin_araniyor = 0; return; }
         // The add command uses the same layout as the remove command, with STC and the new index.
         // Example: receiver 2, new index 5, channel 417, LCN 12 gives "2001STC 2500417012".
         this.Send("2001STC " + alıcı_no + yeni_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
@@ -162,7 +162,7 @@ namespace WindowsFormsApplication1
         {
           int eski_index = this.selected_index_prev[68];
           if (Form1.Lcn_tam_liste[68].Text != "")
-            lcn = Convert.ToInt32(Form1.Lcn_tam_liste[68].Text);
+            if (!int.TryParse(Form1.Lcn_tam_liste[68].Text, out lcn)) { this.yayin_araniyor = 0; return; }
           this.Send("2001SIL " + alıcı_no + eski_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
           this.tabPage2.Enabled = false;
           Cursor.Current = Cursors.WaitCursor;
@@ -185,7 +185,7 @@ namespace WindowsFormsApplication1
         }
         int yeni_index = Form1.RemuxComboBoxList[68].SelectedIndex;
         if (Form1.Lcn_tam_liste[68].Text != "")
-          lcn = Convert.ToInt32(Form1.Lcn_tam_liste[68].Text);
+          if (!int.TryParse(Form1.Lcn_tam_liste[68].Text, out lcn)) { this.yayin_araniyor = 0; return; }
         this.Send("2001STC " + alıcı_no + yeni_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
         this.tabPage2.Enabled = false;
         Cursor.Current = Cursors.WaitCursor;
@@ -254,7 +254,7 @@ namespace WindowsFormsApplication1
         {
           int eski_index = this.selected_index_prev[69];
           if (Form1.Lcn_tam_liste[69].Text != "")
-            lcn = Convert.ToInt32(Form1.Lcn_tam_liste[69].Text);
+            if (!int.TryParse(Form1.Lcn_tam_liste[69].Text, out lcn)) { this.yayin_araniyor = 0; return; }
           this.Send("2001SIL " + alıcı_no + eski_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
           this.tabPage2.Enabled = false;
           Cursor.Current = Cursors.WaitCursor;
@@ -277,7 +277,7 @@ namespace WindowsFormsApplication1
         }
         int yeni_index = Form1.RemuxComboBoxList[69].SelectedIndex;
         if (Form1.Lcn_tam_liste[69].Text != "")
-          lcn = Convert.ToInt32(Form1.Lcn_tam_liste[69].Text);
+          if (!int.TryParse(Form1.Lcn_tam_liste[69].Text, out lcn)) { this.yayin_araniyor = 0; return; }
         this.Send("2001STC " + alıcı_no + yeni_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
         this.tabPage2.Enabled = false;
         Cursor.Current = Cursors.WaitCursor;
@@ -346,7 +346,7 @@ namespace WindowsFormsApplication1
         {
           int eski_index = this.selected_index_prev[70];
           if (Form1.Lcn_tam_liste[70].Text != "")
-            lcn = Convert.ToInt32(Form1.Lcn_tam_liste[70].Text);
+            if (!int.TryParse(Form1.Lcn_tam_liste[70].Text, out lcn)) { this.yayin_araniyor = 0; return; }
           this.Send("2001SIL " + alıcı_no + eski_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
           this.tabPage2.Enabled = false;
           Cursor.Current = Cursors.WaitCursor;
@@ -369,7 +369,7 @@ namespace WindowsFormsApplication1
         }
         int yeni_index = Form1.RemuxComboBoxList[70].SelectedIndex;
         if (Form1.Lcn_tam_liste[70].Text != "")
-          lcn = Convert.ToInt32(Form1.Lcn_tam_liste[70].Text);
+          if (!int.TryParse(Form1.Lcn_tam_liste[70].Text, out lcn)) { this.yayin_araniyor = 0; return; }
         this.Send("2001STC " + alıcı_no + yeni_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
         this.tabPage2.Enabled = false;
         Cursor.Current = Cursors.WaitCursor;
@@ -438,7 +438,7 @@ namespace WindowsFormsApplication1
         {
           int eski_index = this.selected_index_prev[71];
           if (Form1.Lcn_tam_liste[71].Text != "")
-            lcn = Convert.ToInt32(Form1.Lcn_tam_liste[71].Text);
+            if (!int.TryParse(Form1.Lcn_tam_liste[71].Text, out lcn)) { this.yayin_araniyor = 0; return; }
           this.Send("2001SIL " + alıcı_no + eski_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
           this.tabPage2.Enabled = false;
           Cursor.Current = Cursors.WaitCursor;
@@ -461,7 +461,7 @@ namespace WindowsFormsApplication1
         }
         int yeni_index = Form1.RemuxComboBoxList[71].SelectedIndex;
         if (Form1.Lcn_tam_liste[71].Text != "")
-          lcn = Convert.ToInt32(Form1.Lcn_tam_liste[71].Text);
+          if (!int.TryParse(Form1.Lcn_tam_liste[71].Text, out lcn)) { this.yayin_araniyor = 0; return; }
         this.Send("2001STC " + alıcı_no + yeni_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
         this.tabPage2.Enabled = false;
         Cursor.Current = Cursors.WaitCursor;
@@ -530,7 +530,7 @@ namespace WindowsFormsApplication1
         {
           int eski_index = this.selected_index_prev[72];
           if (Form1.Lcn_tam_liste[72].Text != "")
-            lcn = Convert.ToInt32(Form1.Lcn_tam_liste[72].Text);
+            if (!int.TryParse(Form1.Lcn_tam_liste[72].Text, out lcn)) { this.yayin_araniyor = 0; return; }
           this.Send("2001SIL " + alıcı_no + eski_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
           this.tabPage2.Enabled = false;
           Cursor.Current = Cursors.WaitCursor;
@@ -553,7 +553,7 @@ namespace WindowsFormsApplication1
         }
         int yeni_index = Form1.RemuxComboBoxList[72].SelectedIndex;
         if (Form1.Lcn_tam_liste[72].Text != "")
-          lcn = Convert.ToInt32(Form1.Lcn_tam_liste[72].Text);
+          if (!int.TryParse(Form1.Lcn_tam_liste[72].Text, out lcn)) { this.yayin_araniyor = 0; return; }
         this.Send("2001STC " + alıcı_no + yeni_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
         this.tabPage2.Enabled = false;
         Cursor.Current = Cursors.WaitCursor;
