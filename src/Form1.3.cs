@@ -596,9 +596,9 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                         // esitlik keeps its value across non-TV entries, so this test stays true
-                         // from the matching TV entry until the next TV entry is counted.
-                         if (esitlik == lcn_yap)
+                         // The test also requires a TV entry, so only the matching TV entry
+                         // itself is marked.
+                         if (Receivers[0].kanal_tipi[q] == tv && esitlik == lcn_yap)
                         {
                             Receivers[0].lcn_durumu[q + 1] = 1;
                         }
@@ -618,7 +618,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[0].kanal_tipi[q] == radyo && esitlik == lcn_yap)
                         {
                             Receivers[0].lcn_durumu[q + 1] = 1;
                         }
@@ -654,7 +654,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[0].kanal_tipi[q] == tv && esitlik == lcn_yap)
                         {
                             Receivers[0].lcn_durumu[q + 1] = 0;
                         }
@@ -673,7 +673,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[0].kanal_tipi[q] == radyo && esitlik == lcn_yap)
                         {
                             Receivers[0].lcn_durumu[q + 1] = 0;
                         }
@@ -707,7 +707,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[1].kanal_tipi[q] == tv && esitlik == lcn_yap)
                         {
                             Receivers[1].lcn_durumu[q + 1] = 1;
                         }
@@ -726,7 +726,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[1].kanal_tipi[q] == radyo && esitlik == lcn_yap)
                         {
                             Receivers[1].lcn_durumu[q + 1] = 1;
                         }
@@ -761,7 +761,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[1].kanal_tipi[q] == tv && esitlik == lcn_yap)
                         {
                             Receivers[1].lcn_durumu[q + 1] = 0;
                         }
@@ -780,7 +780,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[1].kanal_tipi[q] == radyo && esitlik == lcn_yap)
                         {
                             Receivers[1].lcn_durumu[q + 1] = 0;
                         }
@@ -814,7 +814,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[2].kanal_tipi[q] == tv && esitlik == lcn_yap)
                         {
                             Receivers[2].lcn_durumu[q + 1] = 1;
                         }
@@ -833,7 +833,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[2].kanal_tipi[q] == radyo && esitlik == lcn_yap)
                         {
                             Receivers[2].lcn_durumu[q + 1] = 1;
                         }
@@ -867,7 +867,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[2].kanal_tipi[q] == tv && esitlik == lcn_yap)
                         {
                             Receivers[2].lcn_durumu[q + 1] = 0;
                         }
@@ -886,7 +886,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[2].kanal_tipi[q] == radyo && esitlik == lcn_yap)
                         {
                             Receivers[2].lcn_durumu[q + 1] = 0;
                         }
@@ -920,7 +920,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[3].kanal_tipi[q] == tv && esitlik == lcn_yap)
                         {
                             Receivers[3].lcn_durumu[q + 1] = 1;
                         }
@@ -939,7 +939,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[3].kanal_tipi[q] == radyo && esitlik == lcn_yap)
                         {
                             Receivers[3].lcn_durumu[q + 1] = 1;
                         }
@@ -973,7 +973,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[3].kanal_tipi[q] == tv && esitlik == lcn_yap)
                         {
                             Receivers[3].lcn_durumu[q + 1] = 0;
                         }
@@ -992,7 +992,7 @@ namespace WindowsFormsApplication1
                             esitlik++;
                         }
 
-                        if (esitlik == lcn_yap)
+                        if (Receivers[3].kanal_tipi[q] == radyo && esitlik == lcn_yap)
                         {
                             Receivers[3].lcn_durumu[q + 1] = 0;
                         }
