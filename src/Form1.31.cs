@@ -45,9 +45,9 @@ namespace WindowsFormsApplication1
                     // newly picked one.
                     selected_index = selected_index_prev[127];
 
-                    // An empty LCN field is sent as 000. Text that is not a number makes
-                    // Convert.ToInt32 throw.
-                    if (Lcn_tam_liste[127].Text != "") lcn_tam_no = Convert.ToInt32(Lcn_tam_liste[127].Text);
+                    // An empty LCN field is sent as 000. Text that is not a number cancels the
+                    // change without sending a command.
+                    if (Lcn_tam_liste[127].Text != "" && !int.TryParse(Lcn_tam_liste[127].Text, out lcn_tam_no)) { yayin_araniyor = 0; return; }
                     // The receiver and modulator numbers are joined without padding; the channel
                     // gets 5 digits and the LCN 3. For example, receiver 2, modulator 4, channel
                     // 345 and LCN 7 give "2001SIL 2400345007". A modulator index of 10 or more
@@ -80,7 +80,7 @@ namespace WindowsFormsApplication1
                 // Reads the new index again, because selected_index held the previous one for the
                 // SIL command.
                 selected_index = RemuxComboBoxList[127].SelectedIndex;
-                if (Lcn_tam_liste[127].Text != "") lcn_tam_no = Convert.ToInt32(Lcn_tam_liste[127].Text);
+                if (Lcn_tam_liste[127].Text != "" && !int.TryParse(Lcn_tam_liste[127].Text, out lcn_tam_no)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + selected_index + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
