@@ -32,10 +32,10 @@ namespace WindowsFormsApplication1
             string kanal_no_temp1 = Trancievers[0].receiver_kanal_sirasi[4].Substring(1, 2);
 
             kanal_siliniyor = 1;
-            // An empty LCN box is sent as 0. Text that is not a number makes Convert.ToInt32 throw
-            // before anything is sent.
+            // An empty LCN box is sent as 0. Text that is not a number ends the handler before
+            // anything is sent.
             if (Lcn_tam_liste[4].Text != "")
-                kanal_lcn_temp = Convert.ToInt32(Lcn_tam_liste[4].Text);
+                if (!int.TryParse(Lcn_tam_liste[4].Text, out kanal_lcn_temp)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // A row with no remux selected (-1) sends nothing to the device. It is still removed
             // from the local lineup. Message example: alıcı 2, remux 1, kanal 305, LCN 7 gives
             // "2001SIL 2100305007". Only kanal and LCN are zero-padded, to 5 and 3 digits, so a
@@ -175,7 +175,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[5].Text != "")
-                kanal_lcn_temp = Convert.ToInt32(Lcn_tam_liste[5].Text);
+                if (!int.TryParse(Lcn_tam_liste[5].Text, out kanal_lcn_temp)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (remux_no_temp != -1)
                 Send("2001SIL " + alici_no_temp + "" + remux_no_temp + "" + kanal_no_temp.ToString("D5") + "" + kanal_lcn_temp.ToString("D3"));
             tabPage2.Enabled = false;
@@ -281,7 +281,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[6].Text != "")
-                kanal_lcn_temp = Convert.ToInt32(Lcn_tam_liste[6].Text);
+                if (!int.TryParse(Lcn_tam_liste[6].Text, out kanal_lcn_temp)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (remux_no_temp != -1)
                 Send("2001SIL " + alici_no_temp + "" + remux_no_temp + "" + kanal_no_temp.ToString("D5") + "" + kanal_lcn_temp.ToString("D3"));
             tabPage2.Enabled = false;
@@ -387,7 +387,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[7].Text != "")
-                kanal_lcn_temp = Convert.ToInt32(Lcn_tam_liste[7].Text);
+                if (!int.TryParse(Lcn_tam_liste[7].Text, out kanal_lcn_temp)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (remux_no_temp != -1)
                 Send("2001SIL " + alici_no_temp + "" + remux_no_temp + "" + kanal_no_temp.ToString("D5") + "" + kanal_lcn_temp.ToString("D3"));
             tabPage2.Enabled = false;
@@ -494,7 +494,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[8].Text != "")
-                kanal_lcn_temp = Convert.ToInt32(Lcn_tam_liste[8].Text);
+                if (!int.TryParse(Lcn_tam_liste[8].Text, out kanal_lcn_temp)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (remux_no_temp != -1)
                 Send("2001SIL " + alici_no_temp + "" + remux_no_temp + "" + kanal_no_temp.ToString("D5") + "" + kanal_lcn_temp.ToString("D3"));
             tabPage2.Enabled = false;
