@@ -20,8 +20,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void buttonKanalSil20_Click_1(object sender, EventArgs e)
         {
-            // This flag stays at 1 for the whole handler and is reset only on the last line, so
-            // everything in between, including the combo box changes, runs with it set.
+            // This flag stays at 1 for the whole handler and is reset on the last line or on an
+            // early return, so everything in between, including the combo box changes, runs with it set.
             yayin_araniyor = 1;
 
             #region ayarlar
@@ -36,14 +36,14 @@ namespace WindowsFormsApplication1
             // characters, or Substring throws.
             string hangi_receiver = Trancievers[0].receiver_kanal_sirasi[19].Substring(0, 1);
             string kacinci_kanal = Trancievers[0].receiver_kanal_sirasi[19].Substring(1, 2);
-            // This flag is set before any combo box is changed and cleared only after
-            // selected_index_prev is refreshed.
+            // This flag is set before any combo box is changed and cleared after
+            // selected_index_prev is refreshed, or on an early return.
             kanal_siliniyor = 1;
             #endregion
 
-            // An empty LCN box sends 000. Any other text must be an integer, or Convert.ToInt32
-            // throws before anything is sent.
-            if (Lcn_tam_liste[19].Text != "") LCN_sayisi = Convert.ToInt32(Lcn_tam_liste[19].Text);
+            // An empty LCN box sends 000. Any other text must be an integer, or the handler
+            // returns before anything is sent.
+            if (Lcn_tam_liste[19].Text != "" && !int.TryParse(Lcn_tam_liste[19].Text, out LCN_sayisi)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             #region gonderme
             // The command is sent only when a modulator is selected; -1 means the combo box has no
@@ -193,7 +193,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
             #endregion
 
-            if (Lcn_tam_liste[20].Text != "") LCN_sayisi = Convert.ToInt32(Lcn_tam_liste[20].Text);
+            if (Lcn_tam_liste[20].Text != "" && !int.TryParse(Lcn_tam_liste[20].Text, out LCN_sayisi)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             #region gonderme
             // The command is sent only when a modulator is selected. The channel number is padded
@@ -315,7 +315,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
             #endregion
 
-            if (Lcn_tam_liste[21].Text != "") LCN_sayisi = Convert.ToInt32(Lcn_tam_liste[21].Text);
+            if (Lcn_tam_liste[21].Text != "" && !int.TryParse(Lcn_tam_liste[21].Text, out LCN_sayisi)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             #region gonderme
             // The format matches the other handlers: receiver and modulator without padding,
@@ -437,7 +437,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
             #endregion
 
-            if (Lcn_tam_liste[22].Text != "") LCN_sayisi = Convert.ToInt32(Lcn_tam_liste[22].Text);
+            if (Lcn_tam_liste[22].Text != "" && !int.TryParse(Lcn_tam_liste[22].Text, out LCN_sayisi)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             #region gonderme
             // The command is sent only when the combo box of slot 22 has a selection.
@@ -556,9 +556,9 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
             #endregion
 
-            // The LCN text is parsed before the send. Non-numeric text throws here, and then no
-            // command is sent.
-            if (Lcn_tam_liste[23].Text != "") LCN_sayisi = Convert.ToInt32(Lcn_tam_liste[23].Text);
+            // The LCN text is parsed before the send. Non-numeric text ends the handler here, and
+            // then no command is sent.
+            if (Lcn_tam_liste[23].Text != "" && !int.TryParse(Lcn_tam_liste[23].Text, out LCN_sayisi)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             #region gonderme
             // The command is sent only when the combo box of slot 23 has a selection.
