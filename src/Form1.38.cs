@@ -32,9 +32,9 @@ namespace WindowsFormsApplication1
             string kanalStr = this.Trancievers[0].receiver_kanal_sirasi[39].Substring(1, 2);
             this.kanal_siliniyor = 1;
             // An empty LCN box counts as LCN 0 and is sent as "000". Any other text must parse as
-            // an integer, or Convert throws before anything has changed.
+            // an integer, or the handler ends before anything has changed.
             if (Form1.Lcn_tam_liste[39].Text != "")
-                lcn = Convert.ToInt32(Form1.Lcn_tam_liste[39].Text);
+                if (!int.TryParse(Form1.Lcn_tam_liste[39].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             if (Index != -1)
             {
                 // The receiver number and the modulator index are appended without padding, the
@@ -164,7 +164,7 @@ namespace WindowsFormsApplication1
             string kanalStr = this.Trancievers[0].receiver_kanal_sirasi[40].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Form1.Lcn_tam_liste[40].Text != "")
-                lcn = Convert.ToInt32(Form1.Lcn_tam_liste[40].Text);
+                if (!int.TryParse(Form1.Lcn_tam_liste[40].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // When no modulator is chosen (-1), no command is sent, but the row is still removed
             // locally.
             if (Index != -1){
@@ -266,7 +266,7 @@ namespace WindowsFormsApplication1
             string kanalStr = this.Trancievers[0].receiver_kanal_sirasi[41].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Form1.Lcn_tam_liste[41].Text != "")
-                lcn = Convert.ToInt32(Form1.Lcn_tam_liste[41].Text);
+                if (!int.TryParse(Form1.Lcn_tam_liste[41].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             if (Index != -1)
             {
                 // The command is sent only when a modulator is chosen. An empty LCN is sent as
@@ -370,7 +370,7 @@ namespace WindowsFormsApplication1
             string kanalStr = this.Trancievers[0].receiver_kanal_sirasi[42].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Form1.Lcn_tam_liste[42].Text != "")
-                lcn = Convert.ToInt32(Form1.Lcn_tam_liste[42].Text);
+                if (!int.TryParse(Form1.Lcn_tam_liste[42].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             if (Index != -1)
             {
                 // The command is sent only when a modulator is chosen. An empty LCN is sent as
@@ -474,7 +474,7 @@ namespace WindowsFormsApplication1
             string kanalStr = this.Trancievers[0].receiver_kanal_sirasi[43].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Form1.Lcn_tam_liste[43].Text != "")
-                lcn = Convert.ToInt32(Form1.Lcn_tam_liste[43].Text);
+                if (!int.TryParse(Form1.Lcn_tam_liste[43].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             if (Index != -1)
 	        {
                 // The command is sent only when a modulator is chosen. An empty LCN is sent as
