@@ -33,8 +33,8 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             // An empty LCN box leaves lcn_id at 0, so the message carries "000". Text that is not
-            // a number makes Convert.ToInt32 throw.
-            if (Lcn_tam_liste[44].Text != "") lcn_id = Convert.ToInt32(Lcn_tam_liste[44].Text);
+            // a number ends the handler.
+            if (Lcn_tam_liste[44].Text != "" && !int.TryParse(Lcn_tam_liste[44].Text, out lcn_id)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // The message goes out only when a modulator is chosen, since -1 means no selection.
             // With receiver 1, modulator 2, channel 345 and LCN 7, the text is "2001SIL
             // 1200345007". D5 and D3 pad with leading zeros.
@@ -162,7 +162,7 @@ namespace WindowsFormsApplication1
             String receiver_kanal_sirasi_kanal_no = Trancievers[0].receiver_kanal_sirasi[45].Substring(1, 2);
 
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[45].Text != "") lcn_id = Convert.ToInt32(Lcn_tam_liste[45].Text);
+            if (Lcn_tam_liste[45].Text != "" && !int.TryParse(Lcn_tam_liste[45].Text, out lcn_id)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only when a modulator is chosen. Channel and LCN are zero-padded to 5 and 3
             // digits.
             if (modulator_no != -1) Send("2001SIL " + receiver_no + modulator_no + remux_channel_no.ToString("D5") + lcn_id.ToString("D3"));
@@ -272,7 +272,7 @@ namespace WindowsFormsApplication1
             String receiver_kanal_sirasi_kanal_no = Trancievers[0].receiver_kanal_sirasi[46].Substring(1, 2);
 
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[46].Text != "") lcn_id = Convert.ToInt32(Lcn_tam_liste[46].Text);
+            if (Lcn_tam_liste[46].Text != "" && !int.TryParse(Lcn_tam_liste[46].Text, out lcn_id)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only when a modulator is chosen. For example, "2001SIL 1200345007".
             if (modulator_no != -1) Send("2001SIL " + receiver_no + modulator_no + remux_channel_no.ToString("D5") + lcn_id.ToString("D3"));
             tabPage2.Enabled = false;
@@ -380,7 +380,7 @@ namespace WindowsFormsApplication1
             String receiver_kanal_sirasi_kanal_no = Trancievers[0].receiver_kanal_sirasi[47].Substring(1, 2);
 
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[47].Text != "") lcn_id = Convert.ToInt32(Lcn_tam_liste[47].Text);
+            if (Lcn_tam_liste[47].Text != "" && !int.TryParse(Lcn_tam_liste[47].Text, out lcn_id)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only when a modulator is chosen.
             if (modulator_no != -1) Send("2001SIL " + receiver_no + modulator_no + remux_channel_no.ToString("D5") + lcn_id.ToString("D3"));
             tabPage2.Enabled = false;
@@ -488,7 +488,7 @@ namespace WindowsFormsApplication1
             String receiver_kanal_sirasi_kanal_no = Trancievers[0].receiver_kanal_sirasi[48].Substring(1, 2);
 
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[48].Text != "") lcn_id = Convert.ToInt32(Lcn_tam_liste[48].Text);
+            if (Lcn_tam_liste[48].Text != "" && !int.TryParse(Lcn_tam_liste[48].Text, out lcn_id)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only when a modulator is chosen.
             if (modulator_no != -1) Send("2001SIL " + receiver_no + modulator_no + remux_channel_no.ToString("D5") + lcn_id.ToString("D3"));
             tabPage2.Enabled = false;
