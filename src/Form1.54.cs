@@ -246,11 +246,11 @@ namespace WindowsFormsApplication1
 
         private void divitronYazılımGüncellmesiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            openFileDialog2.ShowDialog();
-            // FileName stays "" when the dialog is cancelled, so the update dialog opens only
+            DialogResult sonuc = openFileDialog2.ShowDialog();
+            // ofd_path stays "" when the dialog is cancelled, so the update dialog opens only
             // after a file is picked.
             ofd_path = "";
-            ofd_path = openFileDialog2.FileName;
+            ofd_path = sonuc == DialogResult.OK ? openFileDialog2.FileName : "";
             if (ofd_path != "")
             {
                 yazilim_guncelle.ShowDialog();
