@@ -60,7 +60,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         void okuToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
             // The path is cleared first so the check below sees an empty name when no file name
             // came back from the dialog.
             ofd_path = "";
