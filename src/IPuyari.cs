@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Net.NetworkInformation;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace WindowsFormsApplication1
@@ -13,14 +14,15 @@ namespace WindowsFormsApplication1
         public int ip_ok = 2;
 
         /// <summary>
-        /// Returns the first IPv4 address of the first Ethernet adapter, whatever its state. It
-        /// returns a single space, never null, when none is found.
+        /// Returns the first IPv4 address of the first Ethernet adapter that is Up, the one that
+        /// ethernet_conn_name names for netsh. It returns a single space, never null, when none is
+        /// found.
         /// </summary>
         public static string LocalIPAddress()
         {
             foreach (var networkInterface in NetworkInterface.GetAllNetworkInterfaces())
             {
-                if (networkInterface.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
+                if (networkInterface.OperationalStatus == OperationalStatus.Up && networkInterface.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
                 {
                     foreach (var ip in networkInterface.GetIPProperties().UnicastAddresses)
                     {
@@ -70,7 +72,7 @@ namespace WindowsFormsApplication1
             label1.Text = "FaceTron yazılımı çalışırken bilgisayarınızın IP'si 10.0.34.185 \r\nolarak ayarlanacaktır. Programı kapattığınızda bilgisayar \r\n\"Otomatik olarak IP adresi al(varsayılan)\" ayarına geri dönecektir.\r\n\r\nDevam etmek istiyor musunuz?";
         }
 
-        private void button_evet_Click(object sender, EventArgs e)
+        private async void button_evet_Click(object sender, EventArgs e)
         {
             int ip_deger = 185;
             
@@ -97,10 +99,22 @@ namespace WindowsFormsApplication1
                 psi.Verb = "runas";
                 psi.UseShellExecute = true;
                 psi.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                System.Diagnostics.Process.Start(psi);
-                // Waits 5 s for the change to apply, blocking the UI thread, so five failures take
-                // about 25 s.
-                System.Threading.Thread.Sleep(5000); // thread bekletme
+                try
+                {
+                    System.Diagnostics.Process.Start(psi);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
+                    break;
+                }
+                // Waits 5 s for the change to apply without blocking the UI thread, so five failures
+                // take about 25 s.
+                await Task.Delay(5000); // thread bekletme
+                if (this.IsDisposed)
+                {
+                    return;
+                }
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
                 // Accepts any of the five addresses, since an earlier attempt may have taken
                 // effect late.
