@@ -43,8 +43,8 @@ namespace WindowsFormsApplication1
                     // overwrite it.
                     dinlenen_kanal_indexi = selected_index_prev[1];
                     // An empty LCN box is sent as 0. Any other text must parse as an integer, or
-                    // Convert.ToInt32 throws.
-                    if (Lcn_tam_liste[1].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[1].Text);
+                    // the handler ends.
+                    if (Lcn_tam_liste[1].Text != "" && !int.TryParse(Lcn_tam_liste[1].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The receiver number and index are joined with no padding or separator. The
                     // channel is padded to 5 digits and the LCN to 3. For example, receiver 2,
                     // index 3, channel 42 and LCN 7 give "2001SIL 2300042007". An index of 10 or
@@ -85,7 +85,7 @@ namespace WindowsFormsApplication1
                 dinlenen_kanal_indexi = RemuxComboBoxList[1].SelectedIndex;
                 // If the box is empty, dinlenen_kanal_lcn keeps the value from the remove step, or
                 // 0 when no remove was sent.
-                if (Lcn_tam_liste[1].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[1].Text);
+                if (Lcn_tam_liste[1].Text != "" && !int.TryParse(Lcn_tam_liste[1].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // This uses the same layout as the remove command with the STC prefix. For
                 // example, receiver 2, index 4, channel 42 and LCN 7 give "2001STC 2400042007".
                 Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
@@ -174,7 +174,7 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[2] != -1)
                 {
                     dinlenen_kanal_indexi = selected_index_prev[2];
-                    if (Lcn_tam_liste[2].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[2].Text);
+                    if (Lcn_tam_liste[2].Text != "" && !int.TryParse(Lcn_tam_liste[2].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove names the previous index, with the receiver and index unpadded,
                     // the channel in D5 and the LCN in D3.
                     Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
@@ -201,7 +201,7 @@ namespace WindowsFormsApplication1
                 }
                 
                 dinlenen_kanal_indexi = RemuxComboBoxList[2].SelectedIndex;
-                if (Lcn_tam_liste[2].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[2].Text);
+                if (Lcn_tam_liste[2].Text != "" && !int.TryParse(Lcn_tam_liste[2].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add names the new index. The LCN falls back to the earlier value if the box
                 // is empty.
                 Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
@@ -275,7 +275,7 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[3] != -1)
                 {
                     dinlenen_kanal_indexi = selected_index_prev[3];
-                    if (Lcn_tam_liste[3].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[3].Text);
+                    if (Lcn_tam_liste[3].Text != "" && !int.TryParse(Lcn_tam_liste[3].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove uses the previous slot 3 index.
                     Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -301,7 +301,7 @@ namespace WindowsFormsApplication1
                 }
                 
                 dinlenen_kanal_indexi = RemuxComboBoxList[3].SelectedIndex;
-                if (Lcn_tam_liste[3].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[3].Text);
+                if (Lcn_tam_liste[3].Text != "" && !int.TryParse(Lcn_tam_liste[3].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add uses the new slot 3 index.
                 Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
@@ -374,7 +374,7 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[4] != -1)
                 {
                     dinlenen_kanal_indexi = selected_index_prev[4];
-                    if (Lcn_tam_liste[4].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[4].Text);
+                    if (Lcn_tam_liste[4].Text != "" && !int.TryParse(Lcn_tam_liste[4].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove uses the previous slot 4 index.
                     Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -400,7 +400,7 @@ namespace WindowsFormsApplication1
                 }
                 
                 dinlenen_kanal_indexi = RemuxComboBoxList[4].SelectedIndex;
-                if (Lcn_tam_liste[4].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[4].Text);
+                if (Lcn_tam_liste[4].Text != "" && !int.TryParse(Lcn_tam_liste[4].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add uses the new slot 4 index.
                 Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
@@ -474,7 +474,7 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[5] != -1)
                 {
                     dinlenen_kanal_indexi = selected_index_prev[5];
-                    if (Lcn_tam_liste[5].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[5].Text);
+                    if (Lcn_tam_liste[5].Text != "" && !int.TryParse(Lcn_tam_liste[5].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove uses the previous slot 5 index.
                     Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -500,7 +500,7 @@ namespace WindowsFormsApplication1
                 }
                 
                 dinlenen_kanal_indexi = RemuxComboBoxList[5].SelectedIndex;
-                if (Lcn_tam_liste[5].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[5].Text);
+                if (Lcn_tam_liste[5].Text != "" && !int.TryParse(Lcn_tam_liste[5].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add uses the new slot 5 index.
                 Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
@@ -573,7 +573,7 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[6] != -1)
                 {
                     dinlenen_kanal_indexi = selected_index_prev[6];
-                    if (Lcn_tam_liste[6].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[6].Text);
+                    if (Lcn_tam_liste[6].Text != "" && !int.TryParse(Lcn_tam_liste[6].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove uses the previous slot 6 index.
                     Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -599,7 +599,7 @@ namespace WindowsFormsApplication1
                 }
                 
                 dinlenen_kanal_indexi = RemuxComboBoxList[6].SelectedIndex;
-                if (Lcn_tam_liste[6].Text != "") dinlenen_kanal_lcn = Convert.ToInt32(Lcn_tam_liste[6].Text);
+                if (Lcn_tam_liste[6].Text != "" && !int.TryParse(Lcn_tam_liste[6].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add uses the new slot 6 index.
                 Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 

@@ -46,9 +46,9 @@ namespace WindowsFormsApplication1
                     // The remove command must name the output the channel is leaving, so the
                     // previous index replaces the new one here.
                     interface_no = this.selected_index_prev[13];
-                    // An empty LCN box sends 000. Text that is not a number makes Convert.ToInt32
-                    // throw, and that happens before anything is sent.
-                    if (Lcn_tam_liste[13].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[13].Text);
+                    // An empty LCN box sends 000. Text that is not a number ends the handler, and
+                    // that happens before anything is sent.
+                    if (Lcn_tam_liste[13].Text != "" && !int.TryParse(Lcn_tam_liste[13].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                     // The receiver number and interface index are appended with no padding. Only
                     // the channel (5 digits) and LCN (3 digits) have a fixed width. For example,
                     // receiver 1, interface 2, channel 345 and LCN 7 give "2001SIL 1200345007".
@@ -91,7 +91,7 @@ namespace WindowsFormsApplication1
                 // changed interface_no only for the remove command.
                 interface_no = RemuxComboBoxList[13].SelectedIndex;
                 // lcn_temp is read again here, so if the box was empty both commands carry 000.
-                if (Lcn_tam_liste[13].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[13].Text);
+                if (Lcn_tam_liste[13].Text != "" && !int.TryParse(Lcn_tam_liste[13].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                 // The same field layout as the remove command, with STC in place of SIL. The add
                 // is sent only after the device has answered again after the remove.
                 Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
@@ -192,7 +192,7 @@ namespace WindowsFormsApplication1
                 if (this.selected_index_prev[14] != -1)
                 {
                     interface_no = this.selected_index_prev[14];
-                    if (Lcn_tam_liste[14].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[14].Text);
+                    if (Lcn_tam_liste[14].Text != "" && !int.TryParse(Lcn_tam_liste[14].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -218,7 +218,7 @@ namespace WindowsFormsApplication1
 
                 // This is the new output, which is the one the add command must name.
                 interface_no = RemuxComboBoxList[14].SelectedIndex;
-                if (Lcn_tam_liste[14].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[14].Text);
+                if (Lcn_tam_liste[14].Text != "" && !int.TryParse(Lcn_tam_liste[14].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -302,7 +302,7 @@ namespace WindowsFormsApplication1
                 if (this.selected_index_prev[15] != -1)
                 {
                     interface_no = this.selected_index_prev[15];
-                    if (Lcn_tam_liste[15].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[15].Text);
+                    if (Lcn_tam_liste[15].Text != "" && !int.TryParse(Lcn_tam_liste[15].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -327,7 +327,7 @@ namespace WindowsFormsApplication1
                 }
 
                 interface_no = RemuxComboBoxList[15].SelectedIndex;
-                if (Lcn_tam_liste[15].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[15].Text);
+                if (Lcn_tam_liste[15].Text != "" && !int.TryParse(Lcn_tam_liste[15].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -410,7 +410,7 @@ namespace WindowsFormsApplication1
                 if (this.selected_index_prev[16] != -1)
                 {
                     interface_no = this.selected_index_prev[16];
-                    if (Lcn_tam_liste[16].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[16].Text);
+                    if (Lcn_tam_liste[16].Text != "" && !int.TryParse(Lcn_tam_liste[16].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -435,7 +435,7 @@ namespace WindowsFormsApplication1
                 }
 
                 interface_no = RemuxComboBoxList[16].SelectedIndex;
-                if (Lcn_tam_liste[16].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[16].Text);
+                if (Lcn_tam_liste[16].Text != "" && !int.TryParse(Lcn_tam_liste[16].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -518,7 +518,7 @@ namespace WindowsFormsApplication1
                 if (this.selected_index_prev[17] != -1)
                 {
                     interface_no = this.selected_index_prev[17];
-                    if (Lcn_tam_liste[17].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[17].Text);
+                    if (Lcn_tam_liste[17].Text != "" && !int.TryParse(Lcn_tam_liste[17].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -543,7 +543,7 @@ namespace WindowsFormsApplication1
                 }
 
                 interface_no = RemuxComboBoxList[17].SelectedIndex;
-                if (Lcn_tam_liste[17].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[17].Text);
+                if (Lcn_tam_liste[17].Text != "" && !int.TryParse(Lcn_tam_liste[17].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                 // This add command carries the same receiver and channel as the remove, and
                 // differs only in the interface and the SIL/STC keyword.
                 Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
@@ -627,7 +627,7 @@ namespace WindowsFormsApplication1
                 if (this.selected_index_prev[18] != -1)
                 {
                     interface_no = this.selected_index_prev[18];
-                    if (Lcn_tam_liste[18].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[18].Text);
+                    if (Lcn_tam_liste[18].Text != "" && !int.TryParse(Lcn_tam_liste[18].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -651,7 +651,7 @@ namespace WindowsFormsApplication1
 
                 }
                 interface_no = RemuxComboBoxList[18].SelectedIndex;
-                if (Lcn_tam_liste[18].Text != "") lcn_temp = System.Convert.ToInt32(Lcn_tam_liste[18].Text);
+                if (Lcn_tam_liste[18].Text != "" && !int.TryParse(Lcn_tam_liste[18].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;

@@ -45,9 +45,9 @@ namespace WindowsFormsApplication1
      // The remove must name the multiplex the channel was on, not the newly selected one, so remux
      // is switched to the stored previous index.
      remux = selected_index_prev[19];
-     // An empty LCN box yields 0; any other non-numeric text makes Convert.ToInt32 throw, and no
-     // command is sent for this step.
-     if (Lcn_tam_liste[19].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[19].Text);
+     // An empty LCN box yields 0; any other non-numeric text ends the handler, and no command is
+     // sent for this step.
+     if (Lcn_tam_liste[19].Text != "" && !int.TryParse(Lcn_tam_liste[19].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
      // Command layout is prefix, receiver digits, multiplex digits, channel padded to 5 digits,
      // LCN padded to 3. For example receiver 1, multiplex 2, channel 305, LCN 7 gives "2001SIL
      // 1200305007". Receiver and multiplex are not padded, so a value of 10 or more changes the
@@ -75,7 +75,7 @@ namespace WindowsFormsApplication1
  remux = RemuxComboBoxList[19].SelectedIndex;
             // The LCN is read again in case the remove branch did not run; the same empty and
             // parse rules apply.
-            if (Lcn_tam_liste[19].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[19].Text);
+            if (Lcn_tam_liste[19].Text != "" && !int.TryParse(Lcn_tam_liste[19].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
 // Add command with the same field layout as the remove, for the newly selected multiplex.
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
@@ -114,8 +114,8 @@ switch (Convert.ToInt16(alici))
     }
   }  yayin_araniyor = 0;
     // The stored index is updated even when the guard skipped the work, so the next change
-    // compares against what is currently shown. If a parse or ping exception escapes first, this
-    // line is not reached and the old index stays.
+    // compares against what is currently shown. If a non-numeric LCN ends the handler or a ping
+    // exception escapes first, this line is not reached and the old index stays.
     selected_index_prev[19] = RemuxComboBoxList[19].SelectedIndex;
     }
 
@@ -137,7 +137,7 @@ switch (Convert.ToInt16(alici))
             if (selected_index_prev[20] != -1)
             {
      remux = selected_index_prev[20];
-     if (Lcn_tam_liste[20].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[20].Text);
+     if (Lcn_tam_liste[20].Text != "" && !int.TryParse(Lcn_tam_liste[20].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -149,7 +149,7 @@ switch (Convert.ToInt16(alici))
 }
 
  remux = RemuxComboBoxList[20].SelectedIndex;
-            if (Lcn_tam_liste[20].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[20].Text);
+            if (Lcn_tam_liste[20].Text != "" && !int.TryParse(Lcn_tam_liste[20].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -200,7 +200,7 @@ switch (Convert.ToInt16(alici))
             if (selected_index_prev[21] != -1)
             {
      remux = selected_index_prev[21];
-     if (Lcn_tam_liste[21].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[21].Text);
+     if (Lcn_tam_liste[21].Text != "" && !int.TryParse(Lcn_tam_liste[21].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -212,7 +212,7 @@ switch (Convert.ToInt16(alici))
 }
 
  remux = RemuxComboBoxList[21].SelectedIndex;
-            if (Lcn_tam_liste[21].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[21].Text);
+            if (Lcn_tam_liste[21].Text != "" && !int.TryParse(Lcn_tam_liste[21].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -262,7 +262,7 @@ switch (Convert.ToInt16(alici))
             if (selected_index_prev[22] != -1)
             {
      remux = selected_index_prev[22];
-     if (Lcn_tam_liste[22].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[22].Text);
+     if (Lcn_tam_liste[22].Text != "" && !int.TryParse(Lcn_tam_liste[22].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -274,7 +274,7 @@ switch (Convert.ToInt16(alici))
 }
 
  remux = RemuxComboBoxList[22].SelectedIndex;
-            if (Lcn_tam_liste[22].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[22].Text);
+            if (Lcn_tam_liste[22].Text != "" && !int.TryParse(Lcn_tam_liste[22].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -324,7 +324,7 @@ switch (Convert.ToInt16(alici))
             if (selected_index_prev[23] != -1)
             {
      remux = selected_index_prev[23];
-     if (Lcn_tam_liste[23].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[23].Text);
+     if (Lcn_tam_liste[23].Text != "" && !int.TryParse(Lcn_tam_liste[23].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -336,7 +336,7 @@ switch (Convert.ToInt16(alici))
 }
 
  remux = RemuxComboBoxList[23].SelectedIndex;
-            if (Lcn_tam_liste[23].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[23].Text);
+            if (Lcn_tam_liste[23].Text != "" && !int.TryParse(Lcn_tam_liste[23].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -387,7 +387,7 @@ switch (Convert.ToInt16(alici))
             if (selected_index_prev[24] != -1)
             {
      remux = selected_index_prev[24];
-     if (Lcn_tam_liste[24].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[24].Text);
+     if (Lcn_tam_liste[24].Text != "" && !int.TryParse(Lcn_tam_liste[24].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
      Send("2001SIL " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
@@ -399,7 +399,7 @@ switch (Convert.ToInt16(alici))
 }
 
  remux = RemuxComboBoxList[24].SelectedIndex;
-            if (Lcn_tam_liste[24].Text != "") lcn_tam = System.Convert.ToInt32(Lcn_tam_liste[24].Text);
+            if (Lcn_tam_liste[24].Text != "" && !int.TryParse(Lcn_tam_liste[24].Text, out lcn_tam)) { yayin_araniyor = 0; return; }
 Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"));
 
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);

@@ -61,9 +61,9 @@ namespace WindowsFormsApplication1
 
                     ///// kaldirilacak combobox in index degeri
                     yayin_no = selected_index_prev[yayin_index];
-                    // Convert.ToInt32 throws on text that is not a whole number. Only the empty
-                    // string is guarded against.
-                    if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                    // Text that is not a whole number ends the handler here. Only the empty
+                    // string is let through as 0.
+                    if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
                     Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -122,7 +122,7 @@ namespace WindowsFormsApplication1
                 // with verici_no 2, yayin_no 3, SID 101 and channel number 7 gives "2001STC
                 // 2300101007". verici_no and yayin_no are not padded, so an index of 10 or more
                 // adds digits and shifts the SID field.
-                if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
                 Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -258,8 +258,8 @@ namespace WindowsFormsApplication1
 
                     ///// kaldirilacak combobox in index degeri
                     yayin_no = selected_index_prev[yayin_index];
-                    // Only an empty box is guarded. Any other non-numeric text throws here.
-                    if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                    // An empty box gives 0. Any other non-numeric text ends the handler here.
+                    if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
                     Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -299,7 +299,7 @@ namespace WindowsFormsApplication1
 
                 yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
                 // The add command uses the new selection. The remove above used the previous one.
-                if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
                 Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -412,7 +412,7 @@ namespace WindowsFormsApplication1
                     ///// kaldirilacak combobox in index degeri
                     yayin_no = selected_index_prev[yayin_index];
                     // An empty box leaves lcn_key at 0.
-                    if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                    if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
                     Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -453,7 +453,7 @@ namespace WindowsFormsApplication1
 
                 //// sonra da, eger doluya script calistirma
                 yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
-                if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
                 Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -568,7 +568,7 @@ namespace WindowsFormsApplication1
 
                     ///// kaldirilacak combobox in index degeri
                     yayin_no = selected_index_prev[yayin_index];
-                    if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                    if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
                     Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -608,7 +608,7 @@ namespace WindowsFormsApplication1
                 //// sonra da, eger doluya script calistirma
 
                 yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
-                if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
                 Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -727,7 +727,7 @@ namespace WindowsFormsApplication1
 
                     ///// kaldirilacak combobox in index degeri
                     yayin_no = selected_index_prev[yayin_index];
-                    if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                    if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
                     Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -768,7 +768,7 @@ namespace WindowsFormsApplication1
                 //// sonra da, eger doluya script calistirma
 
                 yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
-                if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
                 Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -884,7 +884,7 @@ namespace WindowsFormsApplication1
 
                     ///// kaldirilacak combobox in index degeri
                     yayin_no = selected_index_prev[yayin_index];
-                    if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                    if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
                     Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
@@ -926,7 +926,7 @@ namespace WindowsFormsApplication1
                 //// sonra da, eger doluya script calistirma
 
                 yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
-                if (Lcn_tam_liste[yayin_index].Text != "") lcn_key = Convert.ToInt32(Lcn_tam_liste[yayin_index].Text);
+                if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
                 Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));

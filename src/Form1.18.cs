@@ -89,7 +89,7 @@ namespace WindowsFormsApplication1
                 // replaced it with the previous one.
                 RemuxChoosenComboBoxIndex = RemuxComboBoxList[37].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
                 if (Lcn_tam_liste[37].Text != "")       // 38. kanal ekliyor - 37 index
-                    Lcn_number = Convert.ToInt32(Lcn_tam_liste[37].Text);
+                    if (!int.TryParse(Lcn_tam_liste[37].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
                 Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
@@ -213,7 +213,7 @@ namespace WindowsFormsApplication1
                     RemuxChoosenComboBoxIndex = selected_index_prev[38];
 
                     if (Lcn_tam_liste[38].Text != "")       // 39. kanal ekliyor - 38 index
-                      Lcn_number = Convert.ToInt32(Lcn_tam_liste[38].Text);
+                      if (!int.TryParse(Lcn_tam_liste[38].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
@@ -246,7 +246,7 @@ namespace WindowsFormsApplication1
                 // Restore the current index after SIL.
                 RemuxChoosenComboBoxIndex = RemuxComboBoxList[38].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
                 if (Lcn_tam_liste[38].Text != "")       // 39. kanal ekliyor - 38 index
-                    Lcn_number = Convert.ToInt32(Lcn_tam_liste[38].Text);
+                    if (!int.TryParse(Lcn_tam_liste[38].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
                 Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
@@ -357,7 +357,7 @@ namespace WindowsFormsApplication1
                     RemuxChoosenComboBoxIndex = selected_index_prev[39];
 
                     if (Lcn_tam_liste[39].Text != "")       // 40. kanal ekliyor - 39 index
-                      Lcn_number = Convert.ToInt32(Lcn_tam_liste[39].Text);
+                      if (!int.TryParse(Lcn_tam_liste[39].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
@@ -390,7 +390,7 @@ namespace WindowsFormsApplication1
                 // Restore the current index for STC.
                 RemuxChoosenComboBoxIndex = RemuxComboBoxList[39].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
                 if (Lcn_tam_liste[39].Text != "")       // 40. kanal ekliyor - 39 index
-                    Lcn_number = Convert.ToInt32(Lcn_tam_liste[39].Text);
+                    if (!int.TryParse(Lcn_tam_liste[39].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
                 Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
@@ -500,7 +500,7 @@ namespace WindowsFormsApplication1
                     RemuxChoosenComboBoxIndex = selected_index_prev[40];
 
                     if (Lcn_tam_liste[40].Text != "")       // 41. kanal ekliyor - 40 index
-                      Lcn_number = Convert.ToInt32(Lcn_tam_liste[40].Text);
+                      if (!int.TryParse(Lcn_tam_liste[40].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
@@ -533,7 +533,7 @@ namespace WindowsFormsApplication1
                 // Restore the current index for STC.
                 RemuxChoosenComboBoxIndex = RemuxComboBoxList[40].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
                 if (Lcn_tam_liste[40].Text != "")       // 41. kanal ekliyor - 40 index
-                    Lcn_number = Convert.ToInt32(Lcn_tam_liste[40].Text);
+                    if (!int.TryParse(Lcn_tam_liste[40].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
                 Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
@@ -643,7 +643,7 @@ namespace WindowsFormsApplication1
                     RemuxChoosenComboBoxIndex = selected_index_prev[41];
 
                     if (Lcn_tam_liste[41].Text != "")       // 42. kanal ekliyor - 41 index
-                      Lcn_number = Convert.ToInt32(Lcn_tam_liste[41].Text);
+                      if (!int.TryParse(Lcn_tam_liste[41].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
@@ -676,7 +676,7 @@ namespace WindowsFormsApplication1
                 // Restore the current index for STC.
                 RemuxChoosenComboBoxIndex = RemuxComboBoxList[41].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
                 if (Lcn_tam_liste[41].Text != "")       // 42. kanal ekliyor - 41 index
-                    Lcn_number = Convert.ToInt32(Lcn_tam_liste[41].Text);
+                    if (!int.TryParse(Lcn_tam_liste[41].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
                 Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
@@ -785,7 +785,7 @@ namespace WindowsFormsApplication1
                     RemuxChoosenComboBoxIndex = selected_index_prev[42];
 
                     if (Lcn_tam_liste[42].Text != "")       // 43. kanal ekliyor - 42 index
-                      Lcn_number = Convert.ToInt32(Lcn_tam_liste[42].Text);
+                      if (!int.TryParse(Lcn_tam_liste[42].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
@@ -818,7 +818,7 @@ namespace WindowsFormsApplication1
                 // Restore the current index for STC.
                 RemuxChoosenComboBoxIndex = RemuxComboBoxList[42].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
                 if (Lcn_tam_liste[42].Text != "")       // 43. kanal ekliyor - 42 index
-                    Lcn_number = Convert.ToInt32(Lcn_tam_liste[42].Text);
+                    if (!int.TryParse(Lcn_tam_liste[42].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
                 Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));

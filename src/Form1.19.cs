@@ -41,9 +41,9 @@ namespace WindowsFormsApplication1
                     // the one just picked. That is why the stored previous index is used here.
                     yenikanalsiral = selected_index_prev[43];
                     // An empty LCN box is sent as 0, which is written as "000". Any other text
-                    // must parse as an integer, or Convert.ToInt32 throws.
+                    // must parse as an integer, or the handler ends.
                     if (Lcn_tam_liste[43].Text != "")
-                        epglcn = Convert.ToInt32(Lcn_tam_liste[43].Text);
+                        if (!int.TryParse(Lcn_tam_liste[43].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                     // The frame is the prefix, the receiver number, the channel order, the channel
                     // number padded to 5 digits and the LCN padded to 3. For example, receiver 2,
@@ -89,7 +89,7 @@ namespace WindowsFormsApplication1
                 // the same as in the remove step.
                 yenikanalsiral = RemuxComboBoxList[43].SelectedIndex;
                 if (Lcn_tam_liste[43].Text != "")
-                    epglcn = Convert.ToInt32(Lcn_tam_liste[43].Text);
+                    if (!int.TryParse(Lcn_tam_liste[43].Text, out epglcn)) { yayin_araniyor = 0; return; }
   
 
                 // The add frame has the same layout as the remove frame and differs only in its
@@ -194,7 +194,7 @@ namespace WindowsFormsApplication1
                 {
                     yenikanalsiral = selected_index_prev[44];
                     if (Lcn_tam_liste[44].Text != "")
-                        epglcn = Convert.ToInt32(Lcn_tam_liste[44].Text);
+                        if (!int.TryParse(Lcn_tam_liste[44].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the previously selected channel, named by its old index.
                     Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
@@ -233,7 +233,7 @@ namespace WindowsFormsApplication1
 
                 yenikanalsiral = RemuxComboBoxList[44].SelectedIndex;
                 if (Lcn_tam_liste[44].Text != "")
-                    epglcn = Convert.ToInt32(Lcn_tam_liste[44].Text);
+                    if (!int.TryParse(Lcn_tam_liste[44].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                 // Adds the newly selected channel.
                 Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
@@ -325,7 +325,7 @@ namespace WindowsFormsApplication1
                 {
                     yenikanalsiral = selected_index_prev[45];
                     if (Lcn_tam_liste[45].Text != "")
-                        epglcn = Convert.ToInt32(Lcn_tam_liste[45].Text);
+                        if (!int.TryParse(Lcn_tam_liste[45].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the old channel, named by its previous index.
                     Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
@@ -362,7 +362,7 @@ namespace WindowsFormsApplication1
 
                 yenikanalsiral = RemuxComboBoxList[45].SelectedIndex;
                 if (Lcn_tam_liste[45].Text != "")
-                    epglcn = Convert.ToInt32(Lcn_tam_liste[45].Text);
+                    if (!int.TryParse(Lcn_tam_liste[45].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                 // Adds the newly selected channel.
                 Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
@@ -459,7 +459,7 @@ namespace WindowsFormsApplication1
                 {
                     yenikanalsiral = selected_index_prev[46];
                     if (Lcn_tam_liste[46].Text != "")
-                        epglcn = Convert.ToInt32(Lcn_tam_liste[46].Text);
+                        if (!int.TryParse(Lcn_tam_liste[46].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the old channel, named by its previous index.
                     Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
@@ -497,7 +497,7 @@ namespace WindowsFormsApplication1
 
                 yenikanalsiral = RemuxComboBoxList[46].SelectedIndex;
                 if (Lcn_tam_liste[46].Text != "")
-                    epglcn = Convert.ToInt32(Lcn_tam_liste[46].Text);
+                    if (!int.TryParse(Lcn_tam_liste[46].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                 // Adds the newly selected channel.
                 Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
@@ -593,7 +593,7 @@ namespace WindowsFormsApplication1
                 {
                     yenikanalsiral = selected_index_prev[47];
                     if (Lcn_tam_liste[47].Text != "")
-                        epglcn = Convert.ToInt32(Lcn_tam_liste[47].Text);
+                        if (!int.TryParse(Lcn_tam_liste[47].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the old channel, named by its previous index.
                     Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
@@ -630,7 +630,7 @@ namespace WindowsFormsApplication1
 
                 yenikanalsiral = RemuxComboBoxList[47].SelectedIndex;
                 if (Lcn_tam_liste[47].Text != "")
-                    epglcn = Convert.ToInt32(Lcn_tam_liste[47].Text);
+                    if (!int.TryParse(Lcn_tam_liste[47].Text, out epglcn)) { yayin_araniyor = 0; return; }
                 // Adds the newly selected channel.
                 Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
                
@@ -726,7 +726,7 @@ namespace WindowsFormsApplication1
                 {
                     yenikanalsiral = selected_index_prev[48];
                     if (Lcn_tam_liste[48].Text != "")
-                        epglcn = Convert.ToInt32(Lcn_tam_liste[48].Text);
+                        if (!int.TryParse(Lcn_tam_liste[48].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the old channel, named by its previous index.
                     Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
@@ -764,7 +764,7 @@ namespace WindowsFormsApplication1
 
                 yenikanalsiral = RemuxComboBoxList[48].SelectedIndex;
                 if (Lcn_tam_liste[48].Text != "")
-                    epglcn = Convert.ToInt32(Lcn_tam_liste[48].Text);
+                    if (!int.TryParse(Lcn_tam_liste[48].Text, out epglcn)) { yayin_araniyor = 0; return; }
 
                 // Adds the newly selected channel.
                 Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));

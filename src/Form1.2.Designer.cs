@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1
                     {
                         mum_sirasi = selected_index_prev[121];
                         if (Lcn_tam_liste[121].Text != "")
-                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[121].Text);
+                            if (!int.TryParse(Lcn_tam_liste[121].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
@@ -76,7 +76,7 @@ namespace WindowsFormsApplication1
 
                     mum_sirasi = RemuxComboBoxList[121].SelectedIndex;
                     if (Lcn_tam_liste[121].Text != "")
-                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[121].Text);
+                        if (!int.TryParse(Lcn_tam_liste[121].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -162,7 +162,7 @@ namespace WindowsFormsApplication1
                     {
                         mum_sirasi = selected_index_prev[122];
                         if (Lcn_tam_liste[122].Text != "")
-                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[122].Text);
+                            if (!int.TryParse(Lcn_tam_liste[122].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
@@ -192,7 +192,7 @@ namespace WindowsFormsApplication1
 
                     mum_sirasi = RemuxComboBoxList[122].SelectedIndex;
                     if (Lcn_tam_liste[122].Text != "")
-                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[122].Text);
+                        if (!int.TryParse(Lcn_tam_liste[122].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -279,7 +279,7 @@ namespace WindowsFormsApplication1
                     {
                         mum_sirasi = selected_index_prev[123];
                         if (Lcn_tam_liste[123].Text != "")
-                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[123].Text);
+                            if (!int.TryParse(Lcn_tam_liste[123].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
@@ -309,7 +309,7 @@ namespace WindowsFormsApplication1
 
                     mum_sirasi = RemuxComboBoxList[123].SelectedIndex;
                     if (Lcn_tam_liste[123].Text != "")
-                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[123].Text);
+                        if (!int.TryParse(Lcn_tam_liste[123].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -395,7 +395,7 @@ namespace WindowsFormsApplication1
                     {
                         mum_sirasi = selected_index_prev[124];
                         if (Lcn_tam_liste[124].Text != "")
-                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[124].Text);
+                            if (!int.TryParse(Lcn_tam_liste[124].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
@@ -425,7 +425,7 @@ namespace WindowsFormsApplication1
 
                     mum_sirasi = RemuxComboBoxList[124].SelectedIndex;
                     if (Lcn_tam_liste[124].Text != "")
-                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[124].Text);
+                        if (!int.TryParse(Lcn_tam_liste[124].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -511,7 +511,7 @@ namespace WindowsFormsApplication1
                     {
                         mum_sirasi = selected_index_prev[125];
                         if (Lcn_tam_liste[125].Text != "")
-                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[125].Text);
+                            if (!int.TryParse(Lcn_tam_liste[125].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
@@ -541,7 +541,7 @@ namespace WindowsFormsApplication1
 
                     mum_sirasi = RemuxComboBoxList[125].SelectedIndex;
                     if (Lcn_tam_liste[125].Text != "")
-                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[125].Text);
+                        if (!int.TryParse(Lcn_tam_liste[125].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -626,7 +626,7 @@ namespace WindowsFormsApplication1
                     {
                         mum_sirasi = selected_index_prev[126];
                         if (Lcn_tam_liste[126].Text != "")
-                            lcn_no = System.Convert.ToInt32(Lcn_tam_liste[126].Text);
+                            if (!int.TryParse(Lcn_tam_liste[126].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
@@ -656,7 +656,7 @@ namespace WindowsFormsApplication1
 
                     mum_sirasi = RemuxComboBoxList[126].SelectedIndex;
                     if (Lcn_tam_liste[126].Text != "")
-                        lcn_no = System.Convert.ToInt32(Lcn_tam_liste[126].Text);
+                        if (!int.TryParse(Lcn_tam_liste[126].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;

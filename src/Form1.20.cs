@@ -40,10 +40,10 @@ namespace WindowsFormsApplication1
                     // The SIL command must carry the old target index, not the new one. It has to
                     // be sent before STC so the channel is not left on two targets.
                     cihaz_no = selected_index_prev[49];
-                    // An empty LCN box sends 000. Text that is not a number makes Convert.ToInt32
-                    // throw before any command is sent.
+                    // An empty LCN box sends 000. Text that is not a number ends the handler
+                    // before any command is sent.
                     if (Lcn_tam_liste[49].Text != "")
-                        lcn = Convert.ToInt32(Lcn_tam_liste[49].Text);
+                        if (!int.TryParse(Lcn_tam_liste[49].Text, out lcn)) { yayin_araniyor = 0; return; }
                     // The command is built by plain concatenation. alici_no and cihaz_no are not
                     // padded, while the source is padded to 5 digits and the LCN to 3. For
                     // example, alici_no 2, cihaz_no 3, source 42 and LCN 7 give "2001STC
@@ -74,7 +74,7 @@ namespace WindowsFormsApplication1
                 // lcn keeps its earlier value unless the box has text. Both commands read the same
                 // box, so they carry the same LCN.
                 if (Lcn_tam_liste[49].Text != "")
-                    lcn = Convert.ToInt32(Lcn_tam_liste[49].Text);
+                    if (!int.TryParse(Lcn_tam_liste[49].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                 
 
@@ -153,7 +153,7 @@ namespace WindowsFormsApplication1
 
                     cihaz_no = selected_index_prev[50];
                     if (Lcn_tam_liste[50].Text != "")
-                        lcn = Convert.ToInt32(Lcn_tam_liste[50].Text);
+                        if (!int.TryParse(Lcn_tam_liste[50].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                     
                     tabPage2.Enabled = false;
@@ -167,7 +167,7 @@ namespace WindowsFormsApplication1
                 }
                 cihaz_no = RemuxComboBoxList[50].SelectedIndex;
                 if (Lcn_tam_liste[50].Text != "")
-                    lcn = Convert.ToInt32(Lcn_tam_liste[50].Text);
+                    if (!int.TryParse(Lcn_tam_liste[50].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -228,7 +228,7 @@ namespace WindowsFormsApplication1
 
                     cihaz_no = selected_index_prev[51];
                     if (Lcn_tam_liste[51].Text != "")
-                        lcn = Convert.ToInt32(Lcn_tam_liste[51].Text);
+                        if (!int.TryParse(Lcn_tam_liste[51].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                     
                     tabPage2.Enabled = false;
@@ -241,7 +241,7 @@ namespace WindowsFormsApplication1
                 }
                 cihaz_no = RemuxComboBoxList[51].SelectedIndex;
                 if (Lcn_tam_liste[51].Text != "")
-                    lcn = Convert.ToInt32(Lcn_tam_liste[51].Text);
+                    if (!int.TryParse(Lcn_tam_liste[51].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -301,7 +301,7 @@ namespace WindowsFormsApplication1
 
                     cihaz_no = selected_index_prev[52];
                     if (Lcn_tam_liste[52].Text != "")
-                        lcn = Convert.ToInt32(Lcn_tam_liste[52].Text);
+                        if (!int.TryParse(Lcn_tam_liste[52].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                     
 
@@ -315,7 +315,7 @@ namespace WindowsFormsApplication1
                 }
                 cihaz_no = RemuxComboBoxList[52].SelectedIndex;
                 if (Lcn_tam_liste[52].Text != "")
-                    lcn = Convert.ToInt32(Lcn_tam_liste[52].Text);
+                    if (!int.TryParse(Lcn_tam_liste[52].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -374,7 +374,7 @@ namespace WindowsFormsApplication1
 
                     cihaz_no = selected_index_prev[53];
                     if (Lcn_tam_liste[53].Text != "")
-                        lcn = Convert.ToInt32(Lcn_tam_liste[53].Text);
+                        if (!int.TryParse(Lcn_tam_liste[53].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                     
                     tabPage2.Enabled = false;
@@ -387,7 +387,7 @@ namespace WindowsFormsApplication1
                 }
                 cihaz_no = RemuxComboBoxList[53].SelectedIndex;
                 if (Lcn_tam_liste[53].Text != "")
-                    lcn = Convert.ToInt32(Lcn_tam_liste[53].Text);
+                    if (!int.TryParse(Lcn_tam_liste[53].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -446,7 +446,7 @@ namespace WindowsFormsApplication1
 
                     cihaz_no = selected_index_prev[54];
                     if (Lcn_tam_liste[54].Text != "")
-                        lcn = Convert.ToInt32(Lcn_tam_liste[54].Text);
+                        if (!int.TryParse(Lcn_tam_liste[54].Text, out lcn)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                     
                     tabPage2.Enabled = false;
@@ -459,7 +459,7 @@ namespace WindowsFormsApplication1
                 }
                 cihaz_no = RemuxComboBoxList[54].SelectedIndex;
                 if (Lcn_tam_liste[54].Text != "")
-                    lcn = Convert.ToInt32(Lcn_tam_liste[54].Text);
+                    if (!int.TryParse(Lcn_tam_liste[54].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;

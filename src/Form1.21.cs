@@ -53,9 +53,9 @@ namespace WindowsFormsApplication1
                         // just picked. Otherwise the device would be told to drop a slot the
                         // channel never held.
                         remux_no = selected_index_prev[55];
-                        // An empty LCN box is sent as 0. Text that is not a whole number makes
-                        // Convert.ToInt32 throw before any command goes out.
-                        if (Lcn_tam_liste[55].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[55].Text);
+                        // An empty LCN box is sent as 0. Text that is not a whole number ends
+                        // the handler before any command goes out.
+                        if (Lcn_tam_liste[55].Text != "" && !int.TryParse(Lcn_tam_liste[55].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         // The frame is "2001SIL " followed by the receiver, remux, channel (5
                         // digits) and LCN (3 digits). For receiver 2, remux 1, channel 123 and LCN
@@ -109,7 +109,7 @@ namespace WindowsFormsApplication1
                     remux_no = RemuxComboBoxList[55].SelectedIndex;
                     // The LCN is read again here because this line also runs when no SIL was sent.
                     // An empty box again gives 0.
-                    if (Lcn_tam_liste[55].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[55].Text);
+                    if (Lcn_tam_liste[55].Text != "" && !int.TryParse(Lcn_tam_liste[55].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     // STC uses the same layout as SIL: "2001STC " followed by the receiver, remux,
                     // 5-digit channel and 3-digit LCN.
@@ -218,7 +218,7 @@ namespace WindowsFormsApplication1
 
                         // The previous remux index is used for removal, as in the slot 55 handler.
                         remux_no = selected_index_prev[56];
-                        if (Lcn_tam_liste[56].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[56].Text);
+                        if (Lcn_tam_liste[56].Text != "" && !int.TryParse(Lcn_tam_liste[56].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         // Frame layout: "2001SIL " plus the receiver, remux, 5-digit channel and
                         // 3-digit LCN.
@@ -257,7 +257,7 @@ namespace WindowsFormsApplication1
 
                     }
                     remux_no = RemuxComboBoxList[56].SelectedIndex;
-                    if (Lcn_tam_liste[56].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[56].Text);
+                    if (Lcn_tam_liste[56].Text != "" && !int.TryParse(Lcn_tam_liste[56].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     // The new assignment is sent only after any removal has been confirmed by a
                     // ping.
@@ -352,7 +352,7 @@ namespace WindowsFormsApplication1
 
                         // SIL is sent with the previous index, which the device currently holds.
                         remux_no = selected_index_prev[57];
-                        if (Lcn_tam_liste[57].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[57].Text);
+                        if (Lcn_tam_liste[57].Text != "" && !int.TryParse(Lcn_tam_liste[57].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
 
@@ -386,7 +386,7 @@ namespace WindowsFormsApplication1
 
                     }
                     remux_no = RemuxComboBoxList[57].SelectedIndex;
-                    if (Lcn_tam_liste[57].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[57].Text);
+                    if (Lcn_tam_liste[57].Text != "" && !int.TryParse(Lcn_tam_liste[57].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     // STC uses the current selection and the same frame widths as SIL.
                     Send("2001STC " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
@@ -478,7 +478,7 @@ namespace WindowsFormsApplication1
 
                         // Removal targets the prior remux index, not the new one.
                         remux_no = selected_index_prev[58];
-                        if (Lcn_tam_liste[58].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[58].Text);
+                        if (Lcn_tam_liste[58].Text != "" && !int.TryParse(Lcn_tam_liste[58].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
 
@@ -512,7 +512,7 @@ namespace WindowsFormsApplication1
 
                     }
                     remux_no = RemuxComboBoxList[58].SelectedIndex;
-                    if (Lcn_tam_liste[58].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[58].Text);
+                    if (Lcn_tam_liste[58].Text != "" && !int.TryParse(Lcn_tam_liste[58].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     // The add command follows the removal only after the device has answered
                     // again.
@@ -603,7 +603,7 @@ namespace WindowsFormsApplication1
                         // The previous index is used so that the assignment the device holds is
                         // the one removed.
                         remux_no = selected_index_prev[59];
-                        if (Lcn_tam_liste[59].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[59].Text);
+                        if (Lcn_tam_liste[59].Text != "" && !int.TryParse(Lcn_tam_liste[59].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
 
@@ -637,7 +637,7 @@ namespace WindowsFormsApplication1
 
                     }
                     remux_no = RemuxComboBoxList[59].SelectedIndex;
-                    if (Lcn_tam_liste[59].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[59].Text);
+                    if (Lcn_tam_liste[59].Text != "" && !int.TryParse(Lcn_tam_liste[59].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     // Sent after any removal completes. The LCN defaults to 0 when its box is
                     // empty.
@@ -730,7 +730,7 @@ namespace WindowsFormsApplication1
 
                         // SIL names the remux the channel held before this change.
                         remux_no = selected_index_prev[60];
-                        if (Lcn_tam_liste[60].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[60].Text);
+                        if (Lcn_tam_liste[60].Text != "" && !int.TryParse(Lcn_tam_liste[60].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                         Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
 
@@ -765,7 +765,7 @@ namespace WindowsFormsApplication1
 
                     }
                     remux_no = RemuxComboBoxList[60].SelectedIndex;
-                    if (Lcn_tam_liste[60].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[60].Text);
+                    if (Lcn_tam_liste[60].Text != "" && !int.TryParse(Lcn_tam_liste[60].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     // STC carries the new remux with the same receiver, channel and LCN fields.
                     Send("2001STC " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));

@@ -48,8 +48,8 @@ namespace WindowsFormsApplication1
                         // The remove command must name the old remux, not the one just selected.
                         remu = selected_index_prev[73];
                         // An empty LCN box leaves LCN at 0, which is sent as "000". Non-numeric
-                        // text makes Convert.ToInt32 throw.
-                        if (Lcn_tam_liste[73].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[73].Text);
+                        // text ends the handler.
+                        if (Lcn_tam_liste[73].Text != "" && !int.TryParse(Lcn_tam_liste[73].Text, out LCN)) { yayin_araniyor = 0; return; }
                         // Example: al_num 2, old remu 3, prog_num 42, LCN 7 gives "2001SIL
                         // 2300042007". prog_num is padded to five digits and LCN to three.
                         Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
@@ -87,7 +87,7 @@ namespace WindowsFormsApplication1
                     remu = RemuxComboBoxList[73].SelectedIndex;
                     // LCN is read again because the box may have been empty before, leaving LCN at
                     // 0.
-                    if (Lcn_tam_liste[73].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[73].Text);
+                    if (Lcn_tam_liste[73].Text != "" && !int.TryParse(Lcn_tam_liste[73].Text, out LCN)) { yayin_araniyor = 0; return; }
                     // Same layout as the remove command, with STC in place of SIL.
                     Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -167,7 +167,7 @@ namespace WindowsFormsApplication1
                     {
                         // Old remux for the remove command.
                         remu = selected_index_prev[74];
-                        if (Lcn_tam_liste[74].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[74].Text);
+                        if (Lcn_tam_liste[74].Text != "" && !int.TryParse(Lcn_tam_liste[74].Text, out LCN)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -192,7 +192,7 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
                     remu = RemuxComboBoxList[74].SelectedIndex;
-                    if (Lcn_tam_liste[74].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[74].Text);
+                    if (Lcn_tam_liste[74].Text != "" && !int.TryParse(Lcn_tam_liste[74].Text, out LCN)) { yayin_araniyor = 0; return; }
                     Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -260,7 +260,7 @@ namespace WindowsFormsApplication1
                     {
                         // Old remux for the remove command.
                         remu = selected_index_prev[75];
-                        if (Lcn_tam_liste[75].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[75].Text);
+                        if (Lcn_tam_liste[75].Text != "" && !int.TryParse(Lcn_tam_liste[75].Text, out LCN)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -283,7 +283,7 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
                     remu = RemuxComboBoxList[75].SelectedIndex;
-                    if (Lcn_tam_liste[75].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[75].Text);
+                    if (Lcn_tam_liste[75].Text != "" && !int.TryParse(Lcn_tam_liste[75].Text, out LCN)) { yayin_araniyor = 0; return; }
                     Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -351,7 +351,7 @@ namespace WindowsFormsApplication1
                     {
                         // Old remux for the remove command.
                         remu = selected_index_prev[76];
-                        if (Lcn_tam_liste[76].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[76].Text);
+                        if (Lcn_tam_liste[76].Text != "" && !int.TryParse(Lcn_tam_liste[76].Text, out LCN)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -374,7 +374,7 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
                     remu = RemuxComboBoxList[76].SelectedIndex;
-                    if (Lcn_tam_liste[76].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[76].Text);
+                    if (Lcn_tam_liste[76].Text != "" && !int.TryParse(Lcn_tam_liste[76].Text, out LCN)) { yayin_araniyor = 0; return; }
                     Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -443,7 +443,7 @@ namespace WindowsFormsApplication1
                     {
                         // Old remux for the remove command.
                         remu = selected_index_prev[77];
-                        if (Lcn_tam_liste[77].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[77].Text);
+                        if (Lcn_tam_liste[77].Text != "" && !int.TryParse(Lcn_tam_liste[77].Text, out LCN)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -465,7 +465,7 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
                     remu = RemuxComboBoxList[77].SelectedIndex;
-                    if (Lcn_tam_liste[77].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[77].Text);
+                    if (Lcn_tam_liste[77].Text != "" && !int.TryParse(Lcn_tam_liste[77].Text, out LCN)) { yayin_araniyor = 0; return; }
                     Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -535,7 +535,7 @@ namespace WindowsFormsApplication1
                     {
                         // Old remux for the remove command.
                         remu = selected_index_prev[78];
-                        if (Lcn_tam_liste[78].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[78].Text);
+                        if (Lcn_tam_liste[78].Text != "" && !int.TryParse(Lcn_tam_liste[78].Text, out LCN)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -558,7 +558,7 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
                     remu = RemuxComboBoxList[78].SelectedIndex;
-                    if (Lcn_tam_liste[78].Text != "") LCN = Convert.ToInt32(Lcn_tam_liste[78].Text);
+                    if (Lcn_tam_liste[78].Text != "" && !int.TryParse(Lcn_tam_liste[78].Text, out LCN)) { yayin_araniyor = 0; return; }
                     Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;

@@ -38,9 +38,9 @@ namespace WindowsFormsApplication1
                     // The drop command must carry the old remux index, not the one just picked, or
                     // the device would be told to drop the wrong assignment.
                     index = selected_index_prev[79];
-                    // An empty LCN box sends 000. Non-numeric text makes Convert.ToInt32 throw
-                    // before anything is sent.
-                    if (Lcn_tam_liste[79].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[79].Text);
+                    // An empty LCN box sends 000. Non-numeric text ends the handler before
+                    // anything is sent.
+                    if (Lcn_tam_liste[79].Text != "" && !int.TryParse(Lcn_tam_liste[79].Text, out num3)) { yayin_araniyor = 0; return; }
                     // The command is the prefix, then alıcı_no and the index unpadded, then the
                     // channel as 5 digits and the LCN as 3. For example, 2, 3, 42 and 7 give
                     // "2001STC 2300042007". A multi-digit receiver or index makes the string
@@ -77,7 +77,7 @@ namespace WindowsFormsApplication1
                 // The add command always uses the current selection, whether or not a drop was
                 // sent first.
                 index = RemuxComboBoxList[79].SelectedIndex;
-                if (Lcn_tam_liste[79].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[79].Text);
+                if (Lcn_tam_liste[79].Text != "" && !int.TryParse(Lcn_tam_liste[79].Text, out num3)) { yayin_araniyor = 0; return; }
                 // The add goes out only after the drop has been answered, so the device never sees
                 // both commands at once.
                 Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
@@ -165,7 +165,7 @@ namespace WindowsFormsApplication1
                 {
                     // The drop must use the stored previous index, not the new selection.
                     index = selected_index_prev[80];
-                    if (Lcn_tam_liste[80].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[80].Text);
+                    if (Lcn_tam_liste[80].Text != "" && !int.TryParse(Lcn_tam_liste[80].Text, out num3)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -188,7 +188,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[80].SelectedIndex;
-                if (Lcn_tam_liste[80].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[80].Text);
+                if (Lcn_tam_liste[80].Text != "" && !int.TryParse(Lcn_tam_liste[80].Text, out num3)) { yayin_araniyor = 0; return; }
                 // The add is sent only after the drop has been answered.
                 Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                 tabPage2.Enabled = false;
@@ -263,7 +263,7 @@ namespace WindowsFormsApplication1
                 {
                     // Drop with the previous index, not the new one.
                     index = selected_index_prev[81];
-                    if (Lcn_tam_liste[81].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[81].Text);
+                    if (Lcn_tam_liste[81].Text != "" && !int.TryParse(Lcn_tam_liste[81].Text, out num3)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -287,7 +287,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[81].SelectedIndex;
-                if (Lcn_tam_liste[81].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[81].Text);
+                if (Lcn_tam_liste[81].Text != "" && !int.TryParse(Lcn_tam_liste[81].Text, out num3)) { yayin_araniyor = 0; return; }
                 // The add follows only after the drop has been answered.
                 Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                 tabPage2.Enabled = false;
@@ -364,7 +364,7 @@ namespace WindowsFormsApplication1
                 {
                     // Drop with the previous index.
                     index = selected_index_prev[82];
-                    if (Lcn_tam_liste[82].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[82].Text);
+                    if (Lcn_tam_liste[82].Text != "" && !int.TryParse(Lcn_tam_liste[82].Text, out num3)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                     tabPage2.Enabled = false;
 
@@ -389,7 +389,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[82].SelectedIndex;
-                if (Lcn_tam_liste[82].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[82].Text);
+                if (Lcn_tam_liste[82].Text != "" && !int.TryParse(Lcn_tam_liste[82].Text, out num3)) { yayin_araniyor = 0; return; }
                 // The add is sent after the drop has been answered.
                 Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                 tabPage2.Enabled = false;
@@ -464,7 +464,7 @@ namespace WindowsFormsApplication1
                 {
                     // Drop with the previous index.
                     index = selected_index_prev[83];
-                    if (Lcn_tam_liste[83].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[83].Text);
+                    if (Lcn_tam_liste[83].Text != "" && !int.TryParse(Lcn_tam_liste[83].Text, out num3)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                     tabPage2.Enabled = false;
 
@@ -489,7 +489,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[83].SelectedIndex;
-                if (Lcn_tam_liste[83].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[83].Text);
+                if (Lcn_tam_liste[83].Text != "" && !int.TryParse(Lcn_tam_liste[83].Text, out num3)) { yayin_araniyor = 0; return; }
                 // The add is sent after the drop has been answered.
                 Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                 tabPage2.Enabled = false;
@@ -563,7 +563,7 @@ namespace WindowsFormsApplication1
                 {
                     // Drop with the previous index.
                     index = selected_index_prev[84];
-                    if (Lcn_tam_liste[84].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[84].Text);
+                    if (Lcn_tam_liste[84].Text != "" && !int.TryParse(Lcn_tam_liste[84].Text, out num3)) { yayin_araniyor = 0; return; }
                     Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -587,7 +587,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[84].SelectedIndex;
-                if (Lcn_tam_liste[84].Text != "") num3 = Convert.ToInt32(Lcn_tam_liste[84].Text);
+                if (Lcn_tam_liste[84].Text != "" && !int.TryParse(Lcn_tam_liste[84].Text, out num3)) { yayin_araniyor = 0; return; }
                 // The add is sent after the drop has been answered.
                 Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
                 tabPage2.Enabled = false;

@@ -46,7 +46,7 @@ namespace WindowsFormsApplication1
                 if (!(selected_index_prev[85] == -1))
                 {
                     yayin = selected_index_prev[85];
-                    if (Lcn_tam_liste[85].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[85].Text);
+                    if (Lcn_tam_liste[85].Text != "" && !int.TryParse(Lcn_tam_liste[85].Text, out lcn)) { yayin_araniyor = 0; return; }
                     // Because the expression starts with a string, the + operators join alici and
                     // yayin as text; they are not added together. alici and yayin have no padding,
                     // while kanal is padded to 5 digits and lcn to 3. Example: alici 2, yayin 14,
@@ -76,7 +76,7 @@ namespace WindowsFormsApplication1
                 // Go back to the new selection for the assignment command. It uses the same
                 // argument layout as the removal, with the STC verb.
                 yayin = RemuxComboBoxList[85].SelectedIndex;
-                if (Lcn_tam_liste[85].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[85].Text);
+                if (Lcn_tam_liste[85].Text != "" && !int.TryParse(Lcn_tam_liste[85].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // Example: alici 2, new yayin 15, kanal 37, lcn 5 gives "2001STC 21500037005".
                 Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -158,7 +158,7 @@ namespace WindowsFormsApplication1
                 if (!(selected_index_prev[86] == -1))
                 {
                     yayin = selected_index_prev[86];
-                    if (Lcn_tam_liste[86].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[86].Text);
+                    if (Lcn_tam_liste[86].Text != "" && !int.TryParse(Lcn_tam_liste[86].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removal uses the previous selection, with unpadded alici and yayin, a
                     // 5-digit kanal and a 3-digit lcn.
@@ -178,7 +178,7 @@ namespace WindowsFormsApplication1
                 }
 
                 yayin = RemuxComboBoxList[86].SelectedIndex;
-                if (Lcn_tam_liste[86].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[86].Text);
+                if (Lcn_tam_liste[86].Text != "" && !int.TryParse(Lcn_tam_liste[86].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -249,7 +249,7 @@ namespace WindowsFormsApplication1
                 if (!(selected_index_prev[87] == -1))
                 {
                     yayin = selected_index_prev[87];
-                    if (Lcn_tam_liste[87].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[87].Text);
+                    if (Lcn_tam_liste[87].Text != "" && !int.TryParse(Lcn_tam_liste[87].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removal uses the previous selection, with unpadded alici and yayin, a
                     // 5-digit kanal and a 3-digit lcn.
@@ -269,7 +269,7 @@ namespace WindowsFormsApplication1
                 }
 
                 yayin = RemuxComboBoxList[87].SelectedIndex;
-                if (Lcn_tam_liste[87].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[87].Text);
+                if (Lcn_tam_liste[87].Text != "" && !int.TryParse(Lcn_tam_liste[87].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -340,7 +340,7 @@ namespace WindowsFormsApplication1
                 if (!(selected_index_prev[88] == -1))
                 {
                     yayin = selected_index_prev[88];
-                    if (Lcn_tam_liste[88].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[88].Text);
+                    if (Lcn_tam_liste[88].Text != "" && !int.TryParse(Lcn_tam_liste[88].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removal uses the previous selection, with unpadded alici and yayin, a
                     // 5-digit kanal and a 3-digit lcn.
@@ -360,7 +360,7 @@ namespace WindowsFormsApplication1
                 }
 
                 yayin = RemuxComboBoxList[88].SelectedIndex;
-                if (Lcn_tam_liste[88].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[88].Text);
+                if (Lcn_tam_liste[88].Text != "" && !int.TryParse(Lcn_tam_liste[88].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -430,7 +430,7 @@ namespace WindowsFormsApplication1
                 if (!(selected_index_prev[89] == -1))
                 {
                     yayin = selected_index_prev[89];
-                    if (Lcn_tam_liste[89].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[89].Text);
+                    if (Lcn_tam_liste[89].Text != "" && !int.TryParse(Lcn_tam_liste[89].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removal uses the previous selection, with unpadded alici and yayin, a
                     // 5-digit kanal and a 3-digit lcn.
@@ -450,7 +450,7 @@ namespace WindowsFormsApplication1
                 }
 
                 yayin = RemuxComboBoxList[89].SelectedIndex;
-                if (Lcn_tam_liste[89].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[89].Text);
+                if (Lcn_tam_liste[89].Text != "" && !int.TryParse(Lcn_tam_liste[89].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -521,7 +521,7 @@ namespace WindowsFormsApplication1
                 if (!(selected_index_prev[90] == -1))
                 {
                     yayin = selected_index_prev[90];
-                    if (Lcn_tam_liste[90].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[90].Text);
+                    if (Lcn_tam_liste[90].Text != "" && !int.TryParse(Lcn_tam_liste[90].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removal uses the previous selection, with unpadded alici and yayin, a
                     // 5-digit kanal and a 3-digit lcn.
@@ -541,7 +541,7 @@ namespace WindowsFormsApplication1
                 }
 
                 yayin = RemuxComboBoxList[90].SelectedIndex;
-                if (Lcn_tam_liste[90].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[90].Text);
+                if (Lcn_tam_liste[90].Text != "" && !int.TryParse(Lcn_tam_liste[90].Text, out lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;

@@ -41,10 +41,10 @@ namespace WindowsFormsApplication1
                        // The removal must name the old multiplexer, so remux_no is taken from the
                        // stored index here and not from the current selection.
                        remux_no = selected_index_prev[91];
-                        // An empty LCN box sends LCN 0. Text that is not a whole number makes
-                        // Convert.ToInt32 throw before anything is sent.
+                        // An empty LCN box sends LCN 0. Text that is not a whole number ends
+                        // the handler before anything is sent.
                         if (Lcn_tam_liste[91].Text != "")
-                            LCN_no = Convert.ToInt32(Lcn_tam_liste[91].Text);
+                            if (!int.TryParse(Lcn_tam_liste[91].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                         // The removal goes out before the add on line 59, so the device never
                         // holds the channel on two multiplexers at once. Fields are joined with no
                         // separator, and only channel and LCN are zero-padded. Example: alici 1,
@@ -87,7 +87,7 @@ namespace WindowsFormsApplication1
                     // may have overwritten it with the old one.
                     remux_no = RemuxComboBoxList[91].SelectedIndex;
                     if (Lcn_tam_liste[91].Text != "")
-                        LCN_no = Convert.ToInt32(Lcn_tam_liste[91].Text);
+                        if (!int.TryParse(Lcn_tam_liste[91].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                     // Same layout as the removal on line 34, with the STC command. It is sent on a
                     // first assignment and on every move between multiplexers.
                     Send("2001STC " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
@@ -177,7 +177,7 @@ namespace WindowsFormsApplication1
                       // The removal has to name the previous multiplexer.
                       remux_no = selected_index_prev[92];
                       if (Lcn_tam_liste[92].Text != "")
-                          LCN_no = Convert.ToInt32(Lcn_tam_liste[92].Text);
+                          if (!int.TryParse(Lcn_tam_liste[92].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                       // The removal is sent before the add. Example: alici 0, remux 3, channel
                       // 120, LCN 0 gives "2001SIL 0300120000".
                       Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
@@ -205,7 +205,7 @@ namespace WindowsFormsApplication1
                   // Back to the current selection for the add command.
                   remux_no = RemuxComboBoxList[92].SelectedIndex;
                   if (Lcn_tam_liste[92].Text != "")
-                      LCN_no = Convert.ToInt32(Lcn_tam_liste[92].Text);
+                      if (!int.TryParse(Lcn_tam_liste[92].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                   Send("2001STC " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
                   tabPage2.Enabled = false;
                   Cursor.Current = Cursors.WaitCursor;
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication1
                       // Removal uses the stored previous multiplexer.
                       remux_no = selected_index_prev[93];
                       if (Lcn_tam_liste[93].Text != "")
-                          LCN_no = Convert.ToInt32(Lcn_tam_liste[93].Text);
+                          if (!int.TryParse(Lcn_tam_liste[93].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                       Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
                       tabPage2.Enabled = false;
                       Cursor.Current = Cursors.WaitCursor;
@@ -310,7 +310,7 @@ namespace WindowsFormsApplication1
                       // Add uses the newly selected multiplexer.
                       remux_no = RemuxComboBoxList[93].SelectedIndex;
                       if (Lcn_tam_liste[93].Text != "")
-                          LCN_no = Convert.ToInt32(Lcn_tam_liste[93].Text);
+                          if (!int.TryParse(Lcn_tam_liste[93].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                       Send("2001STC " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
                       tabPage2.Enabled = false;
                       Cursor.Current = Cursors.WaitCursor;
@@ -388,7 +388,7 @@ namespace WindowsFormsApplication1
                             // Removal uses the stored previous multiplexer.
                             remux_no = selected_index_prev[94];
                             if (Lcn_tam_liste[94].Text != "")
-                                LCN_no = Convert.ToInt32(Lcn_tam_liste[94].Text);
+                                if (!int.TryParse(Lcn_tam_liste[94].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                             Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
                             tabPage2.Enabled = false;
                             Cursor.Current = Cursors.WaitCursor;
@@ -414,7 +414,7 @@ namespace WindowsFormsApplication1
                         // Add uses the newly selected multiplexer.
                         remux_no = RemuxComboBoxList[94].SelectedIndex;
                         if (Lcn_tam_liste[94].Text != "")
-                            LCN_no = Convert.ToInt32(Lcn_tam_liste[94].Text);
+                            if (!int.TryParse(Lcn_tam_liste[94].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                         Send("2001STC " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -491,7 +491,7 @@ namespace WindowsFormsApplication1
                         // Removal uses the stored previous multiplexer.
                         remux_no = selected_index_prev[95];
                         if (Lcn_tam_liste[95].Text != "")
-                            LCN_no = Convert.ToInt32(Lcn_tam_liste[95].Text);
+                            if (!int.TryParse(Lcn_tam_liste[95].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -518,7 +518,7 @@ namespace WindowsFormsApplication1
                     // Add uses the newly selected multiplexer.
                     remux_no = RemuxComboBoxList[95].SelectedIndex;
                     if (Lcn_tam_liste[95].Text != "")
-                        LCN_no = Convert.ToInt32(Lcn_tam_liste[95].Text);
+                        if (!int.TryParse(Lcn_tam_liste[95].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                     Send("2001STC " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -597,7 +597,7 @@ namespace WindowsFormsApplication1
                         // Removal uses the stored previous multiplexer.
                         remux_no = selected_index_prev[96];
                         if (Lcn_tam_liste[96].Text != "")
-                            LCN_no = Convert.ToInt32(Lcn_tam_liste[96].Text);
+                            if (!int.TryParse(Lcn_tam_liste[96].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -624,7 +624,7 @@ namespace WindowsFormsApplication1
                     // Add uses the newly selected multiplexer.
                     remux_no = RemuxComboBoxList[96].SelectedIndex;
                     if (Lcn_tam_liste[96].Text != "")
-                        LCN_no = Convert.ToInt32(Lcn_tam_liste[96].Text);
+                        if (!int.TryParse(Lcn_tam_liste[96].Text, out LCN_no)) { yayin_araniyor = 0; return; }
                     Send("2001STC " + alici + remux_no + kanal_no.ToString("D5") + LCN_no.ToString("D3"));
 
                     tabPage2.Enabled = false;

@@ -43,7 +43,7 @@ namespace WindowsFormsApplication1
                     // selection. That is why the previous index replaces vericixx here.
                     vericixx = selected_index_prev[103];
                     // An empty LCN box leaves kanal_numara_lcn at 0, which is sent as "000".
-                    if (Lcn_tam_liste[103].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[103].Text);
+                    if (Lcn_tam_liste[103].Text != "" && !int.TryParse(Lcn_tam_liste[103].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                     // The command is built from plain strings. veri_volt and vericixx have no
                     // padding, kanal_no is padded to 5 digits and the LCN to 3. For example,
                     // veri_volt 2, vericixx 3, kanal_no 42 and LCN 7 give "2001SIL 2300042007". A
@@ -85,7 +85,7 @@ namespace WindowsFormsApplication1
                 vericixx = RemuxComboBoxList[103].SelectedIndex;
                 // The LCN box is read again. If it is empty now, the value read for the remove
                 // step is reused.
-                if (Lcn_tam_liste[103].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[103].Text);
+                if (Lcn_tam_liste[103].Text != "" && !int.TryParse(Lcn_tam_liste[103].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                 // Same layout as the remove command, with the STC prefix.
                 Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -173,7 +173,7 @@ namespace WindowsFormsApplication1
                     {
                         // The remove step uses the old source index.
                         vericixx = selected_index_prev[104];
-                        if (Lcn_tam_liste[104].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[104].Text);
+                        if (Lcn_tam_liste[104].Text != "" && !int.TryParse(Lcn_tam_liste[104].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                         // Same field layout: veri_volt and the index unpadded, kanal_no padded to
                         // 5 digits, LCN padded to 3.
                         Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
@@ -204,7 +204,7 @@ namespace WindowsFormsApplication1
 
                     // The new selection is restored for the add command.
                     vericixx = RemuxComboBoxList[104].SelectedIndex;
-                    if (Lcn_tam_liste[104].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[104].Text);
+                    if (Lcn_tam_liste[104].Text != "" && !int.TryParse(Lcn_tam_liste[104].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication1
                     {
                         // The remove step uses the previously assigned source.
                         vericixx = selected_index_prev[105];
-                        if (Lcn_tam_liste[105].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[105].Text);
+                        if (Lcn_tam_liste[105].Text != "" && !int.TryParse(Lcn_tam_liste[105].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -314,7 +314,7 @@ namespace WindowsFormsApplication1
 
                     // The new selection is restored for the add command.
                     vericixx = RemuxComboBoxList[105].SelectedIndex;
-                    if (Lcn_tam_liste[105].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[105].Text);
+                    if (Lcn_tam_liste[105].Text != "" && !int.TryParse(Lcn_tam_liste[105].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -391,7 +391,7 @@ namespace WindowsFormsApplication1
                     {
                         // The remove step uses the previously assigned source.
                         vericixx = selected_index_prev[106];
-                        if (Lcn_tam_liste[106].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[106].Text);
+                        if (Lcn_tam_liste[106].Text != "" && !int.TryParse(Lcn_tam_liste[106].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -417,7 +417,7 @@ namespace WindowsFormsApplication1
                     }
                     // The new selection is restored for the add command.
                     vericixx = RemuxComboBoxList[106].SelectedIndex;
-                    if (Lcn_tam_liste[106].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[106].Text);
+                    if (Lcn_tam_liste[106].Text != "" && !int.TryParse(Lcn_tam_liste[106].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
 
@@ -496,7 +496,7 @@ namespace WindowsFormsApplication1
                     {
                         // The remove step uses the previously assigned source.
                         vericixx = selected_index_prev[107];
-                        if (Lcn_tam_liste[107].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[107].Text);
+                        if (Lcn_tam_liste[107].Text != "" && !int.TryParse(Lcn_tam_liste[107].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -522,7 +522,7 @@ namespace WindowsFormsApplication1
                     }
                     // The new selection is restored for the add command.
                     vericixx = RemuxComboBoxList[107].SelectedIndex;
-                    if (Lcn_tam_liste[107].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[107].Text);
+                    if (Lcn_tam_liste[107].Text != "" && !int.TryParse(Lcn_tam_liste[107].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
 
@@ -602,7 +602,7 @@ namespace WindowsFormsApplication1
                     {
                         // The remove step uses the previously assigned source.
                         vericixx = selected_index_prev[108];
-                        if (Lcn_tam_liste[108].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[108].Text);
+                        if (Lcn_tam_liste[108].Text != "" && !int.TryParse(Lcn_tam_liste[108].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                         Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -629,7 +629,7 @@ namespace WindowsFormsApplication1
 
                     // The new selection is restored for the add command.
                     vericixx = RemuxComboBoxList[108].SelectedIndex;
-                    if (Lcn_tam_liste[108].Text != "") kanal_numara_lcn = Convert.ToInt32(Lcn_tam_liste[108].Text);
+                    if (Lcn_tam_liste[108].Text != "" && !int.TryParse(Lcn_tam_liste[108].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
 

@@ -43,8 +43,8 @@ namespace WindowsFormsApplication1
                     // from the stored previous index rather than the current selection.
                     TS_no = selected_index_prev[109];
                     // An empty LCN box leaves native_lcn_no at 0, which is sent as "000". A
-                    // non-numeric entry makes Convert.ToInt32 throw.
-                    if (Lcn_tam_liste[109].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[109].Text);
+                    // non-numeric entry ends the handler.
+                    if (Lcn_tam_liste[109].Text != "" && !int.TryParse(Lcn_tam_liste[109].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
 
                     // Only kanal_no and native_lcn_no are zero-padded (5 and 3 digits). alici_no
                     // and TS_no are written at their natural width. For example, alici_no 2, TS_no
@@ -85,7 +85,7 @@ namespace WindowsFormsApplication1
                 TS_no = RemuxComboBoxList[109].SelectedIndex;
                 // The LCN box is read again here, so the value is the same as the one sent with
                 // the removal unless the box changed in between.
-                if (Lcn_tam_liste[109].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[109].Text);
+                if (Lcn_tam_liste[109].Text != "" && !int.TryParse(Lcn_tam_liste[109].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
                 // The add command is built the same way as the removal and differs only in the
                 // command word. It is sent only after the device has answered pings again
                 // following the removal, so the two commands never overlap on the device.
@@ -183,7 +183,7 @@ namespace WindowsFormsApplication1
 
                     // The old stream index is used for the removal command.
                     TS_no = selected_index_prev[110];
-                    if (Lcn_tam_liste[110].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[110].Text);
+                    if (Lcn_tam_liste[110].Text != "" && !int.TryParse(Lcn_tam_liste[110].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -211,7 +211,7 @@ namespace WindowsFormsApplication1
 
                 // The new selection is used for the add command.
                 TS_no = RemuxComboBoxList[110].SelectedIndex;
-                if (Lcn_tam_liste[110].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[110].Text);
+                if (Lcn_tam_liste[110].Text != "" && !int.TryParse(Lcn_tam_liste[110].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -298,7 +298,7 @@ namespace WindowsFormsApplication1
                     // The removal names the stream being left, taken from the stored previous
                     // index.
                     TS_no = selected_index_prev[111];
-                    if (Lcn_tam_liste[111].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[111].Text);
+                    if (Lcn_tam_liste[111].Text != "" && !int.TryParse(Lcn_tam_liste[111].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -326,7 +326,7 @@ namespace WindowsFormsApplication1
                 }
 
                 TS_no = RemuxComboBoxList[111].SelectedIndex;
-                if (Lcn_tam_liste[111].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[111].Text);
+                if (Lcn_tam_liste[111].Text != "" && !int.TryParse(Lcn_tam_liste[111].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -410,7 +410,7 @@ namespace WindowsFormsApplication1
 
                     // The old stream index is used for the removal command.
                     TS_no = selected_index_prev[112];
-                    if (Lcn_tam_liste[112].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[112].Text);
+                    if (Lcn_tam_liste[112].Text != "" && !int.TryParse(Lcn_tam_liste[112].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -436,7 +436,7 @@ namespace WindowsFormsApplication1
                 }
 
                 TS_no = RemuxComboBoxList[112].SelectedIndex;
-                if (Lcn_tam_liste[112].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[112].Text);
+                if (Lcn_tam_liste[112].Text != "" && !int.TryParse(Lcn_tam_liste[112].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -518,7 +518,7 @@ namespace WindowsFormsApplication1
                 {
 
                     TS_no = selected_index_prev[113];
-                    if (Lcn_tam_liste[113].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[113].Text);
+                    if (Lcn_tam_liste[113].Text != "" && !int.TryParse(Lcn_tam_liste[113].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -547,7 +547,7 @@ namespace WindowsFormsApplication1
 
                 TS_no = RemuxComboBoxList[113].SelectedIndex;
                 // An empty LCN box sends "000".
-                if (Lcn_tam_liste[113].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[113].Text);
+                if (Lcn_tam_liste[113].Text != "" && !int.TryParse(Lcn_tam_liste[113].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -629,7 +629,7 @@ namespace WindowsFormsApplication1
 
                     // The removal uses the previously stored stream index.
                     TS_no = selected_index_prev[114];
-                    if (Lcn_tam_liste[114].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[114].Text);
+                    if (Lcn_tam_liste[114].Text != "" && !int.TryParse(Lcn_tam_liste[114].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -655,7 +655,7 @@ namespace WindowsFormsApplication1
                 }
 
                 TS_no = RemuxComboBoxList[114].SelectedIndex;
-                if (Lcn_tam_liste[114].Text != "") native_lcn_no = Convert.ToInt32(Lcn_tam_liste[114].Text);
+                if (Lcn_tam_liste[114].Text != "" && !int.TryParse(Lcn_tam_liste[114].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
                 Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;

@@ -30,7 +30,7 @@ namespace WindowsFormsApplication1
             string string_index = Trancievers[0].receiver_kanal_sirasi[34].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[34].Text != "")
-                tam_lcn = Convert.ToInt32(Lcn_tam_liste[34].Text);
+                if (!int.TryParse(Lcn_tam_liste[34].Text, out tam_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxi != -1)
                 Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
@@ -132,7 +132,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[35].Text != "")
-                tam_lcn = Convert.ToInt32(Lcn_tam_liste[35].Text);
+                if (!int.TryParse(Lcn_tam_liste[35].Text, out tam_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxi != -1)
                 Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
@@ -232,7 +232,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[36].Text != "")
-                tam_lcn = Convert.ToInt32(Lcn_tam_liste[36].Text);
+                if (!int.TryParse(Lcn_tam_liste[36].Text, out tam_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxi != -1)
                 Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
@@ -332,7 +332,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[37].Text != "")
-                tam_lcn = Convert.ToInt32(Lcn_tam_liste[37].Text);
+                if (!int.TryParse(Lcn_tam_liste[37].Text, out tam_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxi != -1)
                 Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));
@@ -433,7 +433,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[38].Text != "")
-                tam_lcn = Convert.ToInt32(Lcn_tam_liste[38].Text);
+                if (!int.TryParse(Lcn_tam_liste[38].Text, out tam_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxi != -1)
                 Send(@"2001SIL " + alıcı_noi + remuxi + kanal_noi.ToString("D5") + tam_lcn.ToString("D3"));

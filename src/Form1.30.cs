@@ -52,9 +52,9 @@ namespace WindowsFormsApplication1
                     // so the stored previous index is used here.
                     videal_typed = selected_index_prev[115];
 
-                    // An empty LCN box sends "000". Text that is not a number makes
-                    // Convert.ToInt32 throw, and the handler stops before anything is sent.
-                    if (Lcn_tam_liste[115].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[115].Text);
+                    // An empty LCN box sends "000". Text that is not a number ends the handler
+                    // before anything is sent.
+                    if (Lcn_tam_liste[115].Text != "" && !int.TryParse(Lcn_tam_liste[115].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                     // Message layout: the prefix, then verici_mod and videal_typed with no
                     // padding, then the channel number padded to 5 digits and the LCN to 3.
@@ -100,7 +100,7 @@ namespace WindowsFormsApplication1
 
                 // Read again because the delete step may not have run. Its rules are the same as
                 // for the delete message.
-                if (Lcn_tam_liste[115].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[115].Text);
+                if (Lcn_tam_liste[115].Text != "" && !int.TryParse(Lcn_tam_liste[115].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
                 Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
@@ -201,7 +201,7 @@ namespace WindowsFormsApplication1
                 {
                     videal_typed = selected_index_prev[116];
 
-                    if (Lcn_tam_liste[116].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[116].Text);
+                    if (Lcn_tam_liste[116].Text != "" && !int.TryParse(Lcn_tam_liste[116].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -228,7 +228,7 @@ namespace WindowsFormsApplication1
                 videal_typed = RemuxComboBoxList[116].SelectedIndex;
 
 
-                if (Lcn_tam_liste[116].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[116].Text);
+                if (Lcn_tam_liste[116].Text != "" && !int.TryParse(Lcn_tam_liste[116].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
                 Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
@@ -314,7 +314,7 @@ namespace WindowsFormsApplication1
                 {
                     videal_typed = selected_index_prev[117];
 
-                    if (Lcn_tam_liste[117].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[117].Text);
+                    if (Lcn_tam_liste[117].Text != "" && !int.TryParse(Lcn_tam_liste[117].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -340,7 +340,7 @@ namespace WindowsFormsApplication1
 
                 videal_typed = RemuxComboBoxList[117].SelectedIndex;
 
-                if (Lcn_tam_liste[117].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[117].Text);
+                if (Lcn_tam_liste[117].Text != "" && !int.TryParse(Lcn_tam_liste[117].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
                 Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
@@ -426,7 +426,7 @@ namespace WindowsFormsApplication1
                 {
                     videal_typed = selected_index_prev[118];
 
-                    if (Lcn_tam_liste[118].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[118].Text);
+                    if (Lcn_tam_liste[118].Text != "" && !int.TryParse(Lcn_tam_liste[118].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -452,7 +452,7 @@ namespace WindowsFormsApplication1
 
                 videal_typed = RemuxComboBoxList[118].SelectedIndex;
 
-                if (Lcn_tam_liste[118].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[118].Text);
+                if (Lcn_tam_liste[118].Text != "" && !int.TryParse(Lcn_tam_liste[118].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
                 Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
@@ -538,7 +538,7 @@ namespace WindowsFormsApplication1
                 {
                     videal_typed = selected_index_prev[119];
 
-                    if (Lcn_tam_liste[119].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[119].Text);
+                    if (Lcn_tam_liste[119].Text != "" && !int.TryParse(Lcn_tam_liste[119].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -564,7 +564,7 @@ namespace WindowsFormsApplication1
 
                 videal_typed = RemuxComboBoxList[119].SelectedIndex;
 
-                if (Lcn_tam_liste[119].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[119].Text);
+                if (Lcn_tam_liste[119].Text != "" && !int.TryParse(Lcn_tam_liste[119].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
                 Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
@@ -648,7 +648,7 @@ namespace WindowsFormsApplication1
                 {
                     videal_typed = selected_index_prev[120];
 
-                    if (Lcn_tam_liste[120].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[120].Text);
+                    if (Lcn_tam_liste[120].Text != "" && !int.TryParse(Lcn_tam_liste[120].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                     Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
                     tabPage2.Enabled = false;
@@ -675,7 +675,7 @@ namespace WindowsFormsApplication1
                 videal_typed = RemuxComboBoxList[120].SelectedIndex;
 
 
-                if (Lcn_tam_liste[120].Text != "") lcn_kontrol = Convert.ToInt32(Lcn_tam_liste[120].Text);
+                if (Lcn_tam_liste[120].Text != "" && !int.TryParse(Lcn_tam_liste[120].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
                 Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));

@@ -162,7 +162,7 @@ namespace WindowsFormsApplication1
             // commands during the shift.
             kanal_siliniyor = 1;
             int lcn_tam_no = 0;
-            if (Lcn_tam_liste[0].Text != "") lcn_tam_no = Convert.ToInt32(Lcn_tam_liste[0].Text);
+            if (Lcn_tam_liste[0].Text != "" && !int.TryParse(Lcn_tam_liste[0].Text, out lcn_tam_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                 
                      // SIL is sent only if the slot was on a modulator. A channel that was only
                      // selected needs no device command.
@@ -305,7 +305,7 @@ namespace WindowsFormsApplication1
             lcn = Trancievers[0].receiver_kanal_sirasi[1].Substring(0, 1);
             kanal_no = Trancievers[0].receiver_kanal_sirasi[1].Substring(1, 2);
             int lcn_tam_no = 0;
-            if (Lcn_tam_liste[1].Text != "") lcn_tam_no = Convert.ToInt32(Lcn_tam_liste[1].Text);
+            if (Lcn_tam_liste[1].Text != "" && !int.TryParse(Lcn_tam_liste[1].Text, out lcn_tam_no)) { yayin_araniyor = 0; return; }
             kanal_siliniyor = 1;
 
 
@@ -425,7 +425,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
 
-            if (Lcn_tam_liste[2].Text != "") lcn_tam_no = Convert.ToInt32(Lcn_tam_liste[2].Text);
+            if (Lcn_tam_liste[2].Text != "" && !int.TryParse(Lcn_tam_liste[2].Text, out lcn_tam_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
                 if (RemuxComboBoxList[2].SelectedIndex != -1) Send("2001SIL " +  alici_no + rmx_no + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                 
@@ -540,7 +540,7 @@ namespace WindowsFormsApplication1
             
             kanal_siliniyor = 1;
 
-            if (Lcn_tam_liste[3].Text != "") lcn_tam_no = Convert.ToInt32(Lcn_tam_liste[3].Text);
+            if (Lcn_tam_liste[3].Text != "" && !int.TryParse(Lcn_tam_liste[3].Text, out lcn_tam_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                 if (RemuxComboBoxList[3].SelectedIndex != -1) Send("2001SIL " + alici_no + rmx_no + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                 
                 tabPage2.Enabled = false;

@@ -31,9 +31,9 @@ namespace WindowsFormsApplication1
             string alınan_kanal_receiver_no = Trancievers[0].receiver_kanal_sirasi[9].Substring(0, 1);
             string alınan_kanal_sira_no = Trancievers[0].receiver_kanal_sirasi[9].Substring(1, 2);
             kanal_siliniyor = 1;
-            // An empty LCN box sends 0. Non-numeric text makes Convert.ToInt32 throw before
-            // anything has been sent or changed.
-            if (Lcn_tam_liste[9].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[9].Text);
+            // An empty LCN box sends 0. Non-numeric text ends the handler before anything has
+            // been sent or changed.
+            if (Lcn_tam_liste[9].Text != "" && !int.TryParse(Lcn_tam_liste[9].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // The command reads receiver, modulator, 5-digit channel number, then 3-digit LCN. For
             // example, receiver 1, modulator 2, channel 345 and LCN 7 give "2001SIL 1200345007".
             // Receiver and modulator are not padded, so the fields keep a fixed width only while
@@ -156,7 +156,7 @@ namespace WindowsFormsApplication1
             string alınan_kanal_receiver_no = Trancievers[0].receiver_kanal_sirasi[10].Substring(0, 1);
             string alınan_kanal_sira_no = Trancievers[0].receiver_kanal_sirasi[10].Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[10].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[10].Text);
+            if (Lcn_tam_liste[10].Text != "" && !int.TryParse(Lcn_tam_liste[10].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // The delete command is sent only when a modulator is selected. The local edit happens
             // either way.
             if (modulator_no != -1) Send("2001SIL " + alınan_alici_no + modulator_no + kanal_sil_modulator_kanal_no.ToString("D5") + lcn_no.ToString("D3"));
@@ -255,7 +255,7 @@ namespace WindowsFormsApplication1
             string alınan_kanal_sira_no = Trancievers[0].receiver_kanal_sirasi[11].Substring(1, 2);
             kanal_siliniyor = 1;
             // An empty LCN counts as 0.
-            if (Lcn_tam_liste[11].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[11].Text);
+            if (Lcn_tam_liste[11].Text != "" && !int.TryParse(Lcn_tam_liste[11].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // The delete command is sent only when a modulator is selected.
             if (modulator_no != -1) Send("2001SIL " + alınan_alici_no + modulator_no + kanal_sil_modulator_kanal_no.ToString("D5") + lcn_no.ToString("D3"));
 
@@ -351,7 +351,7 @@ namespace WindowsFormsApplication1
             string alınan_kanal_receiver_no = Trancievers[0].receiver_kanal_sirasi[12].Substring(0, 1);
             string alınan_kanal_sira_no = Trancievers[0].receiver_kanal_sirasi[12].Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[12].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[12].Text);
+            if (Lcn_tam_liste[12].Text != "" && !int.TryParse(Lcn_tam_liste[12].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // The delete command is sent only when a modulator is selected.
             if (modulator_no != -1) Send("2001SIL " + alınan_alici_no + modulator_no + kanal_sil_modulator_kanal_no.ToString("D5") + lcn_no.ToString("D3"));
             
@@ -447,7 +447,7 @@ namespace WindowsFormsApplication1
             string alınan_kanal_receiver_no = Trancievers[0].receiver_kanal_sirasi[13].Substring(0, 1);
             string alınan_kanal_sira_no = Trancievers[0].receiver_kanal_sirasi[13].Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[13].Text != "") lcn_no = Convert.ToInt32(Lcn_tam_liste[13].Text);
+            if (Lcn_tam_liste[13].Text != "" && !int.TryParse(Lcn_tam_liste[13].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // The delete command is sent only when a modulator is selected.
             if (modulator_no != -1) Send("2001SIL " + alınan_alici_no + modulator_no + kanal_sil_modulator_kanal_no.ToString("D5") + lcn_no.ToString("D3"));
             tabPage2.Enabled = false;

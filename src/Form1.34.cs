@@ -35,10 +35,10 @@ namespace WindowsFormsApplication1
             // after the device answers pings again. Any code that checks it can tell a
             // programmatic shift from an operator's choice.
             kanal_siliniyor = 1;
-            // An empty LCN box sends 000. Text that is not a number makes Convert throw, and this
+            // An empty LCN box sends 000. Text that is not a number ends the handler, and this
             // happens before anything is sent or shifted.
             if (Lcn_tam_liste[14].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[14].Text);
+                if (!int.TryParse(Lcn_tam_liste[14].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // The device is told only when the row has a modulator output selected. The command is
             // the receiver number and the combo index, both unpadded, then the channel number as
@@ -191,7 +191,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[15].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[15].Text);
+                if (!int.TryParse(Lcn_tam_liste[15].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when the row has an output selected. The fields are the receiver, the
             // combo index, a five-digit channel and a three-digit LCN.
@@ -312,7 +312,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[16].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[16].Text);
+                if (!int.TryParse(Lcn_tam_liste[16].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when the row has an output selected.
             if (mhz_no != -1)
@@ -432,7 +432,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[17].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[17].Text);
+                if (!int.TryParse(Lcn_tam_liste[17].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when the row has an output selected.
             if (mhz_no != -1)
@@ -551,7 +551,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[18].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[18].Text);
+                if (!int.TryParse(Lcn_tam_liste[18].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when the row has an output selected.
             if (mhz_no != -1)

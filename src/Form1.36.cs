@@ -39,9 +39,9 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
 
-            // An empty LCN box is sent as 0, which becomes "000". Text that is not a number makes
-            // Convert.ToInt32 throw before anything has been sent or shifted.
-            if (Lcn_tam_liste[24].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[24].Text);
+            // An empty LCN box is sent as 0, which becomes "000". Text that is not a number ends
+            // the handler before anything has been sent or shifted.
+            if (Lcn_tam_liste[24].Text != "" && !int.TryParse(Lcn_tam_liste[24].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // SelectedIndex -1 means no modulator is chosen for this row. In that case no command
             // is sent, but the row is still removed from the list and from its receiver.
             if (yayin_gonderilecek_modulator_304 != -1)
@@ -187,7 +187,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             // An empty LCN is sent as "000".
-            if (Lcn_tam_liste[25].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[25].Text);
+            if (Lcn_tam_liste[25].Text != "" && !int.TryParse(Lcn_tam_liste[25].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Without a selected modulator, the row is still removed locally but no command is
             // sent.
             if (yayin_gonderilecek_modulator_304 != -1)
@@ -310,7 +310,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             // An empty LCN is sent as "000".
-            if (Lcn_tam_liste[26].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[26].Text);
+            if (Lcn_tam_liste[26].Text != "" && !int.TryParse(Lcn_tam_liste[26].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (yayin_gonderilecek_modulator_304 != -1)
             {
                 Send("2001SIL " + yayin_gonderen_modulator_304xx + yayin_gonderilecek_modulator_304 + yayin_gonderen_modulator_daki_kanal_no.ToString("D5")  + lcn.ToString("D3"));
@@ -429,7 +429,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
 
-            if (Lcn_tam_liste[27].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[27].Text);
+            if (Lcn_tam_liste[27].Text != "" && !int.TryParse(Lcn_tam_liste[27].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (yayin_gonderilecek_modulator_304 != -1)
             {
                 Send("2001SIL " + yayin_gonderen_modulator_304xx + yayin_gonderilecek_modulator_304 + yayin_gonderen_modulator_daki_kanal_no.ToString("D5")  + lcn.ToString("D3"));
@@ -546,7 +546,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
 
-            if (Lcn_tam_liste[28].Text != "") lcn = Convert.ToInt32(Lcn_tam_liste[28].Text);
+            if (Lcn_tam_liste[28].Text != "" && !int.TryParse(Lcn_tam_liste[28].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (yayin_gonderilecek_modulator_304 != -1)
             {
                 Send("2001SIL " + yayin_gonderen_modulator_304xx + yayin_gonderilecek_modulator_304 + yayin_gonderen_modulator_daki_kanal_no.ToString("D5")  + lcn.ToString("D3"));

@@ -29,10 +29,10 @@ namespace WindowsFormsApplication1
            // code. Anything that reads kanal_siliniyor during those changes therefore sees a
            // delete in progress. It is cleared only after the ping wait.
            kanal_siliniyor = 1;
-           // An empty LCN box is sent as 000. Any non-numeric text makes Convert.ToInt32 throw a
-           // FormatException before anything is sent.
+           // An empty LCN box is sent as 000. Any non-numeric text ends the handler before
+           // anything is sent.
            if (Lcn_tam_liste[29].Text != "")
-               lcn = Convert.ToInt32(Lcn_tam_liste[29].Text);
+               if (!int.TryParse(Lcn_tam_liste[29].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
            // A SelectedIndex of -1 means no modulator is chosen for this row, so nothing is sent
            // to the device. The local list is still compacted either way.
            if (modulator != -1)
@@ -165,7 +165,7 @@ namespace WindowsFormsApplication1
           string yayin_no = Trancievers[0].receiver_kanal_sirasi[30].Substring(1, 2);
           kanal_siliniyor = 1;
           if (Lcn_tam_liste[30].Text != "")
-              lcn = Convert.ToInt32(Lcn_tam_liste[30].Text);
+              if (!int.TryParse(Lcn_tam_liste[30].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
           // The delete command is sent only for a row with a chosen modulator. The local list is
           // compacted regardless.
           if (modulator != -1)
@@ -270,7 +270,7 @@ namespace WindowsFormsApplication1
            kanal_siliniyor = 1;
 
            if (Lcn_tam_liste[31].Text != "")
-               lcn = Convert.ToInt32(Lcn_tam_liste[31].Text);
+               if (!int.TryParse(Lcn_tam_liste[31].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
            if (modulator != -1)
            {
                // For example alici_no 1, modulator 0, servis_id 12 and lcn 0 produce "2001SIL
@@ -376,7 +376,7 @@ namespace WindowsFormsApplication1
            string yayin_no = Trancievers[0].receiver_kanal_sirasi[32].Substring(1, 2);
            kanal_siliniyor = 1;
            if (Lcn_tam_liste[32].Text != "")
-               lcn = Convert.ToInt32(Lcn_tam_liste[32].Text);
+               if (!int.TryParse(Lcn_tam_liste[32].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
            if (modulator != -1)
            {
                Send("2001SIL " + alici_no + modulator + servis_id.ToString("D5") + lcn.ToString("D3"));
@@ -474,7 +474,7 @@ namespace WindowsFormsApplication1
            string yayin_no = Trancievers[0].receiver_kanal_sirasi[33].Substring(1, 2);
           kanal_siliniyor = 1;
           if (Lcn_tam_liste[33].Text != "")
-              lcn = Convert.ToInt32(Lcn_tam_liste[33].Text);
+              if (!int.TryParse(Lcn_tam_liste[33].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
           if (modulator != -1)
           {
               // The service id is padded to five digits and the LCN to three. Values wider than

@@ -21,7 +21,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[84].Text != "")
-                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[84].Text);
+                if (!int.TryParse(Lcn_tam_liste[84].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (listbox_siradaki_index_no != -1)
                 Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
@@ -149,7 +149,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[85].Text != "")
-                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[85].Text);
+                if (!int.TryParse(Lcn_tam_liste[85].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (listbox_siradaki_index_no != -1)
                 Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
@@ -276,7 +276,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[86].Text != "")
-                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[86].Text);
+                if (!int.TryParse(Lcn_tam_liste[86].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (listbox_siradaki_index_no != -1)
                 Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
@@ -405,7 +405,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[87].Text != "")
-                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[87].Text);
+                if (!int.TryParse(Lcn_tam_liste[87].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (listbox_siradaki_index_no != -1)
                 Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
@@ -532,7 +532,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[88].Text != "")
-                lcn_degeri = Convert.ToInt32(Lcn_tam_liste[88].Text);
+                if (!int.TryParse(Lcn_tam_liste[88].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (listbox_siradaki_index_no != -1)
                 Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));

@@ -41,7 +41,7 @@ namespace WindowsFormsApplication1
 
             // An empty LCN box is sent as 0, which is formatted as "000".
             if (Lcn_tam_liste[49].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[49].Text);
+                if (!int.TryParse(Lcn_tam_liste[49].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // The controller is told only when the channel has a modulator selected (SelectedIndex
             // is not -1). The message is "2001SIL " followed by receiver, modulator, a 5-digit SID
@@ -190,7 +190,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[50].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[50].Text);
+                if (!int.TryParse(Lcn_tam_liste[50].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only when a modulator is selected. SID is padded to 5 digits and LCN to 3.
             if (silinen_yayin_modulator != -1)
                 Send("2001SIL " + silinen_yayin_alici.ToString() + silinen_yayin_modulator.ToString() + silinen_sid.ToString("D5") + lcn.ToString("D3"));
@@ -310,7 +310,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[51].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[51].Text);
+                if (!int.TryParse(Lcn_tam_liste[51].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only when a modulator is selected.
             if (silinen_yayin_modulator != -1)
                 Send("2001SIL " + silinen_yayin_alici.ToString() + silinen_yayin_modulator.ToString() + silinen_sid.ToString("D5") + lcn.ToString("D3"));
@@ -432,7 +432,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[52].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[52].Text);
+                if (!int.TryParse(Lcn_tam_liste[52].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only when a modulator is selected.
             if (silinen_yayin_modulator != -1)
                 Send("2001SIL " + silinen_yayin_alici.ToString() + silinen_yayin_modulator.ToString() + silinen_sid.ToString("D5") + lcn.ToString("D3"));
@@ -552,7 +552,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[53].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[53].Text);
+                if (!int.TryParse(Lcn_tam_liste[53].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only when a modulator is selected.
             if (silinen_yayin_modulator != -1)
                 Send("2001SIL " + silinen_yayin_alici.ToString() + silinen_yayin_modulator.ToString() + silinen_sid.ToString("D5") + lcn.ToString("D3"));

@@ -36,10 +36,10 @@ namespace WindowsFormsApplication1
             // again. It is cleared near the end of the method.
             kanal_siliniyor = 1;
 
-            // An empty LCN box is sent as 000. Any other text must parse as an integer, or
-            // Convert.ToInt32 throws before anything is sent.
+            // An empty LCN box is sent as 000. Any other text must parse as an integer, or the
+            // handler ends before anything is sent.
             if (Lcn_tam_liste[59].Text != "")
-                lcn_numarasi_ = Convert.ToInt32(Lcn_tam_liste[59].Text);
+                if (!int.TryParse(Lcn_tam_liste[59].Text, out lcn_numarasi_)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // A SelectedIndex of -1 means the row was never assigned to a modulator. In that case
             // no delete command is sent, but the rows still move and the selected count still
@@ -177,7 +177,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[60].Text != "")
-                lcn_numarasi_ = Convert.ToInt32(Lcn_tam_liste[60].Text);
+                if (!int.TryParse(Lcn_tam_liste[60].Text, out lcn_numarasi_)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxcomboboxdadurumu_ != -1)
             {
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[61].Text != "")
-                lcn_numarasi_ = Convert.ToInt32(Lcn_tam_liste[61].Text);
+                if (!int.TryParse(Lcn_tam_liste[61].Text, out lcn_numarasi_)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxcomboboxdadurumu_ != -1)
             {
@@ -392,7 +392,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[62].Text != "")
-                lcn_numarasi_ = Convert.ToInt32(Lcn_tam_liste[62].Text);
+                if (!int.TryParse(Lcn_tam_liste[62].Text, out lcn_numarasi_)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxcomboboxdadurumu_ != -1)
             {
@@ -499,7 +499,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[63].Text != "")
-                lcn_numarasi_ = Convert.ToInt32(Lcn_tam_liste[63].Text);
+                if (!int.TryParse(Lcn_tam_liste[63].Text, out lcn_numarasi_)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (remuxcomboboxdadurumu_ != -1)
             {

@@ -51,10 +51,12 @@ namespace WindowsFormsApplication1
             // being rewritten.
             kanal_siliniyor = 1; //keep alive sırasında chackbox verilerinin gönderilmesini önlemek için
 
-            // An empty LCN box is sent as 0. Any other text must parse as an integer or Convert
-            // throws before anything is sent.
+            // An empty LCN box is sent as 0. Any other text must parse as an integer or the
+            // handler ends before anything is sent.
             if (Lcn_tam_liste[64].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[64].Text);
+            {
+                if (!int.TryParse(Lcn_tam_liste[64].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+            }
             else
                 LCN = 0;
 
@@ -217,7 +219,9 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1; //keep alive sırasında chackbox verilerinin gönderilmesini önlemek için
 
             if (Lcn_tam_liste[65].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[65].Text);
+            {
+                if (!int.TryParse(Lcn_tam_liste[65].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+            }
             else
                 LCN = 0;
 
@@ -352,7 +356,9 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1; //keep alive sırasında chackbox verilerinin gönderilmesini önlemek için
 
             if (Lcn_tam_liste[66].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[66].Text);
+            {
+                if (!int.TryParse(Lcn_tam_liste[66].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+            }
             else
                 LCN = 0;
 
@@ -487,7 +493,9 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1; //keep alive sırasında chackbox verilerinin gönderilmesini önlemek için
 
             if (Lcn_tam_liste[67].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[67].Text);
+            {
+                if (!int.TryParse(Lcn_tam_liste[67].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+            }
             else
                 LCN = 0;
 
@@ -620,7 +628,9 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1; //keep alive sırasında chackbox verilerinin gönderilmesini önlemek için
 
             if (Lcn_tam_liste[68].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[68].Text);
+            {
+                if (!int.TryParse(Lcn_tam_liste[68].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+            }
             else
                 LCN = 0;
 

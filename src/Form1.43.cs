@@ -46,13 +46,13 @@ namespace WindowsFormsApplication1
             
 
             // An empty LCN box sends 000, so an explicit LCN of 0 and no LCN reach the device the
-            // same way. Text that is not a number throws FormatException before anything is sent.
-            // In the message, receiver and remux are appended without padding, the modulator index
-            // is padded to 5 digits and the LCN to 3. For example, receiver 2, remux 1, index 37
-            // and LCN 5 give "2001SIL 2100037005". No message is sent when no remux is selected,
-            // but the row is still removed locally.
+            // same way. Text that is not a number ends the handler before anything is sent. In the
+            // message, receiver and remux are appended without padding, the modulator index is
+            // padded to 5 digits and the LCN to 3. For example, receiver 2, remux 1, index 37 and
+            // LCN 5 give "2001SIL 2100037005". No message is sent when no remux is selected, but
+            // the row is still removed locally.
             if (Lcn_tam_liste[69].Text != "")  //lcn000 da verilmis  
-                tek_lcn = Convert.ToInt32(Lcn_tam_liste[69].Text);
+                if (!int.TryParse(Lcn_tam_liste[69].Text, out tek_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             //remux secilmis
             if (tek_remux != -1)
@@ -212,9 +212,10 @@ namespace WindowsFormsApplication1
 
 
 
-            // An empty LCN box sends 000; non-numeric text throws before the device is told.
+            // An empty LCN box sends 000; non-numeric text ends the handler before the device
+            // is told.
             if (Lcn_tam_liste[70].Text != "")  //lcn000 da verilmis  
-                tek_lcn = Convert.ToInt32(Lcn_tam_liste[70].Text);
+                if (!int.TryParse(Lcn_tam_liste[70].Text, out tek_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             //remux secilmis
             if (tek_remux != -1)
@@ -335,7 +336,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[71].Text != "")  //lcn000 da verilmis  
-                tek_lcn = Convert.ToInt32(Lcn_tam_liste[71].Text);
+                if (!int.TryParse(Lcn_tam_liste[71].Text, out tek_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             //remux secilmis
             if (tek_remux != -1)
@@ -455,7 +456,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[72].Text != "")  //lcn000 da verilmis  
-                tek_lcn = Convert.ToInt32(Lcn_tam_liste[72].Text);
+                if (!int.TryParse(Lcn_tam_liste[72].Text, out tek_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             //remux secilmis
             if (tek_remux != -1)
@@ -575,7 +576,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[73].Text != "")  //lcn000 da verilmis  
-                tek_lcn = Convert.ToInt32(Lcn_tam_liste[73].Text);
+                if (!int.TryParse(Lcn_tam_liste[73].Text, out tek_lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             //remux secilmis
             if (tek_remux != -1)

@@ -23,10 +23,10 @@ namespace WindowsFormsApplication1
             string str1 = this.Trancievers[0].receiver_kanal_sirasi[74].Substring(0, 1);
             string str2 = this.Trancievers[0].receiver_kanal_sirasi[74].Substring(1, 2);
             this.kanal_siliniyor = 1;
-            // With no LCN text, num3 stays 0 and is sent as "000". Non-numeric text makes
-            // Convert.ToInt32 throw before anything is sent.
+            // With no LCN text, num3 stays 0 and is sent as "000". Non-numeric text ends the
+            // handler before anything is sent.
             if (Lcn_tam_liste[74].Text != "")
-                num3 = System.Convert.ToInt32(Lcn_tam_liste[74].Text);
+                if (!int.TryParse(Lcn_tam_liste[74].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // A SelectedIndex of -1 means the row was never placed on a modulator, so nothing is
             // sent to the device. The local list is still updated. Example: num1=1,
             // selectedIndex=2, num2=123, num3=45 gives "2001SIL 1200123045". num1 and
@@ -142,7 +142,7 @@ namespace WindowsFormsApplication1
             string str2 = this.Trancievers[0].receiver_kanal_sirasi[75].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Lcn_tam_liste[75].Text != "")
-                num3 = System.Convert.ToInt32(Lcn_tam_liste[75].Text);
+                if (!int.TryParse(Lcn_tam_liste[75].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // Rows with no modulator assigned (SelectedIndex -1) are removed only locally. No
             // command is sent.
             if (selectedIndex != -1)
@@ -242,7 +242,7 @@ namespace WindowsFormsApplication1
             string str2 = this.Trancievers[0].receiver_kanal_sirasi[76].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Lcn_tam_liste[76].Text != "")
-                num3 = System.Convert.ToInt32(Lcn_tam_liste[76].Text);
+                if (!int.TryParse(Lcn_tam_liste[76].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // A delete command is sent only when the row had a modulator assigned.
             if (selectedIndex != -1)
                 this.Send("2001SIL " + (object)num1 + (object)selectedIndex + num2.ToString("D5") + num3.ToString("D3"));
@@ -341,7 +341,7 @@ namespace WindowsFormsApplication1
             string str2 = this.Trancievers[0].receiver_kanal_sirasi[77].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Lcn_tam_liste[77].Text != "")
-                num3 = System.Convert.ToInt32(Lcn_tam_liste[77].Text);
+                if (!int.TryParse(Lcn_tam_liste[77].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // Unassigned rows (SelectedIndex -1) send nothing to the device.
             if (selectedIndex != -1)
                 this.Send("2001SIL " + (object)num1 + (object)selectedIndex + num2.ToString("D5") + num3.ToString("D3"));
@@ -440,7 +440,7 @@ namespace WindowsFormsApplication1
             string str2 = this.Trancievers[0].receiver_kanal_sirasi[78].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Lcn_tam_liste[78].Text != "")
-                num3 = System.Convert.ToInt32(Lcn_tam_liste[78].Text);
+                if (!int.TryParse(Lcn_tam_liste[78].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // A command is sent only for rows with a modulator assigned.
             if (selectedIndex != -1)
                 this.Send("2001SIL " + (object)num1 + (object)selectedIndex + num2.ToString("D5") + num3.ToString("D3"));

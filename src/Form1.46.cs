@@ -38,10 +38,10 @@ namespace WindowsFormsApplication1
             // Raised before the combo boxes are rewritten below, so their change handlers can tell
             // these SelectedIndex changes come from the shift and not from the user.
             kanal_siliniyor = 1;
-            // An empty LCN box is sent as 0. Any other text must parse as an integer, or Convert
-            // throws before anything is sent or shifted.
+            // An empty LCN box is sent as 0. Any other text must parse as an integer, or the
+            // handler ends before anything is sent or shifted.
             if (Lcn_tam_liste[99].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[99].Text);
+                if (!int.TryParse(Lcn_tam_liste[99].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // The device is told only when the row has a modulator chosen. Rows with no selection
             // (-1) are removed locally only.
             if (index != -1)
@@ -176,7 +176,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[100].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[100].Text);
+                if (!int.TryParse(Lcn_tam_liste[100].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only if a modulator was selected. This uses the same format as the row 100
             // command.
             if (index != -1)
@@ -283,7 +283,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[101].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[101].Text);
+                if (!int.TryParse(Lcn_tam_liste[101].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only if a modulator was selected. This uses the same format as the row 100
             // command.
             if (index != -1)
@@ -390,7 +390,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[102].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[102].Text);
+                if (!int.TryParse(Lcn_tam_liste[102].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only if a modulator was selected. This uses the same format as the row 100
             // command.
             if (index != -1)
@@ -498,7 +498,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[103].Text != "")
-                lcn = Convert.ToInt32(Lcn_tam_liste[103].Text);
+                if (!int.TryParse(Lcn_tam_liste[103].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Sent only if a modulator was selected. This uses the same format as the row 100
             // command.
             if (index != -1)

@@ -40,10 +40,9 @@ yayin_araniyor = 1;
 
 
                     // An empty LCN box leaves the value at 0, so the command carries "000". Text
-                    // that is not a number makes Convert.ToInt32 throw before anything is sent or
-                    // shifted.
+                    // that is not a number ends the handler before anything is sent or shifted.
                     if (Lcn_tam_liste[104].Text != "")
-                        NetWorkHata = System.Convert.ToInt32(Lcn_tam_liste[104].Text);
+                        if (!int.TryParse(Lcn_tam_liste[104].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // The drop command goes out only when a remux is chosen for this row. Receiver
                     // and remux index are unpadded, the service id is padded to 5 digits and the
                     // LCN to 3. For example, receiver 2, remux 3, service 1234 and LCN 7 give
@@ -216,10 +215,10 @@ yayin_araniyor = 1;
                     kanal_siliniyor = 1;
 
 
-                    // An empty LCN is sent as "000", and non-numeric text throws before any
-                    // change.
+                    // An empty LCN is sent as "000", and non-numeric text ends the handler
+                    // before any change.
                     if (Lcn_tam_liste[105].Text != "")
-                        NetWorkHata = System.Convert.ToInt32(Lcn_tam_liste[105].Text);
+                        if (!int.TryParse(Lcn_tam_liste[105].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // Nothing is sent when row 105 has no remux selected, but the local removal
                     // still runs.
                     if (RemuxComboBoxList[105].SelectedIndex != -1)
@@ -362,7 +361,7 @@ yayin_araniyor = 1;
 
 
                     if (Lcn_tam_liste[106].Text != "")
-                        NetWorkHata = System.Convert.ToInt32(Lcn_tam_liste[106].Text);
+                        if (!int.TryParse(Lcn_tam_liste[106].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // The drop command is sent only when row 106 has a remux. The fields are the
                     // receiver, the remux index, the 5-digit service id and the 3-digit LCN.
                     if (RemuxComboBoxList[106].SelectedIndex != -1)
@@ -504,7 +503,7 @@ yayin_araniyor = 1;
 
 
                     if (Lcn_tam_liste[107].Text != "")
-                        NetWorkHata = System.Convert.ToInt32(Lcn_tam_liste[107].Text);
+                        if (!int.TryParse(Lcn_tam_liste[107].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // The drop command is sent only when row 107 has a remux selected.
                     if (RemuxComboBoxList[107].SelectedIndex != -1)
                         Send("2001SIL " + alici_no_tmp + RemuxComboBoxList[107].SelectedIndex +
@@ -645,7 +644,7 @@ yayin_araniyor = 1;
 
 
                     if (Lcn_tam_liste[108].Text != "")
-                        NetWorkHata = System.Convert.ToInt32(Lcn_tam_liste[108].Text);
+                        if (!int.TryParse(Lcn_tam_liste[108].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // The drop command is sent only when row 108 has a remux selected.
                     if (RemuxComboBoxList[108].SelectedIndex != -1)
                         Send("2001SIL " + alici_no_tmp + RemuxComboBoxList[108].SelectedIndex +

@@ -39,9 +39,9 @@ namespace WindowsFormsApplication1
 
 
             // An empty LCN box is sent as LCN 0. Any other text must parse as an integer, or
-            // Convert.ToInt32 throws before anything has been changed.
+            // the handler ends before anything has been changed.
             if (Lcn_tam_liste[109].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[109].Text);
+                if (!int.TryParse(Lcn_tam_liste[109].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
 
 
@@ -224,7 +224,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[110].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[110].Text);
+                if (!int.TryParse(Lcn_tam_liste[110].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
 
 
@@ -376,7 +376,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[111].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[111].Text);
+                if (!int.TryParse(Lcn_tam_liste[111].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
 
 
@@ -527,7 +527,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[112].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[112].Text);
+                if (!int.TryParse(Lcn_tam_liste[112].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
 
 
@@ -676,7 +676,7 @@ namespace WindowsFormsApplication1
 
 
             if (Lcn_tam_liste[113].Text != "")
-                lcn_no = Convert.ToInt32(Lcn_tam_liste[113].Text);
+                if (!int.TryParse(Lcn_tam_liste[113].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
 
 

@@ -33,8 +33,8 @@ namespace WindowsFormsApplication1
             // goes back to 0 after the ping wait.
             kanal_siliniyor = 1;
 
-            // An empty LCN box sends 0. Text that is not a number throws at Convert.ToInt32.
-            if (Lcn_tam_liste[114].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[114].Text); }
+            // An empty LCN box sends 0. Text that is not a number ends the handler.
+            if (Lcn_tam_liste[114].Text != "" && !int.TryParse(Lcn_tam_liste[114].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // The command is sent only when the row has a modulator selected (-1 means none).
             // alıcı_no and modulator_no are appended as plain digits with no padding. kanal_no is
@@ -159,7 +159,7 @@ namespace WindowsFormsApplication1
             int secilen_kanal = Convert.ToInt16(Trancievers[0].receiver_kanal_sirasi[115].Substring(1, 2));
             kanal_siliniyor = 1;
 
-            if (Lcn_tam_liste[115].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[115].Text); }
+            if (Lcn_tam_liste[115].Text != "" && !int.TryParse(Lcn_tam_liste[115].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Nothing is sent when no modulator is selected. The LCN defaults to 0 when its box is
             // empty.
@@ -262,7 +262,7 @@ namespace WindowsFormsApplication1
             int secilen_kanal = Convert.ToInt16(Trancievers[0].receiver_kanal_sirasi[116].Substring(1, 2));
             kanal_siliniyor = 1;
 
-            if (Lcn_tam_liste[116].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[116].Text); }
+            if (Lcn_tam_liste[116].Text != "" && !int.TryParse(Lcn_tam_liste[116].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when a modulator is chosen. Numbers are padded only for the channel (5
             // digits) and the LCN (3 digits).
@@ -364,7 +364,7 @@ namespace WindowsFormsApplication1
             int secilen_kanal = Convert.ToInt16(Trancievers[0].receiver_kanal_sirasi[117].Substring(1, 2));
             kanal_siliniyor = 1;
 
-            if (Lcn_tam_liste[117].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[117].Text); }
+            if (Lcn_tam_liste[117].Text != "" && !int.TryParse(Lcn_tam_liste[117].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when a modulator is selected for the row.
             if (modulator_no != -1) { Send("2001SIL " + alıcı_no + modulator_no + kanal_no.ToString("D5") + lcn.ToString("D3")); }
@@ -465,7 +465,7 @@ namespace WindowsFormsApplication1
             int secilen_kanal = Convert.ToInt16(Trancievers[0].receiver_kanal_sirasi[118].Substring(1, 2));
             kanal_siliniyor = 1;
 
-            if (Lcn_tam_liste[118].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[118].Text); }
+            if (Lcn_tam_liste[118].Text != "" && !int.TryParse(Lcn_tam_liste[118].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when a modulator is selected. The LCN falls back to 0 when its box is
             // empty.

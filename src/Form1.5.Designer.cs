@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1
             alici_data = Trancievers[0].receiver_kanal_sirasi[89];
             alici_data = alici_data.Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[89].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[89].Text); }
+            if (Lcn_tam_liste[89].Text != "" && !int.TryParse(Lcn_tam_liste[89].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (alicidaki_sirasi != -1)
             {
                 Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") +lcn_data.ToString("D3"));
@@ -128,7 +128,7 @@ namespace WindowsFormsApplication1
             alici_data = Trancievers[0].receiver_kanal_sirasi[90];
             alici_data = alici_data.Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[90].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[90].Text); }
+            if (Lcn_tam_liste[90].Text != "" && !int.TryParse(Lcn_tam_liste[90].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (alicidaki_sirasi != -1)
             {
                 Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
@@ -239,7 +239,7 @@ namespace WindowsFormsApplication1
             alici_data = Trancievers[0].receiver_kanal_sirasi[91];
             alici_data = alici_data.Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[91].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[91].Text); }
+            if (Lcn_tam_liste[91].Text != "" && !int.TryParse(Lcn_tam_liste[91].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (alicidaki_sirasi != -1)
             {
                 Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
@@ -349,7 +349,7 @@ namespace WindowsFormsApplication1
             alici_data = Trancievers[0].receiver_kanal_sirasi[92];
             alici_data = alici_data.Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[92].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[92].Text); }
+            if (Lcn_tam_liste[92].Text != "" && !int.TryParse(Lcn_tam_liste[92].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (alicidaki_sirasi != -1)
             {
                 Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
@@ -461,7 +461,7 @@ namespace WindowsFormsApplication1
             alici_data = Trancievers[0].receiver_kanal_sirasi[93];
             alici_data = alici_data.Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[93].Text != "") { lcn_data = System.Convert.ToInt32(Lcn_tam_liste[93].Text); }
+            if (Lcn_tam_liste[93].Text != "" && !int.TryParse(Lcn_tam_liste[93].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (alicidaki_sirasi != -1)
             {
                 Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));

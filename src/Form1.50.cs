@@ -44,7 +44,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
             // An empty LCN box leaves lcnh at 0, which is sent as "000".
             if (Lcn_tam_liste[119].Text != "")
-                lcnh = Convert.ToInt32(Lcn_tam_liste[119].Text);
+                if (!int.TryParse(Lcn_tam_liste[119].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // A row with no combo choice was never passed to the device, so no command is sent for
             // it.
             if (k != -1)
@@ -193,7 +193,7 @@ namespace WindowsFormsApplication1
             kn2 = Trancievers[0].receiver_kanal_sirasi[120].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[120].Text != "")
-                lcnh = Convert.ToInt32(Lcn_tam_liste[120].Text);
+                if (!int.TryParse(Lcn_tam_liste[120].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Nothing is sent when row 120 has no combo choice.
             if (k != -1)
             {
@@ -323,7 +323,7 @@ namespace WindowsFormsApplication1
             kn2 = Trancievers[0].receiver_kanal_sirasi[121].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[121].Text != "")
-                lcnh = Convert.ToInt32(Lcn_tam_liste[121].Text);
+                if (!int.TryParse(Lcn_tam_liste[121].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Rows with no combo choice are removed only from the screen, with no device command.
             if (k != -1)
             {
@@ -451,7 +451,7 @@ namespace WindowsFormsApplication1
             kn2 = Trancievers[0].receiver_kanal_sirasi[122].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[122].Text != "")
-                lcnh = Convert.ToInt32(Lcn_tam_liste[122].Text);
+                if (!int.TryParse(Lcn_tam_liste[122].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Nothing is sent when row 122 has no combo choice.
             if (k != -1)
             {
@@ -579,7 +579,7 @@ namespace WindowsFormsApplication1
             kn2 = Trancievers[0].receiver_kanal_sirasi[123].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[123].Text != "")
-                lcnh = Convert.ToInt32(Lcn_tam_liste[123].Text);
+                if (!int.TryParse(Lcn_tam_liste[123].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Nothing is sent when row 123 has no combo choice.
             if (k != -1)
             {

@@ -40,7 +40,7 @@ namespace WindowsFormsApplication1
             //124. satırı silmek istiyoruz, 125.deki 124.ye geçsin... sonrasında neyi silmiş bulduk, onu da atıyoruz.
 
             if (Lcn_tam_liste[124].Text != "")
-                lcn_index = Convert.ToInt32(Lcn_tam_liste[124].Text);
+                if (!int.TryParse(Lcn_tam_liste[124].Text, out lcn_index)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // SelectedIndex -1 means the row has no modulator chosen, so no command is sent. Only
             // the local list and counters are updated.
@@ -181,7 +181,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[125].Text != "")
-                lcn_index = Convert.ToInt32(Lcn_tam_liste[125].Text);
+                if (!int.TryParse(Lcn_tam_liste[125].Text, out lcn_index)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (conv_indexi != -1)
             {
                 string conv_str = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");
@@ -288,7 +288,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[126].Text != "")
-                lcn_index = Convert.ToInt32(Lcn_tam_liste[126].Text);
+                if (!int.TryParse(Lcn_tam_liste[126].Text, out lcn_index)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (conv_indexi != -1)
             {
                 string conv_str = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");
@@ -393,7 +393,7 @@ namespace WindowsFormsApplication1
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[127].Text != "")
-                lcn_index = Convert.ToInt32(Lcn_tam_liste[127].Text);
+                if (!int.TryParse(Lcn_tam_liste[127].Text, out lcn_index)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (conv_indexi != -1)
             {
                 string conv_str = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");

@@ -15,7 +15,7 @@ namespace WindowsFormsApplication1
             string alici_adi = Trancievers[0].receiver_kanal_sirasi[94].Substring(0,1);
             string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[94].Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[94].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[94].Text); }
+            if (Lcn_tam_liste[94].Text != "" && !int.TryParse(Lcn_tam_liste[94].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (tuner != -1)
             {
                 Send("2001SIL " + alici +"" + tuner +""+ kanal.ToString("D5") + lcn.ToString("D3"));
@@ -102,7 +102,7 @@ namespace WindowsFormsApplication1
             string alici_adi = Trancievers[0].receiver_kanal_sirasi[95].Substring(0, 1);
             string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[95].Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[95].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[95].Text); }
+            if (Lcn_tam_liste[95].Text != "" && !int.TryParse(Lcn_tam_liste[95].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (tuner != -1)
             {
                 Send("2001SIL " + alici + "" + tuner + "" + kanal.ToString("D5") + lcn.ToString("D3"));
@@ -189,7 +189,7 @@ namespace WindowsFormsApplication1
             string alici_adi = Trancievers[0].receiver_kanal_sirasi[96].Substring(0, 1);
             string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[96].Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[96].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[96].Text); }
+            if (Lcn_tam_liste[96].Text != "" && !int.TryParse(Lcn_tam_liste[96].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (tuner != -1)
             {
                 Send("2001SIL " + alici + "" + tuner + "" + kanal.ToString("D5") + lcn.ToString("D3"));
@@ -276,7 +276,7 @@ namespace WindowsFormsApplication1
             string alici_adi = Trancievers[0].receiver_kanal_sirasi[97].Substring(0, 1);
             string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[97].Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[97].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[97].Text); }
+            if (Lcn_tam_liste[97].Text != "" && !int.TryParse(Lcn_tam_liste[97].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (tuner != -1)
             {
                 Send("2001SIL " + alici + "" + tuner + "" + kanal.ToString("D5") + lcn.ToString("D3"));
@@ -363,7 +363,7 @@ namespace WindowsFormsApplication1
             string alici_adi = Trancievers[0].receiver_kanal_sirasi[98].Substring(0, 1);
             string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[98].Substring(1, 2);
             kanal_siliniyor = 1;
-            if (Lcn_tam_liste[98].Text != "") { lcn = Convert.ToInt32(Lcn_tam_liste[98].Text); }
+            if (Lcn_tam_liste[98].Text != "" && !int.TryParse(Lcn_tam_liste[98].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (tuner != -1)
             {
                 Send("2001SIL " + alici + "" + tuner + "" + kanal.ToString("D5") + lcn.ToString("D3"));

@@ -25,7 +25,7 @@ namespace WindowsFormsApplication1
                 {
                     stream_index_oku = selected_index_prev[97];
                     if (Lcn_tam_liste[97].Text != "")
-                        LCN = Convert.ToInt32(Lcn_tam_liste[97].Text);
+                        if (!int.TryParse(Lcn_tam_liste[97].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                     Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -52,7 +52,7 @@ namespace WindowsFormsApplication1
 
                 stream_index_oku = RemuxComboBoxList[97].SelectedIndex;
                 if (Lcn_tam_liste[97].Text != "")
-                    LCN = Convert.ToInt32(Lcn_tam_liste[97].Text);
+                    if (!int.TryParse(Lcn_tam_liste[97].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                 Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -132,7 +132,7 @@ namespace WindowsFormsApplication1
                 {
                     stream_index_oku = selected_index_prev[98];
                     if (Lcn_tam_liste[98].Text != "")
-                        LCN = Convert.ToInt32(Lcn_tam_liste[98].Text);
+                        if (!int.TryParse(Lcn_tam_liste[98].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                     Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -159,7 +159,7 @@ namespace WindowsFormsApplication1
 
                 stream_index_oku = RemuxComboBoxList[98].SelectedIndex;
                 if (Lcn_tam_liste[98].Text != "")
-                    LCN = Convert.ToInt32(Lcn_tam_liste[98].Text);
+                    if (!int.TryParse(Lcn_tam_liste[98].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                 Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -239,7 +239,7 @@ namespace WindowsFormsApplication1
                 {
                     stream_index_oku = selected_index_prev[99];
                     if (Lcn_tam_liste[99].Text != "")
-                        LCN = Convert.ToInt32(Lcn_tam_liste[99].Text);
+                        if (!int.TryParse(Lcn_tam_liste[99].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                     Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -266,7 +266,7 @@ namespace WindowsFormsApplication1
 
                 stream_index_oku = RemuxComboBoxList[99].SelectedIndex;
                 if (Lcn_tam_liste[99].Text != "")
-                    LCN = Convert.ToInt32(Lcn_tam_liste[99].Text);
+                    if (!int.TryParse(Lcn_tam_liste[99].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                 Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -345,7 +345,7 @@ namespace WindowsFormsApplication1
                 {
                     stream_index_oku = selected_index_prev[100];
                     if (Lcn_tam_liste[100].Text != "")
-                        LCN = Convert.ToInt32(Lcn_tam_liste[100].Text);
+                        if (!int.TryParse(Lcn_tam_liste[100].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                     Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -372,7 +372,7 @@ namespace WindowsFormsApplication1
 
                 stream_index_oku = RemuxComboBoxList[100].SelectedIndex;
                 if (Lcn_tam_liste[100].Text != "")
-                    LCN = Convert.ToInt32(Lcn_tam_liste[100].Text);
+                    if (!int.TryParse(Lcn_tam_liste[100].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                 Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -451,7 +451,7 @@ namespace WindowsFormsApplication1
                 {
                     stream_index_oku = selected_index_prev[101];
                     if (Lcn_tam_liste[101].Text != "")
-                        LCN = Convert.ToInt32(Lcn_tam_liste[101].Text);
+                        if (!int.TryParse(Lcn_tam_liste[101].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                     Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -478,7 +478,7 @@ namespace WindowsFormsApplication1
 
                 stream_index_oku = RemuxComboBoxList[101].SelectedIndex;
                 if (Lcn_tam_liste[101].Text != "")
-                    LCN = Convert.ToInt32(Lcn_tam_liste[101].Text);
+                    if (!int.TryParse(Lcn_tam_liste[101].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                 Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -558,7 +558,7 @@ namespace WindowsFormsApplication1
                 {
                     stream_index_oku = selected_index_prev[102];
                     if (Lcn_tam_liste[102].Text != "")
-                        LCN = Convert.ToInt32(Lcn_tam_liste[102].Text);
+                        if (!int.TryParse(Lcn_tam_liste[102].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                     Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
@@ -585,7 +585,7 @@ namespace WindowsFormsApplication1
 
                 stream_index_oku = RemuxComboBoxList[102].SelectedIndex;
                 if (Lcn_tam_liste[102].Text != "")
-                    LCN = Convert.ToInt32(Lcn_tam_liste[102].Text);
+                    if (!int.TryParse(Lcn_tam_liste[102].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
                 Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));

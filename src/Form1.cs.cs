@@ -39,9 +39,9 @@ namespace WindowsFormsApplication1
             // any handler they trigger.
             kanal_siliniyor = 1;
             // An empty LCN box is sent as 0, padded to "000". Any text that is not an integer
-            // makes Convert.ToInt32 throw.
+            // ends the handler.
             if (Lcn_tam_liste[54].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[54].Text);
+                if (!int.TryParse(Lcn_tam_liste[54].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // The device is only told about the delete when the channel had a remux chosen. A
             // SelectedIndex of -1 means no choice was made.
@@ -185,7 +185,7 @@ namespace WindowsFormsApplication1
             String substringlast = Trancievers[0].receiver_kanal_sirasi[55].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[55].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[55].Text);
+                if (!int.TryParse(Lcn_tam_liste[55].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (RemuxNo != -1)               //kanal eğer bir remux'a yerleştirilmişse
             {
@@ -302,7 +302,7 @@ namespace WindowsFormsApplication1
             String substringlast = Trancievers[0].receiver_kanal_sirasi[56].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[56].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[56].Text);
+                if (!int.TryParse(Lcn_tam_liste[56].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (RemuxNo != -1)               //kanal eğer bir remux'a yerleştirilmişse
             {
@@ -419,7 +419,7 @@ namespace WindowsFormsApplication1
             String substringlast = Trancievers[0].receiver_kanal_sirasi[57].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[57].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[57].Text);
+                if (!int.TryParse(Lcn_tam_liste[57].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (RemuxNo != -1)               //kanal eğer bir remux'a yerleştirilmişse
             {
@@ -536,7 +536,7 @@ namespace WindowsFormsApplication1
             String substringlast = Trancievers[0].receiver_kanal_sirasi[58].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[58].Text != "")
-                LCN = Convert.ToInt32(Lcn_tam_liste[58].Text);
+                if (!int.TryParse(Lcn_tam_liste[58].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (RemuxNo != -1)               //kanal eğer bir remux'a yerleştirilmişse
             {

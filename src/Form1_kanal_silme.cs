@@ -37,7 +37,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             // Send deletion command to receiver
-            if (Lcn_tam_liste[79].Text != "") Lcn_yedek = System.Convert.ToInt32(Lcn_tam_liste[79].Text);
+            if (Lcn_tam_liste[79].Text != "" && !int.TryParse(Lcn_tam_liste[79].Text, out Lcn_yedek)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // A SelectedIndex of -1 means the row has no modulator output, so the device gets no
             // message and only local state is cleared.
@@ -192,7 +192,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             // Send deletion command to receiver
-            if (Lcn_tam_liste[80].Text != "") Lcn_yedek = System.Convert.ToInt32(Lcn_tam_liste[80].Text);
+            if (Lcn_tam_liste[80].Text != "" && !int.TryParse(Lcn_tam_liste[80].Text, out Lcn_yedek)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (combo_yedek != -1)
             {
@@ -312,7 +312,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             // Send deletion command to receiver
-            if (Lcn_tam_liste[81].Text != "") Lcn_yedek = System.Convert.ToInt32(Lcn_tam_liste[81].Text);
+            if (Lcn_tam_liste[81].Text != "" && !int.TryParse(Lcn_tam_liste[81].Text, out Lcn_yedek)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (combo_yedek != -1)
             {
@@ -428,7 +428,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             // Send deletion command to receiver
-            if (Lcn_tam_liste[82].Text != "") Lcn_yedek = System.Convert.ToInt32(Lcn_tam_liste[82].Text);
+            if (Lcn_tam_liste[82].Text != "" && !int.TryParse(Lcn_tam_liste[82].Text, out Lcn_yedek)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (combo_yedek != -1)
             {
@@ -544,7 +544,7 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             // Send deletion command to receiver
-            if (Lcn_tam_liste[83].Text != "") Lcn_yedek = System.Convert.ToInt32(Lcn_tam_liste[83].Text);
+            if (Lcn_tam_liste[83].Text != "" && !int.TryParse(Lcn_tam_liste[83].Text, out Lcn_yedek)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             if (combo_yedek != -1)
             {
