@@ -10,9 +10,9 @@ namespace WindowsFormsApplication1
       {
           foreach (System.Net.NetworkInformation.NetworkInterface n in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
           {
-              // Adapter state is not checked here, so a disconnected Ethernet adapter that still
-              // holds an IPv4 address can be picked; the first match in enumeration order wins.
-              if (n.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Ethernet)
+              // Only an adapter that is up counts, the one that IPuyari's netsh call sets; the
+              // first match in enumeration order wins.
+              if (n.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up && n.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Ethernet)
               {
                   foreach (System.Net.NetworkInformation.UnicastIPAddressInformation ip in n.GetIPProperties().UnicastAddresses)
                   {
