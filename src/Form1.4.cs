@@ -275,6 +275,9 @@ RemuxTextboxList.Add(textBox_remux125);
 RemuxTextboxList.Add(textBox_remux126);
 RemuxTextboxList.Add(textBox_remux127);
 RemuxTextboxList.Add(textBox_remux128);
+// Index 128 is the always-empty slot after the last row, as in RemuxComboBoxList: the shifts
+// that copy row i + 1 into row i reach it when all 128 rows are filled.
+RemuxTextboxList.Add(new TextBox());
 }
 
 /// <summary>
@@ -415,6 +418,9 @@ Lcn_tam_liste.Add(textBox_lcn125);
 Lcn_tam_liste.Add(textBox_lcn126);
 Lcn_tam_liste.Add(textBox_lcn127);
 Lcn_tam_liste.Add(textBox_lcn128);
+// Index 128 is the always-empty slot after the last row, as in RemuxComboBoxList: the shifts
+// that copy row i + 1 into row i reach it when all 128 rows are filled.
+Lcn_tam_liste.Add(new TextBox());
 }
 
 /// <summary>
