@@ -67,6 +67,23 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Sayi_olmayan_lcn_ile_modulator_degisimi_ve_silme_gondermez_sonraki_atamalar_calisir()
+        {
+            Hazirla();
+            Sec(3);
+            Sec(4);
+            Modulator(0, 1);
+            p.Calistir(() => Form1.Lcn_tam_liste[0].Text = "1a");
+            p.Cihaz.KomutlariTemizle();
+            Modulator(0, 2);
+            p.Olay("buttonKanalSil1_Click_1", null);
+            Assert.DoesNotContain(p.Cihaz.AlinanKomutlar(), k => k.StartsWith("2001S"));
+            Assert.Equal(0, p.Alan<int>("yayin_araniyor") + p.Alan<int>("kanal_siliniyor"));
+            Modulator(1, 3);
+            Assert.Equal(new[] { "r3 m1 SID 4004 LCN 0", "r3 m3 SID 4005 LCN 0" }, p.Cihaz.Atamalar().Select(a => a.ToString()));
+        }
+
+        [Fact]
         public void Satir_40_ve_90_modulator_secimi_kendi_satirina_bosluksuz_uygulanir()
         {
             p.Bosalt();
