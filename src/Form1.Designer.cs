@@ -1,652 +1,1945 @@
-using System;
-using System.Drawing;
-using System.Net.NetworkInformation;
-using System.Windows.Forms;
-using System.Net.Sockets;
-using System.Threading;
-
 namespace WindowsFormsApplication1
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        private void comboBox_verici98_SelectedIndexChanged_1(object sender, EventArgs e)
+        private void InitializeComponent()
         {
-            yayin_araniyor = 1;
-
-            int alıcı_numarasi = Trancievers[0].alıcı_no[97];
-            int stream_index_oku = RemuxComboBoxList[97].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[97];
-            int LCN = 0;
-
-
-            if (kanal_siliniyor != 1 && selected_index_prev[97] != RemuxComboBoxList[97].SelectedIndex)
-            {
-                if (selected_index_prev[97] != -1)
-                {
-                    stream_index_oku = selected_index_prev[97];
-                    if (Lcn_tam_liste[97].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[97].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                    tabPage2.Enabled = false;
-                    Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500);
-
-                    try
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-                    catch (Exception) { }
-
-                    while (DonenCevap.Status != IPStatus.Success)
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-
-                    tabPage2.Enabled = true;
-                    Cursor.Current = Cursors.Default;
-                }
-
-                stream_index_oku = RemuxComboBoxList[97].SelectedIndex;
-                if (Lcn_tam_liste[97].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[97].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                tabPage2.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Thread.Sleep(500);
-
-                try
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                catch (Exception) { }
-
-                while (DonenCevap.Status != IPStatus.Success)
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                tabPage2.Enabled = true;
-                Cursor.Current = Cursors.Default;
-
-
-                string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
-                Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[97].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[97].Substring(1, 2);
-
-                switch (Convert.ToInt16(Secilen_Receiver))
-                {
-                    case 0:
-                        if (selected_index_prev[97] == -1)
-                            modulatordeki_yayin_sayisi_alici1++;
-                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 1:
-                        if (selected_index_prev[97] == -1)
-                            modulatordeki_yayin_sayisi_alici2++;
-                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 2:
-                        if (selected_index_prev[97] == -1)
-                            modulatordeki_yayin_sayisi_alici3++;
-                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 3:
-                        if (selected_index_prev[97] == -1)
-                            modulatordeki_yayin_sayisi_alici4++;
-                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    default:
-                        break;
-                }
-            }
-            yayin_araniyor = 0;
-            selected_index_prev[97] = RemuxComboBoxList[97].SelectedIndex;
+            this.components = new System.ComponentModel.Container();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.dosyaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kurulumuKaydetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.okuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cikToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.araclarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fabrikaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.veltenixYazılımGüncellmesiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.yardimToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.hakkindaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.panel_remuxlistesi = new System.Windows.Forms.Panel();
+            this.buttonKanalSil98 = new System.Windows.Forms.Button();
+            this.buttonKanalSil114 = new System.Windows.Forms.Button();
+            this.buttonKanalSil100 = new System.Windows.Forms.Button();
+            this.buttonKanalSil79 = new System.Windows.Forms.Button();
+            this.buttonKanalSil60 = new System.Windows.Forms.Button();
+            this.buttonKanalSil97 = new System.Windows.Forms.Button();
+            this.buttonKanalSil41 = new System.Windows.Forms.Button();
+            this.buttonKanalSil113 = new System.Windows.Forms.Button();
+            this.buttonKanalSil99 = new System.Windows.Forms.Button();
+            this.buttonKanalSil78 = new System.Windows.Forms.Button();
+            this.buttonKanalSil22 = new System.Windows.Forms.Button();
+            this.buttonKanalSil59 = new System.Windows.Forms.Button();
+            this.buttonKanalSil96 = new System.Windows.Forms.Button();
+            this.buttonKanalSil40 = new System.Windows.Forms.Button();
+            this.buttonKanalSil77 = new System.Windows.Forms.Button();
+            this.buttonKanalSil21 = new System.Windows.Forms.Button();
+            this.buttonKanalSil58 = new System.Windows.Forms.Button();
+            this.buttonKanalSil95 = new System.Windows.Forms.Button();
+            this.buttonKanalSil39 = new System.Windows.Forms.Button();
+            this.buttonKanalSil76 = new System.Windows.Forms.Button();
+            this.buttonKanalSil20 = new System.Windows.Forms.Button();
+            this.buttonKanalSil57 = new System.Windows.Forms.Button();
+            this.buttonKanalSil38 = new System.Windows.Forms.Button();
+            this.buttonKanalSil19 = new System.Windows.Forms.Button();
+            this.buttonKanalSil94 = new System.Windows.Forms.Button();
+            this.buttonKanalSil75 = new System.Windows.Forms.Button();
+            this.buttonKanalSil93 = new System.Windows.Forms.Button();
+            this.buttonKanalSil56 = new System.Windows.Forms.Button();
+            this.buttonKanalSil74 = new System.Windows.Forms.Button();
+            this.buttonKanalSil37 = new System.Windows.Forms.Button();
+            this.buttonKanalSil55 = new System.Windows.Forms.Button();
+            this.buttonKanalSil92 = new System.Windows.Forms.Button();
+            this.buttonKanalSil18 = new System.Windows.Forms.Button();
+            this.buttonKanalSil73 = new System.Windows.Forms.Button();
+            this.buttonKanalSil36 = new System.Windows.Forms.Button();
+            this.buttonKanalSil54 = new System.Windows.Forms.Button();
+            this.buttonKanalSil128 = new System.Windows.Forms.Button();
+            this.buttonKanalSil126 = new System.Windows.Forms.Button();
+            this.buttonKanalSil112 = new System.Windows.Forms.Button();
+            this.buttonKanalSil91 = new System.Windows.Forms.Button();
+            this.buttonKanalSil17 = new System.Windows.Forms.Button();
+            this.buttonKanalSil72 = new System.Windows.Forms.Button();
+            this.buttonKanalSil35 = new System.Windows.Forms.Button();
+            this.buttonKanalSil53 = new System.Windows.Forms.Button();
+            this.buttonKanalSil127 = new System.Windows.Forms.Button();
+            this.buttonKanalSil125 = new System.Windows.Forms.Button();
+            this.buttonKanalSil111 = new System.Windows.Forms.Button();
+            this.buttonKanalSil90 = new System.Windows.Forms.Button();
+            this.buttonKanalSil16 = new System.Windows.Forms.Button();
+            this.buttonKanalSil71 = new System.Windows.Forms.Button();
+            this.buttonKanalSil34 = new System.Windows.Forms.Button();
+            this.buttonKanalSil52 = new System.Windows.Forms.Button();
+            this.buttonKanalSil124 = new System.Windows.Forms.Button();
+            this.buttonKanalSil110 = new System.Windows.Forms.Button();
+            this.buttonKanalSil89 = new System.Windows.Forms.Button();
+            this.buttonKanalSil15 = new System.Windows.Forms.Button();
+            this.buttonKanalSil70 = new System.Windows.Forms.Button();
+            this.buttonKanalSil33 = new System.Windows.Forms.Button();
+            this.buttonKanalSil51 = new System.Windows.Forms.Button();
+            this.buttonKanalSil123 = new System.Windows.Forms.Button();
+            this.buttonKanalSil109 = new System.Windows.Forms.Button();
+            this.buttonKanalSil88 = new System.Windows.Forms.Button();
+            this.buttonKanalSil14 = new System.Windows.Forms.Button();
+            this.buttonKanalSil69 = new System.Windows.Forms.Button();
+            this.buttonKanalSil32 = new System.Windows.Forms.Button();
+            this.buttonKanalSil122 = new System.Windows.Forms.Button();
+            this.buttonKanalSil108 = new System.Windows.Forms.Button();
+            this.buttonKanalSil50 = new System.Windows.Forms.Button();
+            this.buttonKanalSil87 = new System.Windows.Forms.Button();
+            this.buttonKanalSil13 = new System.Windows.Forms.Button();
+            this.buttonKanalSil68 = new System.Windows.Forms.Button();
+            this.buttonKanalSil31 = new System.Windows.Forms.Button();
+            this.buttonKanalSil121 = new System.Windows.Forms.Button();
+            this.buttonKanalSil107 = new System.Windows.Forms.Button();
+            this.buttonKanalSil49 = new System.Windows.Forms.Button();
+            this.buttonKanalSil86 = new System.Windows.Forms.Button();
+            this.buttonKanalSil12 = new System.Windows.Forms.Button();
+            this.buttonKanalSil67 = new System.Windows.Forms.Button();
+            this.buttonKanalSil120 = new System.Windows.Forms.Button();
+            this.buttonKanalSil30 = new System.Windows.Forms.Button();
+            this.buttonKanalSil106 = new System.Windows.Forms.Button();
+            this.buttonKanalSil48 = new System.Windows.Forms.Button();
+            this.buttonKanalSil85 = new System.Windows.Forms.Button();
+            this.buttonKanalSil11 = new System.Windows.Forms.Button();
+            this.buttonKanalSil66 = new System.Windows.Forms.Button();
+            this.buttonKanalSil29 = new System.Windows.Forms.Button();
+            this.buttonKanalSil47 = new System.Windows.Forms.Button();
+            this.buttonKanalSil10 = new System.Windows.Forms.Button();
+            this.buttonKanalSil119 = new System.Windows.Forms.Button();
+            this.buttonKanalSil28 = new System.Windows.Forms.Button();
+            this.buttonKanalSil105 = new System.Windows.Forms.Button();
+            this.buttonKanalSil84 = new System.Windows.Forms.Button();
+            this.buttonKanalSil9 = new System.Windows.Forms.Button();
+            this.buttonKanalSil65 = new System.Windows.Forms.Button();
+            this.buttonKanalSil118 = new System.Windows.Forms.Button();
+            this.buttonKanalSil104 = new System.Windows.Forms.Button();
+            this.buttonKanalSil46 = new System.Windows.Forms.Button();
+            this.buttonKanalSil83 = new System.Windows.Forms.Button();
+            this.buttonKanalSil64 = new System.Windows.Forms.Button();
+            this.buttonKanalSil117 = new System.Windows.Forms.Button();
+            this.buttonKanalSil27 = new System.Windows.Forms.Button();
+            this.buttonKanalSil103 = new System.Windows.Forms.Button();
+            this.buttonKanalSil45 = new System.Windows.Forms.Button();
+            this.buttonKanalSil82 = new System.Windows.Forms.Button();
+            this.buttonKanalSil8 = new System.Windows.Forms.Button();
+            this.buttonKanalSil63 = new System.Windows.Forms.Button();
+            this.buttonKanalSil116 = new System.Windows.Forms.Button();
+            this.buttonKanalSil26 = new System.Windows.Forms.Button();
+            this.buttonKanalSil102 = new System.Windows.Forms.Button();
+            this.buttonKanalSil44 = new System.Windows.Forms.Button();
+            this.buttonKanalSil81 = new System.Windows.Forms.Button();
+            this.buttonKanalSil7 = new System.Windows.Forms.Button();
+            this.buttonKanalSil62 = new System.Windows.Forms.Button();
+            this.buttonKanalSil115 = new System.Windows.Forms.Button();
+            this.buttonKanalSil25 = new System.Windows.Forms.Button();
+            this.buttonKanalSil101 = new System.Windows.Forms.Button();
+            this.buttonKanalSil43 = new System.Windows.Forms.Button();
+            this.buttonKanalSil80 = new System.Windows.Forms.Button();
+            this.buttonKanalSil6 = new System.Windows.Forms.Button();
+            this.buttonKanalSil61 = new System.Windows.Forms.Button();
+            this.buttonKanalSil24 = new System.Windows.Forms.Button();
+            this.buttonKanalSil42 = new System.Windows.Forms.Button();
+            this.buttonKanalSil5 = new System.Windows.Forms.Button();
+            this.buttonKanalSil23 = new System.Windows.Forms.Button();
+            this.buttonKanalSil4 = new System.Windows.Forms.Button();
+            this.buttonKanalSil3 = new System.Windows.Forms.Button();
+            this.buttonKanalSil2 = new System.Windows.Forms.Button();
+            this.buttonKanalSil1 = new System.Windows.Forms.Button();
+            this.textBox_remuxkanal64 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici1 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal62 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal47 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn64 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn115 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal54 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn113 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal32 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn123 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn109 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici44 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn127 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn111 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn119 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal58 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn89 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn116 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn121 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal39 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn107 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn125 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn117 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici109 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici95 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal63 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici93 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici123 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici117 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn87 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici103 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici127 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn105 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici121 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn63 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici107 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici113 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici89 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici110 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici99 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici96 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal60 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn97 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn83 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal24 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn122 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn114 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici43 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn101 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici115 = new System.Windows.Forms.ComboBox();
+            this.textBox_remux128 = new System.Windows.Forms.TextBox();
+            this.textBox_remux126 = new System.Windows.Forms.TextBox();
+            this.textBox_remux116 = new System.Windows.Forms.TextBox();
+            this.textBox_remux106 = new System.Windows.Forms.TextBox();
+            this.textBox_remux96 = new System.Windows.Forms.TextBox();
+            this.textBox_remux64 = new System.Windows.Forms.TextBox();
+            this.textBox_remux32 = new System.Windows.Forms.TextBox();
+            this.textBox_remux80 = new System.Windows.Forms.TextBox();
+            this.textBox_remux48 = new System.Windows.Forms.TextBox();
+            this.textBox_remux16 = new System.Windows.Forms.TextBox();
+            this.textBox_remux118 = new System.Windows.Forms.TextBox();
+            this.textBox_remux108 = new System.Windows.Forms.TextBox();
+            this.textBox_remux98 = new System.Windows.Forms.TextBox();
+            this.textBox_remux88 = new System.Windows.Forms.TextBox();
+            this.textBox_remux56 = new System.Windows.Forms.TextBox();
+            this.textBox_remux24 = new System.Windows.Forms.TextBox();
+            this.textBox_remux72 = new System.Windows.Forms.TextBox();
+            this.textBox_remux40 = new System.Windows.Forms.TextBox();
+            this.textBox_remux8 = new System.Windows.Forms.TextBox();
+            this.textBox_remux122 = new System.Windows.Forms.TextBox();
+            this.textBox_remux112 = new System.Windows.Forms.TextBox();
+            this.textBox_remux102 = new System.Windows.Forms.TextBox();
+            this.textBox_remux92 = new System.Windows.Forms.TextBox();
+            this.textBox_remux60 = new System.Windows.Forms.TextBox();
+            this.textBox_remux28 = new System.Windows.Forms.TextBox();
+            this.textBox_remux76 = new System.Windows.Forms.TextBox();
+            this.textBox_remux44 = new System.Windows.Forms.TextBox();
+            this.textBox_remux12 = new System.Windows.Forms.TextBox();
+            this.textBox_remux84 = new System.Windows.Forms.TextBox();
+            this.textBox_remux52 = new System.Windows.Forms.TextBox();
+            this.textBox_remux20 = new System.Windows.Forms.TextBox();
+            this.textBox_remux68 = new System.Windows.Forms.TextBox();
+            this.textBox_remux36 = new System.Windows.Forms.TextBox();
+            this.textBox_remux4 = new System.Windows.Forms.TextBox();
+            this.textBox_remux127 = new System.Windows.Forms.TextBox();
+            this.textBox_remux125 = new System.Windows.Forms.TextBox();
+            this.textBox_remux115 = new System.Windows.Forms.TextBox();
+            this.textBox_remux105 = new System.Windows.Forms.TextBox();
+            this.textBox_remux95 = new System.Windows.Forms.TextBox();
+            this.textBox_remux63 = new System.Windows.Forms.TextBox();
+            this.textBox_remux31 = new System.Windows.Forms.TextBox();
+            this.textBox_remux79 = new System.Windows.Forms.TextBox();
+            this.textBox_remux47 = new System.Windows.Forms.TextBox();
+            this.textBox_remux15 = new System.Windows.Forms.TextBox();
+            this.textBox_remux117 = new System.Windows.Forms.TextBox();
+            this.textBox_remux107 = new System.Windows.Forms.TextBox();
+            this.textBox_remux97 = new System.Windows.Forms.TextBox();
+            this.textBox_remux87 = new System.Windows.Forms.TextBox();
+            this.textBox_remux55 = new System.Windows.Forms.TextBox();
+            this.textBox_remux23 = new System.Windows.Forms.TextBox();
+            this.textBox_remux121 = new System.Windows.Forms.TextBox();
+            this.textBox_remux71 = new System.Windows.Forms.TextBox();
+            this.textBox_remux111 = new System.Windows.Forms.TextBox();
+            this.textBox_remux39 = new System.Windows.Forms.TextBox();
+            this.textBox_remux101 = new System.Windows.Forms.TextBox();
+            this.textBox_remux7 = new System.Windows.Forms.TextBox();
+            this.textBox_remux91 = new System.Windows.Forms.TextBox();
+            this.textBox_remux59 = new System.Windows.Forms.TextBox();
+            this.textBox_remux27 = new System.Windows.Forms.TextBox();
+            this.textBox_remux75 = new System.Windows.Forms.TextBox();
+            this.textBox_remux43 = new System.Windows.Forms.TextBox();
+            this.textBox_remux11 = new System.Windows.Forms.TextBox();
+            this.textBox_remux83 = new System.Windows.Forms.TextBox();
+            this.textBox_remux51 = new System.Windows.Forms.TextBox();
+            this.textBox_remux124 = new System.Windows.Forms.TextBox();
+            this.textBox_remux67 = new System.Windows.Forms.TextBox();
+            this.textBox_remux114 = new System.Windows.Forms.TextBox();
+            this.textBox_remux19 = new System.Windows.Forms.TextBox();
+            this.textBox_remux104 = new System.Windows.Forms.TextBox();
+            this.textBox_remux35 = new System.Windows.Forms.TextBox();
+            this.textBox_remux94 = new System.Windows.Forms.TextBox();
+            this.textBox_remux3 = new System.Windows.Forms.TextBox();
+            this.textBox_remux62 = new System.Windows.Forms.TextBox();
+            this.textBox_remux78 = new System.Windows.Forms.TextBox();
+            this.textBox_remux30 = new System.Windows.Forms.TextBox();
+            this.textBox_remux46 = new System.Windows.Forms.TextBox();
+            this.textBox_remux86 = new System.Windows.Forms.TextBox();
+            this.textBox_remux14 = new System.Windows.Forms.TextBox();
+            this.textBox_remux54 = new System.Windows.Forms.TextBox();
+            this.textBox_remux120 = new System.Windows.Forms.TextBox();
+            this.textBox_remux70 = new System.Windows.Forms.TextBox();
+            this.textBox_remux110 = new System.Windows.Forms.TextBox();
+            this.textBox_remux22 = new System.Windows.Forms.TextBox();
+            this.textBox_remux100 = new System.Windows.Forms.TextBox();
+            this.textBox_remux38 = new System.Windows.Forms.TextBox();
+            this.textBox_remux90 = new System.Windows.Forms.TextBox();
+            this.textBox_remux6 = new System.Windows.Forms.TextBox();
+            this.textBox_remux58 = new System.Windows.Forms.TextBox();
+            this.textBox_remux74 = new System.Windows.Forms.TextBox();
+            this.textBox_remux26 = new System.Windows.Forms.TextBox();
+            this.textBox_remux42 = new System.Windows.Forms.TextBox();
+            this.textBox_remux82 = new System.Windows.Forms.TextBox();
+            this.textBox_remux10 = new System.Windows.Forms.TextBox();
+            this.textBox_remux50 = new System.Windows.Forms.TextBox();
+            this.textBox_remux123 = new System.Windows.Forms.TextBox();
+            this.textBox_remux66 = new System.Windows.Forms.TextBox();
+            this.textBox_remux113 = new System.Windows.Forms.TextBox();
+            this.textBox_remux18 = new System.Windows.Forms.TextBox();
+            this.textBox_remux103 = new System.Windows.Forms.TextBox();
+            this.textBox_remux34 = new System.Windows.Forms.TextBox();
+            this.textBox_remux93 = new System.Windows.Forms.TextBox();
+            this.textBox_remux2 = new System.Windows.Forms.TextBox();
+            this.textBox_remux61 = new System.Windows.Forms.TextBox();
+            this.textBox_remux77 = new System.Windows.Forms.TextBox();
+            this.textBox_remux29 = new System.Windows.Forms.TextBox();
+            this.textBox_remux45 = new System.Windows.Forms.TextBox();
+            this.textBox_remux85 = new System.Windows.Forms.TextBox();
+            this.textBox_remux13 = new System.Windows.Forms.TextBox();
+            this.textBox_remux119 = new System.Windows.Forms.TextBox();
+            this.textBox_remux69 = new System.Windows.Forms.TextBox();
+            this.textBox_remux109 = new System.Windows.Forms.TextBox();
+            this.textBox_remux53 = new System.Windows.Forms.TextBox();
+            this.textBox_remux99 = new System.Windows.Forms.TextBox();
+            this.textBox_remux37 = new System.Windows.Forms.TextBox();
+            this.textBox_remux89 = new System.Windows.Forms.TextBox();
+            this.textBox_remux21 = new System.Windows.Forms.TextBox();
+            this.textBox_remux57 = new System.Windows.Forms.TextBox();
+            this.textBox_remux73 = new System.Windows.Forms.TextBox();
+            this.textBox_remux5 = new System.Windows.Forms.TextBox();
+            this.textBox_remux41 = new System.Windows.Forms.TextBox();
+            this.textBox_remux81 = new System.Windows.Forms.TextBox();
+            this.textBox_remux25 = new System.Windows.Forms.TextBox();
+            this.textBox_remux49 = new System.Windows.Forms.TextBox();
+            this.textBox_remux65 = new System.Windows.Forms.TextBox();
+            this.textBox_remux9 = new System.Windows.Forms.TextBox();
+            this.textBox_remux33 = new System.Windows.Forms.TextBox();
+            this.textBox_remux17 = new System.Windows.Forms.TextBox();
+            this.textBox_remux1 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici101 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici94 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn126 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal50 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn118 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn112 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici116 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn85 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici125 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici102 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici119 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn93 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici105 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici111 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal43 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici97 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn103 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn128 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal56 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici126 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn120 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici120 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici91 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici106 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici112 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn90 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici128 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici98 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici122 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn95 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici108 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici114 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal28 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici100 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn108 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn81 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici124 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn124 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici118 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn99 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici104 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn62 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici92 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal65 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn91 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici69 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici87 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal45 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici85 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici67 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal52 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici77 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn79 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn110 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal16 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici81 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici63 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici88 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn58 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici73 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici70 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici90 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal35 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn71 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn60 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn106 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal30 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici86 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn104 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal48 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn96 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn88 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn56 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn75 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici83 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal41 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici75 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici68 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn100 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici42 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn92 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn86 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici84 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal20 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici76 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn67 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici79 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn54 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici71 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn47 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn77 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn102 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici38 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn94 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici65 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici80 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal26 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici72 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn69 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici82 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal61 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici74 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn82 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal37 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn98 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn73 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici78 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn50 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici66 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal8 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn65 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn61 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici61 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn43 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici59 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal57 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn32 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici51 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn52 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn84 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn45 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici55 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici40 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici62 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal22 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici47 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn57 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici64 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal33 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn48 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn41 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn80 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici41 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn28 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici60 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici36 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn78 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici27 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn70 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici34 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal12 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal59 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici57 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn39 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici49 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn59 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn74 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn30 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn66 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici30 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici58 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici23 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici50 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici37 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici53 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal18 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici45 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici39 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal46 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal53 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn76 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn26 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn68 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal55 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici54 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn35 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici46 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn55 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici56 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal4 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici48 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici35 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn46 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn72 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn53 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici52 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici12 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal49 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal42 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici32 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn24 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn49 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn37 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici33 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici8 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici28 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici25 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal51 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal14 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn51 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn42 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici29 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal31 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici31 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn33 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn20 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici26 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn31 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici21 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal6 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici19 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal27 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal44 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn22 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn44 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici10 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici15 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal10 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici22 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn27 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici24 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn18 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal38 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici11 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal40 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn40 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici6 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici20 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici4 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn38 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal29 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal34 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn16 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici17 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn29 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn34 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec20 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici18 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici7 = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici13 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn8 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal36 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici9 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn36 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal23 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici14 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal25 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici16 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn25 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn12 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici5 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn23 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn4 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal19 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn14 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici2 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn6 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn19 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn10 = new System.Windows.Forms.TextBox();
+            this.comboBox_verici3 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn2 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec18 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec16 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal21 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec8 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn21 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec12 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec19 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec4 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec21 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal15 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal17 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn17 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal7 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec17 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn15 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn7 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal11 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal3 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec14 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec6 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn11 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn3 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec15 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec7 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec10 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal13 = new System.Windows.Forms.TextBox();
+            this.textBox_remuxkanal5 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn13 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn5 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec11 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec3 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec13 = new System.Windows.Forms.ComboBox();
+            this.comboBox_vericisec5 = new System.Windows.Forms.ComboBox();
+            this.textBox_remuxkanal9 = new System.Windows.Forms.TextBox();
+            this.textBox_lcn9 = new System.Windows.Forms.TextBox();
+            this.comboBox_vericisec9 = new System.Windows.Forms.ComboBox();
+            this.textBox_lcn1 = new System.Windows.Forms.TextBox();
+            this.panel_verici_gonder = new System.Windows.Forms.Panel();
+            this.pictureBox_listeyi_temizle = new System.Windows.Forms.PictureBox();
+            this.pictureBox_data_yogunlugu_guncelle = new System.Windows.Forms.PictureBox();
+            this.progressBar_anlik4 = new System.Windows.Forms.ProgressBar();
+            this.progressBar_anlik3 = new System.Windows.Forms.ProgressBar();
+            this.progressBar_anlik2 = new System.Windows.Forms.ProgressBar();
+            this.progressBar_anlik1 = new System.Windows.Forms.ProgressBar();
+            this.Label_modulator_uyari4 = new System.Windows.Forms.Label();
+            this.Label_modulator_uyari3 = new System.Windows.Forms.Label();
+            this.Label_modulator_uyari2 = new System.Windows.Forms.Label();
+            this.Label_modulator_uyari1 = new System.Windows.Forms.Label();
+            anlik_veri_yuzde_4 = new System.Windows.Forms.Label();
+            anlik_veri_yuzde_3 = new System.Windows.Forms.Label();
+            anlik_veri_yuzde_2 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            anlik_veri_yuzde_1 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.panel_tvgonder = new System.Windows.Forms.Panel();
+            this.pictureBox_Kurulumu_Tamamla = new System.Windows.Forms.PictureBox();
+            this.pictureBox_degisiklikleri_uygula = new System.Windows.Forms.PictureBox();
+            this.label29 = new System.Windows.Forms.Label();
+            textBox_ModSr = new System.Windows.Forms.TextBox();
+            comboBoxQAM = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.comboBox_verici4seviye = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici3seviye = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici2seviye = new System.Windows.Forms.ComboBox();
+            this.comboBox_verici1seviye = new System.Windows.Forms.ComboBox();
+            this.textBox_vericifreq4 = new System.Windows.Forms.TextBox();
+            this.textBox_vericifreq3 = new System.Windows.Forms.TextBox();
+            this.textBox_vericifreq2 = new System.Windows.Forms.TextBox();
+            this.label57 = new System.Windows.Forms.Label();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.label54 = new System.Windows.Forms.Label();
+            this.comboBox_verici_baslangicfreq = new System.Windows.Forms.ComboBox();
+            this.checkBox_verici4 = new System.Windows.Forms.CheckBox();
+            this.checkBox_verici3 = new System.Windows.Forms.CheckBox();
+            this.checkBox_verici2 = new System.Windows.Forms.CheckBox();
+            this.checkBox_verici1 = new System.Windows.Forms.CheckBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.button4 = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button_tvgonder = new System.Windows.Forms.Button();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.panel_alici2 = new System.Windows.Forms.Panel();
+            this.pictureBox_yayin_ara_2 = new System.Windows.Forms.PictureBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.radioButton_lnbpwrOff2 = new System.Windows.Forms.RadioButton();
+            radioButton_lnbpwrOn2 = new System.Windows.Forms.RadioButton();
+            this.label9 = new System.Windows.Forms.Label();
+            this.yuzdeLabelSeviye2 = new System.Windows.Forms.Label();
+            this.yuzdeLabelKalite2 = new System.Windows.Forms.Label();
+            this.panel_kanallistesi2 = new System.Windows.Forms.Panel();
+            this.textBox_alici2kanal50 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal49 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal48 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal47 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal46 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal45 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal44 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal43 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal42 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal41 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal40 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal39 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal38 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal37 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal36 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal35 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal34 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal33 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal1 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal32 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal31 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal30 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal29 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal28 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal27 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal26 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal25 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal24 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal23 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal22 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal21 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal20 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal19 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal18 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal17 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal16 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal15 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal14 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal13 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal12 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal11 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal10 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal9 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal8 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal7 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal6 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal5 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal4 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal3 = new System.Windows.Forms.TextBox();
+            this.textBox_alici2kanal2 = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            comboBox_pol2 = new System.Windows.Forms.ComboBox();
+            comboBox_diseqc2 = new System.Windows.Forms.ComboBox();
+            textBox_freq2 = new System.Windows.Forms.TextBox();
+            textBox_sembol2 = new System.Windows.Forms.TextBox();
+            this.progressBar_seviye2 = new System.Windows.Forms.ProgressBar();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label67 = new System.Windows.Forms.Label();
+            this.label68 = new System.Windows.Forms.Label();
+            this.progressBar_kalite2 = new System.Windows.Forms.ProgressBar();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.label17 = new System.Windows.Forms.Label();
+            this.Bulunan_Kanal_say2 = new System.Windows.Forms.Label();
+            this.Secilen_Yayin_say2 = new System.Windows.Forms.Label();
+            this.panel_alici3 = new System.Windows.Forms.Panel();
+            this.pictureBox_yayin_ara_3 = new System.Windows.Forms.PictureBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.radioButton_lnbpwrOff3 = new System.Windows.Forms.RadioButton();
+            radioButton_lnbpwrOn3 = new System.Windows.Forms.RadioButton();
+            this.label23 = new System.Windows.Forms.Label();
+            this.yuzdeLabelKalite3 = new System.Windows.Forms.Label();
+            this.yuzdeLabelSeviye3 = new System.Windows.Forms.Label();
+            this.panel_kanallistesi3 = new System.Windows.Forms.Panel();
+            this.textBox_alici3kanal50 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal49 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal48 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal47 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal46 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal45 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal44 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal43 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal42 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal41 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal40 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal39 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal38 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal37 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal36 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal35 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal34 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal33 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal1 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal32 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal31 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal30 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal29 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal28 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal27 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal26 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal25 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal24 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal23 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal22 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal21 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal20 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal19 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal18 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal17 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal16 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal15 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal14 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal13 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal12 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal11 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal10 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal9 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal8 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal7 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal6 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal5 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal4 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal3 = new System.Windows.Forms.TextBox();
+            this.textBox_alici3kanal2 = new System.Windows.Forms.TextBox();
+            this.label71 = new System.Windows.Forms.Label();
+            comboBox_pol3 = new System.Windows.Forms.ComboBox();
+            comboBox_diseqc3 = new System.Windows.Forms.ComboBox();
+            textBox_freq3 = new System.Windows.Forms.TextBox();
+            textBox_sembol3 = new System.Windows.Forms.TextBox();
+            this.progressBar_seviye3 = new System.Windows.Forms.ProgressBar();
+            this.label87 = new System.Windows.Forms.Label();
+            this.label88 = new System.Windows.Forms.Label();
+            this.label89 = new System.Windows.Forms.Label();
+            this.label90 = new System.Windows.Forms.Label();
+            this.label91 = new System.Windows.Forms.Label();
+            this.progressBar_kalite3 = new System.Windows.Forms.ProgressBar();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.label18 = new System.Windows.Forms.Label();
+            this.Bulunan_Kanal_say3 = new System.Windows.Forms.Label();
+            this.Secilen_Yayin_say3 = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.panel_alici4 = new System.Windows.Forms.Panel();
+            this.pictureBox_yayin_ara_4 = new System.Windows.Forms.PictureBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.panel11 = new System.Windows.Forms.Panel();
+            this.radioButton_lnbpwrOff4 = new System.Windows.Forms.RadioButton();
+            radioButton_lnbpwrOn4 = new System.Windows.Forms.RadioButton();
+            this.label28 = new System.Windows.Forms.Label();
+            this.yuzdeLabelSeviye4 = new System.Windows.Forms.Label();
+            this.yuzdeLabelKalite4 = new System.Windows.Forms.Label();
+            this.panel_kanallistesi4 = new System.Windows.Forms.Panel();
+            this.textBox_alici4kanal50 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal49 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal48 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal47 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal46 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal45 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal44 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal43 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal42 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal41 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal40 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal39 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal38 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal37 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal36 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal35 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal34 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal33 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal1 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal32 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal31 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal30 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal29 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal28 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal27 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal26 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal25 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal24 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal23 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal22 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal21 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal20 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal19 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal18 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal17 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal16 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal15 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal14 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal13 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal12 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal11 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal10 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal9 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal8 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal7 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal6 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal5 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal4 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal3 = new System.Windows.Forms.TextBox();
+            this.textBox_alici4kanal2 = new System.Windows.Forms.TextBox();
+            this.label94 = new System.Windows.Forms.Label();
+            comboBox_pol4 = new System.Windows.Forms.ComboBox();
+            comboBox_diseqc4 = new System.Windows.Forms.ComboBox();
+            textBox_freq4 = new System.Windows.Forms.TextBox();
+            textBox_sembol4 = new System.Windows.Forms.TextBox();
+            this.progressBar_seviye4 = new System.Windows.Forms.ProgressBar();
+            this.label110 = new System.Windows.Forms.Label();
+            this.label111 = new System.Windows.Forms.Label();
+            this.label112 = new System.Windows.Forms.Label();
+            this.label113 = new System.Windows.Forms.Label();
+            this.label114 = new System.Windows.Forms.Label();
+            this.progressBar_kalite4 = new System.Windows.Forms.ProgressBar();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.label33 = new System.Windows.Forms.Label();
+            this.Bulunan_Kanal_say4 = new System.Windows.Forms.Label();
+            this.Secilen_Yayin_say4 = new System.Windows.Forms.Label();
+            this.label119 = new System.Windows.Forms.Label();
+            this.label117 = new System.Windows.Forms.Label();
+            this.panel_alici1 = new System.Windows.Forms.Panel();
+            this.pictureBox_yayin_ara_1 = new System.Windows.Forms.PictureBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.radioButton_lnbpwrOff1 = new System.Windows.Forms.RadioButton();
+            radioButton_lnbpwrOn1 = new System.Windows.Forms.RadioButton();
+            this.yuzdeLabelSeviye1 = new System.Windows.Forms.Label();
+            this.yuzdeLabelKalite1 = new System.Windows.Forms.Label();
+            this.label53 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.panel_kanallistesi1 = new System.Windows.Forms.Panel();
+            this.textBox_alici1kanal50 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal49 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal1 = new System.Windows.Forms.TextBox();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.silToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vericiSeçToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.textBox_alici1kanal48 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal32 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal47 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal31 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal46 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal30 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal45 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal29 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal44 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal28 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal43 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal27 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal42 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal26 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal41 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal25 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal40 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal24 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal39 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal23 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal38 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal22 = new System.Windows.Forms.TextBox();
+            this.textBox_alici1kanal37 = new System.Windows.Forms.TextBox();
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+            this.InitializeComponentPart6();
+            this.InitializeComponentPart7();
+            this.InitializeComponentPart8();
+            this.InitializeComponentPart9();
         }
 
-        private void comboBox_verici99_SelectedIndexChanged_1(object sender, EventArgs e)
-        {
-            yayin_araniyor = 1;
-
-            int alıcı_numarasi = Trancievers[0].alıcı_no[98];
-            int stream_index_oku = RemuxComboBoxList[98].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[98];
-            int LCN = 0;
-
-
-            if (kanal_siliniyor != 1 && selected_index_prev[98] != RemuxComboBoxList[98].SelectedIndex)
-            {
-                if (selected_index_prev[98] != -1)
-                {
-                    stream_index_oku = selected_index_prev[98];
-                    if (Lcn_tam_liste[98].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[98].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                    tabPage2.Enabled = false;
-                    Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500);
-
-                    try
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-                    catch (Exception) { }
-
-                    while (DonenCevap.Status != IPStatus.Success)
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-
-                    tabPage2.Enabled = true;
-                    Cursor.Current = Cursors.Default;
-                }
-
-                stream_index_oku = RemuxComboBoxList[98].SelectedIndex;
-                if (Lcn_tam_liste[98].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[98].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                tabPage2.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Thread.Sleep(500);
-
-                try
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                catch (Exception) { }
-
-                while (DonenCevap.Status != IPStatus.Success)
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                tabPage2.Enabled = true;
-                Cursor.Current = Cursors.Default;
-
-
-                string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
-                Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[98].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[98].Substring(1, 2);
-
-                switch (Convert.ToInt16(Secilen_Receiver))
-                {
-                    case 0:
-                        if (selected_index_prev[98] == -1)
-                            modulatordeki_yayin_sayisi_alici1++;
-                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 1:
-                        if (selected_index_prev[98] == -1)
-                            modulatordeki_yayin_sayisi_alici2++;
-                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 2:
-                        if (selected_index_prev[98] == -1)
-                            modulatordeki_yayin_sayisi_alici3++;
-                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 3:
-                        if (selected_index_prev[98] == -1)
-                            modulatordeki_yayin_sayisi_alici4++;
-                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    default:
-                        break;
-                }
-            }
-            yayin_araniyor = 0;
-            selected_index_prev[98] = RemuxComboBoxList[98].SelectedIndex;
-        }
-
-        private void comboBox_verici100_SelectedIndexChanged_1(object sender, EventArgs e)
-        {
-            yayin_araniyor = 1;
-
-            int alıcı_numarasi = Trancievers[0].alıcı_no[99];
-            int stream_index_oku = RemuxComboBoxList[99].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[99];
-            int LCN = 0;
-
-
-            if (kanal_siliniyor != 1 && selected_index_prev[99] != RemuxComboBoxList[99].SelectedIndex)
-            {
-                if (selected_index_prev[99] != -1)
-                {
-                    stream_index_oku = selected_index_prev[99];
-                    if (Lcn_tam_liste[99].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[99].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                    tabPage2.Enabled = false;
-                    Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500);
-
-                    try
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-                    catch (Exception) { }
-
-                    while (DonenCevap.Status != IPStatus.Success)
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-
-                    tabPage2.Enabled = true;
-                    Cursor.Current = Cursors.Default;
-                }
-
-                stream_index_oku = RemuxComboBoxList[99].SelectedIndex;
-                if (Lcn_tam_liste[99].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[99].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                tabPage2.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Thread.Sleep(500);
-
-                try
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                catch (Exception) { }
-
-                while (DonenCevap.Status != IPStatus.Success)
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                tabPage2.Enabled = true;
-                Cursor.Current = Cursors.Default;
-
-                string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
-                Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[99].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[99].Substring(1, 2);
-
-                switch (Convert.ToInt16(Secilen_Receiver))
-                {
-                    case 0:
-                        if (selected_index_prev[99] == -1)
-                            modulatordeki_yayin_sayisi_alici1++;
-                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 1:
-                        if (selected_index_prev[99] == -1)
-                            modulatordeki_yayin_sayisi_alici2++;
-                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 2:
-                        if (selected_index_prev[99] == -1)
-                            modulatordeki_yayin_sayisi_alici3++;
-                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 3:
-                        if (selected_index_prev[99] == -1)
-                            modulatordeki_yayin_sayisi_alici4++;
-                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    default:
-                        break;
-                }
-            }
-            yayin_araniyor = 0;
-            selected_index_prev[99] = RemuxComboBoxList[99].SelectedIndex;
-        }
-
-        private void comboBox_verici101_SelectedIndexChanged_1(object sender, EventArgs e)
-        {
-            yayin_araniyor = 1;
-
-            int alıcı_numarasi = Trancievers[0].alıcı_no[100];
-            int stream_index_oku = RemuxComboBoxList[100].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[100];
-            int LCN = 0;
-
-
-            if (kanal_siliniyor != 1 && selected_index_prev[100] != RemuxComboBoxList[100].SelectedIndex)
-            {
-                if (selected_index_prev[100] != -1)
-                {
-                    stream_index_oku = selected_index_prev[100];
-                    if (Lcn_tam_liste[100].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[100].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                    tabPage2.Enabled = false;
-                    Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500);
-
-                    try
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-                    catch (Exception) { }
-
-                    while (DonenCevap.Status != IPStatus.Success)
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-
-                    tabPage2.Enabled = true;
-                    Cursor.Current = Cursors.Default;
-                }
-
-                stream_index_oku = RemuxComboBoxList[100].SelectedIndex;
-                if (Lcn_tam_liste[100].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[100].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                tabPage2.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Thread.Sleep(500);
-
-                try
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                catch (Exception) { }
-
-                while (DonenCevap.Status != IPStatus.Success)
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                tabPage2.Enabled = true;
-                Cursor.Current = Cursors.Default;
-
-                string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
-                Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[100].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[100].Substring(1, 2);
-
-                switch (Convert.ToInt16(Secilen_Receiver))
-                {
-                    case 0:
-                        if (selected_index_prev[100] == -1)
-                            modulatordeki_yayin_sayisi_alici1++;
-                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 1:
-                        if (selected_index_prev[100] == -1)
-                            modulatordeki_yayin_sayisi_alici2++;
-                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 2:
-                        if (selected_index_prev[100] == -1)
-                            modulatordeki_yayin_sayisi_alici3++;
-                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 3:
-                        if (selected_index_prev[100] == -1)
-                            modulatordeki_yayin_sayisi_alici4++;
-                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    default:
-                        break;
-                }
-            }
-            yayin_araniyor = 0;
-            selected_index_prev[100] = RemuxComboBoxList[100].SelectedIndex;
-        }
-
-        private void comboBox_verici102_SelectedIndexChanged_1(object sender, EventArgs e)
-        {
-            yayin_araniyor = 1;
-
-            int alıcı_numarasi = Trancievers[0].alıcı_no[101];
-            int stream_index_oku = RemuxComboBoxList[101].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[101];
-            int LCN = 0;
-
-
-            if (kanal_siliniyor != 1 && selected_index_prev[101] != RemuxComboBoxList[101].SelectedIndex)
-            {
-                if (selected_index_prev[101] != -1)
-                {
-                    stream_index_oku = selected_index_prev[101];
-                    if (Lcn_tam_liste[101].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[101].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                    tabPage2.Enabled = false;
-                    Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500);
-
-                    try
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-                    catch (Exception) { }
-
-                    while (DonenCevap.Status != IPStatus.Success)
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-
-                    tabPage2.Enabled = true;
-                    Cursor.Current = Cursors.Default;
-                }
-
-                stream_index_oku = RemuxComboBoxList[101].SelectedIndex;
-                if (Lcn_tam_liste[101].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[101].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                tabPage2.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Thread.Sleep(500);
-
-                try
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                catch (Exception) { }
-
-                while (DonenCevap.Status != IPStatus.Success)
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                tabPage2.Enabled = true;
-                Cursor.Current = Cursors.Default;
-
-                string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
-
-                Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[101].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[101].Substring(1, 2);
-
-                switch (Convert.ToInt16(Secilen_Receiver))
-                {
-                    case 0:
-                        if (selected_index_prev[101] == -1)
-                            modulatordeki_yayin_sayisi_alici1++;
-                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 1:
-                        if (selected_index_prev[101] == -1)
-                            modulatordeki_yayin_sayisi_alici2++;
-                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 2:
-                        if (selected_index_prev[101] == -1)
-                            modulatordeki_yayin_sayisi_alici3++;
-                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 3:
-                        if (selected_index_prev[101] == -1)
-                            modulatordeki_yayin_sayisi_alici4++;
-                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    default:
-                        break;
-                }
-            }
-            yayin_araniyor = 0;
-            selected_index_prev[101] = RemuxComboBoxList[101].SelectedIndex;
-        }
-
-        private void comboBox_verici103_SelectedIndexChanged_1(object sender, EventArgs e)
-        {
-            yayin_araniyor = 1;
-
-            int alıcı_numarasi = Trancievers[0].alıcı_no[102];
-            int stream_index_oku = RemuxComboBoxList[102].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[102];
-            int LCN = 0;
-
-
-            if (kanal_siliniyor != 1 && selected_index_prev[102] != RemuxComboBoxList[102].SelectedIndex)
-            {
-                if (selected_index_prev[102] != -1)
-                {
-                    stream_index_oku = selected_index_prev[102];
-                    if (Lcn_tam_liste[102].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[102].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                    tabPage2.Enabled = false;
-                    Cursor.Current = Cursors.WaitCursor;
-                    Thread.Sleep(500);
-
-                    try
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-                    catch (Exception) { }
-
-                    while (DonenCevap.Status != IPStatus.Success)
-                    {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    }
-
-                    tabPage2.Enabled = true;
-                    Cursor.Current = Cursors.Default;
-                }
-
-                stream_index_oku = RemuxComboBoxList[102].SelectedIndex;
-                if (Lcn_tam_liste[102].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[102].Text, out LCN)) { yayin_araniyor = 0; return; }
-
-
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
-                tabPage2.Enabled = false;
-                Cursor.Current = Cursors.WaitCursor;
-                Thread.Sleep(500);
-
-                try
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                catch (Exception) { }
-
-                while (DonenCevap.Status != IPStatus.Success)
-                {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                }
-                tabPage2.Enabled = true;
-                Cursor.Current = Cursors.Default;
-
-                string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
-
-                Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[102].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[102].Substring(1, 2);
-
-                switch (Convert.ToInt16(Secilen_Receiver))
-                {
-                    case 0:
-                        if (selected_index_prev[102] == -1)
-                            modulatordeki_yayin_sayisi_alici1++;
-                        Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 1:
-                        if (selected_index_prev[102] == -1)
-                            modulatordeki_yayin_sayisi_alici2++;
-                        Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 2:
-                        if (selected_index_prev[102] == -1)
-                            modulatordeki_yayin_sayisi_alici3++;
-                        Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    case 3:
-                        if (selected_index_prev[102] == -1)
-                            modulatordeki_yayin_sayisi_alici4++;
-                        Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
-                        break;
-                    default:
-                        break;
-                }
-            }
-            yayin_araniyor = 0;
-            selected_index_prev[102] = RemuxComboBoxList[102].SelectedIndex;
-        }
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem dosyaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem kurulumuKaydetToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem okuToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cikToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem araclarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fabrikaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem veltenixYazılımGüncellmesiToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem yardimToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hakkindaToolStripMenuItem;
+        private System.Windows.Forms.Panel panel_remuxlistesi;
+        private System.Windows.Forms.Button buttonKanalSil98;
+        private System.Windows.Forms.Button buttonKanalSil114;
+        private System.Windows.Forms.Button buttonKanalSil100;
+        private System.Windows.Forms.Button buttonKanalSil79;
+        private System.Windows.Forms.Button buttonKanalSil60;
+        private System.Windows.Forms.Button buttonKanalSil97;
+        private System.Windows.Forms.Button buttonKanalSil41;
+        private System.Windows.Forms.Button buttonKanalSil113;
+        private System.Windows.Forms.Button buttonKanalSil99;
+        private System.Windows.Forms.Button buttonKanalSil78;
+        private System.Windows.Forms.Button buttonKanalSil22;
+        private System.Windows.Forms.Button buttonKanalSil59;
+        private System.Windows.Forms.Button buttonKanalSil96;
+        private System.Windows.Forms.Button buttonKanalSil40;
+        private System.Windows.Forms.Button buttonKanalSil77;
+        private System.Windows.Forms.Button buttonKanalSil21;
+        private System.Windows.Forms.Button buttonKanalSil58;
+        private System.Windows.Forms.Button buttonKanalSil95;
+        private System.Windows.Forms.Button buttonKanalSil39;
+        private System.Windows.Forms.Button buttonKanalSil76;
+        private System.Windows.Forms.Button buttonKanalSil20;
+        private System.Windows.Forms.Button buttonKanalSil57;
+        private System.Windows.Forms.Button buttonKanalSil38;
+        private System.Windows.Forms.Button buttonKanalSil19;
+        private System.Windows.Forms.Button buttonKanalSil94;
+        private System.Windows.Forms.Button buttonKanalSil75;
+        private System.Windows.Forms.Button buttonKanalSil93;
+        private System.Windows.Forms.Button buttonKanalSil56;
+        private System.Windows.Forms.Button buttonKanalSil74;
+        private System.Windows.Forms.Button buttonKanalSil37;
+        private System.Windows.Forms.Button buttonKanalSil55;
+        private System.Windows.Forms.Button buttonKanalSil92;
+        private System.Windows.Forms.Button buttonKanalSil18;
+        private System.Windows.Forms.Button buttonKanalSil73;
+        private System.Windows.Forms.Button buttonKanalSil36;
+        private System.Windows.Forms.Button buttonKanalSil54;
+        private System.Windows.Forms.Button buttonKanalSil128;
+        private System.Windows.Forms.Button buttonKanalSil126;
+        private System.Windows.Forms.Button buttonKanalSil112;
+        private System.Windows.Forms.Button buttonKanalSil91;
+        private System.Windows.Forms.Button buttonKanalSil17;
+        private System.Windows.Forms.Button buttonKanalSil72;
+        private System.Windows.Forms.Button buttonKanalSil35;
+        private System.Windows.Forms.Button buttonKanalSil53;
+        private System.Windows.Forms.Button buttonKanalSil127;
+        private System.Windows.Forms.Button buttonKanalSil125;
+        private System.Windows.Forms.Button buttonKanalSil111;
+        private System.Windows.Forms.Button buttonKanalSil90;
+        private System.Windows.Forms.Button buttonKanalSil16;
+        private System.Windows.Forms.Button buttonKanalSil71;
+        private System.Windows.Forms.Button buttonKanalSil34;
+        private System.Windows.Forms.Button buttonKanalSil52;
+        private System.Windows.Forms.Button buttonKanalSil124;
+        private System.Windows.Forms.Button buttonKanalSil110;
+        private System.Windows.Forms.Button buttonKanalSil89;
+        private System.Windows.Forms.Button buttonKanalSil15;
+        private System.Windows.Forms.Button buttonKanalSil70;
+        private System.Windows.Forms.Button buttonKanalSil33;
+        private System.Windows.Forms.Button buttonKanalSil51;
+        private System.Windows.Forms.Button buttonKanalSil123;
+        private System.Windows.Forms.Button buttonKanalSil109;
+        private System.Windows.Forms.Button buttonKanalSil88;
+        private System.Windows.Forms.Button buttonKanalSil14;
+        private System.Windows.Forms.Button buttonKanalSil69;
+        private System.Windows.Forms.Button buttonKanalSil32;
+        private System.Windows.Forms.Button buttonKanalSil122;
+        private System.Windows.Forms.Button buttonKanalSil108;
+        private System.Windows.Forms.Button buttonKanalSil50;
+        private System.Windows.Forms.Button buttonKanalSil87;
+        private System.Windows.Forms.Button buttonKanalSil13;
+        private System.Windows.Forms.Button buttonKanalSil68;
+        private System.Windows.Forms.Button buttonKanalSil31;
+        private System.Windows.Forms.Button buttonKanalSil121;
+        private System.Windows.Forms.Button buttonKanalSil107;
+        private System.Windows.Forms.Button buttonKanalSil49;
+        private System.Windows.Forms.Button buttonKanalSil86;
+        private System.Windows.Forms.Button buttonKanalSil12;
+        private System.Windows.Forms.Button buttonKanalSil67;
+        private System.Windows.Forms.Button buttonKanalSil120;
+        private System.Windows.Forms.Button buttonKanalSil30;
+        private System.Windows.Forms.Button buttonKanalSil106;
+        private System.Windows.Forms.Button buttonKanalSil48;
+        private System.Windows.Forms.Button buttonKanalSil85;
+        private System.Windows.Forms.Button buttonKanalSil11;
+        private System.Windows.Forms.Button buttonKanalSil66;
+        private System.Windows.Forms.Button buttonKanalSil29;
+        private System.Windows.Forms.Button buttonKanalSil47;
+        private System.Windows.Forms.Button buttonKanalSil10;
+        private System.Windows.Forms.Button buttonKanalSil119;
+        private System.Windows.Forms.Button buttonKanalSil28;
+        private System.Windows.Forms.Button buttonKanalSil105;
+        private System.Windows.Forms.Button buttonKanalSil84;
+        private System.Windows.Forms.Button buttonKanalSil9;
+        private System.Windows.Forms.Button buttonKanalSil65;
+        private System.Windows.Forms.Button buttonKanalSil118;
+        private System.Windows.Forms.Button buttonKanalSil104;
+        private System.Windows.Forms.Button buttonKanalSil46;
+        private System.Windows.Forms.Button buttonKanalSil83;
+        private System.Windows.Forms.Button buttonKanalSil64;
+        private System.Windows.Forms.Button buttonKanalSil117;
+        private System.Windows.Forms.Button buttonKanalSil27;
+        private System.Windows.Forms.Button buttonKanalSil103;
+        private System.Windows.Forms.Button buttonKanalSil45;
+        private System.Windows.Forms.Button buttonKanalSil82;
+        private System.Windows.Forms.Button buttonKanalSil8;
+        private System.Windows.Forms.Button buttonKanalSil63;
+        private System.Windows.Forms.Button buttonKanalSil116;
+        private System.Windows.Forms.Button buttonKanalSil26;
+        private System.Windows.Forms.Button buttonKanalSil102;
+        private System.Windows.Forms.Button buttonKanalSil44;
+        private System.Windows.Forms.Button buttonKanalSil81;
+        private System.Windows.Forms.Button buttonKanalSil7;
+        private System.Windows.Forms.Button buttonKanalSil62;
+        private System.Windows.Forms.Button buttonKanalSil115;
+        private System.Windows.Forms.Button buttonKanalSil25;
+        private System.Windows.Forms.Button buttonKanalSil101;
+        private System.Windows.Forms.Button buttonKanalSil43;
+        private System.Windows.Forms.Button buttonKanalSil80;
+        private System.Windows.Forms.Button buttonKanalSil6;
+        private System.Windows.Forms.Button buttonKanalSil61;
+        private System.Windows.Forms.Button buttonKanalSil24;
+        private System.Windows.Forms.Button buttonKanalSil42;
+        private System.Windows.Forms.Button buttonKanalSil5;
+        private System.Windows.Forms.Button buttonKanalSil23;
+        private System.Windows.Forms.Button buttonKanalSil4;
+        private System.Windows.Forms.Button buttonKanalSil3;
+        private System.Windows.Forms.Button buttonKanalSil2;
+        private System.Windows.Forms.Button buttonKanalSil1;
+        private System.Windows.Forms.TextBox textBox_remuxkanal64;
+        private System.Windows.Forms.ComboBox comboBox_verici1;
+        private System.Windows.Forms.TextBox textBox_remuxkanal62;
+        private System.Windows.Forms.TextBox textBox_remuxkanal47;
+        private System.Windows.Forms.TextBox textBox_lcn64;
+        private System.Windows.Forms.TextBox textBox_lcn115;
+        private System.Windows.Forms.TextBox textBox_remuxkanal54;
+        private System.Windows.Forms.TextBox textBox_lcn113;
+        private System.Windows.Forms.TextBox textBox_remuxkanal32;
+        private System.Windows.Forms.TextBox textBox_lcn123;
+        private System.Windows.Forms.TextBox textBox_lcn109;
+        private System.Windows.Forms.ComboBox comboBox_verici44;
+        private System.Windows.Forms.TextBox textBox_lcn127;
+        private System.Windows.Forms.TextBox textBox_lcn111;
+        private System.Windows.Forms.TextBox textBox_lcn119;
+        private System.Windows.Forms.TextBox textBox_remuxkanal58;
+        private System.Windows.Forms.TextBox textBox_lcn89;
+        private System.Windows.Forms.TextBox textBox_lcn116;
+        private System.Windows.Forms.TextBox textBox_lcn121;
+        private System.Windows.Forms.TextBox textBox_remuxkanal39;
+        private System.Windows.Forms.TextBox textBox_lcn107;
+        private System.Windows.Forms.TextBox textBox_lcn125;
+        private System.Windows.Forms.TextBox textBox_lcn117;
+        private System.Windows.Forms.ComboBox comboBox_verici109;
+        private System.Windows.Forms.ComboBox comboBox_verici95;
+        private System.Windows.Forms.TextBox textBox_remuxkanal63;
+        private System.Windows.Forms.ComboBox comboBox_verici93;
+        private System.Windows.Forms.ComboBox comboBox_verici123;
+        private System.Windows.Forms.ComboBox comboBox_verici117;
+        private System.Windows.Forms.TextBox textBox_lcn87;
+        private System.Windows.Forms.ComboBox comboBox_verici103;
+        private System.Windows.Forms.ComboBox comboBox_verici127;
+        private System.Windows.Forms.TextBox textBox_lcn105;
+        private System.Windows.Forms.ComboBox comboBox_verici121;
+        private System.Windows.Forms.TextBox textBox_lcn63;
+        private System.Windows.Forms.ComboBox comboBox_verici107;
+        private System.Windows.Forms.ComboBox comboBox_verici113;
+        private System.Windows.Forms.ComboBox comboBox_verici89;
+        private System.Windows.Forms.ComboBox comboBox_verici110;
+        private System.Windows.Forms.ComboBox comboBox_verici99;
+        private System.Windows.Forms.ComboBox comboBox_verici96;
+        private System.Windows.Forms.TextBox textBox_remuxkanal60;
+        private System.Windows.Forms.TextBox textBox_lcn97;
+        private System.Windows.Forms.TextBox textBox_lcn83;
+        private System.Windows.Forms.TextBox textBox_remuxkanal24;
+        private System.Windows.Forms.TextBox textBox_lcn122;
+        private System.Windows.Forms.TextBox textBox_lcn114;
+        private System.Windows.Forms.ComboBox comboBox_verici43;
+        private System.Windows.Forms.TextBox textBox_lcn101;
+        private System.Windows.Forms.ComboBox comboBox_verici115;
+        private System.Windows.Forms.TextBox textBox_remux128;
+        private System.Windows.Forms.TextBox textBox_remux126;
+        private System.Windows.Forms.TextBox textBox_remux116;
+        private System.Windows.Forms.TextBox textBox_remux106;
+        private System.Windows.Forms.TextBox textBox_remux96;
+        private System.Windows.Forms.TextBox textBox_remux64;
+        private System.Windows.Forms.TextBox textBox_remux32;
+        private System.Windows.Forms.TextBox textBox_remux80;
+        private System.Windows.Forms.TextBox textBox_remux48;
+        private System.Windows.Forms.TextBox textBox_remux16;
+        private System.Windows.Forms.TextBox textBox_remux118;
+        private System.Windows.Forms.TextBox textBox_remux108;
+        private System.Windows.Forms.TextBox textBox_remux98;
+        private System.Windows.Forms.TextBox textBox_remux88;
+        private System.Windows.Forms.TextBox textBox_remux56;
+        private System.Windows.Forms.TextBox textBox_remux24;
+        private System.Windows.Forms.TextBox textBox_remux72;
+        private System.Windows.Forms.TextBox textBox_remux40;
+        private System.Windows.Forms.TextBox textBox_remux8;
+        private System.Windows.Forms.TextBox textBox_remux122;
+        private System.Windows.Forms.TextBox textBox_remux112;
+        private System.Windows.Forms.TextBox textBox_remux102;
+        private System.Windows.Forms.TextBox textBox_remux92;
+        private System.Windows.Forms.TextBox textBox_remux60;
+        private System.Windows.Forms.TextBox textBox_remux28;
+        private System.Windows.Forms.TextBox textBox_remux76;
+        private System.Windows.Forms.TextBox textBox_remux44;
+        private System.Windows.Forms.TextBox textBox_remux12;
+        private System.Windows.Forms.TextBox textBox_remux84;
+        private System.Windows.Forms.TextBox textBox_remux52;
+        private System.Windows.Forms.TextBox textBox_remux20;
+        private System.Windows.Forms.TextBox textBox_remux68;
+        private System.Windows.Forms.TextBox textBox_remux36;
+        private System.Windows.Forms.TextBox textBox_remux4;
+        private System.Windows.Forms.TextBox textBox_remux127;
+        private System.Windows.Forms.TextBox textBox_remux125;
+        private System.Windows.Forms.TextBox textBox_remux115;
+        private System.Windows.Forms.TextBox textBox_remux105;
+        private System.Windows.Forms.TextBox textBox_remux95;
+        private System.Windows.Forms.TextBox textBox_remux63;
+        private System.Windows.Forms.TextBox textBox_remux31;
+        private System.Windows.Forms.TextBox textBox_remux79;
+        private System.Windows.Forms.TextBox textBox_remux47;
+        private System.Windows.Forms.TextBox textBox_remux15;
+        private System.Windows.Forms.TextBox textBox_remux117;
+        private System.Windows.Forms.TextBox textBox_remux107;
+        private System.Windows.Forms.TextBox textBox_remux97;
+        private System.Windows.Forms.TextBox textBox_remux87;
+        private System.Windows.Forms.TextBox textBox_remux55;
+        private System.Windows.Forms.TextBox textBox_remux23;
+        private System.Windows.Forms.TextBox textBox_remux121;
+        private System.Windows.Forms.TextBox textBox_remux71;
+        private System.Windows.Forms.TextBox textBox_remux111;
+        private System.Windows.Forms.TextBox textBox_remux39;
+        private System.Windows.Forms.TextBox textBox_remux101;
+        private System.Windows.Forms.TextBox textBox_remux7;
+        private System.Windows.Forms.TextBox textBox_remux91;
+        private System.Windows.Forms.TextBox textBox_remux59;
+        private System.Windows.Forms.TextBox textBox_remux27;
+        private System.Windows.Forms.TextBox textBox_remux75;
+        private System.Windows.Forms.TextBox textBox_remux43;
+        private System.Windows.Forms.TextBox textBox_remux11;
+        private System.Windows.Forms.TextBox textBox_remux83;
+        private System.Windows.Forms.TextBox textBox_remux51;
+        private System.Windows.Forms.TextBox textBox_remux124;
+        private System.Windows.Forms.TextBox textBox_remux67;
+        private System.Windows.Forms.TextBox textBox_remux114;
+        private System.Windows.Forms.TextBox textBox_remux19;
+        private System.Windows.Forms.TextBox textBox_remux104;
+        private System.Windows.Forms.TextBox textBox_remux35;
+        private System.Windows.Forms.TextBox textBox_remux94;
+        private System.Windows.Forms.TextBox textBox_remux3;
+        private System.Windows.Forms.TextBox textBox_remux62;
+        private System.Windows.Forms.TextBox textBox_remux78;
+        private System.Windows.Forms.TextBox textBox_remux30;
+        private System.Windows.Forms.TextBox textBox_remux46;
+        private System.Windows.Forms.TextBox textBox_remux86;
+        private System.Windows.Forms.TextBox textBox_remux14;
+        private System.Windows.Forms.TextBox textBox_remux54;
+        private System.Windows.Forms.TextBox textBox_remux120;
+        private System.Windows.Forms.TextBox textBox_remux70;
+        private System.Windows.Forms.TextBox textBox_remux110;
+        private System.Windows.Forms.TextBox textBox_remux22;
+        private System.Windows.Forms.TextBox textBox_remux100;
+        private System.Windows.Forms.TextBox textBox_remux38;
+        private System.Windows.Forms.TextBox textBox_remux90;
+        private System.Windows.Forms.TextBox textBox_remux6;
+        private System.Windows.Forms.TextBox textBox_remux58;
+        private System.Windows.Forms.TextBox textBox_remux74;
+        private System.Windows.Forms.TextBox textBox_remux26;
+        private System.Windows.Forms.TextBox textBox_remux42;
+        private System.Windows.Forms.TextBox textBox_remux82;
+        private System.Windows.Forms.TextBox textBox_remux10;
+        private System.Windows.Forms.TextBox textBox_remux50;
+        private System.Windows.Forms.TextBox textBox_remux123;
+        private System.Windows.Forms.TextBox textBox_remux66;
+        private System.Windows.Forms.TextBox textBox_remux113;
+        private System.Windows.Forms.TextBox textBox_remux18;
+        private System.Windows.Forms.TextBox textBox_remux103;
+        private System.Windows.Forms.TextBox textBox_remux34;
+        private System.Windows.Forms.TextBox textBox_remux93;
+        private System.Windows.Forms.TextBox textBox_remux2;
+        private System.Windows.Forms.TextBox textBox_remux61;
+        private System.Windows.Forms.TextBox textBox_remux77;
+        private System.Windows.Forms.TextBox textBox_remux29;
+        private System.Windows.Forms.TextBox textBox_remux45;
+        private System.Windows.Forms.TextBox textBox_remux85;
+        private System.Windows.Forms.TextBox textBox_remux13;
+        private System.Windows.Forms.TextBox textBox_remux119;
+        private System.Windows.Forms.TextBox textBox_remux69;
+        private System.Windows.Forms.TextBox textBox_remux109;
+        private System.Windows.Forms.TextBox textBox_remux53;
+        private System.Windows.Forms.TextBox textBox_remux99;
+        private System.Windows.Forms.TextBox textBox_remux37;
+        private System.Windows.Forms.TextBox textBox_remux89;
+        private System.Windows.Forms.TextBox textBox_remux21;
+        private System.Windows.Forms.TextBox textBox_remux57;
+        private System.Windows.Forms.TextBox textBox_remux73;
+        private System.Windows.Forms.TextBox textBox_remux5;
+        private System.Windows.Forms.TextBox textBox_remux41;
+        private System.Windows.Forms.TextBox textBox_remux81;
+        private System.Windows.Forms.TextBox textBox_remux25;
+        private System.Windows.Forms.TextBox textBox_remux49;
+        private System.Windows.Forms.TextBox textBox_remux65;
+        private System.Windows.Forms.TextBox textBox_remux9;
+        private System.Windows.Forms.TextBox textBox_remux33;
+        private System.Windows.Forms.TextBox textBox_remux17;
+        private System.Windows.Forms.TextBox textBox_remux1;
+        private System.Windows.Forms.ComboBox comboBox_verici101;
+        private System.Windows.Forms.ComboBox comboBox_verici94;
+        private System.Windows.Forms.TextBox textBox_lcn126;
+        private System.Windows.Forms.TextBox textBox_remuxkanal50;
+        private System.Windows.Forms.TextBox textBox_lcn118;
+        private System.Windows.Forms.TextBox textBox_lcn112;
+        private System.Windows.Forms.ComboBox comboBox_verici116;
+        private System.Windows.Forms.TextBox textBox_lcn85;
+        private System.Windows.Forms.ComboBox comboBox_verici125;
+        private System.Windows.Forms.ComboBox comboBox_verici102;
+        private System.Windows.Forms.ComboBox comboBox_verici119;
+        private System.Windows.Forms.TextBox textBox_lcn93;
+        private System.Windows.Forms.ComboBox comboBox_verici105;
+        private System.Windows.Forms.ComboBox comboBox_verici111;
+        private System.Windows.Forms.TextBox textBox_remuxkanal43;
+        private System.Windows.Forms.ComboBox comboBox_verici97;
+        private System.Windows.Forms.TextBox textBox_lcn103;
+        private System.Windows.Forms.TextBox textBox_lcn128;
+        private System.Windows.Forms.TextBox textBox_remuxkanal56;
+        private System.Windows.Forms.ComboBox comboBox_verici126;
+        private System.Windows.Forms.TextBox textBox_lcn120;
+        private System.Windows.Forms.ComboBox comboBox_verici120;
+        private System.Windows.Forms.ComboBox comboBox_verici91;
+        private System.Windows.Forms.ComboBox comboBox_verici106;
+        private System.Windows.Forms.ComboBox comboBox_verici112;
+        private System.Windows.Forms.TextBox textBox_lcn90;
+        private System.Windows.Forms.ComboBox comboBox_verici128;
+        private System.Windows.Forms.ComboBox comboBox_verici98;
+        private System.Windows.Forms.ComboBox comboBox_verici122;
+        private System.Windows.Forms.TextBox textBox_lcn95;
+        private System.Windows.Forms.ComboBox comboBox_verici108;
+        private System.Windows.Forms.ComboBox comboBox_verici114;
+        private System.Windows.Forms.TextBox textBox_remuxkanal28;
+        private System.Windows.Forms.ComboBox comboBox_verici100;
+        private System.Windows.Forms.TextBox textBox_lcn108;
+        private System.Windows.Forms.TextBox textBox_lcn81;
+        private System.Windows.Forms.ComboBox comboBox_verici124;
+        private System.Windows.Forms.TextBox textBox_lcn124;
+        private System.Windows.Forms.ComboBox comboBox_verici118;
+        private System.Windows.Forms.TextBox textBox_lcn99;
+        private System.Windows.Forms.ComboBox comboBox_verici104;
+        private System.Windows.Forms.TextBox textBox_lcn62;
+        private System.Windows.Forms.ComboBox comboBox_verici92;
+        private System.Windows.Forms.TextBox textBox_remuxkanal65;
+        private System.Windows.Forms.TextBox textBox_lcn91;
+        private System.Windows.Forms.ComboBox comboBox_verici69;
+        private System.Windows.Forms.ComboBox comboBox_verici87;
+        private System.Windows.Forms.TextBox textBox_remuxkanal45;
+        private System.Windows.Forms.ComboBox comboBox_verici85;
+        private System.Windows.Forms.ComboBox comboBox_verici67;
+        private System.Windows.Forms.TextBox textBox_remuxkanal52;
+        private System.Windows.Forms.ComboBox comboBox_verici77;
+        private System.Windows.Forms.TextBox textBox_lcn79;
+        private System.Windows.Forms.TextBox textBox_lcn110;
+        private System.Windows.Forms.TextBox textBox_remuxkanal16;
+        private System.Windows.Forms.ComboBox comboBox_verici81;
+        private System.Windows.Forms.ComboBox comboBox_verici63;
+        private System.Windows.Forms.ComboBox comboBox_verici88;
+        private System.Windows.Forms.TextBox textBox_lcn58;
+        private System.Windows.Forms.ComboBox comboBox_verici73;
+        private System.Windows.Forms.ComboBox comboBox_verici70;
+        private System.Windows.Forms.ComboBox comboBox_verici90;
+        private System.Windows.Forms.TextBox textBox_remuxkanal35;
+        private System.Windows.Forms.TextBox textBox_lcn71;
+        private System.Windows.Forms.TextBox textBox_lcn60;
+        private System.Windows.Forms.TextBox textBox_lcn106;
+        private System.Windows.Forms.TextBox textBox_remuxkanal30;
+        private System.Windows.Forms.ComboBox comboBox_verici86;
+        private System.Windows.Forms.TextBox textBox_lcn104;
+        private System.Windows.Forms.TextBox textBox_remuxkanal48;
+        private System.Windows.Forms.TextBox textBox_lcn96;
+        private System.Windows.Forms.TextBox textBox_lcn88;
+        private System.Windows.Forms.TextBox textBox_lcn56;
+        private System.Windows.Forms.TextBox textBox_lcn75;
+        private System.Windows.Forms.ComboBox comboBox_verici83;
+        private System.Windows.Forms.TextBox textBox_remuxkanal41;
+        private System.Windows.Forms.ComboBox comboBox_verici75;
+        private System.Windows.Forms.ComboBox comboBox_verici68;
+        private System.Windows.Forms.TextBox textBox_lcn100;
+        private System.Windows.Forms.ComboBox comboBox_verici42;
+        private System.Windows.Forms.TextBox textBox_lcn92;
+        private System.Windows.Forms.TextBox textBox_lcn86;
+        private System.Windows.Forms.ComboBox comboBox_verici84;
+        private System.Windows.Forms.TextBox textBox_remuxkanal20;
+        private System.Windows.Forms.ComboBox comboBox_verici76;
+        private System.Windows.Forms.TextBox textBox_lcn67;
+        private System.Windows.Forms.ComboBox comboBox_verici79;
+        private System.Windows.Forms.TextBox textBox_lcn54;
+        private System.Windows.Forms.ComboBox comboBox_verici71;
+        private System.Windows.Forms.TextBox textBox_lcn47;
+        private System.Windows.Forms.TextBox textBox_lcn77;
+        private System.Windows.Forms.TextBox textBox_lcn102;
+        private System.Windows.Forms.ComboBox comboBox_verici38;
+        private System.Windows.Forms.TextBox textBox_lcn94;
+        private System.Windows.Forms.ComboBox comboBox_verici65;
+        private System.Windows.Forms.ComboBox comboBox_verici80;
+        private System.Windows.Forms.TextBox textBox_remuxkanal26;
+        private System.Windows.Forms.ComboBox comboBox_verici72;
+        private System.Windows.Forms.TextBox textBox_lcn69;
+        private System.Windows.Forms.ComboBox comboBox_verici82;
+        private System.Windows.Forms.TextBox textBox_remuxkanal61;
+        private System.Windows.Forms.ComboBox comboBox_verici74;
+        private System.Windows.Forms.TextBox textBox_lcn82;
+        private System.Windows.Forms.TextBox textBox_remuxkanal37;
+        private System.Windows.Forms.TextBox textBox_lcn98;
+        private System.Windows.Forms.TextBox textBox_lcn73;
+        private System.Windows.Forms.ComboBox comboBox_verici78;
+        private System.Windows.Forms.TextBox textBox_lcn50;
+        private System.Windows.Forms.ComboBox comboBox_verici66;
+        private System.Windows.Forms.TextBox textBox_remuxkanal8;
+        private System.Windows.Forms.TextBox textBox_lcn65;
+        private System.Windows.Forms.TextBox textBox_lcn61;
+        private System.Windows.Forms.ComboBox comboBox_verici61;
+        private System.Windows.Forms.TextBox textBox_lcn43;
+        private System.Windows.Forms.ComboBox comboBox_verici59;
+        private System.Windows.Forms.TextBox textBox_remuxkanal57;
+        private System.Windows.Forms.TextBox textBox_lcn32;
+        private System.Windows.Forms.ComboBox comboBox_verici51;
+        private System.Windows.Forms.TextBox textBox_lcn52;
+        private System.Windows.Forms.TextBox textBox_lcn84;
+        private System.Windows.Forms.TextBox textBox_lcn45;
+        private System.Windows.Forms.ComboBox comboBox_verici55;
+        private System.Windows.Forms.ComboBox comboBox_verici40;
+        private System.Windows.Forms.ComboBox comboBox_verici62;
+        private System.Windows.Forms.TextBox textBox_remuxkanal22;
+        private System.Windows.Forms.ComboBox comboBox_verici47;
+        private System.Windows.Forms.TextBox textBox_lcn57;
+        private System.Windows.Forms.ComboBox comboBox_verici64;
+        private System.Windows.Forms.TextBox textBox_remuxkanal33;
+        private System.Windows.Forms.TextBox textBox_lcn48;
+        private System.Windows.Forms.TextBox textBox_lcn41;
+        private System.Windows.Forms.TextBox textBox_lcn80;
+        private System.Windows.Forms.ComboBox comboBox_verici41;
+        private System.Windows.Forms.TextBox textBox_lcn28;
+        private System.Windows.Forms.ComboBox comboBox_verici60;
+        private System.Windows.Forms.ComboBox comboBox_verici36;
+        private System.Windows.Forms.TextBox textBox_lcn78;
+        private System.Windows.Forms.ComboBox comboBox_verici27;
+        private System.Windows.Forms.TextBox textBox_lcn70;
+        private System.Windows.Forms.ComboBox comboBox_verici34;
+        private System.Windows.Forms.TextBox textBox_remuxkanal12;
+        private System.Windows.Forms.TextBox textBox_remuxkanal59;
+        private System.Windows.Forms.ComboBox comboBox_verici57;
+        private System.Windows.Forms.TextBox textBox_lcn39;
+        private System.Windows.Forms.ComboBox comboBox_verici49;
+        private System.Windows.Forms.TextBox textBox_lcn59;
+        private System.Windows.Forms.TextBox textBox_lcn74;
+        private System.Windows.Forms.TextBox textBox_lcn30;
+        private System.Windows.Forms.TextBox textBox_lcn66;
+        private System.Windows.Forms.ComboBox comboBox_verici30;
+        private System.Windows.Forms.ComboBox comboBox_verici58;
+        private System.Windows.Forms.ComboBox comboBox_verici23;
+        private System.Windows.Forms.ComboBox comboBox_verici50;
+        private System.Windows.Forms.ComboBox comboBox_verici37;
+        private System.Windows.Forms.ComboBox comboBox_verici53;
+        private System.Windows.Forms.TextBox textBox_remuxkanal18;
+        private System.Windows.Forms.ComboBox comboBox_verici45;
+        private System.Windows.Forms.ComboBox comboBox_verici39;
+        private System.Windows.Forms.TextBox textBox_remuxkanal46;
+        private System.Windows.Forms.TextBox textBox_remuxkanal53;
+        private System.Windows.Forms.TextBox textBox_lcn76;
+        private System.Windows.Forms.TextBox textBox_lcn26;
+        private System.Windows.Forms.TextBox textBox_lcn68;
+        private System.Windows.Forms.TextBox textBox_remuxkanal55;
+        private System.Windows.Forms.ComboBox comboBox_verici54;
+        private System.Windows.Forms.TextBox textBox_lcn35;
+        private System.Windows.Forms.ComboBox comboBox_verici46;
+        private System.Windows.Forms.TextBox textBox_lcn55;
+        private System.Windows.Forms.ComboBox comboBox_verici56;
+        private System.Windows.Forms.TextBox textBox_remuxkanal4;
+        private System.Windows.Forms.ComboBox comboBox_verici48;
+        private System.Windows.Forms.ComboBox comboBox_verici35;
+        private System.Windows.Forms.TextBox textBox_lcn46;
+        private System.Windows.Forms.TextBox textBox_lcn72;
+        private System.Windows.Forms.TextBox textBox_lcn53;
+        private System.Windows.Forms.ComboBox comboBox_verici52;
+        private System.Windows.Forms.ComboBox comboBox_verici12;
+        private System.Windows.Forms.TextBox textBox_remuxkanal49;
+        private System.Windows.Forms.TextBox textBox_remuxkanal42;
+        private System.Windows.Forms.ComboBox comboBox_verici32;
+        private System.Windows.Forms.TextBox textBox_lcn24;
+        private System.Windows.Forms.TextBox textBox_lcn49;
+        private System.Windows.Forms.TextBox textBox_lcn37;
+        private System.Windows.Forms.ComboBox comboBox_verici33;
+        private System.Windows.Forms.ComboBox comboBox_verici8;
+        private System.Windows.Forms.ComboBox comboBox_verici28;
+        private System.Windows.Forms.ComboBox comboBox_verici25;
+        private System.Windows.Forms.TextBox textBox_remuxkanal51;
+        private System.Windows.Forms.TextBox textBox_remuxkanal14;
+        private System.Windows.Forms.TextBox textBox_lcn51;
+        private System.Windows.Forms.TextBox textBox_lcn42;
+        private System.Windows.Forms.ComboBox comboBox_verici29;
+        private System.Windows.Forms.TextBox textBox_remuxkanal31;
+        private System.Windows.Forms.ComboBox comboBox_verici31;
+        private System.Windows.Forms.TextBox textBox_lcn33;
+        private System.Windows.Forms.TextBox textBox_lcn20;
+        private System.Windows.Forms.ComboBox comboBox_verici26;
+        private System.Windows.Forms.TextBox textBox_lcn31;
+        private System.Windows.Forms.ComboBox comboBox_verici21;
+        private System.Windows.Forms.TextBox textBox_remuxkanal6;
+        private System.Windows.Forms.ComboBox comboBox_verici19;
+        private System.Windows.Forms.TextBox textBox_remuxkanal27;
+        private System.Windows.Forms.TextBox textBox_remuxkanal44;
+        private System.Windows.Forms.TextBox textBox_lcn22;
+        private System.Windows.Forms.TextBox textBox_lcn44;
+        private System.Windows.Forms.ComboBox comboBox_verici10;
+        private System.Windows.Forms.ComboBox comboBox_verici15;
+        private System.Windows.Forms.TextBox textBox_remuxkanal10;
+        private System.Windows.Forms.ComboBox comboBox_verici22;
+        private System.Windows.Forms.TextBox textBox_lcn27;
+        private System.Windows.Forms.ComboBox comboBox_verici24;
+        private System.Windows.Forms.TextBox textBox_lcn18;
+        private System.Windows.Forms.TextBox textBox_remuxkanal38;
+        private System.Windows.Forms.ComboBox comboBox_verici11;
+        private System.Windows.Forms.TextBox textBox_remuxkanal40;
+        private System.Windows.Forms.TextBox textBox_lcn40;
+        private System.Windows.Forms.ComboBox comboBox_verici6;
+        private System.Windows.Forms.ComboBox comboBox_verici20;
+        private System.Windows.Forms.ComboBox comboBox_verici4;
+        private System.Windows.Forms.TextBox textBox_lcn38;
+        private System.Windows.Forms.TextBox textBox_remuxkanal29;
+        private System.Windows.Forms.TextBox textBox_remuxkanal34;
+        private System.Windows.Forms.TextBox textBox_lcn16;
+        private System.Windows.Forms.ComboBox comboBox_verici17;
+        private System.Windows.Forms.TextBox textBox_lcn29;
+        private System.Windows.Forms.TextBox textBox_lcn34;
+        private System.Windows.Forms.ComboBox comboBox_vericisec20;
+        private System.Windows.Forms.ComboBox comboBox_verici18;
+        private System.Windows.Forms.ComboBox comboBox_verici7;
+        private System.Windows.Forms.ComboBox comboBox_verici13;
+        private System.Windows.Forms.TextBox textBox_lcn8;
+        private System.Windows.Forms.TextBox textBox_remuxkanal36;
+        private System.Windows.Forms.ComboBox comboBox_verici9;
+        private System.Windows.Forms.TextBox textBox_lcn36;
+        private System.Windows.Forms.TextBox textBox_remuxkanal23;
+        private System.Windows.Forms.ComboBox comboBox_verici14;
+        private System.Windows.Forms.TextBox textBox_remuxkanal25;
+        private System.Windows.Forms.ComboBox comboBox_verici16;
+        private System.Windows.Forms.TextBox textBox_lcn25;
+        private System.Windows.Forms.TextBox textBox_lcn12;
+        private System.Windows.Forms.ComboBox comboBox_verici5;
+        private System.Windows.Forms.TextBox textBox_lcn23;
+        private System.Windows.Forms.TextBox textBox_lcn4;
+        private System.Windows.Forms.TextBox textBox_remuxkanal19;
+        private System.Windows.Forms.TextBox textBox_lcn14;
+        private System.Windows.Forms.ComboBox comboBox_verici2;
+        private System.Windows.Forms.TextBox textBox_lcn6;
+        private System.Windows.Forms.TextBox textBox_lcn19;
+        private System.Windows.Forms.TextBox textBox_lcn10;
+        private System.Windows.Forms.ComboBox comboBox_verici3;
+        private System.Windows.Forms.TextBox textBox_lcn2;
+        private System.Windows.Forms.ComboBox comboBox_vericisec18;
+        private System.Windows.Forms.ComboBox comboBox_vericisec16;
+        private System.Windows.Forms.TextBox textBox_remuxkanal21;
+        private System.Windows.Forms.ComboBox comboBox_vericisec8;
+        private System.Windows.Forms.TextBox textBox_lcn21;
+        private System.Windows.Forms.ComboBox comboBox_vericisec12;
+        private System.Windows.Forms.ComboBox comboBox_vericisec19;
+        private System.Windows.Forms.ComboBox comboBox_vericisec4;
+        private System.Windows.Forms.ComboBox comboBox_vericisec21;
+        private System.Windows.Forms.TextBox textBox_remuxkanal15;
+        private System.Windows.Forms.TextBox textBox_remuxkanal17;
+        private System.Windows.Forms.TextBox textBox_lcn17;
+        private System.Windows.Forms.TextBox textBox_remuxkanal7;
+        private System.Windows.Forms.ComboBox comboBox_vericisec17;
+        private System.Windows.Forms.TextBox textBox_lcn15;
+        private System.Windows.Forms.TextBox textBox_lcn7;
+        private System.Windows.Forms.TextBox textBox_remuxkanal11;
+        private System.Windows.Forms.TextBox textBox_remuxkanal3;
+        private System.Windows.Forms.ComboBox comboBox_vericisec14;
+        private System.Windows.Forms.ComboBox comboBox_vericisec6;
+        private System.Windows.Forms.TextBox textBox_lcn11;
+        private System.Windows.Forms.TextBox textBox_lcn3;
+        private System.Windows.Forms.ComboBox comboBox_vericisec15;
+        private System.Windows.Forms.ComboBox comboBox_vericisec7;
+        private System.Windows.Forms.ComboBox comboBox_vericisec10;
+        private System.Windows.Forms.TextBox textBox_remuxkanal13;
+        private System.Windows.Forms.TextBox textBox_remuxkanal5;
+        private System.Windows.Forms.TextBox textBox_lcn13;
+        private System.Windows.Forms.TextBox textBox_lcn5;
+        private System.Windows.Forms.ComboBox comboBox_vericisec11;
+        private System.Windows.Forms.ComboBox comboBox_vericisec3;
+        private System.Windows.Forms.ComboBox comboBox_vericisec13;
+        private System.Windows.Forms.ComboBox comboBox_vericisec5;
+        private System.Windows.Forms.TextBox textBox_remuxkanal9;
+        private System.Windows.Forms.TextBox textBox_lcn9;
+        private System.Windows.Forms.ComboBox comboBox_vericisec9;
+        private System.Windows.Forms.TextBox textBox_lcn1;
+        private System.Windows.Forms.Panel panel_verici_gonder;
+        private System.Windows.Forms.PictureBox pictureBox_listeyi_temizle;
+        private System.Windows.Forms.PictureBox pictureBox_data_yogunlugu_guncelle;
+        private System.Windows.Forms.ProgressBar progressBar_anlik4;
+        private System.Windows.Forms.ProgressBar progressBar_anlik3;
+        private System.Windows.Forms.ProgressBar progressBar_anlik2;
+        private System.Windows.Forms.ProgressBar progressBar_anlik1;
+        private System.Windows.Forms.Label Label_modulator_uyari4;
+        private System.Windows.Forms.Label Label_modulator_uyari3;
+        private System.Windows.Forms.Label Label_modulator_uyari2;
+        private System.Windows.Forms.Label Label_modulator_uyari1;
+        public static System.Windows.Forms.Label anlik_veri_yuzde_4;
+        public static System.Windows.Forms.Label anlik_veri_yuzde_3;
+        public static System.Windows.Forms.Label anlik_veri_yuzde_2;
+        private System.Windows.Forms.Label label13;
+        public static System.Windows.Forms.Label anlik_veri_yuzde_1;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Panel panel_tvgonder;
+        private System.Windows.Forms.PictureBox pictureBox_Kurulumu_Tamamla;
+        private System.Windows.Forms.PictureBox pictureBox_degisiklikleri_uygula;
+        private System.Windows.Forms.Label label29;
+        public static System.Windows.Forms.TextBox textBox_ModSr;
+        public static System.Windows.Forms.ComboBox comboBoxQAM;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox comboBox_verici4seviye;
+        private System.Windows.Forms.ComboBox comboBox_verici3seviye;
+        private System.Windows.Forms.ComboBox comboBox_verici2seviye;
+        private System.Windows.Forms.ComboBox comboBox_verici1seviye;
+        private System.Windows.Forms.TextBox textBox_vericifreq4;
+        private System.Windows.Forms.TextBox textBox_vericifreq3;
+        private System.Windows.Forms.TextBox textBox_vericifreq2;
+        private System.Windows.Forms.Label label57;
+        private System.Windows.Forms.Label label56;
+        private System.Windows.Forms.Label label55;
+        private System.Windows.Forms.Label label54;
+        private System.Windows.Forms.ComboBox comboBox_verici_baslangicfreq;
+        private System.Windows.Forms.CheckBox checkBox_verici4;
+        private System.Windows.Forms.CheckBox checkBox_verici3;
+        private System.Windows.Forms.CheckBox checkBox_verici2;
+        private System.Windows.Forms.CheckBox checkBox_verici1;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button_tvgonder;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.Panel panel_alici2;
+        private System.Windows.Forms.PictureBox pictureBox_yayin_ara_2;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Panel panel9;
+        private System.Windows.Forms.RadioButton radioButton_lnbpwrOff2;
+        public static System.Windows.Forms.RadioButton radioButton_lnbpwrOn2;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Panel panel_kanallistesi2;
+        private System.Windows.Forms.TextBox textBox_alici2kanal50;
+        private System.Windows.Forms.TextBox textBox_alici2kanal49;
+        private System.Windows.Forms.TextBox textBox_alici2kanal48;
+        private System.Windows.Forms.TextBox textBox_alici2kanal47;
+        private System.Windows.Forms.TextBox textBox_alici2kanal46;
+        private System.Windows.Forms.TextBox textBox_alici2kanal45;
+        private System.Windows.Forms.TextBox textBox_alici2kanal44;
+        private System.Windows.Forms.TextBox textBox_alici2kanal43;
+        private System.Windows.Forms.TextBox textBox_alici2kanal42;
+        private System.Windows.Forms.TextBox textBox_alici2kanal41;
+        private System.Windows.Forms.TextBox textBox_alici2kanal40;
+        private System.Windows.Forms.TextBox textBox_alici2kanal39;
+        private System.Windows.Forms.TextBox textBox_alici2kanal38;
+        private System.Windows.Forms.TextBox textBox_alici2kanal37;
+        private System.Windows.Forms.TextBox textBox_alici2kanal36;
+        private System.Windows.Forms.TextBox textBox_alici2kanal35;
+        private System.Windows.Forms.TextBox textBox_alici2kanal34;
+        private System.Windows.Forms.TextBox textBox_alici2kanal33;
+        private System.Windows.Forms.TextBox textBox_alici2kanal1;
+        private System.Windows.Forms.TextBox textBox_alici2kanal32;
+        private System.Windows.Forms.TextBox textBox_alici2kanal31;
+        private System.Windows.Forms.TextBox textBox_alici2kanal30;
+        private System.Windows.Forms.TextBox textBox_alici2kanal29;
+        private System.Windows.Forms.TextBox textBox_alici2kanal28;
+        private System.Windows.Forms.TextBox textBox_alici2kanal27;
+        private System.Windows.Forms.TextBox textBox_alici2kanal26;
+        private System.Windows.Forms.TextBox textBox_alici2kanal25;
+        private System.Windows.Forms.TextBox textBox_alici2kanal24;
+        private System.Windows.Forms.TextBox textBox_alici2kanal23;
+        private System.Windows.Forms.TextBox textBox_alici2kanal22;
+        private System.Windows.Forms.TextBox textBox_alici2kanal21;
+        private System.Windows.Forms.TextBox textBox_alici2kanal20;
+        private System.Windows.Forms.TextBox textBox_alici2kanal19;
+        private System.Windows.Forms.TextBox textBox_alici2kanal18;
+        private System.Windows.Forms.TextBox textBox_alici2kanal17;
+        private System.Windows.Forms.TextBox textBox_alici2kanal16;
+        private System.Windows.Forms.TextBox textBox_alici2kanal15;
+        private System.Windows.Forms.TextBox textBox_alici2kanal14;
+        private System.Windows.Forms.TextBox textBox_alici2kanal13;
+        private System.Windows.Forms.TextBox textBox_alici2kanal12;
+        private System.Windows.Forms.TextBox textBox_alici2kanal11;
+        private System.Windows.Forms.TextBox textBox_alici2kanal10;
+        private System.Windows.Forms.TextBox textBox_alici2kanal9;
+        private System.Windows.Forms.TextBox textBox_alici2kanal8;
+        private System.Windows.Forms.TextBox textBox_alici2kanal7;
+        private System.Windows.Forms.TextBox textBox_alici2kanal6;
+        private System.Windows.Forms.TextBox textBox_alici2kanal5;
+        private System.Windows.Forms.TextBox textBox_alici2kanal4;
+        private System.Windows.Forms.TextBox textBox_alici2kanal3;
+        private System.Windows.Forms.TextBox textBox_alici2kanal2;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.Label label67;
+        private System.Windows.Forms.Label label68;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Panel panel_alici3;
+        private System.Windows.Forms.PictureBox pictureBox_yayin_ara_3;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Panel panel10;
+        private System.Windows.Forms.RadioButton radioButton_lnbpwrOff3;
+        public static System.Windows.Forms.RadioButton radioButton_lnbpwrOn3;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label yuzdeLabelKalite3;
+        private System.Windows.Forms.Label yuzdeLabelSeviye3;
+        private System.Windows.Forms.Panel panel_kanallistesi3;
+        private System.Windows.Forms.TextBox textBox_alici3kanal50;
+        private System.Windows.Forms.TextBox textBox_alici3kanal49;
+        private System.Windows.Forms.TextBox textBox_alici3kanal48;
+        private System.Windows.Forms.TextBox textBox_alici3kanal47;
+        private System.Windows.Forms.TextBox textBox_alici3kanal46;
+        private System.Windows.Forms.TextBox textBox_alici3kanal45;
+        private System.Windows.Forms.TextBox textBox_alici3kanal44;
+        private System.Windows.Forms.TextBox textBox_alici3kanal43;
+        private System.Windows.Forms.TextBox textBox_alici3kanal42;
+        private System.Windows.Forms.TextBox textBox_alici3kanal41;
+        private System.Windows.Forms.TextBox textBox_alici3kanal40;
+        private System.Windows.Forms.TextBox textBox_alici3kanal39;
+        private System.Windows.Forms.TextBox textBox_alici3kanal38;
+        private System.Windows.Forms.TextBox textBox_alici3kanal37;
+        private System.Windows.Forms.TextBox textBox_alici3kanal36;
+        private System.Windows.Forms.TextBox textBox_alici3kanal35;
+        private System.Windows.Forms.TextBox textBox_alici3kanal34;
+        private System.Windows.Forms.TextBox textBox_alici3kanal33;
+        private System.Windows.Forms.TextBox textBox_alici3kanal1;
+        private System.Windows.Forms.TextBox textBox_alici3kanal32;
+        private System.Windows.Forms.TextBox textBox_alici3kanal31;
+        private System.Windows.Forms.TextBox textBox_alici3kanal30;
+        private System.Windows.Forms.TextBox textBox_alici3kanal29;
+        private System.Windows.Forms.TextBox textBox_alici3kanal28;
+        private System.Windows.Forms.TextBox textBox_alici3kanal27;
+        private System.Windows.Forms.TextBox textBox_alici3kanal26;
+        private System.Windows.Forms.TextBox textBox_alici3kanal25;
+        private System.Windows.Forms.TextBox textBox_alici3kanal24;
+        private System.Windows.Forms.TextBox textBox_alici3kanal23;
+        private System.Windows.Forms.TextBox textBox_alici3kanal22;
+        private System.Windows.Forms.TextBox textBox_alici3kanal21;
+        private System.Windows.Forms.TextBox textBox_alici3kanal20;
+        private System.Windows.Forms.TextBox textBox_alici3kanal19;
+        private System.Windows.Forms.TextBox textBox_alici3kanal18;
+        private System.Windows.Forms.TextBox textBox_alici3kanal17;
+        private System.Windows.Forms.TextBox textBox_alici3kanal16;
+        private System.Windows.Forms.TextBox textBox_alici3kanal15;
+        private System.Windows.Forms.TextBox textBox_alici3kanal14;
+        private System.Windows.Forms.TextBox textBox_alici3kanal13;
+        private System.Windows.Forms.TextBox textBox_alici3kanal12;
+        private System.Windows.Forms.TextBox textBox_alici3kanal11;
+        private System.Windows.Forms.TextBox textBox_alici3kanal10;
+        private System.Windows.Forms.TextBox textBox_alici3kanal9;
+        private System.Windows.Forms.TextBox textBox_alici3kanal8;
+        private System.Windows.Forms.TextBox textBox_alici3kanal7;
+        private System.Windows.Forms.TextBox textBox_alici3kanal6;
+        private System.Windows.Forms.TextBox textBox_alici3kanal5;
+        private System.Windows.Forms.TextBox textBox_alici3kanal4;
+        private System.Windows.Forms.TextBox textBox_alici3kanal3;
+        private System.Windows.Forms.TextBox textBox_alici3kanal2;
+        private System.Windows.Forms.Label label71;
+        public static System.Windows.Forms.ComboBox comboBox_pol3;
+        public static System.Windows.Forms.ComboBox comboBox_diseqc3;
+        public static System.Windows.Forms.TextBox textBox_freq3;
+        public static System.Windows.Forms.TextBox textBox_sembol3;
+        private System.Windows.Forms.ProgressBar progressBar_seviye3;
+        private System.Windows.Forms.Label label87;
+        private System.Windows.Forms.Label label88;
+        private System.Windows.Forms.Label label89;
+        private System.Windows.Forms.Label label90;
+        private System.Windows.Forms.Label label91;
+        private System.Windows.Forms.ProgressBar progressBar_kalite3;
+        private System.Windows.Forms.Panel panel7;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label Bulunan_Kanal_say3;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Panel panel4;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel_alici4;
+        private System.Windows.Forms.PictureBox pictureBox_yayin_ara_4;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Panel panel11;
+        private System.Windows.Forms.RadioButton radioButton_lnbpwrOff4;
+        public static System.Windows.Forms.RadioButton radioButton_lnbpwrOn4;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label yuzdeLabelSeviye4;
+        private System.Windows.Forms.Label yuzdeLabelKalite4;
+        private System.Windows.Forms.Panel panel_kanallistesi4;
+        private System.Windows.Forms.TextBox textBox_alici4kanal50;
+        private System.Windows.Forms.TextBox textBox_alici4kanal49;
+        private System.Windows.Forms.TextBox textBox_alici4kanal48;
+        private System.Windows.Forms.TextBox textBox_alici4kanal47;
+        private System.Windows.Forms.TextBox textBox_alici4kanal46;
+        private System.Windows.Forms.TextBox textBox_alici4kanal45;
+        private System.Windows.Forms.TextBox textBox_alici4kanal44;
+        private System.Windows.Forms.TextBox textBox_alici4kanal43;
+        private System.Windows.Forms.TextBox textBox_alici4kanal42;
+        private System.Windows.Forms.TextBox textBox_alici4kanal41;
+        private System.Windows.Forms.TextBox textBox_alici4kanal40;
+        private System.Windows.Forms.TextBox textBox_alici4kanal39;
+        private System.Windows.Forms.TextBox textBox_alici4kanal38;
+        private System.Windows.Forms.TextBox textBox_alici4kanal37;
+        private System.Windows.Forms.TextBox textBox_alici4kanal36;
+        private System.Windows.Forms.TextBox textBox_alici4kanal35;
+        private System.Windows.Forms.TextBox textBox_alici4kanal34;
+        private System.Windows.Forms.TextBox textBox_alici4kanal33;
+        private System.Windows.Forms.TextBox textBox_alici4kanal1;
+        private System.Windows.Forms.TextBox textBox_alici4kanal32;
+        private System.Windows.Forms.TextBox textBox_alici4kanal31;
+        private System.Windows.Forms.TextBox textBox_alici4kanal30;
+        private System.Windows.Forms.TextBox textBox_alici4kanal29;
+        private System.Windows.Forms.TextBox textBox_alici4kanal28;
+        private System.Windows.Forms.TextBox textBox_alici4kanal27;
+        private System.Windows.Forms.TextBox textBox_alici4kanal26;
+        private System.Windows.Forms.TextBox textBox_alici4kanal25;
+        private System.Windows.Forms.TextBox textBox_alici4kanal24;
+        private System.Windows.Forms.TextBox textBox_alici4kanal23;
+        private System.Windows.Forms.TextBox textBox_alici4kanal22;
+        private System.Windows.Forms.TextBox textBox_alici4kanal21;
+        private System.Windows.Forms.TextBox textBox_alici4kanal20;
+        private System.Windows.Forms.TextBox textBox_alici4kanal19;
+        private System.Windows.Forms.TextBox textBox_alici4kanal18;
+        private System.Windows.Forms.TextBox textBox_alici4kanal17;
+        private System.Windows.Forms.TextBox textBox_alici4kanal16;
+        private System.Windows.Forms.TextBox textBox_alici4kanal15;
+        private System.Windows.Forms.TextBox textBox_alici4kanal14;
+        private System.Windows.Forms.TextBox textBox_alici4kanal13;
+        private System.Windows.Forms.TextBox textBox_alici4kanal12;
+        private System.Windows.Forms.TextBox textBox_alici4kanal11;
+        private System.Windows.Forms.TextBox textBox_alici4kanal10;
+        private System.Windows.Forms.TextBox textBox_alici4kanal9;
+        private System.Windows.Forms.TextBox textBox_alici4kanal8;
+        private System.Windows.Forms.TextBox textBox_alici4kanal7;
+        private System.Windows.Forms.TextBox textBox_alici4kanal6;
+        private System.Windows.Forms.TextBox textBox_alici4kanal5;
+        private System.Windows.Forms.TextBox textBox_alici4kanal4;
+        private System.Windows.Forms.TextBox textBox_alici4kanal3;
+        private System.Windows.Forms.TextBox textBox_alici4kanal2;
+        private System.Windows.Forms.Label label94;
+        public static System.Windows.Forms.ComboBox comboBox_pol4;
+        public static System.Windows.Forms.ComboBox comboBox_diseqc4;
+        public static System.Windows.Forms.TextBox textBox_freq4;
+        public static System.Windows.Forms.TextBox textBox_sembol4;
+        private System.Windows.Forms.ProgressBar progressBar_seviye4;
+        private System.Windows.Forms.Label label110;
+        private System.Windows.Forms.Label label111;
+        private System.Windows.Forms.Label label112;
+        private System.Windows.Forms.Label label113;
+        private System.Windows.Forms.Label label114;
+        private System.Windows.Forms.ProgressBar progressBar_kalite4;
+        private System.Windows.Forms.Panel panel8;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label Bulunan_Kanal_say4;
+        private System.Windows.Forms.Label label119;
+        private System.Windows.Forms.Label label117;
+        private System.Windows.Forms.Panel panel_alici1;
+        private System.Windows.Forms.PictureBox pictureBox_yayin_ara_1;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.RadioButton radioButton_lnbpwrOff1;
+        public static System.Windows.Forms.RadioButton radioButton_lnbpwrOn1;
+        private System.Windows.Forms.Label label53;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Panel panel_kanallistesi1;
+        private System.Windows.Forms.TextBox textBox_alici1kanal50;
+        private System.Windows.Forms.TextBox textBox_alici1kanal49;
+        private System.Windows.Forms.TextBox textBox_alici1kanal1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem silToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem vericiSeçToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        private System.Windows.Forms.TextBox textBox_alici1kanal48;
+        private System.Windows.Forms.TextBox textBox_alici1kanal32;
+        private System.Windows.Forms.TextBox textBox_alici1kanal47;
+        private System.Windows.Forms.TextBox textBox_alici1kanal31;
+        private System.Windows.Forms.TextBox textBox_alici1kanal46;
+        private System.Windows.Forms.TextBox textBox_alici1kanal30;
+        private System.Windows.Forms.TextBox textBox_alici1kanal45;
+        private System.Windows.Forms.TextBox textBox_alici1kanal29;
+        private System.Windows.Forms.TextBox textBox_alici1kanal44;
+        private System.Windows.Forms.TextBox textBox_alici1kanal28;
+        private System.Windows.Forms.TextBox textBox_alici1kanal43;
+        private System.Windows.Forms.TextBox textBox_alici1kanal27;
+        private System.Windows.Forms.TextBox textBox_alici1kanal42;
+        private System.Windows.Forms.TextBox textBox_alici1kanal26;
+        private System.Windows.Forms.TextBox textBox_alici1kanal41;
+        private System.Windows.Forms.TextBox textBox_alici1kanal25;
+        private System.Windows.Forms.TextBox textBox_alici1kanal40;
+        private System.Windows.Forms.TextBox textBox_alici1kanal24;
+        private System.Windows.Forms.TextBox textBox_alici1kanal39;
+        private System.Windows.Forms.TextBox textBox_alici1kanal23;
+        private System.Windows.Forms.TextBox textBox_alici1kanal38;
+        private System.Windows.Forms.TextBox textBox_alici1kanal22;
+        private System.Windows.Forms.TextBox textBox_alici1kanal37;
+        private System.Windows.Forms.TextBox textBox_alici1kanal21;
+        private System.Windows.Forms.TextBox textBox_alici1kanal36;
+        private System.Windows.Forms.TextBox textBox_alici1kanal20;
+        private System.Windows.Forms.TextBox textBox_alici1kanal35;
+        private System.Windows.Forms.TextBox textBox_alici1kanal19;
+        private System.Windows.Forms.TextBox textBox_alici1kanal34;
+        private System.Windows.Forms.TextBox textBox_alici1kanal18;
+        private System.Windows.Forms.TextBox textBox_alici1kanal33;
+        private System.Windows.Forms.TextBox textBox_alici1kanal17;
+        private System.Windows.Forms.TextBox textBox_alici1kanal16;
+        private System.Windows.Forms.TextBox textBox_alici1kanal15;
+        private System.Windows.Forms.TextBox textBox_alici1kanal14;
+        private System.Windows.Forms.TextBox textBox_alici1kanal13;
+        private System.Windows.Forms.TextBox textBox_alici1kanal12;
+        private System.Windows.Forms.TextBox textBox_alici1kanal11;
+        private System.Windows.Forms.TextBox textBox_alici1kanal10;
+        private System.Windows.Forms.TextBox textBox_alici1kanal9;
+        private System.Windows.Forms.TextBox textBox_alici1kanal8;
+        private System.Windows.Forms.TextBox textBox_alici1kanal7;
+        private System.Windows.Forms.TextBox textBox_alici1kanal6;
+        private System.Windows.Forms.TextBox textBox_alici1kanal5;
+        private System.Windows.Forms.TextBox textBox_alici1kanal4;
+        private System.Windows.Forms.TextBox textBox_alici1kanal3;
+        private System.Windows.Forms.TextBox textBox_alici1kanal2;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Label label116;
+        private System.Windows.Forms.Label label118;
+        private System.Windows.Forms.Button Sil2;
+        private System.Windows.Forms.Button button_sifreislemleri2;
+        private System.Windows.Forms.CheckBox sifresiz3CheckBox;
+        private System.Windows.Forms.CheckBox sifreli3CheckBox;
+        private System.Windows.Forms.CheckBox Radyo3;
+        private System.Windows.Forms.CheckBox TV3;
+        private System.Windows.Forms.Button Sil3;
+        private System.Windows.Forms.Button button_sifreislemleri3;
+        private System.Windows.Forms.Button button_yayinara3;
+        private System.Windows.Forms.Label label_yayin_durumu3;
+        private System.Windows.Forms.Button Sil4;
+        private System.Windows.Forms.Button button_sifreislemleri4;
+        private System.Windows.Forms.Button button_yayinara4;
+        private System.Windows.Forms.Label label_yayin_durumu4;
+        private System.Windows.Forms.Button Sil1;
+        private System.Windows.Forms.Button button_sifreislemleri1;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label_bağlanti_uyari;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Button button3;
+        private System.ComponentModel.BackgroundWorker backgroundWorker1;
+        private System.ComponentModel.BackgroundWorker backgroundWorker2;
+        private System.ComponentModel.BackgroundWorker backgroundWorker3;
+        private System.ComponentModel.BackgroundWorker backgroundWorker4;
+        private System.ComponentModel.BackgroundWorker backgroundWorker5;
+        private System.Windows.Forms.Timer timer2;
+        private System.Windows.Forms.Timer timer3;
+        private System.Windows.Forms.Timer timer4;
+        private System.Windows.Forms.Timer timer5;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.PictureBox pictureBox_yenile;
+        private System.Windows.Forms.PictureBox pictureBox1;
     }
 }
