@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WindowsFormsApplication1.Tests
 {
-    /// <summary>Output list (J9-J13, J17), on receiver 4 tuned to the stand-in's 10970 H C
+    /// <summary>Output list, on receiver 4 tuned to the stand-in's 10970 H C
     /// transponder (SIDs 4001-4006). Each test starts from a cleared list and a fresh scan.</summary>
     [Collection("Program")]
     public class CikisTests
