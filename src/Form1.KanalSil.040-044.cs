@@ -40,7 +40,7 @@ namespace WindowsFormsApplication1
                 // The receiver number and the modulator index are appended without padding, the
                 // channel number is padded to five digits and the LCN to three. For example,
                 // receiver 2, index 1, channel 345 and LCN 7 give "2001SIL 2100345007".
-                this.Send("2001SIL " + (object)aliciNo + (object)Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
+                this.Send("2001SIL " + aliciNo + Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
             }
 
             // The tab stays disabled for the whole delete, including the ping wait, so the
@@ -95,34 +95,34 @@ namespace WindowsFormsApplication1
                     // The on-air counter and its label change only when a modulator was chosen
                     // (Index != -1).
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
                     // White marks the channel as no longer selected in that receiver's list.
                     Form1.Alici1TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
                     Form1.Alici2TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
                     Form1.Alici3TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
                     Form1.Alici4TextboxList[kanal].BackColor = Color.White;
                     break;
             }
@@ -168,7 +168,7 @@ namespace WindowsFormsApplication1
             // When no modulator is chosen (-1), no command is sent, but the row is still removed
             // locally.
             if (Index != -1){
-                this.Send("2001SIL " + (object)aliciNo + (object)Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
+                this.Send("2001SIL " + aliciNo + Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
             }
 
             this.tabPage2.Enabled = false;
@@ -206,33 +206,33 @@ namespace WindowsFormsApplication1
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
                     Form1.Alici1TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
                     Form1.Alici2TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
                     Form1.Alici3TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
                     Form1.Alici4TextboxList[kanal].BackColor = Color.White;
                     break;
             }
@@ -271,7 +271,7 @@ namespace WindowsFormsApplication1
             {
                 // The command is sent only when a modulator is chosen. An empty LCN is sent as
                 // "000".
-                this.Send("2001SIL " + (object)aliciNo + (object)Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
+                this.Send("2001SIL " + aliciNo + Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
             }
 
             this.tabPage2.Enabled = false;
@@ -309,33 +309,33 @@ namespace WindowsFormsApplication1
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
                     Form1.Alici1TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
                     Form1.Alici2TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
                     Form1.Alici3TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
                     Form1.Alici4TextboxList[kanal].BackColor = Color.White;
                     break;
             }
@@ -375,7 +375,7 @@ namespace WindowsFormsApplication1
             {
                 // The command is sent only when a modulator is chosen. An empty LCN is sent as
                 // "000".
-                this.Send("2001SIL " + (object)aliciNo + (object)Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
+                this.Send("2001SIL " + aliciNo + Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
             }
 
             this.tabPage2.Enabled = false;
@@ -413,33 +413,33 @@ namespace WindowsFormsApplication1
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
                     Form1.Alici1TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
                     Form1.Alici2TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
                     Form1.Alici3TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
                     Form1.Alici4TextboxList[kanal].BackColor = Color.White;
                     break;
             }
@@ -479,7 +479,7 @@ namespace WindowsFormsApplication1
 	        {
                 // The command is sent only when a modulator is chosen. An empty LCN is sent as
                 // "000".
-                this.Send("2001SIL " + (object)aliciNo + (object)Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
+                this.Send("2001SIL " + aliciNo + Index + kanalNo.ToString("D5") + lcn.ToString("D3"));
             }
             
             this.tabPage2.Enabled = false;
@@ -517,33 +517,33 @@ namespace WindowsFormsApplication1
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (Index != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
                     Form1.Alici1TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (Index != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
                     Form1.Alici2TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (Index != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
                     Form1.Alici3TextboxList[kanal].BackColor = Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (Index != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (Index != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
                     Form1.Alici4TextboxList[kanal].BackColor = Color.White;
                     break;
             }
