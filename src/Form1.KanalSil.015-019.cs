@@ -19,17 +19,17 @@ namespace WindowsFormsApplication1
             // Marks the form busy for the whole delete. It is set back to 0 only at the very end.
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[14];
-            int mhz_no = RemuxComboBoxList[14].SelectedIndex;
+            int remux_no = RemuxComboBoxList[14].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[14];
-            int lcn_script;
+            int satir;
             int lcn_no = 0;
 
             // receiver_kanal_sirasi packs two numbers. The first character is the receiver index
             // (0 to 3, see the switch below) and the next two are the slot in that receiver's
             // list. For example "207" gives receiver 2, slot 7. The string must be at least three
             // characters long, or Substring throws before anything is sent.
-            string a = Trancievers[0].receiver_kanal_sirasi[14].Substring(0, 1);
-            string b = Trancievers[0].receiver_kanal_sirasi[14].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[14].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[14].Substring(1, 2);
 
             // Stays 1 the whole time the combo selections are shifted below and is cleared only
             // after the device answers pings again. Any code that checks it can tell a
@@ -42,11 +42,11 @@ namespace WindowsFormsApplication1
 
             // The device is told only when the row has a modulator output selected. The command is
             // the receiver number and the combo index, both unpadded, then the channel number as
-            // five digits and the LCN as three. For example alici 1, mhz_no 3, kanal 1234 and LCN
+            // five digits and the LCN as three. For example alici 1, remux_no 3, kanal 1234 and LCN
             // 7 give "2001SIL 1301234007". A value of 10 or more in either unpadded field makes
             // the command one character longer.
-            if (mhz_no != -1)
-                Send("2001SIL " + alici + mhz_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
             // Locks the output tab while rows are shifted and the device is restarting its output.
             // The tab is unlocked only after a ping succeeds.
             tabPage2.Enabled = false;
@@ -55,29 +55,29 @@ namespace WindowsFormsApplication1
             // first slot whose kanal_no is 0, which is the old end of the list. For example, with
             // rows 14 to 16 filled and 17 empty, it copies 15 to 14, 16 to 15 and 17 to 16, then
             // stops at 17. Slot 16 now holds the empty entry. All the arrays and control lists are
-            // indexed up to lcn_script + 1.
-            for (lcn_script = 14; (Trancievers[0].kanal_no[lcn_script] != 0 && lcn_script <= 128); lcn_script++)
+            // indexed up to satir + 1.
+            for (satir = 14; (Trancievers[0].kanal_no[satir] != 0 && satir <= 128); satir++)
             {
-                Trancievers[0].kanal_no[lcn_script] = Trancievers[0].kanal_no[lcn_script + 1];
-                Trancievers[0].kanal_ismi[lcn_script] = Trancievers[0].kanal_ismi[lcn_script + 1];
-                Trancievers[0].alıcı_no[lcn_script] = Trancievers[0].alıcı_no[lcn_script + 1];
-                Trancievers[0].kanal_tipi[lcn_script] = Trancievers[0].kanal_tipi[lcn_script + 1];
-                Trancievers[0].sifrelimi[lcn_script] = Trancievers[0].sifrelimi[lcn_script + 1];
-                Trancievers[0].receiver_kanal_sirasi[lcn_script] = Trancievers[0].receiver_kanal_sirasi[lcn_script + 1];
-                Lcn_tam_liste[lcn_script].Text = Lcn_tam_liste[lcn_script + 1].Text;
+                Trancievers[0].kanal_no[satir] = Trancievers[0].kanal_no[satir + 1];
+                Trancievers[0].kanal_ismi[satir] = Trancievers[0].kanal_ismi[satir + 1];
+                Trancievers[0].alıcı_no[satir] = Trancievers[0].alıcı_no[satir + 1];
+                Trancievers[0].kanal_tipi[satir] = Trancievers[0].kanal_tipi[satir + 1];
+                Trancievers[0].sifrelimi[satir] = Trancievers[0].sifrelimi[satir + 1];
+                Trancievers[0].receiver_kanal_sirasi[satir] = Trancievers[0].receiver_kanal_sirasi[satir + 1];
+                Lcn_tam_liste[satir].Text = Lcn_tam_liste[satir + 1].Text;
 
                 // The row label is 1-based. Index 14 shows "15" followed by the channel type and
                 // name of the row that moved up.
-                RemuxTextboxList[lcn_script].Text = (lcn_script + 1) + Trancievers[0].kanal_tipi[lcn_script + 1] + Trancievers[0].kanal_ismi[lcn_script + 1];
+                RemuxTextboxList[satir].Text = (satir + 1) + Trancievers[0].kanal_tipi[satir + 1] + Trancievers[0].kanal_ismi[satir + 1];
 
                 // Reads sifrelimi after it was copied, so "($)" follows the channel that moved
                 // into this slot.
-                if (Trancievers[0].sifrelimi[lcn_script] == 1)
-                    RemuxTextboxList[lcn_script].Text += "    ($)";
+                if (Trancievers[0].sifrelimi[satir] == 1)
+                    RemuxTextboxList[satir].Text += "    ($)";
 
                 // Setting SelectedIndex raises SelectedIndexChanged for each shifted row. This
                 // happens while kanal_siliniyor and yayin_araniyor are still 1.
-                RemuxComboBoxList[lcn_script].SelectedIndex = RemuxComboBoxList[lcn_script + 1].SelectedIndex;
+                RemuxComboBoxList[satir].SelectedIndex = RemuxComboBoxList[satir + 1].SelectedIndex;
 
             }
             // vericilere_aktarılma_sirasi counts the filled rows. After the decrement it points at
@@ -95,53 +95,53 @@ namespace WindowsFormsApplication1
             // for sending.
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
-            int val = Convert.ToInt16(a);
-            int val2 = Convert.ToInt16(b);
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             // Frees the channel in its source receiver's list so it can be chosen again.
-            Receivers[val].secildimi[val2] = 0;
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
             // Only receivers 0 to 3 have counters and lists. Any other index leaves the counters
             // unchanged.
-            switch (val)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
                     // The "selected" count goes down. The "on modulators" count and its label change
                     // only when the row had an output.
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
                     // White removes the selection highlight from the channel in receiver 1's list.
-                    Alici1TextboxList[val2].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[val2].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[val2].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[val2].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
             // Waits half a second, then pings until one succeeds. There is no retry limit, and all
@@ -179,15 +179,15 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[15];
-            int mhz_no = RemuxComboBoxList[15].SelectedIndex;
+            int remux_no = RemuxComboBoxList[15].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[15];
-            int lcn_script;
+            int satir;
             int lcn_no = 0;
 
             // The first character is the receiver index and the next two are the slot, as for row
             // 14.
-            string a = Trancievers[0].receiver_kanal_sirasi[15].Substring(0, 1);
-            string b = Trancievers[0].receiver_kanal_sirasi[15].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[15].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[15].Substring(1, 2);
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[15].Text != "")
@@ -195,26 +195,26 @@ namespace WindowsFormsApplication1
 
             // Sent only when the row has an output selected. The fields are the receiver, the
             // combo index, a five-digit channel and a three-digit LCN.
-            if (mhz_no != -1)
-                Send("2001SIL " + alici + mhz_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
             tabPage2.Enabled = false;
 
             // Shifts the rows up from 15 until the first empty kanal_no slot.
-            for (lcn_script = 15; (Trancievers[0].kanal_no[lcn_script] != 0 && lcn_script <= 128); lcn_script++)
+            for (satir = 15; (Trancievers[0].kanal_no[satir] != 0 && satir <= 128); satir++)
             {
-                Trancievers[0].kanal_no[lcn_script] = Trancievers[0].kanal_no[lcn_script + 1];
-                Trancievers[0].kanal_ismi[lcn_script] = Trancievers[0].kanal_ismi[lcn_script + 1];
-                Trancievers[0].alıcı_no[lcn_script] = Trancievers[0].alıcı_no[lcn_script + 1];
-                Trancievers[0].kanal_tipi[lcn_script] = Trancievers[0].kanal_tipi[lcn_script + 1];
-                Trancievers[0].sifrelimi[lcn_script] = Trancievers[0].sifrelimi[lcn_script + 1];
-                Trancievers[0].receiver_kanal_sirasi[lcn_script] = Trancievers[0].receiver_kanal_sirasi[lcn_script + 1];
-                Lcn_tam_liste[lcn_script].Text = Lcn_tam_liste[lcn_script + 1].Text;
-                RemuxTextboxList[lcn_script].Text = (lcn_script + 1) + Trancievers[0].kanal_tipi[lcn_script + 1] + Trancievers[0].kanal_ismi[lcn_script + 1];
+                Trancievers[0].kanal_no[satir] = Trancievers[0].kanal_no[satir + 1];
+                Trancievers[0].kanal_ismi[satir] = Trancievers[0].kanal_ismi[satir + 1];
+                Trancievers[0].alıcı_no[satir] = Trancievers[0].alıcı_no[satir + 1];
+                Trancievers[0].kanal_tipi[satir] = Trancievers[0].kanal_tipi[satir + 1];
+                Trancievers[0].sifrelimi[satir] = Trancievers[0].sifrelimi[satir + 1];
+                Trancievers[0].receiver_kanal_sirasi[satir] = Trancievers[0].receiver_kanal_sirasi[satir + 1];
+                Lcn_tam_liste[satir].Text = Lcn_tam_liste[satir + 1].Text;
+                RemuxTextboxList[satir].Text = (satir + 1) + Trancievers[0].kanal_tipi[satir + 1] + Trancievers[0].kanal_ismi[satir + 1];
 
-                if (Trancievers[0].sifrelimi[lcn_script] == 1)
-                    RemuxTextboxList[lcn_script].Text += "    ($)";
+                if (Trancievers[0].sifrelimi[satir] == 1)
+                    RemuxTextboxList[satir].Text += "    ($)";
 
-                RemuxComboBoxList[lcn_script].SelectedIndex = RemuxComboBoxList[lcn_script + 1].SelectedIndex;
+                RemuxComboBoxList[satir].SelectedIndex = RemuxComboBoxList[satir + 1].SelectedIndex;
 
 
             }
@@ -230,45 +230,45 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-            int val = Convert.ToInt16(a);
-            int val2 = Convert.ToInt16(b);
-            Receivers[val].secildimi[val2] = 0;
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            switch (val)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                    Alici1TextboxList[val2].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[val2].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[val2].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[val2].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
             // Blocks the UI thread until a ping succeeds, with no retry limit.
@@ -301,40 +301,40 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[16];
-            int mhz_no = RemuxComboBoxList[16].SelectedIndex;
+            int remux_no = RemuxComboBoxList[16].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[16];
-            int lcn_script;
+            int satir;
             int lcn_no = 0;
 
             // The first character is the receiver index and the next two are the slot.
-            string a = Trancievers[0].receiver_kanal_sirasi[16].Substring(0, 1);
-            string b = Trancievers[0].receiver_kanal_sirasi[16].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[16].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[16].Substring(1, 2);
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[16].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[16].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when the row has an output selected.
-            if (mhz_no != -1)
-                Send("2001SIL " + alici + mhz_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
             tabPage2.Enabled = false;
 
             // Shifts the rows up from 16 until the first empty kanal_no slot.
-            for (lcn_script = 16; (Trancievers[0].kanal_no[lcn_script] != 0 && lcn_script <= 128); lcn_script++)
+            for (satir = 16; (Trancievers[0].kanal_no[satir] != 0 && satir <= 128); satir++)
             {
-                Trancievers[0].kanal_no[lcn_script] = Trancievers[0].kanal_no[lcn_script + 1];
-                Trancievers[0].kanal_ismi[lcn_script] = Trancievers[0].kanal_ismi[lcn_script + 1];
-                Trancievers[0].alıcı_no[lcn_script] = Trancievers[0].alıcı_no[lcn_script + 1];
-                Trancievers[0].kanal_tipi[lcn_script] = Trancievers[0].kanal_tipi[lcn_script + 1];
-                Trancievers[0].sifrelimi[lcn_script] = Trancievers[0].sifrelimi[lcn_script + 1];
-                Trancievers[0].receiver_kanal_sirasi[lcn_script] = Trancievers[0].receiver_kanal_sirasi[lcn_script + 1];
-                Lcn_tam_liste[lcn_script].Text = Lcn_tam_liste[lcn_script + 1].Text;
-                RemuxTextboxList[lcn_script].Text = (lcn_script + 1) + Trancievers[0].kanal_tipi[lcn_script + 1] + Trancievers[0].kanal_ismi[lcn_script + 1];
+                Trancievers[0].kanal_no[satir] = Trancievers[0].kanal_no[satir + 1];
+                Trancievers[0].kanal_ismi[satir] = Trancievers[0].kanal_ismi[satir + 1];
+                Trancievers[0].alıcı_no[satir] = Trancievers[0].alıcı_no[satir + 1];
+                Trancievers[0].kanal_tipi[satir] = Trancievers[0].kanal_tipi[satir + 1];
+                Trancievers[0].sifrelimi[satir] = Trancievers[0].sifrelimi[satir + 1];
+                Trancievers[0].receiver_kanal_sirasi[satir] = Trancievers[0].receiver_kanal_sirasi[satir + 1];
+                Lcn_tam_liste[satir].Text = Lcn_tam_liste[satir + 1].Text;
+                RemuxTextboxList[satir].Text = (satir + 1) + Trancievers[0].kanal_tipi[satir + 1] + Trancievers[0].kanal_ismi[satir + 1];
 
-                if (Trancievers[0].sifrelimi[lcn_script] == 1)
-                    RemuxTextboxList[lcn_script].Text += "    ($)";
+                if (Trancievers[0].sifrelimi[satir] == 1)
+                    RemuxTextboxList[satir].Text += "    ($)";
 
-                RemuxComboBoxList[lcn_script].SelectedIndex = RemuxComboBoxList[lcn_script + 1].SelectedIndex;
+                RemuxComboBoxList[satir].SelectedIndex = RemuxComboBoxList[satir + 1].SelectedIndex;
 
 
             }
@@ -350,45 +350,45 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-            int val = Convert.ToInt16(a);
-            int val2 = Convert.ToInt16(b);
-            Receivers[val].secildimi[val2] = 0;
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            switch (val)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                    Alici1TextboxList[val2].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[val2].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[val2].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[val2].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
             // Blocks the UI thread until a ping succeeds, with no retry limit.
@@ -421,39 +421,39 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[17];
-            int mhz_no = RemuxComboBoxList[17].SelectedIndex;
+            int remux_no = RemuxComboBoxList[17].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[17];
-            int lcn_script;
+            int satir;
             int lcn_no = 0;
 
             // The first character is the receiver index and the next two are the slot.
-            string a = Trancievers[0].receiver_kanal_sirasi[17].Substring(0, 1);
-            string b = Trancievers[0].receiver_kanal_sirasi[17].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[17].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[17].Substring(1, 2);
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[17].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[17].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when the row has an output selected.
-            if (mhz_no != -1)
-                Send("2001SIL " + alici + mhz_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
             tabPage2.Enabled = false;
 
             // Shifts the rows up from 17 until the first empty kanal_no slot.
-            for (lcn_script = 17; (Trancievers[0].kanal_no[lcn_script] != 0 && lcn_script <= 128); lcn_script++)
+            for (satir = 17; (Trancievers[0].kanal_no[satir] != 0 && satir <= 128); satir++)
             {
-                Trancievers[0].kanal_no[lcn_script] = Trancievers[0].kanal_no[lcn_script + 1];
-                Trancievers[0].kanal_ismi[lcn_script] = Trancievers[0].kanal_ismi[lcn_script + 1];
-                Trancievers[0].alıcı_no[lcn_script] = Trancievers[0].alıcı_no[lcn_script + 1];
-                Trancievers[0].kanal_tipi[lcn_script] = Trancievers[0].kanal_tipi[lcn_script + 1];
-                Trancievers[0].sifrelimi[lcn_script] = Trancievers[0].sifrelimi[lcn_script + 1];
-                Trancievers[0].receiver_kanal_sirasi[lcn_script] = Trancievers[0].receiver_kanal_sirasi[lcn_script + 1];
-                Lcn_tam_liste[lcn_script].Text = Lcn_tam_liste[lcn_script + 1].Text;
-                RemuxTextboxList[lcn_script].Text = (lcn_script + 1) + Trancievers[0].kanal_tipi[lcn_script + 1] + Trancievers[0].kanal_ismi[lcn_script + 1];
-                if (Trancievers[0].sifrelimi[lcn_script] == 1)
-                    RemuxTextboxList[lcn_script].Text += "    ($)";
+                Trancievers[0].kanal_no[satir] = Trancievers[0].kanal_no[satir + 1];
+                Trancievers[0].kanal_ismi[satir] = Trancievers[0].kanal_ismi[satir + 1];
+                Trancievers[0].alıcı_no[satir] = Trancievers[0].alıcı_no[satir + 1];
+                Trancievers[0].kanal_tipi[satir] = Trancievers[0].kanal_tipi[satir + 1];
+                Trancievers[0].sifrelimi[satir] = Trancievers[0].sifrelimi[satir + 1];
+                Trancievers[0].receiver_kanal_sirasi[satir] = Trancievers[0].receiver_kanal_sirasi[satir + 1];
+                Lcn_tam_liste[satir].Text = Lcn_tam_liste[satir + 1].Text;
+                RemuxTextboxList[satir].Text = (satir + 1) + Trancievers[0].kanal_tipi[satir + 1] + Trancievers[0].kanal_ismi[satir + 1];
+                if (Trancievers[0].sifrelimi[satir] == 1)
+                    RemuxTextboxList[satir].Text += "    ($)";
 
-                RemuxComboBoxList[lcn_script].SelectedIndex = RemuxComboBoxList[lcn_script + 1].SelectedIndex;
+                RemuxComboBoxList[satir].SelectedIndex = RemuxComboBoxList[satir + 1].SelectedIndex;
 
 
             }
@@ -469,45 +469,45 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-            int val = Convert.ToInt16(a);
-            int val2 = Convert.ToInt16(b);
-            Receivers[val].secildimi[val2] = 0;
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            switch (val)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                    Alici1TextboxList[val2].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[val2].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[val2].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[val2].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
             // Blocks the UI thread until a ping succeeds, with no retry limit.
@@ -540,40 +540,40 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[18];
-            int mhz_no = RemuxComboBoxList[18].SelectedIndex;
+            int remux_no = RemuxComboBoxList[18].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[18];
-            int lcn_script;
+            int satir;
             int lcn_no = 0;
 
             // The first character is the receiver index and the next two are the slot.
-            string a = Trancievers[0].receiver_kanal_sirasi[18].Substring(0, 1);
-            string b = Trancievers[0].receiver_kanal_sirasi[18].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[18].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[18].Substring(1, 2);
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[18].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[18].Text, out lcn_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
             // Sent only when the row has an output selected.
-            if (mhz_no != -1)
-                Send("2001SIL " + alici + mhz_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
             tabPage2.Enabled = false;
 
             // Shifts the rows up from 18 until the first empty kanal_no slot.
-            for (lcn_script = 18; (Trancievers[0].kanal_no[lcn_script] != 0 && lcn_script <= 128); lcn_script++)
+            for (satir = 18; (Trancievers[0].kanal_no[satir] != 0 && satir <= 128); satir++)
             {
-                Trancievers[0].kanal_no[lcn_script] = Trancievers[0].kanal_no[lcn_script + 1];
-                Trancievers[0].kanal_ismi[lcn_script] = Trancievers[0].kanal_ismi[lcn_script + 1];
-                Trancievers[0].alıcı_no[lcn_script] = Trancievers[0].alıcı_no[lcn_script + 1];
-                Trancievers[0].kanal_tipi[lcn_script] = Trancievers[0].kanal_tipi[lcn_script + 1];
-                Trancievers[0].sifrelimi[lcn_script] = Trancievers[0].sifrelimi[lcn_script + 1];
-                Trancievers[0].receiver_kanal_sirasi[lcn_script] = Trancievers[0].receiver_kanal_sirasi[lcn_script + 1];
-                Lcn_tam_liste[lcn_script].Text = Lcn_tam_liste[lcn_script + 1].Text;
-                RemuxTextboxList[lcn_script].Text = (lcn_script + 1) + Trancievers[0].kanal_tipi[lcn_script + 1] + Trancievers[0].kanal_ismi[lcn_script + 1];
+                Trancievers[0].kanal_no[satir] = Trancievers[0].kanal_no[satir + 1];
+                Trancievers[0].kanal_ismi[satir] = Trancievers[0].kanal_ismi[satir + 1];
+                Trancievers[0].alıcı_no[satir] = Trancievers[0].alıcı_no[satir + 1];
+                Trancievers[0].kanal_tipi[satir] = Trancievers[0].kanal_tipi[satir + 1];
+                Trancievers[0].sifrelimi[satir] = Trancievers[0].sifrelimi[satir + 1];
+                Trancievers[0].receiver_kanal_sirasi[satir] = Trancievers[0].receiver_kanal_sirasi[satir + 1];
+                Lcn_tam_liste[satir].Text = Lcn_tam_liste[satir + 1].Text;
+                RemuxTextboxList[satir].Text = (satir + 1) + Trancievers[0].kanal_tipi[satir + 1] + Trancievers[0].kanal_ismi[satir + 1];
 
-                if (Trancievers[0].sifrelimi[lcn_script] == 1)
-                    RemuxTextboxList[lcn_script].Text += "    ($)";
+                if (Trancievers[0].sifrelimi[satir] == 1)
+                    RemuxTextboxList[satir].Text += "    ($)";
 
-                RemuxComboBoxList[lcn_script].SelectedIndex = RemuxComboBoxList[lcn_script + 1].SelectedIndex;
+                RemuxComboBoxList[satir].SelectedIndex = RemuxComboBoxList[satir + 1].SelectedIndex;
 
 
             }
@@ -589,45 +589,45 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-            int val = Convert.ToInt16(a);
-            int val2 = Convert.ToInt16(b);
-            Receivers[val].secildimi[val2] = 0;
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            switch (val)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                    Alici1TextboxList[val2].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[val2].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[val2].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (mhz_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (mhz_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[val2].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
             // Blocks the UI thread until a ping succeeds, with no retry limit.

@@ -24,9 +24,9 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             // Everything the modulator command and the receiver update need is read from row 24
             // before the shift loop, because the loop overwrites that row with the one below it.
-            int yayin_gonderen_modulator_304xx = Trancievers[0].alıcı_no[24];
-            int yayin_gonderilecek_modulator_304 = RemuxComboBoxList[24].SelectedIndex;
-            int yayin_gonderen_modulator_daki_kanal_no = Trancievers[0].kanal_no[24];
+            int alici_no = Trancievers[0].alıcı_no[24];
+            int remux_no = RemuxComboBoxList[24].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[24];
             int lcn = 0;
             // receiver_kanal_sirasi holds the receiver index in its first character and the
             // channel index on that receiver in the next two. For example, "207" means receiver 2,
@@ -44,13 +44,13 @@ namespace WindowsFormsApplication1
             if (Lcn_tam_liste[24].Text != "" && !int.TryParse(Lcn_tam_liste[24].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // SelectedIndex -1 means no modulator is chosen for this row. In that case no command
             // is sent, but the row is still removed from the list and from its receiver.
-            if (yayin_gonderilecek_modulator_304 != -1)
+            if (remux_no != -1)
             {
                 // Layout: "2001SIL " + alıcı_no (unpadded) + modulator index (unpadded) + channel
                 // number in 5 digits + LCN in 3 digits. With alıcı_no 3, index 1, channel 42 and
                 // LCN 7 this gives "2001SIL 3100042007". The first two fields have no fixed width,
                 // so a value of 10 or more changes where the later fields start.
-                Send("2001SIL " + yayin_gonderen_modulator_304xx + yayin_gonderilecek_modulator_304 + yayin_gonderen_modulator_daki_kanal_no.ToString("D5") + lcn.ToString("D3"));
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
             }
             // The tab stays disabled from here until the device answers the ping.
             tabPage2.Enabled = false;
@@ -104,36 +104,36 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     // The modulator counter and its label change only when a modulator was selected
                     // for the row.
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    if (remux_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     // White background marks the receiver channel as no longer selected.
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    if (remux_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    if (remux_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    if (remux_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
@@ -173,9 +173,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             // Read before the shift loop overwrites row 25.
-            int yayin_gonderen_modulator_304xx = Trancievers[0].alıcı_no[25];
-            int yayin_gonderilecek_modulator_304 = RemuxComboBoxList[25].SelectedIndex;
-            int yayin_gonderen_modulator_daki_kanal_no = Trancievers[0].kanal_no[25];
+            int alici_no = Trancievers[0].alıcı_no[25];
+            int remux_no = RemuxComboBoxList[25].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[25];
             int lcn = 0;
             // First character is the receiver index, the next two are the channel on it. A string
             // shorter than three characters throws here.
@@ -190,9 +190,9 @@ namespace WindowsFormsApplication1
             if (Lcn_tam_liste[25].Text != "" && !int.TryParse(Lcn_tam_liste[25].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Without a selected modulator, the row is still removed locally but no command is
             // sent.
-            if (yayin_gonderilecek_modulator_304 != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + yayin_gonderen_modulator_304xx + yayin_gonderilecek_modulator_304 + yayin_gonderen_modulator_daki_kanal_no.ToString("D5")  + lcn.ToString("D3"));
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")  + lcn.ToString("D3"));
             }
             tabPage2.Enabled = false;
 
@@ -234,34 +234,34 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    if (remux_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     // The counter and its label change only when a command was sent.
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    if (remux_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    if (remux_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    if (remux_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
@@ -298,9 +298,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             // Read before the shift loop overwrites row 26.
-            int yayin_gonderen_modulator_304xx = Trancievers[0].alıcı_no[26];
-            int yayin_gonderilecek_modulator_304 = RemuxComboBoxList[26].SelectedIndex;
-            int yayin_gonderen_modulator_daki_kanal_no = Trancievers[0].kanal_no[26];
+            int alici_no = Trancievers[0].alıcı_no[26];
+            int remux_no = RemuxComboBoxList[26].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[26];
             int lcn = 0;
             String yayin_gonderen_alicinin_nosu = Trancievers[0].receiver_kanal_sirasi[26].Substring(0, 1);
             String yayin_gonderen_alicinin_kanal_nosu = Trancievers[0].receiver_kanal_sirasi[26].Substring(1, 2);
@@ -311,9 +311,9 @@ namespace WindowsFormsApplication1
 
             // An empty LCN is sent as "000".
             if (Lcn_tam_liste[26].Text != "" && !int.TryParse(Lcn_tam_liste[26].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (yayin_gonderilecek_modulator_304 != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + yayin_gonderen_modulator_304xx + yayin_gonderilecek_modulator_304 + yayin_gonderen_modulator_daki_kanal_no.ToString("D5")  + lcn.ToString("D3"));
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")  + lcn.ToString("D3"));
             }
             tabPage2.Enabled = false;
 
@@ -355,33 +355,33 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    if (remux_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    if (remux_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    if (remux_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    if (remux_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
@@ -418,9 +418,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             // Read before the shift loop overwrites row 27.
-            int yayin_gonderen_modulator_304xx = Trancievers[0].alıcı_no[27];
-            int yayin_gonderilecek_modulator_304 = RemuxComboBoxList[27].SelectedIndex;
-            int yayin_gonderen_modulator_daki_kanal_no = Trancievers[0].kanal_no[27];
+            int alici_no = Trancievers[0].alıcı_no[27];
+            int remux_no = RemuxComboBoxList[27].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[27];
             int lcn = 0;
             String yayin_gonderen_alicinin_nosu = Trancievers[0].receiver_kanal_sirasi[27].Substring(0, 1);
             String yayin_gonderen_alicinin_kanal_nosu = Trancievers[0].receiver_kanal_sirasi[27].Substring(1, 2);
@@ -430,9 +430,9 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[27].Text != "" && !int.TryParse(Lcn_tam_liste[27].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (yayin_gonderilecek_modulator_304 != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + yayin_gonderen_modulator_304xx + yayin_gonderilecek_modulator_304 + yayin_gonderen_modulator_daki_kanal_no.ToString("D5")  + lcn.ToString("D3"));
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")  + lcn.ToString("D3"));
             }
             tabPage2.Enabled = false;
 
@@ -474,33 +474,33 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    if (remux_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    if (remux_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    if (remux_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    if (remux_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
@@ -535,9 +535,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             // Read before the shift loop overwrites row 28.
-            int yayin_gonderen_modulator_304xx = Trancievers[0].alıcı_no[28];
-            int yayin_gonderilecek_modulator_304 = RemuxComboBoxList[28].SelectedIndex;
-            int yayin_gonderen_modulator_daki_kanal_no = Trancievers[0].kanal_no[28];
+            int alici_no = Trancievers[0].alıcı_no[28];
+            int remux_no = RemuxComboBoxList[28].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[28];
             int lcn = 0;
             String yayin_gonderen_alicinin_nosu = Trancievers[0].receiver_kanal_sirasi[28].Substring(0, 1);
             String yayin_gonderen_alicinin_kanal_nosu = Trancievers[0].receiver_kanal_sirasi[28].Substring(1, 2);
@@ -547,9 +547,9 @@ namespace WindowsFormsApplication1
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[28].Text != "" && !int.TryParse(Lcn_tam_liste[28].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (yayin_gonderilecek_modulator_304 != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + yayin_gonderen_modulator_304xx + yayin_gonderilecek_modulator_304 + yayin_gonderen_modulator_daki_kanal_no.ToString("D5")  + lcn.ToString("D3"));
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")  + lcn.ToString("D3"));
             }
             tabPage2.Enabled = false;
 
@@ -591,33 +591,33 @@ namespace WindowsFormsApplication1
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
+                    if (remux_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
+                    if (remux_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
+                    if (remux_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (yayin_gonderilecek_modulator_304 != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (yayin_gonderilecek_modulator_304 != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
+                    if (remux_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[alici_kanal_sirasi].BackColor = Color.White;
                     break;
 

@@ -59,12 +59,12 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int numu;
-            int index_i;
-            numu = Convert.ToInt16(string_receiverindex);
-            index_i = Convert.ToInt16(string_index);
-            Receivers[numu].secildimi[index_i] = 0;
-            switch (numu)
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = Convert.ToInt16(string_receiverindex);
+            alicidaki_kanal_sirasi = Convert.ToInt16(string_index);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -80,7 +80,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -88,7 +88,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -96,7 +96,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -161,12 +161,12 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int numu;
-            int index_i;
-            numu = Convert.ToInt16(string_receiverindex);
-            index_i = Convert.ToInt16(string_index);
-            Receivers[numu].secildimi[index_i] = 0;
-            switch (numu)
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = Convert.ToInt16(string_receiverindex);
+            alicidaki_kanal_sirasi = Convert.ToInt16(string_index);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -174,7 +174,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -182,7 +182,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -190,7 +190,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -198,7 +198,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             Cursor.Current = Cursors.WaitCursor;
@@ -261,12 +261,12 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int numu;
-            int index_i;
-            numu = Convert.ToInt16(string_receiverindex);
-            index_i = Convert.ToInt16(string_index);
-            Receivers[numu].secildimi[index_i] = 0;
-            switch (numu)
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = Convert.ToInt16(string_receiverindex);
+            alicidaki_kanal_sirasi = Convert.ToInt16(string_index);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -274,7 +274,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -282,7 +282,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -290,7 +290,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -298,7 +298,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             Cursor.Current = Cursors.WaitCursor;
@@ -361,12 +361,12 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int numu;
-            int index_i;
-            numu = Convert.ToInt16(string_receiverindex);
-            index_i = Convert.ToInt16(string_index);
-            Receivers[numu].secildimi[index_i] = 0;
-            switch (numu)
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = Convert.ToInt16(string_receiverindex);
+            alicidaki_kanal_sirasi = Convert.ToInt16(string_index);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -374,7 +374,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -382,7 +382,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -390,7 +390,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -398,7 +398,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -462,12 +462,12 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int numu;
-            int index_i;
-            numu = Convert.ToInt16(string_receiverindex);
-            index_i = Convert.ToInt16(string_index);
-            Receivers[numu].secildimi[index_i] = 0;
-            switch (numu)
+            int alici_no;
+            int alicidaki_kanal_sirasi;
+            alici_no = Convert.ToInt16(string_receiverindex);
+            alicidaki_kanal_sirasi = Convert.ToInt16(string_index);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -475,7 +475,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -483,7 +483,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -491,7 +491,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -499,7 +499,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (remuxi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[index_i].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 

@@ -32,8 +32,8 @@ namespace WindowsFormsApplication1
             // two-digit slot in the next two. For example, "312" gives receiver 3 and slot 12. It
             // must be read before the shift, and a string shorter than three characters throws
             // here.
-            string s1 = Trancievers[0].receiver_kanal_sirasi[49].Substring(0, 1);
-            string s2 = Trancievers[0].receiver_kanal_sirasi[49].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[49].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[49].Substring(1, 2);
 
             kanal_siliniyor = 1;
 
@@ -95,13 +95,13 @@ namespace WindowsFormsApplication1
 
 
             // Convert.ToInt16 throws on a non-numeric receiver or slot string.
-            int r = Convert.ToInt16(s1);
-            int k = Convert.ToInt16(s2);
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             // This frees the source slot on its receiver so it can be selected again.
-            Receivers[r].secildimi[k] = 0;
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
             // Receiver index 0 to 3 maps to the counters and boxes numbered 1 to 4. Any other
             // index changes only secildimi.
-            switch (r)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -110,7 +110,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -118,7 +118,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -126,7 +126,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -134,7 +134,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -182,8 +182,8 @@ namespace WindowsFormsApplication1
 
             // Read before the shift overwrites index 50. Character 0 is the receiver index and
             // characters 1 and 2 are the slot.
-            string s1 = Trancievers[0].receiver_kanal_sirasi[50].Substring(0, 1);
-            string s2 = Trancievers[0].receiver_kanal_sirasi[50].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[50].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[50].Substring(1, 2);
 
             kanal_siliniyor = 1;
 
@@ -229,11 +229,11 @@ namespace WindowsFormsApplication1
 
 
 
-            int r = Convert.ToInt16(s1);
-            int k = Convert.ToInt16(s2);
-            Receivers[r].secildimi[k] = 0;
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
             // Receiver 0 to 3 maps to counters 1 to 4.
-            switch (r)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -241,7 +241,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -249,7 +249,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -257,7 +257,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -265,7 +265,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -304,8 +304,8 @@ namespace WindowsFormsApplication1
             int lcn = 0;
 
             // Read before the shift overwrites index 51.
-            string s1 = Trancievers[0].receiver_kanal_sirasi[51].Substring(0, 1);
-            string s2 = Trancievers[0].receiver_kanal_sirasi[51].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[51].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[51].Substring(1, 2);
 
             kanal_siliniyor = 1;
 
@@ -350,11 +350,11 @@ namespace WindowsFormsApplication1
 
 
 
-            int r = Convert.ToInt16(s1);
-            int k = Convert.ToInt16(s2);
-            Receivers[r].secildimi[k] = 0;
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
             // Receiver 0 to 3 maps to counters 1 to 4.
-            switch (r)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -362,7 +362,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -370,7 +370,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -378,7 +378,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -386,7 +386,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -425,8 +425,8 @@ namespace WindowsFormsApplication1
             int lcn = 0;
 
             // Read before the shift overwrites index 52.
-            string s1 = Trancievers[0].receiver_kanal_sirasi[52].Substring(0, 1);
-            string s2 = Trancievers[0].receiver_kanal_sirasi[52].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[52].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[52].Substring(1, 2);
 
             kanal_siliniyor = 1;
 
@@ -469,11 +469,11 @@ namespace WindowsFormsApplication1
 
 
 
-            int r = Convert.ToInt16(s1);
-            int k = Convert.ToInt16(s2);
-            Receivers[r].secildimi[k] = 0;
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
             // Receiver 0 to 3 maps to counters 1 to 4.
-            switch (r)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -481,7 +481,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -489,7 +489,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -497,7 +497,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -505,7 +505,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -545,8 +545,8 @@ namespace WindowsFormsApplication1
             int lcn = 0;
 
             // Read before the shift overwrites index 53.
-            string s1 = Trancievers[0].receiver_kanal_sirasi[53].Substring(0, 1);
-            string s2 = Trancievers[0].receiver_kanal_sirasi[53].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[53].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[53].Substring(1, 2);
 
             kanal_siliniyor = 1;
 
@@ -591,11 +591,11 @@ namespace WindowsFormsApplication1
             
 
 
-            int r = Convert.ToInt16(s1);
-            int k = Convert.ToInt16(s2);
-            Receivers[r].secildimi[k] = 0;
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
             // Receiver 0 to 3 maps to counters 1 to 4.
-            switch (r)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -603,7 +603,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -611,7 +611,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -619,7 +619,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -627,7 +627,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (silinen_yayin_modulator != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[k].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 

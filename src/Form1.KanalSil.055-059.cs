@@ -32,8 +32,8 @@ namespace WindowsFormsApplication1
             // to 3, see the switch), and the next two characters give the position inside that
             // receiver's list. For example, "312" means receiver 3, position 12. The string must
             // have at least three characters or Substring throws.
-            String substringfirst = Trancievers[0].receiver_kanal_sirasi[54].Substring(0, 1);
-            String substringlast = Trancievers[0].receiver_kanal_sirasi[54].Substring(1, 2);
+            String alici_no_metni = Trancievers[0].receiver_kanal_sirasi[54].Substring(0, 1);
+            String alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[54].Substring(1, 2);
             // kanal_siliniyor stays 1 while the SelectedIndex assignments below run. Those
             // assignments raise SelectedIndexChanged on the combo boxes, so the flag is visible to
             // any handler they trigger.
@@ -98,15 +98,15 @@ namespace WindowsFormsApplication1
 
             // Convert.ToInt16 throws on anything that is not numeric. The receiver digit must be 0
             // to 3 to match a case below; any other value skips every case.
-            int substringfirsti = Convert.ToInt16(substringfirst);
-            int substringlasti = Convert.ToInt16(substringlast);
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
 
             // The channel is cleared as selected in its source receiver list, so it can be picked
             // again there.
-            Receivers[substringfirsti].secildimi[substringlasti] = 0;
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
             // Each case updates the counters and labels of one receiver, then returns that
             // receiver's list entry to white, the unselected colour.
-            switch (substringfirsti)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -115,7 +115,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if(RemuxNo!=-1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[substringlasti].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
@@ -124,7 +124,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (RemuxNo != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[substringlasti].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
@@ -133,7 +133,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (RemuxNo != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[substringlasti].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
@@ -142,7 +142,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (RemuxNo != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[substringlasti].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
             }
@@ -181,8 +181,8 @@ namespace WindowsFormsApplication1
             int LCN = 0;
             // The first character is the receiver index and the next two are the position in that
             // receiver's list.
-            String substringfirst = Trancievers[0].receiver_kanal_sirasi[55].Substring(0, 1);
-            String substringlast = Trancievers[0].receiver_kanal_sirasi[55].Substring(1, 2);
+            String alici_no_metni = Trancievers[0].receiver_kanal_sirasi[55].Substring(0, 1);
+            String alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[55].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[55].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[55].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
@@ -226,11 +226,11 @@ namespace WindowsFormsApplication1
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
-            int substringfirsti = Convert.ToInt16(substringfirst);
-            int substringlasti = Convert.ToInt16(substringlast);
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
 
-            Receivers[substringfirsti].secildimi[substringlasti] = 0;
-            switch (substringfirsti)
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -238,7 +238,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if(RemuxNo!=-1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[substringlasti].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
@@ -247,7 +247,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (RemuxNo != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[substringlasti].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
@@ -256,7 +256,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (RemuxNo != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[substringlasti].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
@@ -265,7 +265,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (RemuxNo != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[substringlasti].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
             }
@@ -298,8 +298,8 @@ namespace WindowsFormsApplication1
             int LCN = 0;
             // The first character is the receiver index and the next two are the position in that
             // receiver's list.
-            String substringfirst = Trancievers[0].receiver_kanal_sirasi[56].Substring(0, 1);
-            String substringlast = Trancievers[0].receiver_kanal_sirasi[56].Substring(1, 2);
+            String alici_no_metni = Trancievers[0].receiver_kanal_sirasi[56].Substring(0, 1);
+            String alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[56].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[56].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[56].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
@@ -343,11 +343,11 @@ namespace WindowsFormsApplication1
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
-            int substringfirsti = Convert.ToInt16(substringfirst);
-            int substringlasti = Convert.ToInt16(substringlast);
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
 
-            Receivers[substringfirsti].secildimi[substringlasti] = 0;
-            switch (substringfirsti)
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -355,7 +355,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (RemuxNo != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[substringlasti].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
@@ -364,7 +364,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (RemuxNo != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[substringlasti].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
@@ -373,7 +373,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (RemuxNo != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[substringlasti].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
@@ -382,7 +382,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (RemuxNo != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[substringlasti].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
             }
@@ -415,8 +415,8 @@ namespace WindowsFormsApplication1
             int LCN = 0;
             // The first character is the receiver index and the next two are the position in that
             // receiver's list.
-            String substringfirst = Trancievers[0].receiver_kanal_sirasi[57].Substring(0, 1);
-            String substringlast = Trancievers[0].receiver_kanal_sirasi[57].Substring(1, 2);
+            String alici_no_metni = Trancievers[0].receiver_kanal_sirasi[57].Substring(0, 1);
+            String alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[57].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[57].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[57].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
@@ -460,11 +460,11 @@ namespace WindowsFormsApplication1
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
-            int substringfirsti = Convert.ToInt16(substringfirst);
-            int substringlasti = Convert.ToInt16(substringlast);
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
 
-            Receivers[substringfirsti].secildimi[substringlasti] = 0;
-            switch (substringfirsti)
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -472,7 +472,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (RemuxNo != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[substringlasti].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
@@ -481,7 +481,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (RemuxNo != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[substringlasti].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
@@ -490,7 +490,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (RemuxNo != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[substringlasti].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
@@ -499,7 +499,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (RemuxNo != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[substringlasti].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
             }
@@ -532,8 +532,8 @@ namespace WindowsFormsApplication1
             int LCN = 0;
             // The first character is the receiver index and the next two are the position in that
             // receiver's list.
-            String substringfirst = Trancievers[0].receiver_kanal_sirasi[58].Substring(0, 1);
-            String substringlast = Trancievers[0].receiver_kanal_sirasi[58].Substring(1, 2);
+            String alici_no_metni = Trancievers[0].receiver_kanal_sirasi[58].Substring(0, 1);
+            String alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[58].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[58].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[58].Text, out LCN)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
@@ -577,11 +577,11 @@ namespace WindowsFormsApplication1
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
-            int substringfirsti = Convert.ToInt16(substringfirst);
-            int substringlasti = Convert.ToInt16(substringlast);
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
 
-            Receivers[substringfirsti].secildimi[substringlasti] = 0;
-            switch (substringfirsti)
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -589,7 +589,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (RemuxNo != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[substringlasti].BackColor = Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 1:
@@ -598,7 +598,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (RemuxNo != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[substringlasti].BackColor = Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 2:
@@ -607,7 +607,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (RemuxNo != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[substringlasti].BackColor = Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
                 case 3:
@@ -616,7 +616,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (RemuxNo != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[substringlasti].BackColor = Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
 
             }

@@ -26,7 +26,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alicino;
             int ModIndex;
-            int Frequency;
+            int kanal_no;
             int LCN;
             int recsira;
             string receiver;
@@ -36,7 +36,7 @@ namespace WindowsFormsApplication1
             // 64 with the entry that follows it.
             alicino = Trancievers[0].alıcı_no[64];
             ModIndex = RemuxComboBoxList[64].SelectedIndex;
-            Frequency = Trancievers[0].kanal_no[64];
+            kanal_no = Trancievers[0].kanal_no[64];
 
 
             
@@ -62,11 +62,11 @@ namespace WindowsFormsApplication1
 
             // Nothing is sent when no modulator is selected (-1), but the local list is still
             // shifted and the selected count still decremented. For example alicino 1, ModIndex 3,
-            // Frequency 474 and LCN 5 give "2001SIL 1300474005". alicino and ModIndex are appended
-            // without padding, so the message length depends on their digit count. Frequency
+            // kanal_no 474 and LCN 5 give "2001SIL 1300474005". alicino and ModIndex are appended
+            // without padding, so the message length depends on their digit count. kanal_no
             // always takes five digits and LCN three.
             if (ModIndex != -1)
-                Send("2001SIL " + alicino + ModIndex + Frequency.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
+                Send("2001SIL " + alicino + ModIndex + kanal_no.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
 
             tabPage2.Enabled = false;//scan bitene kadar tabpage değişimi engelleniyor
 
@@ -198,7 +198,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alicino;
             int ModIndex;
-            int Frequency;
+            int kanal_no;
             int LCN;
             int recsira;
             string receiver;
@@ -207,7 +207,7 @@ namespace WindowsFormsApplication1
             // Read before the shift loop, which overwrites slot 65.
             alicino = Trancievers[0].alıcı_no[65];
             ModIndex = RemuxComboBoxList[65].SelectedIndex;
-            Frequency = Trancievers[0].kanal_no[65];
+            kanal_no = Trancievers[0].kanal_no[65];
 
 
 
@@ -227,7 +227,7 @@ namespace WindowsFormsApplication1
 
             // Nothing is sent when no modulator is selected, but the local removal still runs.
             if (ModIndex != -1)
-                Send("2001SIL " + alicino + ModIndex + Frequency.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
+                Send("2001SIL " + alicino + ModIndex + kanal_no.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
 
             tabPage2.Enabled = false;//scan bitene kadar tabpage değişimi engelleniyor
 
@@ -336,7 +336,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alicino;
             int ModIndex;
-            int Frequency;
+            int kanal_no;
             int LCN;
             int recsira;
             string receiver;
@@ -345,7 +345,7 @@ namespace WindowsFormsApplication1
             // Read before the shift loop, which overwrites slot 66.
             alicino = Trancievers[0].alıcı_no[66];
             ModIndex = RemuxComboBoxList[66].SelectedIndex;
-            Frequency = Trancievers[0].kanal_no[66];
+            kanal_no = Trancievers[0].kanal_no[66];
 
 
 
@@ -364,7 +364,7 @@ namespace WindowsFormsApplication1
 
             // Skipped when ModIndex is -1, and the local removal still runs.
             if (ModIndex != -1)
-                Send("2001SIL " + alicino + ModIndex + Frequency.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
+                Send("2001SIL " + alicino + ModIndex + kanal_no.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
 
             tabPage2.Enabled = false;//scan bitene kadar tabpage değişimi engelleniyor
 
@@ -473,7 +473,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alicino;
             int ModIndex;
-            int Frequency;
+            int kanal_no;
             int LCN;
             int recsira;
             string receiver;
@@ -482,7 +482,7 @@ namespace WindowsFormsApplication1
             // Read before the shift loop, which overwrites slot 67.
             alicino = Trancievers[0].alıcı_no[67];
             ModIndex = RemuxComboBoxList[67].SelectedIndex;
-            Frequency = Trancievers[0].kanal_no[67];
+            kanal_no = Trancievers[0].kanal_no[67];
 
 
 
@@ -501,7 +501,7 @@ namespace WindowsFormsApplication1
 
             // Skipped when ModIndex is -1, and the local removal still runs.
             if (ModIndex != -1)
-                Send("2001SIL " + alicino + ModIndex + Frequency.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
+                Send("2001SIL " + alicino + ModIndex + kanal_no.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
 
             tabPage2.Enabled = false;//scan bitene kadar tabpage değişimi engelleniyor
 
@@ -608,7 +608,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alicino;
             int ModIndex;
-            int Frequency;
+            int kanal_no;
             int LCN;
             int recsira;
             string receiver;
@@ -617,7 +617,7 @@ namespace WindowsFormsApplication1
             // Read before the shift loop, which overwrites slot 68.
             alicino = Trancievers[0].alıcı_no[68];
             ModIndex = RemuxComboBoxList[68].SelectedIndex;
-            Frequency = Trancievers[0].kanal_no[68];
+            kanal_no = Trancievers[0].kanal_no[68];
 
 
 
@@ -636,7 +636,7 @@ namespace WindowsFormsApplication1
 
             // Skipped when ModIndex is -1, and the local removal still runs.
             if (ModIndex != -1)
-                Send("2001SIL " + alicino + ModIndex + Frequency.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
+                Send("2001SIL " + alicino + ModIndex + kanal_no.ToString("D5") + LCN.ToString("D3"));//receiver ile iletişimi sağlayacak
 
             tabPage2.Enabled = false;//scan bitene kadar tabpage değişimi engelleniyor
 

@@ -26,7 +26,7 @@ namespace WindowsFormsApplication1
             // because the loop overwrites row 69 with row 70.
             int tek_alici = Trancievers[0].alıcı_no[69];
             int tek_remux = RemuxComboBoxList[69].SelectedIndex;
-            int tek_modulator_indeks = Trancievers[0].kanal_no[69];
+            int kanal_no = Trancievers[0].kanal_no[69];
             int tek_lcn = 0;
 
             // The entry's first character is the receiver index and must be a single digit from 0
@@ -56,7 +56,7 @@ namespace WindowsFormsApplication1
 
             //remux secilmis
             if (tek_remux != -1)
-                Send("2001SIL " + tek_alici + tek_remux + tek_modulator_indeks.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
+                Send("2001SIL " + tek_alici + tek_remux + kanal_no.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
             // The tab stays disabled until the device answers a ping at the end of this handler.
             tabPage2.Enabled = false;
 
@@ -198,7 +198,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int tek_alici = Trancievers[0].alıcı_no[70];
             int tek_remux = RemuxComboBoxList[70].SelectedIndex;
-            int tek_modulator_indeks = Trancievers[0].kanal_no[70];
+            int kanal_no = Trancievers[0].kanal_no[70];
             int tek_lcn = 0;
 
             // Must be at least 3 characters with a receiver digit 0–3 first; it is read before the
@@ -219,7 +219,7 @@ namespace WindowsFormsApplication1
 
             //remux secilmis
             if (tek_remux != -1)
-                Send("2001SIL " + tek_alici + tek_remux + tek_modulator_indeks.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
+                Send("2001SIL " + tek_alici + tek_remux + kanal_no.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
             tabPage2.Enabled = false;
 
             // The shift starts at row 70 and stops at the first row whose kanal_no is 0.
@@ -322,7 +322,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int tek_alici = Trancievers[0].alıcı_no[71];
             int tek_remux = RemuxComboBoxList[71].SelectedIndex;
-            int tek_modulator_indeks = Trancievers[0].kanal_no[71];
+            int kanal_no = Trancievers[0].kanal_no[71];
             int tek_lcn = 0;
 
             // Read before the shift overwrites row 71; must be at least 3 characters long.
@@ -340,7 +340,7 @@ namespace WindowsFormsApplication1
 
             //remux secilmis
             if (tek_remux != -1)
-                Send("2001SIL " + tek_alici + tek_remux + tek_modulator_indeks.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
+                Send("2001SIL " + tek_alici + tek_remux + kanal_no.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
             tabPage2.Enabled = false;
 
             // The shift starts at row 71.
@@ -442,7 +442,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int tek_alici = Trancievers[0].alıcı_no[72];
             int tek_remux = RemuxComboBoxList[72].SelectedIndex;
-            int tek_modulator_indeks = Trancievers[0].kanal_no[72];
+            int kanal_no = Trancievers[0].kanal_no[72];
             int tek_lcn = 0;
 
             // Read before the shift overwrites row 72; must be at least 3 characters long.
@@ -460,7 +460,7 @@ namespace WindowsFormsApplication1
 
             //remux secilmis
             if (tek_remux != -1)
-                Send("2001SIL " + tek_alici + tek_remux + tek_modulator_indeks.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
+                Send("2001SIL " + tek_alici + tek_remux + kanal_no.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
             tabPage2.Enabled = false;
 
             // The shift starts at row 72.
@@ -562,7 +562,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int tek_alici = Trancievers[0].alıcı_no[73];
             int tek_remux = RemuxComboBoxList[73].SelectedIndex;
-            int tek_modulator_indeks = Trancievers[0].kanal_no[73];
+            int kanal_no = Trancievers[0].kanal_no[73];
             int tek_lcn = 0;
 
             // Read before the shift overwrites row 73; must be at least 3 characters long.
@@ -580,7 +580,7 @@ namespace WindowsFormsApplication1
 
             //remux secilmis
             if (tek_remux != -1)
-                Send("2001SIL " + tek_alici + tek_remux + tek_modulator_indeks.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
+                Send("2001SIL " + tek_alici + tek_remux + kanal_no.ToString("D5") + tek_lcn.ToString("D3")); //mesaj formatı: 2001SIL <alici no> <remux no> <modulator indeks> <lcn no>[nnn]
             tabPage2.Enabled = false;
 
             // The shift starts at row 73.

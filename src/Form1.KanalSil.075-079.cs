@@ -13,26 +13,26 @@ namespace WindowsFormsApplication1
             this.yayin_araniyor = 1;
             // These values are read before the shift loop because the loop overwrites row 74 with
             // the row below it.
-            int num1 = this.Trancievers[0].alıcı_no[74];
+            int alici_no = this.Trancievers[0].alıcı_no[74];
             int selectedIndex = RemuxComboBoxList[74].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[74];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[74];
+            int lcn = 0;
             // receiver_kanal_sirasi packs the receiver index into character 0 and the slot into
             // characters 1 and 2. For example "207" gives receiver 2, slot 7. An entry shorter
             // than three characters makes Substring throw.
-            string str1 = this.Trancievers[0].receiver_kanal_sirasi[74].Substring(0, 1);
-            string str2 = this.Trancievers[0].receiver_kanal_sirasi[74].Substring(1, 2);
+            string alici_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[74].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[74].Substring(1, 2);
             this.kanal_siliniyor = 1;
-            // With no LCN text, num3 stays 0 and is sent as "000". Non-numeric text ends the
+            // With no LCN text, lcn stays 0 and is sent as "000". Non-numeric text ends the
             // handler before anything is sent.
             if (Lcn_tam_liste[74].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[74].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[74].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // A SelectedIndex of -1 means the row was never placed on a modulator, so nothing is
-            // sent to the device. The local list is still updated. Example: num1=1,
-            // selectedIndex=2, num2=123, num3=45 gives "2001SIL 1200123045". num1 and
-            // selectedIndex are not padded, while num2 is padded to 5 digits and num3 to 3.
+            // sent to the device. The local list is still updated. Example: alici_no=1,
+            // selectedIndex=2, kanal_no=123, lcn=45 gives "2001SIL 1200123045". alici_no and
+            // selectedIndex are not padded, while kanal_no is padded to 5 digits and lcn to 3.
             if (selectedIndex != -1)
-                this.Send("2001SIL " + (object)num1 + (object)selectedIndex + num2.ToString("D5") + num3.ToString("D3"));
+                this.Send("2001SIL " + alici_no + selectedIndex + kanal_no.ToString("D5") + lcn.ToString("D3"));
             // The page stays disabled until the ping loop below gets a reply.
             this.tabPage2.Enabled = false;
             int index1 = 74;
@@ -68,44 +68,44 @@ namespace WindowsFormsApplication1
             Lcn_tam_liste[this.vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[this.vericilere_aktarılma_sirasi].SelectedIndex = -1;
             // Convert.ToInt16 accepts a leading zero, so "07" gives slot 7.
-            int index2 = System.Convert.ToInt16(str1);
-            int index3 = System.Convert.ToInt16(str2);
-            this.Receivers[index2].secildimi[index3] = 0;
+            int alici_sirasi = System.Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            this.Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
             // The selected count is decremented for the owning receiver. The modulator count and
             // label change only when the row had a modulator assigned.
-            switch (index2)
+            switch (alici_sirasi)
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
-                    WindowsFormsApplication1.Form1.Alici1TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
+                    WindowsFormsApplication1.Form1.Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
-                    WindowsFormsApplication1.Form1.Alici2TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
+                    WindowsFormsApplication1.Form1.Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
-                    WindowsFormsApplication1.Form1.Alici3TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
+                    WindowsFormsApplication1.Form1.Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
-                    WindowsFormsApplication1.Form1.Alici4TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
+                    WindowsFormsApplication1.Form1.Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // Sleep and Ping.Send both run on the UI thread, so the form does not repaint while
@@ -132,21 +132,21 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil76_Click_1(object sender, System.EventArgs e)
         {
             this.yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[75];
+            int alici_no = this.Trancievers[0].alıcı_no[75];
             int selectedIndex = RemuxComboBoxList[75].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[75];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[75];
+            int lcn = 0;
             // Character 0 is the receiver index (0 to 3), and characters 1 and 2 are the slot in
             // that receiver's list.
-            string str1 = this.Trancievers[0].receiver_kanal_sirasi[75].Substring(0, 1);
-            string str2 = this.Trancievers[0].receiver_kanal_sirasi[75].Substring(1, 2);
+            string alici_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[75].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[75].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Lcn_tam_liste[75].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[75].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[75].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // Rows with no modulator assigned (SelectedIndex -1) are removed only locally. No
             // command is sent.
             if (selectedIndex != -1)
-                this.Send("2001SIL " + (object)num1 + (object)selectedIndex + num2.ToString("D5") + num3.ToString("D3"));
+                this.Send("2001SIL " + alici_no + selectedIndex + kanal_no.ToString("D5") + lcn.ToString("D3"));
             this.tabPage2.Enabled = false;
             int index1 = 75;
             // Shifting stops at the first row with kanal_no 0.
@@ -174,42 +174,42 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[this.vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[this.vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[this.vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int index2 = System.Convert.ToInt16(str1);
-            int index3 = System.Convert.ToInt16(str2);
-            this.Receivers[index2].secildimi[index3] = 0;
-            switch (index2)
+            int alici_sirasi = System.Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            this.Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi)
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
-                    WindowsFormsApplication1.Form1.Alici1TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
+                    WindowsFormsApplication1.Form1.Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
-                    WindowsFormsApplication1.Form1.Alici2TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
+                    WindowsFormsApplication1.Form1.Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
-                    WindowsFormsApplication1.Form1.Alici3TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
+                    WindowsFormsApplication1.Form1.Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
-                    WindowsFormsApplication1.Form1.Alici4TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
+                    WindowsFormsApplication1.Form1.Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // Blocks the UI thread until a ping reply succeeds. There is no retry limit.
@@ -232,20 +232,20 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil77_Click_1(object sender, System.EventArgs e)
         {
             this.yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[76];
+            int alici_no = this.Trancievers[0].alıcı_no[76];
             int selectedIndex = RemuxComboBoxList[76].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[76];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[76];
+            int lcn = 0;
             // Receiver index in character 0 and slot in characters 1 and 2, for example "307"
             // gives receiver 3, slot 7.
-            string str1 = this.Trancievers[0].receiver_kanal_sirasi[76].Substring(0, 1);
-            string str2 = this.Trancievers[0].receiver_kanal_sirasi[76].Substring(1, 2);
+            string alici_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[76].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[76].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Lcn_tam_liste[76].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[76].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[76].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // A delete command is sent only when the row had a modulator assigned.
             if (selectedIndex != -1)
-                this.Send("2001SIL " + (object)num1 + (object)selectedIndex + num2.ToString("D5") + num3.ToString("D3"));
+                this.Send("2001SIL " + alici_no + selectedIndex + kanal_no.ToString("D5") + lcn.ToString("D3"));
             this.tabPage2.Enabled = false;
             int index1 = 76;
             // Shifting ends at the first empty row (kanal_no 0).
@@ -274,42 +274,42 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[this.vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[this.vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[this.vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int index2 = System.Convert.ToInt16(str1);
-            int index3 = System.Convert.ToInt16(str2);
-            this.Receivers[index2].secildimi[index3] = 0;
-            switch (index2)
+            int alici_sirasi = System.Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            this.Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi)
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
-                    WindowsFormsApplication1.Form1.Alici1TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
+                    WindowsFormsApplication1.Form1.Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
-                    WindowsFormsApplication1.Form1.Alici2TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
+                    WindowsFormsApplication1.Form1.Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
-                    WindowsFormsApplication1.Form1.Alici3TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
+                    WindowsFormsApplication1.Form1.Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
-                    WindowsFormsApplication1.Form1.Alici4TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
+                    WindowsFormsApplication1.Form1.Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // The UI thread waits here until a ping reply succeeds.
@@ -332,19 +332,19 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil78_Click_1(object sender, System.EventArgs e)
         {
             this.yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[77];
+            int alici_no = this.Trancievers[0].alıcı_no[77];
             int selectedIndex = RemuxComboBoxList[77].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[77];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[77];
+            int lcn = 0;
             // Character 0 selects the receiver and characters 1 and 2 the slot.
-            string str1 = this.Trancievers[0].receiver_kanal_sirasi[77].Substring(0, 1);
-            string str2 = this.Trancievers[0].receiver_kanal_sirasi[77].Substring(1, 2);
+            string alici_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[77].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[77].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Lcn_tam_liste[77].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[77].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[77].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // Unassigned rows (SelectedIndex -1) send nothing to the device.
             if (selectedIndex != -1)
-                this.Send("2001SIL " + (object)num1 + (object)selectedIndex + num2.ToString("D5") + num3.ToString("D3"));
+                this.Send("2001SIL " + alici_no + selectedIndex + kanal_no.ToString("D5") + lcn.ToString("D3"));
             this.tabPage2.Enabled = false;
             int index1 = 77;
             // Shifting ends at the first row with kanal_no 0.
@@ -372,42 +372,42 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[this.vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[this.vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[this.vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int index2 = System.Convert.ToInt16(str1);
-            int index3 = System.Convert.ToInt16(str2);
-            this.Receivers[index2].secildimi[index3] = 0;
-            switch (index2)
+            int alici_sirasi = System.Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            this.Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi)
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
-                    WindowsFormsApplication1.Form1.Alici1TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
+                    WindowsFormsApplication1.Form1.Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
-                    WindowsFormsApplication1.Form1.Alici2TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
+                    WindowsFormsApplication1.Form1.Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
-                    WindowsFormsApplication1.Form1.Alici3TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
+                    WindowsFormsApplication1.Form1.Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
-                    WindowsFormsApplication1.Form1.Alici4TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
+                    WindowsFormsApplication1.Form1.Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // Blocks until a ping reply succeeds, with no retry limit.
@@ -430,20 +430,20 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil79_Click_1(object sender, System.EventArgs e)
         {
             this.yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[78];
+            int alici_no = this.Trancievers[0].alıcı_no[78];
             int selectedIndex = RemuxComboBoxList[78].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[78];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[78];
+            int lcn = 0;
             // Character 0 selects the receiver and characters 1 and 2 the slot. The entry must be
             // at least three characters long.
-            string str1 = this.Trancievers[0].receiver_kanal_sirasi[78].Substring(0, 1);
-            string str2 = this.Trancievers[0].receiver_kanal_sirasi[78].Substring(1, 2);
+            string alici_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[78].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = this.Trancievers[0].receiver_kanal_sirasi[78].Substring(1, 2);
             this.kanal_siliniyor = 1;
             if (Lcn_tam_liste[78].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[78].Text, out num3)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[78].Text, out lcn)) { this.kanal_siliniyor = 0; this.yayin_araniyor = 0; return; }
             // A command is sent only for rows with a modulator assigned.
             if (selectedIndex != -1)
-                this.Send("2001SIL " + (object)num1 + (object)selectedIndex + num2.ToString("D5") + num3.ToString("D3"));
+                this.Send("2001SIL " + alici_no + selectedIndex + kanal_no.ToString("D5") + lcn.ToString("D3"));
             this.tabPage2.Enabled = false;
             int index1 = 78;
             // Shifting ends at the first row with kanal_no 0.
@@ -471,42 +471,42 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[this.vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[this.vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[this.vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int index2 = System.Convert.ToInt16(str1);
-            int index3 = System.Convert.ToInt16(str2);
-            this.Receivers[index2].secildimi[index3] = 0;
-            switch (index2)
+            int alici_sirasi = System.Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            this.Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi)
             {
                 case 0:
                     --this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici1;
-                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici1;
+                    this.Secilen_Yayin_say1.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici1;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici1;
-                    WindowsFormsApplication1.Form1.Alici1TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
+                    WindowsFormsApplication1.Form1.Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     --this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici2;
-                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici2;
+                    this.Secilen_Yayin_say2.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici2;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici2;
-                    WindowsFormsApplication1.Form1.Alici2TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
+                    WindowsFormsApplication1.Form1.Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     --this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici3;
-                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici3;
+                    this.Secilen_Yayin_say3.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici3;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici3;
-                    WindowsFormsApplication1.Form1.Alici3TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
+                    WindowsFormsApplication1.Form1.Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     --this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1) --this.modulatordeki_yayin_sayisi_alici4;
-                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + (object)this.secilen_yayin_sayisi_alici4;
+                    this.Secilen_Yayin_say4.Text = "Seçilen                : " + this.secilen_yayin_sayisi_alici4;
                     if (selectedIndex != -1)
-                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + (object)this.modulatordeki_yayin_sayisi_alici4;
-                    WindowsFormsApplication1.Form1.Alici4TextboxList[index3].BackColor = System.Drawing.Color.White;
+                        this.Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
+                    WindowsFormsApplication1.Form1.Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // The UI thread sleeps 500 ms and then pings until a reply succeeds.

@@ -29,11 +29,11 @@ namespace WindowsFormsApplication1
             int Lcn_yedek = 0;
 
             // Parse channel position from stored string (e.g., "102" -> row=1, col=02)
-            string indisyedek = Trancievers[0].receiver_kanal_sirasi[79].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[79].Substring(0, 1);
             // receiver_kanal_sirasi must hold at least three characters, or Substring throws
             // before anything is sent. The first character picks the receiver (switch cases 0 to
             // 3) and the next two pick the slot in that receiver.
-            string indisyedek1 = Trancievers[0].receiver_kanal_sirasi[79].Substring(1, 2);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[79].Substring(1, 2);
             kanal_siliniyor = 1;
 
             // Send deletion command to receiver
@@ -93,13 +93,13 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
             // Update receiver state for the deleted selection
-            int indisyedekk = System.Convert.ToInt16(indisyedek);
-            int indisyedek11 = System.Convert.ToInt16(indisyedek1);
+            int alici_no = System.Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             // The slot is marked unselected in its source receiver so it can be chosen again.
-            Receivers[indisyedekk].secildimi[indisyedek11] = 0;
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             // Update counters and UI based on which receiver had the channel selected
-            switch (indisyedekk)
+            switch (alici_no)
             {
                 // Receiver index 0 maps to the counters and labels suffixed 1, and so on up to
                 // index 3 and suffix 4. An index outside 0 to 3 matches no case and changes no
@@ -112,28 +112,28 @@ namespace WindowsFormsApplication1
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                     // A White background marks the slot as no longer selected in the receiver
                     // list.
-                    Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // Cursor.Current shows the wait cursor only while this handler keeps the UI thread
@@ -187,8 +187,8 @@ namespace WindowsFormsApplication1
             int Lcn_yedek = 0;
             // receiver_kanal_sirasi[80] needs at least three characters: the receiver digit, then
             // two slot digits.
-            string indisyedek = Trancievers[0].receiver_kanal_sirasi[80].Substring(0, 1);
-            string indisyedek1 = Trancievers[0].receiver_kanal_sirasi[80].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[80].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[80].Substring(1, 2);
             kanal_siliniyor = 1;
 
             // Send deletion command to receiver
@@ -231,40 +231,40 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
             // Update receiver state for the deleted selection
-            int indisyedekk = System.Convert.ToInt16(indisyedek);
-            int indisyedek11 = System.Convert.ToInt16(indisyedek1);
-            Receivers[indisyedekk].secildimi[indisyedek11] = 0;
+            int alici_no = System.Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             // Update counters and UI based on which receiver had the channel selected
-            switch (indisyedekk)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -306,8 +306,8 @@ namespace WindowsFormsApplication1
             int kanal_yedek = Trancievers[0].kanal_no[81];
             // receiver_kanal_sirasi[81] needs at least three characters: the receiver digit, then
             // two slot digits.
-            string indisyedek = Trancievers[0].receiver_kanal_sirasi[81].Substring(0, 1);
-            string indisyedek1 = Trancievers[0].receiver_kanal_sirasi[81].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[81].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[81].Substring(1, 2);
             int Lcn_yedek = 0;
             kanal_siliniyor = 1;
 
@@ -349,40 +349,40 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
             // Update receiver state for the deleted selection
-            int indisyedekk = System.Convert.ToInt16(indisyedek);
-            int indisyedek11 = System.Convert.ToInt16(indisyedek1);
-            Receivers[indisyedekk].secildimi[indisyedek11] = 0;
+            int alici_no = System.Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             // Update counters and UI based on which receiver had the channel selected
-            switch (indisyedekk)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -422,8 +422,8 @@ namespace WindowsFormsApplication1
             int kanal_yedek = Trancievers[0].kanal_no[82];
             // receiver_kanal_sirasi[82] needs at least three characters: the receiver digit, then
             // two slot digits.
-            string indisyedek = Trancievers[0].receiver_kanal_sirasi[82].Substring(0, 1);
-            string indisyedek1 = Trancievers[0].receiver_kanal_sirasi[82].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[82].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[82].Substring(1, 2);
             int Lcn_yedek = 0;
             kanal_siliniyor = 1;
 
@@ -465,40 +465,40 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
             // Update receiver state for the deleted selection
-            int indisyedekk = System.Convert.ToInt16(indisyedek);
-            int indisyedek11 = System.Convert.ToInt16(indisyedek1);
-            Receivers[indisyedekk].secildimi[indisyedek11] = 0;
+            int alici_no = System.Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             // Update counters and UI based on which receiver had the channel selected
-            switch (indisyedekk)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -538,8 +538,8 @@ namespace WindowsFormsApplication1
             int kanal_yedek = Trancievers[0].kanal_no[83];
             // receiver_kanal_sirasi[83] needs at least three characters: the receiver digit, then
             // two slot digits.
-            string indisyedek = Trancievers[0].receiver_kanal_sirasi[83].Substring(0, 1);
-            string indisyedek1 = Trancievers[0].receiver_kanal_sirasi[83].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[83].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[83].Substring(1, 2);
             int Lcn_yedek = 0;
             kanal_siliniyor = 1;
 
@@ -581,40 +581,40 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
             // Update receiver state for the deleted selection
-            int indisyedekk = System.Convert.ToInt16(indisyedek);
-            int indisyedek11 = System.Convert.ToInt16(indisyedek1);
-            Receivers[indisyedekk].secildimi[indisyedek11] = 0;
+            int alici_no = System.Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             // Update counters and UI based on which receiver had the channel selected
-            switch (indisyedekk)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 - 1;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                     if (combo_yedek != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                    Alici1TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                     if (combo_yedek != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                    Alici2TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                     if (combo_yedek != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                    Alici3TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                     if (combo_yedek != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                     if (combo_yedek != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                    Alici4TextboxList[indisyedek11].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;

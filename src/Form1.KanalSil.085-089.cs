@@ -9,13 +9,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor= 1;
 
-            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[84];
+            int alici_no = Trancievers[0].alıcı_no[84];
 
-            int listbox_siradaki_index_no  = RemuxComboBoxList[84].SelectedIndex;
-            int listbox_kanal_frekans = Trancievers[0].kanal_no[84];
+            int remux_no  = RemuxComboBoxList[84].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[84];
             int lcn_degeri = 0;
 
-            string Lcn_kanal_sirasi84 = Trancievers[0].receiver_kanal_sirasi[84].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[84].Substring(0, 1);
             string Kanal_sirasi84 = Trancievers[0].receiver_kanal_sirasi[84].Substring(1, 2);
 
             kanal_siliniyor = 1;
@@ -23,8 +23,8 @@ namespace WindowsFormsApplication1
             if (Lcn_tam_liste[84].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[84].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
-            if (listbox_siradaki_index_no != -1)
-                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_degeri.ToString("D3"));
 
             tabPage2.Enabled = false;
 
@@ -60,40 +60,40 @@ namespace WindowsFormsApplication1
 
 
 
-            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi84);
+            short donus_alici = Convert.ToInt16(alici_no_metni);
             short donus_kanal = Convert.ToInt16(Kanal_sirasi84);
 
             Receivers[donus_alici].secildimi[donus_kanal] = 0;
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
@@ -137,13 +137,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[85];
+            int alici_no = Trancievers[0].alıcı_no[85];
 
-            int listbox_siradaki_index_no  = RemuxComboBoxList[85].SelectedIndex;
-            int listbox_kanal_frekans = Trancievers[0].kanal_no[85];
+            int remux_no  = RemuxComboBoxList[85].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[85];
             int lcn_degeri = 0;
 
-            string Lcn_kanal_sirasi85 = Trancievers[0].receiver_kanal_sirasi[85].Substring(0,1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[85].Substring(0,1);
             string Kanal_sirasi85 = Trancievers[0].receiver_kanal_sirasi[85].Substring(1, 2);
 
             kanal_siliniyor = 1;
@@ -151,8 +151,8 @@ namespace WindowsFormsApplication1
             if (Lcn_tam_liste[85].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[85].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
-            if (listbox_siradaki_index_no != -1)
-                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_degeri.ToString("D3"));
 
             tabPage2.Enabled = false;
             
@@ -187,40 +187,40 @@ namespace WindowsFormsApplication1
 
 
 
-            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi85);
+            short donus_alici = Convert.ToInt16(alici_no_metni);
             short donus_kanal = Convert.ToInt16(Kanal_sirasi85);
 
             Receivers[donus_alici].secildimi[donus_kanal] = 0;
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
@@ -264,13 +264,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor= 1;
 
-            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[86];
+            int alici_no = Trancievers[0].alıcı_no[86];
 
-            int listbox_siradaki_index_no  = RemuxComboBoxList[86].SelectedIndex;
-            int listbox_kanal_frekans = Trancievers[0].kanal_no[86];
+            int remux_no  = RemuxComboBoxList[86].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[86];
             int lcn_degeri = 0;
 
-            string Lcn_kanal_sirasi86 = Trancievers[0].receiver_kanal_sirasi[86].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[86].Substring(0, 1);
             string Kanal_sirasi86 = Trancievers[0].receiver_kanal_sirasi[86].Substring(1, 2);
 
             kanal_siliniyor = 1;
@@ -278,8 +278,8 @@ namespace WindowsFormsApplication1
             if (Lcn_tam_liste[86].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[86].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
-            if (listbox_siradaki_index_no != -1)
-                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_degeri.ToString("D3"));
 
             tabPage2.Enabled = false;
 
@@ -314,40 +314,40 @@ namespace WindowsFormsApplication1
 
 
 
-            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi86);
+            short donus_alici = Convert.ToInt16(alici_no_metni);
             short donus_kanal = Convert.ToInt16(Kanal_sirasi86);
 
             Receivers[donus_alici].secildimi[donus_kanal] = 0;
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
@@ -391,13 +391,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[87];
+            int alici_no = Trancievers[0].alıcı_no[87];
 
-            int listbox_siradaki_index_no  = RemuxComboBoxList[87].SelectedIndex;
-            int listbox_kanal_frekans = Trancievers[0].kanal_no[87];
+            int remux_no  = RemuxComboBoxList[87].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[87];
             int lcn_degeri = 0;
 
-            string Lcn_kanal_sirasi87 = Trancievers[0].receiver_kanal_sirasi[87].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[87].Substring(0, 1);
             string Kanal_sirasi87 = Trancievers[0].receiver_kanal_sirasi[87].Substring(1, 2);
 
             kanal_siliniyor = 1;
@@ -407,8 +407,8 @@ namespace WindowsFormsApplication1
             if (Lcn_tam_liste[87].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[87].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
-            if (listbox_siradaki_index_no != -1)
-                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_degeri.ToString("D3"));
 
             tabPage2.Enabled = false;
 
@@ -443,40 +443,40 @@ namespace WindowsFormsApplication1
 
 
 
-            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi87);
+            short donus_alici = Convert.ToInt16(alici_no_metni);
             short donus_kanal = Convert.ToInt16(Kanal_sirasi87);
 
             Receivers[donus_alici].secildimi[donus_kanal] = 0;
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
@@ -520,13 +520,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor= 1;
 
-            int receiver_siradaki_index_no = Trancievers[0].alıcı_no[88];
+            int alici_no = Trancievers[0].alıcı_no[88];
 
-            int listbox_siradaki_index_no  = RemuxComboBoxList[88].SelectedIndex;
-            int listbox_kanal_frekans = Trancievers[0].kanal_no[88];
+            int remux_no  = RemuxComboBoxList[88].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[88];
             int lcn_degeri = 0;
 
-            string Lcn_kanal_sirasi88 = Trancievers[0].receiver_kanal_sirasi[88].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[88].Substring(0, 1);
             string Kanal_sirasi88 = Trancievers[0].receiver_kanal_sirasi[88].Substring(1, 2);
 
             kanal_siliniyor = 1;
@@ -534,8 +534,8 @@ namespace WindowsFormsApplication1
             if (Lcn_tam_liste[88].Text != "")
                 if (!int.TryParse(Lcn_tam_liste[88].Text, out lcn_degeri)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
-            if (listbox_siradaki_index_no != -1)
-                Send("2001SIL " + receiver_siradaki_index_no + listbox_siradaki_index_no + listbox_kanal_frekans.ToString("D5") + lcn_degeri.ToString("D3"));
+            if (remux_no != -1)
+                Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_degeri.ToString("D3"));
 
             tabPage2.Enabled = false;
 
@@ -570,40 +570,40 @@ namespace WindowsFormsApplication1
 
 
 
-            short donus_alici = Convert.ToInt16(Lcn_kanal_sirasi88);
+            short donus_alici = Convert.ToInt16(alici_no_metni);
             short donus_kanal = Convert.ToInt16(Kanal_sirasi88);
 
             Receivers[donus_alici].secildimi[donus_kanal] = 0;
             switch (donus_alici)
             {
                 case 0: secilen_yayin_sayisi_alici1--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     Alici1TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 1: secilen_yayin_sayisi_alici2--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
                     Alici2TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 2: secilen_yayin_sayisi_alici3--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
                     Alici3TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;
 
                 case 3: secilen_yayin_sayisi_alici4--;
-                    if (listbox_siradaki_index_no != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
-                    if (listbox_siradaki_index_no != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
                     Alici4TextboxList[donus_kanal].BackColor = System.Drawing.Color.White;
                     break;

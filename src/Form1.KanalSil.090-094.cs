@@ -6,23 +6,23 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_sirasi;
-            int alicidaki_sirasi;
+            int remux_no;
             int kanal_yayin_no;
-            string receiver_kanal_sirasi;
-            string alici_data;
+            string alici_no_metni;
+            string alicidaki_kanal_sirasi_metni;
             int lcn_data = 0;
             alici_sirasi = Trancievers[0].alıcı_no[89];
-            alicidaki_sirasi = RemuxComboBoxList[89].SelectedIndex;
+            remux_no = RemuxComboBoxList[89].SelectedIndex;
             kanal_yayin_no = Trancievers[0].kanal_no[89];
-            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[89];
-            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
-            alici_data = Trancievers[0].receiver_kanal_sirasi[89];
-            alici_data = alici_data.Substring(1, 2);
+            alici_no_metni = Trancievers[0].receiver_kanal_sirasi[89];
+            alici_no_metni = alici_no_metni.Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[89];
+            alicidaki_kanal_sirasi_metni = alicidaki_kanal_sirasi_metni.Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[89].Text != "" && !int.TryParse(Lcn_tam_liste[89].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (alicidaki_sirasi != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") +lcn_data.ToString("D3"));
+                Send("2001SIL " + alici_sirasi + remux_no + kanal_yayin_no.ToString("D5") +lcn_data.ToString("D3"));
             }
             tabPage2.Enabled = false;
             for (int x = 89; Trancievers[0].kanal_no[x] != 0 && x <= 128; x++)
@@ -51,8 +51,8 @@ namespace WindowsFormsApplication1
 
             int alici_no;
             int alicidaki_kanal_sirasi;
-            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
-            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            alici_no = System.Convert.ToInt16(alici_no_metni);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             switch (alici_no)
@@ -60,36 +60,36 @@ namespace WindowsFormsApplication1
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
@@ -115,23 +115,23 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_sirasi;
-            int alicidaki_sirasi;
+            int remux_no;
             int kanal_yayin_no;
-            string receiver_kanal_sirasi;
-            string alici_data;
+            string alici_no_metni;
+            string alicidaki_kanal_sirasi_metni;
             int lcn_data = 0;
             alici_sirasi = Trancievers[0].alıcı_no[90];
-            alicidaki_sirasi = RemuxComboBoxList[90].SelectedIndex;
+            remux_no = RemuxComboBoxList[90].SelectedIndex;
             kanal_yayin_no = Trancievers[0].kanal_no[90];
-            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[90];
-            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
-            alici_data = Trancievers[0].receiver_kanal_sirasi[90];
-            alici_data = alici_data.Substring(1, 2);
+            alici_no_metni = Trancievers[0].receiver_kanal_sirasi[90];
+            alici_no_metni = alici_no_metni.Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[90];
+            alicidaki_kanal_sirasi_metni = alicidaki_kanal_sirasi_metni.Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[90].Text != "" && !int.TryParse(Lcn_tam_liste[90].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (alicidaki_sirasi != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
+                Send("2001SIL " + alici_sirasi + remux_no + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
             }
             tabPage2.Enabled = false;
             for (int x = 90; Trancievers[0].kanal_no[x] != 0 && x <= 128; x++)
@@ -162,8 +162,8 @@ namespace WindowsFormsApplication1
 
             int alici_no;
             int alicidaki_kanal_sirasi;
-            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
-            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            alici_no = System.Convert.ToInt16(alici_no_metni);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             switch (alici_no)
@@ -171,36 +171,36 @@ namespace WindowsFormsApplication1
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
@@ -226,23 +226,23 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_sirasi;
-            int alicidaki_sirasi;
+            int remux_no;
             int kanal_yayin_no;
-            string receiver_kanal_sirasi;
-            string alici_data;
+            string alici_no_metni;
+            string alicidaki_kanal_sirasi_metni;
             int lcn_data = 0;
             alici_sirasi = Trancievers[0].alıcı_no[91];
-            alicidaki_sirasi = RemuxComboBoxList[91].SelectedIndex;
+            remux_no = RemuxComboBoxList[91].SelectedIndex;
             kanal_yayin_no = Trancievers[0].kanal_no[91];
-            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[91];
-            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
-            alici_data = Trancievers[0].receiver_kanal_sirasi[91];
-            alici_data = alici_data.Substring(1, 2);
+            alici_no_metni = Trancievers[0].receiver_kanal_sirasi[91];
+            alici_no_metni = alici_no_metni.Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[91];
+            alicidaki_kanal_sirasi_metni = alicidaki_kanal_sirasi_metni.Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[91].Text != "" && !int.TryParse(Lcn_tam_liste[91].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (alicidaki_sirasi != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
+                Send("2001SIL " + alici_sirasi + remux_no + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
             }
             tabPage2.Enabled = false;
             for (int x = 91; Trancievers[0].kanal_no[x] != 0 && x <= 128; x++)
@@ -273,44 +273,44 @@ namespace WindowsFormsApplication1
 
             int alici_no;
             int alicidaki_kanal_sirasi;
-            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
-            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            alici_no = System.Convert.ToInt16(alici_no_metni);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
             switch (alici_no)
             {
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
@@ -336,23 +336,23 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_sirasi;
-            int alicidaki_sirasi;
+            int remux_no;
             int kanal_yayin_no;
-            string receiver_kanal_sirasi;
-            string alici_data;
+            string alici_no_metni;
+            string alicidaki_kanal_sirasi_metni;
             int lcn_data = 0;
             alici_sirasi = Trancievers[0].alıcı_no[92];
-            alicidaki_sirasi = RemuxComboBoxList[92].SelectedIndex;
+            remux_no = RemuxComboBoxList[92].SelectedIndex;
             kanal_yayin_no = Trancievers[0].kanal_no[92];
-            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[92];
-            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
-            alici_data = Trancievers[0].receiver_kanal_sirasi[92];
-            alici_data = alici_data.Substring(1, 2);
+            alici_no_metni = Trancievers[0].receiver_kanal_sirasi[92];
+            alici_no_metni = alici_no_metni.Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[92];
+            alicidaki_kanal_sirasi_metni = alicidaki_kanal_sirasi_metni.Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[92].Text != "" && !int.TryParse(Lcn_tam_liste[92].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (alicidaki_sirasi != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
+                Send("2001SIL " + alici_sirasi + remux_no + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
             }
 
             tabPage2.Enabled = false;
@@ -385,44 +385,44 @@ namespace WindowsFormsApplication1
 
             int alici_no;
             int alicidaki_kanal_sirasi;
-            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
-            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            alici_no = System.Convert.ToInt16(alici_no_metni);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
             switch (alici_no)
             {
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
@@ -448,23 +448,23 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_sirasi;
-            int alicidaki_sirasi;
+            int remux_no;
             int kanal_yayin_no;
-            string receiver_kanal_sirasi;
-            string alici_data;
+            string alici_no_metni;
+            string alicidaki_kanal_sirasi_metni;
             int lcn_data = 0;
             alici_sirasi = Trancievers[0].alıcı_no[93];
-            alicidaki_sirasi = RemuxComboBoxList[93].SelectedIndex;
+            remux_no = RemuxComboBoxList[93].SelectedIndex;
             kanal_yayin_no = Trancievers[0].kanal_no[93];
-            receiver_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[93];
-            receiver_kanal_sirasi = receiver_kanal_sirasi.Substring(0, 1);
-            alici_data = Trancievers[0].receiver_kanal_sirasi[93];
-            alici_data = alici_data.Substring(1, 2);
+            alici_no_metni = Trancievers[0].receiver_kanal_sirasi[93];
+            alici_no_metni = alici_no_metni.Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[93];
+            alicidaki_kanal_sirasi_metni = alicidaki_kanal_sirasi_metni.Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[93].Text != "" && !int.TryParse(Lcn_tam_liste[93].Text, out lcn_data)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (alicidaki_sirasi != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici_sirasi + alicidaki_sirasi + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
+                Send("2001SIL " + alici_sirasi + remux_no + kanal_yayin_no.ToString("D5") + lcn_data.ToString("D3"));
             }
             tabPage2.Enabled = false;
 
@@ -496,8 +496,8 @@ namespace WindowsFormsApplication1
 
             int alici_no;
             int alicidaki_kanal_sirasi;
-            alici_no = System.Convert.ToInt16(receiver_kanal_sirasi);
-            alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_data);
+            alici_no = System.Convert.ToInt16(alici_no_metni);
+            alicidaki_kanal_sirasi = System.Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             switch (alici_no)
@@ -505,36 +505,36 @@ namespace WindowsFormsApplication1
                 case 0:
                     {
                         secilen_yayin_sayisi_alici1--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici1--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                        if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                         Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 1:
                     {
                         secilen_yayin_sayisi_alici2--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici2--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                        if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                         Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 2:
                     {
                         secilen_yayin_sayisi_alici3--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici3--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                        if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                         Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }
                 case 3:
                     {
                         secilen_yayin_sayisi_alici4--;
-                        if (alicidaki_sirasi != -1) modulatordeki_yayin_sayisi_alici4--;
+                        if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                        if (alicidaki_sirasi != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                        if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                         Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                         break;
                     }

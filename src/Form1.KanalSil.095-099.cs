@@ -9,16 +9,16 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[94];
-            int tuner = RemuxComboBoxList[94].SelectedIndex;
+            int remux_no = RemuxComboBoxList[94].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[94];
             int lcn = 0;
-            string alici_adi = Trancievers[0].receiver_kanal_sirasi[94].Substring(0,1);
-            string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[94].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[94].Substring(0,1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[94].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[94].Text != "" && !int.TryParse(Lcn_tam_liste[94].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (tuner != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici +"" + tuner +""+ kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001SIL " + alici +"" + remux_no +""+ kanal.ToString("D5") + lcn.ToString("D3"));
             }
 
             tabPage2.Enabled = false;
@@ -46,37 +46,37 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int alicino = Convert.ToInt16(alici_adi);
-            int yayinsirasino = Convert.ToInt16(eklenecek_alicinin_sirada_kacinci_yayini);
+            int alicino = Convert.ToInt16(alici_no_metni);
+            int yayinsirasino = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alicino].secildimi[yayinsirasino] = 0;
             switch (alicino)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (tuner != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                    if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                     Alici1TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (tuner != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                    if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                     Alici2TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (tuner != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                    if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                     Alici3TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (tuner != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                    if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                     Alici4TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
             }
@@ -96,16 +96,16 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[95];
-            int tuner = RemuxComboBoxList[95].SelectedIndex;
+            int remux_no = RemuxComboBoxList[95].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[95];
             int lcn = 0;
-            string alici_adi = Trancievers[0].receiver_kanal_sirasi[95].Substring(0, 1);
-            string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[95].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[95].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[95].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[95].Text != "" && !int.TryParse(Lcn_tam_liste[95].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (tuner != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici + "" + tuner + "" + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001SIL " + alici + "" + remux_no + "" + kanal.ToString("D5") + lcn.ToString("D3"));
             }
 
             tabPage2.Enabled = false;
@@ -133,37 +133,37 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int alicino = Convert.ToInt16(alici_adi);
-            int yayinsirasino = Convert.ToInt16(eklenecek_alicinin_sirada_kacinci_yayini);
+            int alicino = Convert.ToInt16(alici_no_metni);
+            int yayinsirasino = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alicino].secildimi[yayinsirasino] = 0;
             switch (alicino)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (tuner != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                    if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                     Alici1TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (tuner != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                    if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                     Alici2TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (tuner != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                    if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                     Alici3TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (tuner != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                    if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                     Alici4TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
             }
@@ -183,16 +183,16 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[96];
-            int tuner = RemuxComboBoxList[96].SelectedIndex;
+            int remux_no = RemuxComboBoxList[96].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[96];
             int lcn = 0;
-            string alici_adi = Trancievers[0].receiver_kanal_sirasi[96].Substring(0, 1);
-            string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[96].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[96].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[96].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[96].Text != "" && !int.TryParse(Lcn_tam_liste[96].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (tuner != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici + "" + tuner + "" + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001SIL " + alici + "" + remux_no + "" + kanal.ToString("D5") + lcn.ToString("D3"));
             }
 
             tabPage2.Enabled = false;
@@ -220,37 +220,37 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int alicino = Convert.ToInt16(alici_adi);
-            int yayinsirasino = Convert.ToInt16(eklenecek_alicinin_sirada_kacinci_yayini);
+            int alicino = Convert.ToInt16(alici_no_metni);
+            int yayinsirasino = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alicino].secildimi[yayinsirasino] = 0;
             switch (alicino)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (tuner != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                    if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                     Alici1TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (tuner != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                    if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                     Alici2TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (tuner != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                    if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                     Alici3TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (tuner != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                    if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                     Alici4TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
             }
@@ -270,16 +270,16 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[97];
-            int tuner = RemuxComboBoxList[97].SelectedIndex;
+            int remux_no = RemuxComboBoxList[97].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[97];
             int lcn = 0;
-            string alici_adi = Trancievers[0].receiver_kanal_sirasi[97].Substring(0, 1);
-            string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[97].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[97].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[97].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[97].Text != "" && !int.TryParse(Lcn_tam_liste[97].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (tuner != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici + "" + tuner + "" + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001SIL " + alici + "" + remux_no + "" + kanal.ToString("D5") + lcn.ToString("D3"));
             }
 
             tabPage2.Enabled = false;
@@ -307,37 +307,37 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int alicino = Convert.ToInt16(alici_adi);
-            int yayinsirasino = Convert.ToInt16(eklenecek_alicinin_sirada_kacinci_yayini);
+            int alicino = Convert.ToInt16(alici_no_metni);
+            int yayinsirasino = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alicino].secildimi[yayinsirasino] = 0;
             switch (alicino)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (tuner != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                    if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                     Alici1TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (tuner != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                    if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                     Alici2TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (tuner != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                    if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                     Alici3TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (tuner != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                    if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                     Alici4TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
             }
@@ -357,16 +357,16 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[98];
-            int tuner = RemuxComboBoxList[98].SelectedIndex;
+            int remux_no = RemuxComboBoxList[98].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[98];
             int lcn = 0;
-            string alici_adi = Trancievers[0].receiver_kanal_sirasi[98].Substring(0, 1);
-            string eklenecek_alicinin_sirada_kacinci_yayini = Trancievers[0].receiver_kanal_sirasi[98].Substring(1, 2);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[98].Substring(0, 1);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[98].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[98].Text != "" && !int.TryParse(Lcn_tam_liste[98].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-            if (tuner != -1)
+            if (remux_no != -1)
             {
-                Send("2001SIL " + alici + "" + tuner + "" + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001SIL " + alici + "" + remux_no + "" + kanal.ToString("D5") + lcn.ToString("D3"));
             }
 
             tabPage2.Enabled = false;
@@ -394,37 +394,37 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int alicino = Convert.ToInt16(alici_adi);
-            int yayinsirasino = Convert.ToInt16(eklenecek_alicinin_sirada_kacinci_yayini);
+            int alicino = Convert.ToInt16(alici_no_metni);
+            int yayinsirasino = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             Receivers[alicino].secildimi[yayinsirasino] = 0;
             switch (alicino)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici1--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
-                    if (tuner != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
+                    if (remux_no != -1) { Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1; }
                     Alici1TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici2--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
-                    if (tuner != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
+                    if (remux_no != -1) { Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2; }
                     Alici2TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici3--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
-                    if (tuner != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
+                    if (remux_no != -1) { Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3; }
                     Alici3TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
-                    if (tuner != -1) modulatordeki_yayin_sayisi_alici4--;
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
-                    if (tuner != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
+                    if (remux_no != -1) { Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4; }
                     Alici4TextboxList[yayinsirasino].BackColor = System.Drawing.Color.White;
                     break;
             }

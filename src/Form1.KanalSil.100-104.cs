@@ -27,13 +27,13 @@ namespace WindowsFormsApplication1
             // 99 with the next entry.
             int alici = Trancievers[0].alıcı_no[99];
             int index = RemuxComboBoxList[99].SelectedIndex;
-            int transport_id = Trancievers[0].kanal_no[99];
+            int kanal_no = Trancievers[0].kanal_no[99];
             int lcn = 0;
             // receiver_kanal_sirasi holds one receiver digit followed by a two-digit position. For
             // example, "312" gives receiver 3 and position 12. Both parts are parsed later to free
             // that exact entry on its receiver.
             string Alici_no  =Trancievers[0].receiver_kanal_sirasi[99].Substring(0 , 1);
-            string Yayin_no  =Trancievers[0].receiver_kanal_sirasi[99].Substring(1 , 2);
+            string alicidaki_kanal_sirasi_metni  =Trancievers[0].receiver_kanal_sirasi[99].Substring(1 , 2);
 
             // Raised before the combo boxes are rewritten below, so their change handlers can tell
             // these SelectedIndex changes come from the shift and not from the user.
@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
             // The device is told only when the row has a modulator chosen. Rows with no selection
             // (-1) are removed locally only.
             if (index != -1)
-                Send("2001" + "SIL " + alici + index + transport_id.ToString("D5") + lcn.ToString("D3"));
+                Send("2001" + "SIL " + alici + index + kanal_no.ToString("D5") + lcn.ToString("D3"));
             // Keeps the user from editing the list while it is rewritten and until the device
             // responds.
             tabPage2.Enabled = false;
@@ -97,8 +97,8 @@ namespace WindowsFormsApplication1
             // shift, not from the slot's current contents. Clearing secildimi lets that channel be
             // picked again.
             int alici_part = Convert.ToInt16(Alici_no);
-            int yayin_part = Convert.ToInt16(Yayin_no);
-            Receivers[alici_part].secildimi[yayin_part] = 0;
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_part].secildimi[alicidaki_kanal_sirasi] = 0;
             
 
             // alici_part selects one of four receivers, 0 to 3, each with its own counters and
@@ -112,25 +112,25 @@ namespace WindowsFormsApplication1
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    } Alici4TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -168,10 +168,10 @@ namespace WindowsFormsApplication1
             // These values are captured before the shift, which overwrites slot 100.
             int alici = Trancievers[0].alıcı_no[100];
             int index = RemuxComboBoxList[100].SelectedIndex;
-            int transport_id = Trancievers[0].kanal_no[100];
+            int kanal_no = Trancievers[0].kanal_no[100];
             int lcn = 0;
             string Alici_no = Trancievers[0].receiver_kanal_sirasi[100].Substring(0, 1);
-            string Yayin_no = Trancievers[0].receiver_kanal_sirasi[100].Substring(1, 2);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[100].Substring(1, 2);
 
 
             kanal_siliniyor = 1;
@@ -180,7 +180,7 @@ namespace WindowsFormsApplication1
             // Sent only if a modulator was selected. This uses the same format as the row 100
             // command.
             if (index != -1)
-                Send("2001" + "SIL " + alici + index + transport_id.ToString("D5") + lcn.ToString("D3"));
+                Send("2001" + "SIL " + alici + index + kanal_no.ToString("D5") + lcn.ToString("D3"));
             tabPage2.Enabled = false;
             // Shifts entries down from slot 100 until the first kanal_no of 0.
             for (int i = 100; (Trancievers[0].kanal_no[i] != 0) && (i <= 128); i++)
@@ -216,8 +216,8 @@ namespace WindowsFormsApplication1
             // The receiver and position of the deleted entry are parsed from the code captured
             // before the shift.
             int alici_part = Convert.ToInt16(Alici_no);
-            int yayin_part = Convert.ToInt16(Yayin_no);
-            Receivers[alici_part].secildimi[yayin_part] = 0;
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_part].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
             switch (alici_part)
@@ -226,25 +226,25 @@ namespace WindowsFormsApplication1
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    } Alici4TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -276,10 +276,10 @@ namespace WindowsFormsApplication1
             // These values are captured before the shift, which overwrites slot 101.
             int alici = Trancievers[0].alıcı_no[101];
             int index = RemuxComboBoxList[101].SelectedIndex;
-            int transport_id = Trancievers[0].kanal_no[101];
+            int kanal_no = Trancievers[0].kanal_no[101];
             int lcn = 0;
             string Alici_no = Trancievers[0].receiver_kanal_sirasi[101].Substring(0, 1);
-            string Yayin_no = Trancievers[0].receiver_kanal_sirasi[101].Substring(1, 2);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[101].Substring(1, 2);
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[101].Text != "")
@@ -287,7 +287,7 @@ namespace WindowsFormsApplication1
             // Sent only if a modulator was selected. This uses the same format as the row 100
             // command.
             if (index != -1)
-                Send("2001" + "SIL " + alici + index + transport_id.ToString("D5") + lcn.ToString("D3"));
+                Send("2001" + "SIL " + alici + index + kanal_no.ToString("D5") + lcn.ToString("D3"));
             tabPage2.Enabled = false;
             // Shifts entries down from slot 101 until the first kanal_no of 0.
             for (int i = 101; (Trancievers[0].kanal_no[i] != 0) && (i <= 128); i++)
@@ -323,8 +323,8 @@ namespace WindowsFormsApplication1
             // The receiver and position of the deleted entry are parsed from the code captured
             // before the shift.
             int alici_part = Convert.ToInt16(Alici_no);
-            int yayin_part = Convert.ToInt16(Yayin_no);
-            Receivers[alici_part].secildimi[yayin_part] = 0;
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_part].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
             switch (alici_part)
@@ -333,25 +333,25 @@ namespace WindowsFormsApplication1
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    } Alici4TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -383,10 +383,10 @@ namespace WindowsFormsApplication1
             // These values are captured before the shift, which overwrites slot 102.
             int alici = Trancievers[0].alıcı_no[102];
             int index = RemuxComboBoxList[102].SelectedIndex;
-            int transport_id = Trancievers[0].kanal_no[102];
+            int kanal_no = Trancievers[0].kanal_no[102];
             int lcn = 0;
             string Alici_no = Trancievers[0].receiver_kanal_sirasi[102].Substring(0, 1);
-            string Yayin_no = Trancievers[0].receiver_kanal_sirasi[102].Substring(1, 2);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[102].Substring(1, 2);
 
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[102].Text != "")
@@ -394,7 +394,7 @@ namespace WindowsFormsApplication1
             // Sent only if a modulator was selected. This uses the same format as the row 100
             // command.
             if (index != -1)
-                Send("2001" + "SIL " + alici + index + transport_id.ToString("D5") + lcn.ToString("D3"));
+                Send("2001" + "SIL " + alici + index + kanal_no.ToString("D5") + lcn.ToString("D3"));
             tabPage2.Enabled = false;
             // Shifts entries down from slot 102 until the first kanal_no of 0.
             for (int i = 102; (Trancievers[0].kanal_no[i] != 0) && (i <= 128); i++)
@@ -430,8 +430,8 @@ namespace WindowsFormsApplication1
             // The receiver and position of the deleted entry are parsed from the code captured
             // before the shift.
             int alici_part = Convert.ToInt16(Alici_no);
-            int yayin_part = Convert.ToInt16(Yayin_no);
-            Receivers[alici_part].secildimi[yayin_part] = 0;
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_part].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
             switch (alici_part)
@@ -440,25 +440,25 @@ namespace WindowsFormsApplication1
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    } Alici4TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 
@@ -490,10 +490,10 @@ namespace WindowsFormsApplication1
             // These values are captured before the shift, which overwrites slot 103.
             int alici = Trancievers[0].alıcı_no[103];
             int index = RemuxComboBoxList[103].SelectedIndex;
-            int transport_id = Trancievers[0].kanal_no[103];
+            int kanal_no = Trancievers[0].kanal_no[103];
             int lcn = 0;
             string Alici_no = Trancievers[0].receiver_kanal_sirasi[103].Substring(0, 1);
-            string Yayin_no = Trancievers[0].receiver_kanal_sirasi[103].Substring(1, 2);
+            string alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[103].Substring(1, 2);
             
 
             kanal_siliniyor = 1;
@@ -502,7 +502,7 @@ namespace WindowsFormsApplication1
             // Sent only if a modulator was selected. This uses the same format as the row 100
             // command.
             if (index != -1)
-                Send("2001" + "SIL " + alici + index + transport_id.ToString("D5") + lcn.ToString("D3"));
+                Send("2001" + "SIL " + alici + index + kanal_no.ToString("D5") + lcn.ToString("D3"));
             tabPage2.Enabled = false;
             // Shifts entries down from slot 103 until the first kanal_no of 0.
             for (int i = 103; (Trancievers[0].kanal_no[i] != 0) && (i <= 128); i++)
@@ -538,8 +538,8 @@ namespace WindowsFormsApplication1
             // The receiver and position of the deleted entry are parsed from the code captured
             // before the shift.
             int alici_part = Convert.ToInt16(Alici_no);
-            int yayin_part = Convert.ToInt16(Yayin_no);
-            Receivers[alici_part].secildimi[yayin_part] = 0;
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_part].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
             switch (alici_part)
@@ -548,25 +548,25 @@ namespace WindowsFormsApplication1
                     if (index != -1)
                     {
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    } Alici1TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1: secilen_yayin_sayisi_alici2--; if (index != -1) modulatordeki_yayin_sayisi_alici2--; Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    } Alici2TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2: secilen_yayin_sayisi_alici3--; if (index != -1) modulatordeki_yayin_sayisi_alici3--; Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    } Alici3TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3: secilen_yayin_sayisi_alici4--; if (index != -1) modulatordeki_yayin_sayisi_alici4--; Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (index != -1)
                     {
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    } Alici4TextboxList[yayin_part].BackColor = System.Drawing.Color.White;
+                    } Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
 

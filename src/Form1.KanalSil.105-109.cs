@@ -16,15 +16,15 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil105_Click_1(object sender, EventArgs e)
         {
 yayin_araniyor = 1;
-                    int aliciBolunenKanalNodaki_bridevik = 0;
-                    int sirasiKanalTipiAyniAliciNodaki_bridevik = 0;
+                    int alici_no = 0;
+                    int alicidaki_kanal_sirasi = 0;
 
                     // The receiver, remux index and service id are captured here because the shift
                     // loop replaces row 104 with the next channel's data.
                     int alici_no_tmp = Trancievers[0].alıcı_no[104];
-                    int TsId_tmp = RemuxComboBoxList[104].SelectedIndex;
+                    int remux_no = RemuxComboBoxList[104].SelectedIndex;
                     int SId_tmp = Trancievers[0].kanal_no[104];
-                    int NetWorkHata = 0;
+                    int lcn = 0;
 
 
                     // receiver_kanal_sirasi packs the receiver number into its first character and
@@ -42,14 +42,14 @@ yayin_araniyor = 1;
                     // An empty LCN box leaves the value at 0, so the command carries "000". Text
                     // that is not a number ends the handler before anything is sent or shifted.
                     if (Lcn_tam_liste[104].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[104].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[104].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // The drop command goes out only when a remux is chosen for this row. Receiver
                     // and remux index are unpadded, the service id is padded to 5 digits and the
                     // LCN to 3. For example, receiver 2, remux 3, service 1234 and LCN 7 give
                     // "2001SIL 2301234007".
                     if (RemuxComboBoxList[104].SelectedIndex != -1)
                         Send("2001SIL " + alici_no_tmp + RemuxComboBoxList[104].SelectedIndex +
-                              SId_tmp.ToString("D5") + NetWorkHata.ToString("D3"));
+                              SId_tmp.ToString("D5") + lcn.ToString("D3"));
                     // The tab stays disabled from here until the ping loop succeeds, so the
                     // operator cannot edit rows while they are moving.
                     tabPage2.Enabled = false;
@@ -94,73 +94,73 @@ yayin_araniyor = 1;
 
                     //silinen kanalın sırasına göre küme neresidir?
                     //ara değişkenlerin değerleri güncellenir.
-                    aliciBolunenKanalNodaki_bridevik = Convert.ToInt16(aliciNo);
-                    sirasiKanalTipiAyniAliciNodaki_bridevik = Convert.ToInt16(kanalSiraNo);
+                    alici_no = Convert.ToInt16(aliciNo);
+                    alicidaki_kanal_sirasi = Convert.ToInt16(kanalSiraNo);
                     // The slot decoded from receiver_kanal_sirasi is marked as unselected in that
                     // receiver's list, so it can be picked again.
-                    Receivers[aliciBolunenKanalNodaki_bridevik].secildimi[sirasiKanalTipiAyniAliciNodaki_bridevik] = 0;
+                    Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
                     //Kanallar listesinden silinen kanalın alıcı numarasına göre textlerin boyutları güncellenir.
-                    switch (aliciBolunenKanalNodaki_bridevik)
+                    switch (alici_no)
                     {
                         // Receiver 0 maps to the alici1 counters and controls, and so on up to 3
                         // and alici4. Any other receiver number matches no case and changes no
                         // counter.
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
 
                             // The selected count is decremented. The modulator count and label change
                             // only when the deleted row had a remux selected.
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say1.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici1.ToString();
 
                             // The white background returns this channel's entry in the receiver
                             // list to its unselected look.
-                            Alici1TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say2.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say3.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                             break;
 
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say4.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
 
                             break;
@@ -198,13 +198,13 @@ yayin_araniyor = 1;
         private void buttonKanalSil106_Click_1(object sender, EventArgs e)
         {
 yayin_araniyor = 1;
-                    int aliciBolunenKanalNodaki_bridevik = 0;
-                    int sirasiKanalTipiAyniAliciNodaki_bridevik = 0;
+                    int alici_no = 0;
+                    int alicidaki_kanal_sirasi = 0;
 
                     int alici_no_tmp = Trancievers[0].alıcı_no[105];
-                    int TsId_tmp = RemuxComboBoxList[105].SelectedIndex;
+                    int remux_no = RemuxComboBoxList[105].SelectedIndex;
                     int SId_tmp = Trancievers[0].kanal_no[105];
-                    int NetWorkHata = 0;
+                    int lcn = 0;
 
 
                     // The receiver digit and the two-digit slot of row 105 are read before the
@@ -218,12 +218,12 @@ yayin_araniyor = 1;
                     // An empty LCN is sent as "000", and non-numeric text ends the handler
                     // before any change.
                     if (Lcn_tam_liste[105].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[105].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[105].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // Nothing is sent when row 105 has no remux selected, but the local removal
                     // still runs.
                     if (RemuxComboBoxList[105].SelectedIndex != -1)
                         Send("2001SIL " + alici_no_tmp + RemuxComboBoxList[105].SelectedIndex +
-                              SId_tmp.ToString("D5") + NetWorkHata.ToString("D3"));
+                              SId_tmp.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     // The shift starts at 105 and stops at the first row with kanal_no 0.
                     for (int i = 105; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
@@ -257,64 +257,64 @@ yayin_araniyor = 1;
 
                     //silinen kanalın sırasına göre küme neresidir?
                     //ara değişkenlerin değerleri güncellenir.
-                    aliciBolunenKanalNodaki_bridevik = Convert.ToInt16(aliciNo);
-                    sirasiKanalTipiAyniAliciNodaki_bridevik = Convert.ToInt16(kanalSiraNo);
-                    Receivers[aliciBolunenKanalNodaki_bridevik].secildimi[sirasiKanalTipiAyniAliciNodaki_bridevik] = 0;
+                    alici_no = Convert.ToInt16(aliciNo);
+                    alicidaki_kanal_sirasi = Convert.ToInt16(kanalSiraNo);
+                    Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
                     //Kanallar listesinden silinen kanalın alıcı numarasına göre textlerin boyutları güncellenir.
-                    switch (aliciBolunenKanalNodaki_bridevik)
+                    switch (alici_no)
                     {
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
 
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say1.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici1.ToString();
 
-                            Alici1TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say2.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say3.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                             break;
 
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say4.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
 
                             break;
@@ -343,13 +343,13 @@ yayin_araniyor = 1;
         private void buttonKanalSil107_Click_1(object sender, EventArgs e)
         {
 yayin_araniyor = 1;
-                    int aliciBolunenKanalNodaki_bridevik = 0;
-                    int sirasiKanalTipiAyniAliciNodaki_bridevik = 0;
+                    int alici_no = 0;
+                    int alicidaki_kanal_sirasi = 0;
 
                     int alici_no_tmp = Trancievers[0].alıcı_no[106];
-                    int TsId_tmp = RemuxComboBoxList[106].SelectedIndex;
+                    int remux_no = RemuxComboBoxList[106].SelectedIndex;
                     int SId_tmp = Trancievers[0].kanal_no[106];
-                    int NetWorkHata = 0;
+                    int lcn = 0;
 
 
                     // The receiver digit and slot of row 106 are read before the shift overwrites
@@ -361,12 +361,12 @@ yayin_araniyor = 1;
 
 
                     if (Lcn_tam_liste[106].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[106].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[106].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // The drop command is sent only when row 106 has a remux. The fields are the
                     // receiver, the remux index, the 5-digit service id and the 3-digit LCN.
                     if (RemuxComboBoxList[106].SelectedIndex != -1)
                         Send("2001SIL " + alici_no_tmp + RemuxComboBoxList[106].SelectedIndex +
-                              SId_tmp.ToString("D5") + NetWorkHata.ToString("D3"));
+                              SId_tmp.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     // The shift starts at 106 and stops at the first empty kanal_no.
                     for (int i = 106; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
@@ -399,64 +399,64 @@ yayin_araniyor = 1;
 
                     //silinen kanalın sırasına göre küme neresidir?
                     //ara değişkenlerin değerleri güncellenir.
-                    aliciBolunenKanalNodaki_bridevik = Convert.ToInt16(aliciNo);
-                    sirasiKanalTipiAyniAliciNodaki_bridevik = Convert.ToInt16(kanalSiraNo);
-                    Receivers[aliciBolunenKanalNodaki_bridevik].secildimi[sirasiKanalTipiAyniAliciNodaki_bridevik] = 0;
+                    alici_no = Convert.ToInt16(aliciNo);
+                    alicidaki_kanal_sirasi = Convert.ToInt16(kanalSiraNo);
+                    Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
                     //Kanallar listesinden silinen kanalın alıcı numarasına göre textlerin boyutları güncellenir.
-                    switch (aliciBolunenKanalNodaki_bridevik)
+                    switch (alici_no)
                     {
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
 
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say1.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici1.ToString();
 
-                            Alici1TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say2.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say3.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                             break;
 
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say4.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
 
                             break;
@@ -485,13 +485,13 @@ yayin_araniyor = 1;
         /// </summary>
         private void buttonKanalSil108_Click_1(object sender, EventArgs e)
         { yayin_araniyor = 1;
-                    int aliciBolunenKanalNodaki_bridevik = 0;
-                    int sirasiKanalTipiAyniAliciNodaki_bridevik = 0;
+                    int alici_no = 0;
+                    int alicidaki_kanal_sirasi = 0;
 
                     int alici_no_tmp = Trancievers[0].alıcı_no[107];
-                    int TsId_tmp = RemuxComboBoxList[107].SelectedIndex;
+                    int remux_no = RemuxComboBoxList[107].SelectedIndex;
                     int SId_tmp = Trancievers[0].kanal_no[107];
-                    int NetWorkHata = 0;
+                    int lcn = 0;
 
 
                     // The receiver digit and slot of row 107 are read before the shift overwrites
@@ -503,11 +503,11 @@ yayin_araniyor = 1;
 
 
                     if (Lcn_tam_liste[107].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[107].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[107].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // The drop command is sent only when row 107 has a remux selected.
                     if (RemuxComboBoxList[107].SelectedIndex != -1)
                         Send("2001SIL " + alici_no_tmp + RemuxComboBoxList[107].SelectedIndex +
-                              SId_tmp.ToString("D5") + NetWorkHata.ToString("D3"));
+                              SId_tmp.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     // The shift starts at 107 and stops at the first empty kanal_no.
                     for (int i = 107; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
@@ -540,64 +540,64 @@ yayin_araniyor = 1;
 
                     //silinen kanalın sırasına göre küme neresidir?
                     //ara değişkenlerin değerleri güncellenir.
-                    aliciBolunenKanalNodaki_bridevik = Convert.ToInt16(aliciNo);
-                    sirasiKanalTipiAyniAliciNodaki_bridevik = Convert.ToInt16(kanalSiraNo);
-                    Receivers[aliciBolunenKanalNodaki_bridevik].secildimi[sirasiKanalTipiAyniAliciNodaki_bridevik] = 0;
+                    alici_no = Convert.ToInt16(aliciNo);
+                    alicidaki_kanal_sirasi = Convert.ToInt16(kanalSiraNo);
+                    Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
                     //Kanallar listesinden silinen kanalın alıcı numarasına göre textlerin boyutları güncellenir.
-                    switch (aliciBolunenKanalNodaki_bridevik)
+                    switch (alici_no)
                     {
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
 
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say1.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici1.ToString();
 
-                            Alici1TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say2.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say3.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                             break;
 
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say4.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
 
                             break;
@@ -626,13 +626,13 @@ yayin_araniyor = 1;
         private void buttonKanalSil109_Click_1(object sender, EventArgs e)
         {
 yayin_araniyor = 1;
-                    int aliciBolunenKanalNodaki_bridevik = 0;
-                    int sirasiKanalTipiAyniAliciNodaki_bridevik = 0;
+                    int alici_no = 0;
+                    int alicidaki_kanal_sirasi = 0;
 
                     int alici_no_tmp = Trancievers[0].alıcı_no[108];
-                    int TsId_tmp = RemuxComboBoxList[108].SelectedIndex;
+                    int remux_no = RemuxComboBoxList[108].SelectedIndex;
                     int SId_tmp = Trancievers[0].kanal_no[108];
-                    int NetWorkHata = 0;
+                    int lcn = 0;
 
 
                     // The receiver digit and slot of row 108 are read before the shift overwrites
@@ -644,11 +644,11 @@ yayin_araniyor = 1;
 
 
                     if (Lcn_tam_liste[108].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[108].Text, out NetWorkHata)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[108].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
                     // The drop command is sent only when row 108 has a remux selected.
                     if (RemuxComboBoxList[108].SelectedIndex != -1)
                         Send("2001SIL " + alici_no_tmp + RemuxComboBoxList[108].SelectedIndex +
-                              SId_tmp.ToString("D5") + NetWorkHata.ToString("D3"));
+                              SId_tmp.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     // The shift starts at 108 and stops at the first empty kanal_no.
                     for (int i = 108; Trancievers[0].kanal_no[i] != 0 && i <= 128; i++)
@@ -681,64 +681,64 @@ yayin_araniyor = 1;
 
                     //silinen kanalın sırasına göre küme neresidir?
                     //ara değişkenlerin değerleri güncellenir.
-                    aliciBolunenKanalNodaki_bridevik = Convert.ToInt16(aliciNo);
-                    sirasiKanalTipiAyniAliciNodaki_bridevik = Convert.ToInt16(kanalSiraNo);
-                    Receivers[aliciBolunenKanalNodaki_bridevik].secildimi[sirasiKanalTipiAyniAliciNodaki_bridevik] = 0;
+                    alici_no = Convert.ToInt16(aliciNo);
+                    alicidaki_kanal_sirasi = Convert.ToInt16(kanalSiraNo);
+                    Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
                     //Kanallar listesinden silinen kanalın alıcı numarasına göre textlerin boyutları güncellenir.
-                    switch (aliciBolunenKanalNodaki_bridevik)
+                    switch (alici_no)
                     {
                         case 0:
                             secilen_yayin_sayisi_alici1--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici1--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici1--;
 
                             Secilen_Yayin_say1.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici1.ToString();
 
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say1.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici1.ToString();
 
-                            Alici1TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 1:
                             secilen_yayin_sayisi_alici2--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici2--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici2--;
 
                             Secilen_Yayin_say2.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici2.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say2.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
                             break;
 
                         case 2:
                             secilen_yayin_sayisi_alici3--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici3--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;
 
                             Secilen_Yayin_say3.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici3.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say3.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                             break;
 
 
                         case 3:
                             secilen_yayin_sayisi_alici4--;
-                            if (TsId_tmp != -1) modulatordeki_yayin_sayisi_alici4--;
+                            if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;
 
                             Secilen_Yayin_say4.Text = "Seçilen                : " +
                                                        secilen_yayin_sayisi_alici4.ToString();
-                            if (TsId_tmp != -1)
+                            if (remux_no != -1)
                                 Ver_Yayin_say4.Text = "Modülatörlerdeki   : " +
                                     modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[sirasiKanalTipiAyniAliciNodaki_bridevik].BackColor = Color.White;
+                            Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
 
 
                             break;

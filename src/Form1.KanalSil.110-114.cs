@@ -23,7 +23,7 @@ namespace WindowsFormsApplication1
             // the end.
             yayin_araniyor = 1;
 
-            int tranciever_no = Trancievers[0].alıcı_no[109];
+            int alici_no = Trancievers[0].alıcı_no[109];
             int modulator_no = RemuxComboBoxList[109].SelectedIndex;
             int service_no = Trancievers[0].kanal_no[109];
             int lcn_no = 0;
@@ -51,7 +51,7 @@ namespace WindowsFormsApplication1
             // digits, LCN to 3. For example, transceiver 2, modulator 3, service 1234 and LCN 7
             // give "2001SIL 2301234007".
             if (modulator_no != -1)
-                Send("2001SIL " + tranciever_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
+                Send("2001SIL " + alici_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
 
 
             // The tab stays disabled until the ping loop below succeeds, so the operator cannot
@@ -112,16 +112,16 @@ namespace WindowsFormsApplication1
 
 
 
-            short a1 = System.Convert.ToInt16(alici_yayin_alici_no);
-            short a2 = System.Convert.ToInt16(alici_yayin_yayin_no);
-            // Unmarks the channel in its receiver's selection table so it can be chosen again. a1
+            short alici_sirasi = System.Convert.ToInt16(alici_yayin_alici_no);
+            short alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_yayin_yayin_no);
+            // Unmarks the channel in its receiver's selection table so it can be chosen again. alici_sirasi
             // must be a valid Receivers index.
-            Receivers[a1].secildimi[a2] = 0;
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            // Only receivers 0 to 3 have counters and colour lists. Any other a1 clears secildimi
+            // Only receivers 0 to 3 have counters and colour lists. Any other alici_sirasi clears secildimi
             // above but leaves every counter and colour unchanged.
-            if (a1 == 0)
+            if (alici_sirasi == 0)
             {
 
                 // The selected count is decremented. The "on modulators" count and label change
@@ -133,37 +133,37 @@ namespace WindowsFormsApplication1
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
 
                 // White marks the channel as no longer selected in that receiver's list.
-                Alici1TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 1)
+            else if (alici_sirasi == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                Alici2TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 2)
+            else if (alici_sirasi == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                Alici3TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 3)
+            else if (alici_sirasi == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                Alici4TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
 
@@ -210,7 +210,7 @@ namespace WindowsFormsApplication1
             // the delete, shift up, clear the last row, update the receiver, then wait for pings.
             yayin_araniyor = 1;
 
-            int tranciever_no = Trancievers[0].alıcı_no[110];
+            int alici_no = Trancievers[0].alıcı_no[110];
             int modulator_no = RemuxComboBoxList[110].SelectedIndex;
             int service_no = Trancievers[0].kanal_no[110];
             int lcn_no = 0;
@@ -231,7 +231,7 @@ namespace WindowsFormsApplication1
             // No command is sent when no modulator is selected (-1). Service is padded to 5
             // digits, LCN to 3.
             if (modulator_no != -1)
-                Send("2001SIL " + tranciever_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
+                Send("2001SIL " + alici_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
 
 
             tabPage2.Enabled = false;
@@ -278,12 +278,12 @@ namespace WindowsFormsApplication1
 
 
 
-            short a1 = System.Convert.ToInt16(alici_yayin_alici_no);
-            short a2 = System.Convert.ToInt16(alici_yayin_yayin_no);
-            Receivers[a1].secildimi[a2] = 0;
+            short alici_sirasi = System.Convert.ToInt16(alici_yayin_alici_no);
+            short alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_yayin_yayin_no);
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            if (a1 == 0)
+            if (alici_sirasi == 0)
             {
 
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
@@ -292,37 +292,37 @@ namespace WindowsFormsApplication1
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
 
-                Alici1TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 1)
+            else if (alici_sirasi == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                Alici2TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 2)
+            else if (alici_sirasi == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                Alici3TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 3)
+            else if (alici_sirasi == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                Alici4TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
 
@@ -363,7 +363,7 @@ namespace WindowsFormsApplication1
             // Same steps for row 112 (index 111).
             yayin_araniyor = 1;
 
-            int tranciever_no = Trancievers[0].alıcı_no[111];
+            int alici_no = Trancievers[0].alıcı_no[111];
             int modulator_no = RemuxComboBoxList[111].SelectedIndex;
             int service_no = Trancievers[0].kanal_no[111];
             int lcn_no = 0;
@@ -382,7 +382,7 @@ namespace WindowsFormsApplication1
 
             // No command is sent when no modulator is selected.
             if (modulator_no != -1)
-                Send("2001SIL " + tranciever_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
+                Send("2001SIL " + alici_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
 
 
             tabPage2.Enabled = false;
@@ -428,12 +428,12 @@ namespace WindowsFormsApplication1
 
 
 
-            short a1 = System.Convert.ToInt16(alici_yayin_alici_no);
-            short a2 = System.Convert.ToInt16(alici_yayin_yayin_no);
-            Receivers[a1].secildimi[a2] = 0;
+            short alici_sirasi = System.Convert.ToInt16(alici_yayin_alici_no);
+            short alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_yayin_yayin_no);
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            if (a1 == 0)
+            if (alici_sirasi == 0)
             {
 
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
@@ -442,37 +442,37 @@ namespace WindowsFormsApplication1
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
 
-                Alici1TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 1)
+            else if (alici_sirasi == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                Alici2TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 2)
+            else if (alici_sirasi == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                Alici3TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 3)
+            else if (alici_sirasi == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                Alici4TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
 
@@ -514,7 +514,7 @@ namespace WindowsFormsApplication1
             // Same steps for row 113 (index 112).
             yayin_araniyor = 1;
 
-            int tranciever_no = Trancievers[0].alıcı_no[112];
+            int alici_no = Trancievers[0].alıcı_no[112];
             int modulator_no = RemuxComboBoxList[112].SelectedIndex;
             int service_no = Trancievers[0].kanal_no[112];
             int lcn_no = 0;
@@ -533,7 +533,7 @@ namespace WindowsFormsApplication1
 
             // No command is sent when no modulator is selected.
             if (modulator_no != -1)
-                Send("2001SIL " + tranciever_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
+                Send("2001SIL " + alici_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
 
 
             tabPage2.Enabled = false;
@@ -579,12 +579,12 @@ namespace WindowsFormsApplication1
 
 
 
-            short a1 = System.Convert.ToInt16(alici_yayin_alici_no);
-            short a2 = System.Convert.ToInt16(alici_yayin_yayin_no);
-            Receivers[a1].secildimi[a2] = 0;
+            short alici_sirasi = System.Convert.ToInt16(alici_yayin_alici_no);
+            short alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_yayin_yayin_no);
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            if (a1 == 0)
+            if (alici_sirasi == 0)
             {
 
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
@@ -593,37 +593,37 @@ namespace WindowsFormsApplication1
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
 
-                Alici1TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 1)
+            else if (alici_sirasi == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                Alici2TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 2)
+            else if (alici_sirasi == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                Alici3TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 3)
+            else if (alici_sirasi == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                Alici4TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
 
@@ -663,7 +663,7 @@ namespace WindowsFormsApplication1
             // Same steps for row 114 (index 113).
             yayin_araniyor = 1;
 
-            int tranciever_no = Trancievers[0].alıcı_no[113];
+            int alici_no = Trancievers[0].alıcı_no[113];
             int modulator_no = RemuxComboBoxList[113].SelectedIndex;
             int service_no = Trancievers[0].kanal_no[113];
             int lcn_no = 0;
@@ -682,7 +682,7 @@ namespace WindowsFormsApplication1
 
             // No command is sent when no modulator is selected.
             if (modulator_no != -1)
-                Send("2001SIL " + tranciever_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
+                Send("2001SIL " + alici_no + modulator_no + service_no.ToString("D5") + lcn_no.ToString("D3"));
 
 
             tabPage2.Enabled = false;
@@ -728,12 +728,12 @@ namespace WindowsFormsApplication1
 
 
 
-            short a1 = System.Convert.ToInt16(alici_yayin_alici_no);
-            short a2 = System.Convert.ToInt16(alici_yayin_yayin_no);
-            Receivers[a1].secildimi[a2] = 0;
+            short alici_sirasi = System.Convert.ToInt16(alici_yayin_alici_no);
+            short alicidaki_kanal_sirasi = System.Convert.ToInt16(alici_yayin_yayin_no);
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
 
 
-            if (a1 == 0)
+            if (alici_sirasi == 0)
             {
 
                 secilen_yayin_sayisi_alici1 = secilen_yayin_sayisi_alici1 - 1;
@@ -742,37 +742,37 @@ namespace WindowsFormsApplication1
                 if (modulator_no != -1)
                     Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
 
-                Alici1TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 1)
+            else if (alici_sirasi == 1)
             {
                 secilen_yayin_sayisi_alici2 = secilen_yayin_sayisi_alici2 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 - 1;
                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                Alici2TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 2)
+            else if (alici_sirasi == 2)
             {
                 secilen_yayin_sayisi_alici3 = secilen_yayin_sayisi_alici3 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 - 1;
                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                Alici3TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
-            else if (a1 == 3)
+            else if (alici_sirasi == 3)
             {
                 secilen_yayin_sayisi_alici4 = secilen_yayin_sayisi_alici4 - 1;
                 if (modulator_no != -1) modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 - 1;
                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                 if (modulator_no != -1)
                     Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                Alici4TextboxList[a2].BackColor = System.Drawing.Color.White;
+                Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
 
             }
 

@@ -26,32 +26,32 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             // Every value for the command is read before the shift loop, because the loop
             // overwrites row 119 with the row below it.
-            int c = Trancievers[0].alıcı_no[119];
-            int k = RemuxComboBoxList[119].SelectedIndex;
-            int kn = Trancievers[0].kanal_no[119];
-            int lcnh = 0;
-            string alc;
-            string kn2;
+            int alici_no = Trancievers[0].alıcı_no[119];
+            int remux_no = RemuxComboBoxList[119].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[119];
+            int lcn = 0;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
 
             // The entry must hold at least three characters. The first is the receiver index and
             // the next two are the channel slot on that receiver. For example, "105" gives
             // receiver "1" and slot "05".
-            alc = Trancievers[0].receiver_kanal_sirasi[119].Substring(0, 1);
-            kn2 = Trancievers[0].receiver_kanal_sirasi[119].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[119].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[119].Substring(1, 2);
 
             // This flag stays 1 while the shift loop changes every combo's SelectedIndex. It is
             // cleared only after the ping wait.
             kanal_siliniyor = 1;
-            // An empty LCN box leaves lcnh at 0, which is sent as "000".
+            // An empty LCN box leaves lcn at 0, which is sent as "000".
             if (Lcn_tam_liste[119].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[119].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[119].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // A row with no combo choice was never passed to the device, so no command is sent for
             // it.
-            if (k != -1)
+            if (remux_no != -1)
             {
-                // c and k are appended without padding, while kn and lcnh are zero-padded. For
-                // example, c=2, k=3, kn=42 and lcnh=7 give "2001SIL 2300042007".
-                string Gonderilecek = "2001SIL " + c + k + kn.ToString("D5") + lcnh.ToString("D3");
+                // alici_no and remux_no are appended without padding, while kanal_no and lcn are zero-padded. For
+                // example, alici_no=2, remux_no=3, kanal_no=42 and lcn=7 give "2001SIL 2300042007".
+                string Gonderilecek = "2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3");
                 Send(Gonderilecek);
             }
 
@@ -98,52 +98,52 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-            // al and ki come from the entry read before the shift, so they point at the deleted
+            // alici_sirasi and alicidaki_kanal_sirasi come from the entry read before the shift, so they point at the deleted
             // channel and not at the row that replaced it.
-            int al = Convert.ToInt16(alc);
-            int ki = Convert.ToInt16(kn2);
+            int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             // The channel slot is marked unselected on its receiver, so it can be picked again.
-            Receivers[al].secildimi[ki] = 0;
-            switch (al) //bu switch textbox yeşil olduğu için yapılıyor
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi) //bu switch textbox yeşil olduğu için yapılıyor
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     // The modulator label, like the counter above, changes only when a command was sent
                     // to the device.
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                     // White clears the highlight that marked the channel as selected on receiver
                     // 1.
-                    Alici1TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                  
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                  
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                  
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                  
                     break;
             }
@@ -181,24 +181,24 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil121_Click_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int c = Trancievers[0].alıcı_no[120];
-            int k = RemuxComboBoxList[120].SelectedIndex;
-            int kn = Trancievers[0].kanal_no[120];
-            int lcnh = 0;
-            string alc;
-            string kn2;
+            int alici_no = Trancievers[0].alıcı_no[120];
+            int remux_no = RemuxComboBoxList[120].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[120];
+            int lcn = 0;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
 
             // The entry for row 120 must be read here, before the shift replaces it with row 121.
-            alc = Trancievers[0].receiver_kanal_sirasi[120].Substring(0, 1);
-            kn2 = Trancievers[0].receiver_kanal_sirasi[120].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[120].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[120].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[120].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[120].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[120].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Nothing is sent when row 120 has no combo choice.
-            if (k != -1)
+            if (remux_no != -1)
             {
-                // For example, c=1, k=0, kn=5 and lcnh=12 give "2001SIL 1000005012".
-                string Gonderilecek = "2001SIL " + c + k + kn.ToString("D5") + lcnh.ToString("D3");
+                // For example, alici_no=1, remux_no=0, kanal_no=5 and lcn=12 give "2001SIL 1000005012".
+                string Gonderilecek = "2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3");
                 Send(Gonderilecek);
             }
 
@@ -236,46 +236,46 @@ namespace WindowsFormsApplication1
 
 
             // These parsed values come from the saved entry string, not from the shifted arrays.
-            int al = Convert.ToInt16(alc);
-            int ki = Convert.ToInt16(kn2);
-            Receivers[al].secildimi[ki] = 0;
-            switch (al) //bu switch textbox yeşil olduğu için yapılıyor
+            int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi) //bu switch textbox yeşil olduğu için yapılıyor
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     // The counter and its label change only when the device was told.
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                    
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                   
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                   
                     break;
             }
@@ -310,25 +310,25 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil122_Click_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int c = Trancievers[0].alıcı_no[121];
-            int k = RemuxComboBoxList[121].SelectedIndex;
-            int kn = Trancievers[0].kanal_no[121];
-            int lcnh = 0;
-            string alc;
-            string kn2;
+            int alici_no = Trancievers[0].alıcı_no[121];
+            int remux_no = RemuxComboBoxList[121].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[121];
+            int lcn = 0;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
 
             // The first character selects one of the four receiver cases below. The next two
             // characters give the slot index into that receiver's textbox list.
-            alc = Trancievers[0].receiver_kanal_sirasi[121].Substring(0, 1);
-            kn2 = Trancievers[0].receiver_kanal_sirasi[121].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[121].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[121].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[121].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[121].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[121].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Rows with no combo choice are removed only from the screen, with no device command.
-            if (k != -1)
+            if (remux_no != -1)
             {
-                // For example, c=0, k=1, kn=123 and lcnh=0 give "2001SIL 0100123000".
-                string Gonderilecek = "2001SIL " + c + k + kn.ToString("D5") + lcnh.ToString("D3");
+                // For example, alici_no=0, remux_no=1, kanal_no=123 and lcn=0 give "2001SIL 0100123000".
+                string Gonderilecek = "2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3");
                 Send(Gonderilecek);
             }
 
@@ -364,47 +364,47 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-            int al = Convert.ToInt16(alc);
-            int ki = Convert.ToInt16(kn2);
+            int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             // This slot is set free on the receiver the channel came from.
-            Receivers[al].secildimi[ki] = 0;
-            switch (al) //bu switch textbox yeşil olduğu için yapılıyor
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi) //bu switch textbox yeşil olduğu için yapılıyor
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     // The label is refreshed only when the device was told.
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                   
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                    
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                   
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                    
                     break;
             }
@@ -439,24 +439,24 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil123_Click_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int c = Trancievers[0].alıcı_no[122];
-            int k = RemuxComboBoxList[122].SelectedIndex;
-            int kn = Trancievers[0].kanal_no[122];
-            int lcnh = 0;
-            string alc;
-            string kn2;
+            int alici_no = Trancievers[0].alıcı_no[122];
+            int remux_no = RemuxComboBoxList[122].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[122];
+            int lcn = 0;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
 
             // These two substrings are taken before the shift moves row 123 into row 122.
-            alc = Trancievers[0].receiver_kanal_sirasi[122].Substring(0, 1);
-            kn2 = Trancievers[0].receiver_kanal_sirasi[122].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[122].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[122].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[122].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[122].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[122].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Nothing is sent when row 122 has no combo choice.
-            if (k != -1)
+            if (remux_no != -1)
             {
-                // For example, c=3, k=2, kn=9 and lcnh=101 give "2001SIL 3200009101".
-                string Gonderilecek = "2001SIL " + c + k + kn.ToString("D5") + lcnh.ToString("D3");
+                // For example, alici_no=3, remux_no=2, kanal_no=9 and lcn=101 give "2001SIL 3200009101".
+                string Gonderilecek = "2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3");
                 Send(Gonderilecek);
             }
 
@@ -492,46 +492,46 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-            int al = Convert.ToInt16(alc);
-            int ki = Convert.ToInt16(kn2);
+            int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             // The slot is cleared on the receiver taken from the saved entry.
-            Receivers[al].secildimi[ki] = 0;
-            switch (al) //bu switch textbox yeşil olduğu için yapılıyor
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi) //bu switch textbox yeşil olduğu için yapılıyor
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                    
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                    
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                   
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                      
                     break;
             }
@@ -567,24 +567,24 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil124_Click_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int c = Trancievers[0].alıcı_no[123];
-            int k = RemuxComboBoxList[123].SelectedIndex;
-            int kn = Trancievers[0].kanal_no[123];
-            int lcnh = 0;
-            string alc;
-            string kn2;
+            int alici_no = Trancievers[0].alıcı_no[123];
+            int remux_no = RemuxComboBoxList[123].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[123];
+            int lcn = 0;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
 
             // These values are read before the shift replaces row 123.
-            alc = Trancievers[0].receiver_kanal_sirasi[123].Substring(0, 1);
-            kn2 = Trancievers[0].receiver_kanal_sirasi[123].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[123].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[123].Substring(1, 2);
             kanal_siliniyor = 1;
             if (Lcn_tam_liste[123].Text != "")
-                if (!int.TryParse(Lcn_tam_liste[123].Text, out lcnh)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
+                if (!int.TryParse(Lcn_tam_liste[123].Text, out lcn)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             // Nothing is sent when row 123 has no combo choice.
-            if (k != -1)
+            if (remux_no != -1)
             {
-                // For example, c=1, k=1, kn=250 and lcnh=3 give "2001SIL 1100250003".
-                string Gonderilecek = "2001SIL " + c + k + kn.ToString("D5") + lcnh.ToString("D3");
+                // For example, alici_no=1, remux_no=1, kanal_no=250 and lcn=3 give "2001SIL 1100250003".
+                string Gonderilecek = "2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3");
                 Send(Gonderilecek);
             }
 
@@ -618,47 +618,47 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-            int al = Convert.ToInt16(alc);
-            int ki = Convert.ToInt16(kn2);
+            int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
             // The slot is cleared on the receiver taken from the saved entry.
-            Receivers[al].secildimi[ki] = 0;
-            switch (al) //bu switch textbox yeşil olduğu için yapılıyor
+            Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_sirasi) //bu switch textbox yeşil olduğu için yapılıyor
             {
                 case 0:
                     secilen_yayin_sayisi_alici1 --; //alacak1 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici1 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
                     // The label is refreshed only when the device was told.
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                   
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2 --; //alacak2 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici2 --;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                   
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--; //alacak3 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici3--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                 
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--; //alacak4 de olan yayınların sayısı 1 azalıyor
-                    if (k != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
+                    if (remux_no != -1) modulatordeki_yayin_sayisi_alici4--;//modülatörlerdeki sayı 1 azalıyor
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();//ve etiketlerde güncellenmesi için bunu yapıyoruz
-                    if (k != -1)
+                    if (remux_no != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[ki].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                   
                     break;
             }

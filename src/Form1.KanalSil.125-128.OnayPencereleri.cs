@@ -29,7 +29,7 @@ namespace WindowsFormsApplication1
             // receiver_kanal_sirasi needs at least three digit characters. The first is the
             // hardware receiver index and the next two are that receiver's channel slot. For
             // example, "207" gives receiver 2, slot 7. A shorter string makes Substring throw.
-            string alici_donanım_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[124].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[124].Substring(0, 1);
             string alici_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[124].Substring(1, 2);
 
 
@@ -50,8 +50,8 @@ namespace WindowsFormsApplication1
                 // gets 5 digits and the LCN 3. For example, receiver 1, modulator 2, channel 345
                 // and LCN 7 give "2001SIL 1200345007". The values are read before the shift below
                 // overwrites row 124.
-                string conv_str = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5")+lcn_index.ToString("D3");
-                Send(conv_str);
+                string silme_komutu = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5")+lcn_index.ToString("D3");
+                Send(silme_komutu);
             }
 
             // The tab stays disabled until the device answers the ping again.
@@ -92,16 +92,16 @@ namespace WindowsFormsApplication1
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
             // These are the receiver index and slot taken from the deleted row before the shift.
             // Convert throws if the characters are not digits.
-            int alici_donanım_kanal = Convert.ToInt16(alici_donanım_kanal_sirasi);
-            int alıcı_no = Convert.ToInt16(alici_kanal_sirasi);
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alici_kanal_sirasi);
             // Clears the selection mark on the receiver list, so the channel shows as unselected
             // there again.
-            Receivers[alici_donanım_kanal].secildimi[alıcı_no] = 0;
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
 
             // The selected count goes down for the receiver the channel came from. The "modulator"
             // count and label change only when a command was actually sent. Indexes other than
             // 0 to 3 change no counter.
-            switch (alici_donanım_kanal)
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -109,7 +109,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -117,7 +117,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -125,7 +125,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -133,7 +133,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // This runs on the UI thread. After a fixed half-second pause, it pings the device
@@ -175,7 +175,7 @@ namespace WindowsFormsApplication1
             int kanal_indexi = Trancievers[0].kanal_no[125];
             int lcn_index = 0;
 
-            string alici_donanım_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[125].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[125].Substring(0, 1);
             string alici_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[125].Substring(1, 2);
 
 
@@ -184,8 +184,8 @@ namespace WindowsFormsApplication1
                 if (!int.TryParse(Lcn_tam_liste[125].Text, out lcn_index)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (conv_indexi != -1)
             {
-                string conv_str = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");
-                Send(conv_str);
+                string silme_komutu = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");
+                Send(silme_komutu);
             }
 
             tabPage2.Enabled = false;
@@ -215,10 +215,10 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int alici_donanım_kanal = Convert.ToInt16(alici_donanım_kanal_sirasi);
-            int alıcı_no = Convert.ToInt16(alici_kanal_sirasi);
-            Receivers[alici_donanım_kanal].secildimi[alıcı_no] = 0;
-            switch (alici_donanım_kanal)
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alici_kanal_sirasi);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -226,7 +226,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -234,7 +234,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -242,7 +242,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -250,7 +250,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // Blocks the UI until the device answers a ping.
@@ -282,7 +282,7 @@ namespace WindowsFormsApplication1
             int kanal_indexi = Trancievers[0].kanal_no[126];
             int lcn_index = 0;
 
-            string alici_donanım_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[126].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[126].Substring(0, 1);
             string alici_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[126].Substring(1, 2);
 
 
@@ -291,8 +291,8 @@ namespace WindowsFormsApplication1
                 if (!int.TryParse(Lcn_tam_liste[126].Text, out lcn_index)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (conv_indexi != -1)
             {
-                string conv_str = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");
-                Send(conv_str);
+                string silme_komutu = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");
+                Send(silme_komutu);
             }
 
             tabPage2.Enabled = false;
@@ -321,10 +321,10 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int alici_donanım_kanal = Convert.ToInt16(alici_donanım_kanal_sirasi);
-            int alıcı_no = Convert.ToInt16(alici_kanal_sirasi);
-            Receivers[alici_donanım_kanal].secildimi[alıcı_no] = 0;
-            switch (alici_donanım_kanal)
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alici_kanal_sirasi);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -332,7 +332,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -340,7 +340,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -348,7 +348,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -356,7 +356,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // Blocks the UI until the device answers a ping.
@@ -387,7 +387,7 @@ namespace WindowsFormsApplication1
             int conv_indexi = RemuxComboBoxList[127].SelectedIndex;
             int kanal_indexi = Trancievers[0].kanal_no[127];
             int lcn_index = 0;
-            string alici_donanım_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[127].Substring(0, 1);
+            string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[127].Substring(0, 1);
             string alici_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[127].Substring(1, 2);
 
 
@@ -396,8 +396,8 @@ namespace WindowsFormsApplication1
                 if (!int.TryParse(Lcn_tam_liste[127].Text, out lcn_index)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
             if (conv_indexi != -1)
             {
-                string conv_str = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");
-                Send(conv_str);
+                string silme_komutu = "2001SIL " + alici_indexi + conv_indexi + kanal_indexi.ToString("D5") + lcn_index.ToString("D3");
+                Send(silme_komutu);
             }
 
             tabPage2.Enabled = false;
@@ -428,10 +428,10 @@ namespace WindowsFormsApplication1
             RemuxTextboxList[vericilere_aktarılma_sirasi].Text = "";
             Lcn_tam_liste[vericilere_aktarılma_sirasi].Text = "";
             RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
-            int alici_donanım_kanal = Convert.ToInt16(alici_donanım_kanal_sirasi);
-            int alıcı_no = Convert.ToInt16(alici_kanal_sirasi);
-            Receivers[alici_donanım_kanal].secildimi[alıcı_no] = 0;
-            switch (alici_donanım_kanal)
+            int alici_no = Convert.ToInt16(alici_no_metni);
+            int alicidaki_kanal_sirasi = Convert.ToInt16(alici_kanal_sirasi);
+            Receivers[alici_no].secildimi[alicidaki_kanal_sirasi] = 0;
+            switch (alici_no)
             {
                 case 0:
                     secilen_yayin_sayisi_alici1--;
@@ -439,7 +439,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                    Alici1TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 1:
                     secilen_yayin_sayisi_alici2--;
@@ -447,7 +447,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                    Alici2TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 2:
                     secilen_yayin_sayisi_alici3--;
@@ -455,7 +455,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                    Alici3TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
                 case 3:
                     secilen_yayin_sayisi_alici4--;
@@ -463,7 +463,7 @@ namespace WindowsFormsApplication1
                     Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4.ToString();
                     if (conv_indexi != -1)
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                    Alici4TextboxList[alıcı_no].BackColor = System.Drawing.Color.White;
+                    Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
             // Blocks the UI until the device answers a ping.

@@ -388,32 +388,32 @@ namespace WindowsFormsApplication1
             // yayin_araniyor stays 1 while this handler works and is set back to 0 at the end on
             // every path, including when no command is sent.
             yayin_araniyor = 1;
-            int edit_no = Trancievers[0].alıcı_no[0];
-            int illegal_transport_stream = (int)RemuxComboBoxList[0].SelectedIndex;
-            int orjinal_sıralama = Trancievers[0].kanal_no[0];
-            int lcn_sonra = 0;
+            int alici_no = Trancievers[0].alıcı_no[0];
+            int remux_no = RemuxComboBoxList[0].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[0];
+            int lcn = 0;
             // Nothing is sent while a channel is being deleted (kanal_siliniyor == 1), or when the
             // selection equals the last one handled. This stops a re-fire of the same index from
             // sending again.
-            if (kanal_siliniyor != 1 && selected_index_prev[0] != (int)RemuxComboBoxList[0].SelectedIndex)
+            if (kanal_siliniyor != 1 && selected_index_prev[0] != RemuxComboBoxList[0].SelectedIndex)
             {
                 // If a stream was chosen before, a SIL for that old index goes out first, then an
                 // STC for the new one. With -1 there was no earlier assignment and only STC is
                 // sent.
                 if (selected_index_prev[0] != -1)
                 {
-                    illegal_transport_stream = (int)selected_index_prev[0];
+                    remux_no = selected_index_prev[0];
 
                     // An empty LCN box sends 000. Text that is not a number ends the handler
                     // here, before anything is sent.
-                    if (Lcn_tam_liste[0].Text != "" && !int.TryParse(Lcn_tam_liste[0].Text, out lcn_sonra)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[0].Text != "" && !int.TryParse(Lcn_tam_liste[0].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    // Message layout: "2001", the command word and a space, then edit_no and the
+                    // Message layout: "2001", the command word and a space, then alici_no and the
                     // stream index with no padding, then the channel number as 5 digits and the
-                    // LCN as 3. Example: edit_no 1, index 2, channel 7, LCN 15 gives "2001SIL
+                    // LCN as 3. Example: alici_no 1, index 2, channel 7, LCN 15 gives "2001SIL
                     // 1200007015". Values of 10 or more widen the unpadded parts and shift the
                     // fixed-width fields.
-                    Send("2001" + "SIL " + edit_no + illegal_transport_stream + orjinal_sıralama.ToString("D5") + lcn_sonra.ToString("D3"));
+                    Send("2001" + "SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
 
                     // The tab stays disabled and the wait cursor shows until the device answers a
@@ -452,13 +452,13 @@ namespace WindowsFormsApplication1
                 }
                 // Index of the stream now chosen in the combo box. This replaces the old index
                 // used for SIL above.
-                illegal_transport_stream = (int)RemuxComboBoxList[0].SelectedIndex;
+                remux_no = RemuxComboBoxList[0].SelectedIndex;
 
-                if (Lcn_tam_liste[0].Text != "" && !int.TryParse(Lcn_tam_liste[0].Text, out lcn_sonra)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[0].Text != "" && !int.TryParse(Lcn_tam_liste[0].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 // Same layout as SIL but with the STC command, now carrying the newly chosen
                 // stream index.
-                Send("2001" + "STC " + edit_no + illegal_transport_stream + orjinal_sıralama.ToString("D5") + lcn_sonra.ToString("D3"));
+                Send("2001" + "STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
 
                 tabPage2.Enabled = false;
@@ -496,9 +496,9 @@ namespace WindowsFormsApplication1
                 // digits for the channel box index. Example: "214" means receiver 3, box 14. The
                 // string must be at least 3 characters and numeric, or Substring or Convert
                 // throws.
-                string modulator = Trancievers[0].receiver_kanal_sirasi[0].Substring(0, 1);
-                string kanal = Trancievers[0].receiver_kanal_sirasi[0].Substring(1, 2);
-                switch (Convert.ToInt16(modulator))
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[0].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[0].Substring(1, 2);
+                switch (Convert.ToInt16(alici_no_metni))
                 {
 
                     case 0:
@@ -510,31 +510,31 @@ namespace WindowsFormsApplication1
                         // The box index is the channel's index in the receiver's full list. If a
                         // filter has moved rows around, the green mark can land on a different
                         // channel's box.
-                        Alici1TextboxList[Convert.ToInt16(kanal)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (selected_index_prev[0] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(kanal)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (selected_index_prev[0] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(kanal)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (selected_index_prev[0] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(kanal)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                 }
 
             }
             // Saved even when nothing was sent, so the next change compares against this value.
-            selected_index_prev[0] = (int)RemuxComboBoxList[0].SelectedIndex;
+            selected_index_prev[0] = RemuxComboBoxList[0].SelectedIndex;
             yayin_araniyor = 0;
 
         }

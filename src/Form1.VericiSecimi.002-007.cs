@@ -25,7 +25,7 @@ namespace WindowsFormsApplication1
             // Fields for the command are read before the guard. They are used only if the guard
             // passes.
             int alici_no = Trancievers[0].alıcı_no[1];
-            int dinlenen_kanal_indexi = RemuxComboBoxList[1].SelectedIndex;
+            int remux_no = RemuxComboBoxList[1].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[1];
             int dinlenen_kanal_lcn = 0;
 
@@ -41,7 +41,7 @@ namespace WindowsFormsApplication1
                     // The remove command must name the previously selected index, not the new one.
                     // The index is reused from the local variable so the later add command can
                     // overwrite it.
-                    dinlenen_kanal_indexi = selected_index_prev[1];
+                    remux_no = selected_index_prev[1];
                     // An empty LCN box is sent as 0. Any other text must parse as an integer, or
                     // the handler ends.
                     if (Lcn_tam_liste[1].Text != "" && !int.TryParse(Lcn_tam_liste[1].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
@@ -49,7 +49,7 @@ namespace WindowsFormsApplication1
                     // channel is padded to 5 digits and the LCN to 3. For example, receiver 2,
                     // index 3, channel 42 and LCN 7 give "2001SIL 2300042007". An index of 10 or
                     // more makes the string one character longer.
-                    Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     // The tab is disabled while the device applies the change, so no further
                     // selection can start a second command.
                     tabPage2.Enabled = false;
@@ -82,13 +82,13 @@ namespace WindowsFormsApplication1
                 
                 // The add command uses the newly selected index. The LCN is read again from the
                 // same box.
-                dinlenen_kanal_indexi = RemuxComboBoxList[1].SelectedIndex;
+                remux_no = RemuxComboBoxList[1].SelectedIndex;
                 // If the box is empty, dinlenen_kanal_lcn keeps the value from the remove step, or
                 // 0 when no remove was sent.
                 if (Lcn_tam_liste[1].Text != "" && !int.TryParse(Lcn_tam_liste[1].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // This uses the same layout as the remove command with the STC prefix. For
                 // example, receiver 2, index 4, channel 42 and LCN 7 give "2001STC 2400042007".
-                Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -116,12 +116,12 @@ namespace WindowsFormsApplication1
                 // next two characters are the box index in that receiver's list. For example,
                 // "107" selects the second receiver, box 7. The string must hold at least 3
                 // characters, or Substring throws.
-                string finaltrancieverno = Trancievers[0].receiver_kanal_sirasi[1].Substring(0, 1);
-                string kanalnumarasi = Trancievers[0].receiver_kanal_sirasi[1].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[1].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[1].Substring(1, 2);
 
                 // A receiver digit outside 0 to 3 matches no case. In that case the counter and
                 // highlight are left unchanged.
-                switch (Convert.ToInt16(finaltrancieverno))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     
 
@@ -133,19 +133,19 @@ namespace WindowsFormsApplication1
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                         // The two-digit part indexes Alici1TextboxList directly, so it must be
                         // below that list's count.
-                        Alici1TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 1:
                         if (selected_index_prev[1] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 2:
                         if (selected_index_prev[1] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 3:
                         if (selected_index_prev[1] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                 }
             }
 
@@ -163,7 +163,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[2];
-            int dinlenen_kanal_indexi = RemuxComboBoxList[2].SelectedIndex;
+            int remux_no = RemuxComboBoxList[2].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[2];
             int dinlenen_kanal_lcn = 0;
 
@@ -173,11 +173,11 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[2] != -1)
                 {
-                    dinlenen_kanal_indexi = selected_index_prev[2];
+                    remux_no = selected_index_prev[2];
                     if (Lcn_tam_liste[2].Text != "" && !int.TryParse(Lcn_tam_liste[2].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove names the previous index, with the receiver and index unpadded,
                     // the channel in D5 and the LCN in D3.
-                    Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -200,11 +200,11 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 
-                dinlenen_kanal_indexi = RemuxComboBoxList[2].SelectedIndex;
+                remux_no = RemuxComboBoxList[2].SelectedIndex;
                 if (Lcn_tam_liste[2].Text != "" && !int.TryParse(Lcn_tam_liste[2].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add names the new index. The LCN falls back to the earlier value if the box
                 // is empty.
-                Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -228,28 +228,28 @@ namespace WindowsFormsApplication1
 
                 // The first character is the receiver 0 to 3, and characters 1 and 2 are the box
                 // index.
-                string finaltrancieverno = Trancievers[0].receiver_kanal_sirasi[2].Substring(0, 1);
-                string kanalnumarasi = Trancievers[0].receiver_kanal_sirasi[2].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[2].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[2].Substring(1, 2);
 
-                switch (Convert.ToInt16(finaltrancieverno))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count increments only when slot 2 had no earlier programme.
                         if (selected_index_prev[2] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 1:
                         if (selected_index_prev[2] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 2:
                         if (selected_index_prev[2] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 3:
                         if (selected_index_prev[2] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                 }
             }
 
@@ -265,7 +265,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[3];
-            int dinlenen_kanal_indexi = RemuxComboBoxList[3].SelectedIndex;
+            int remux_no = RemuxComboBoxList[3].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[3];
             int dinlenen_kanal_lcn = 0;
 
@@ -274,10 +274,10 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[3] != -1)
                 {
-                    dinlenen_kanal_indexi = selected_index_prev[3];
+                    remux_no = selected_index_prev[3];
                     if (Lcn_tam_liste[3].Text != "" && !int.TryParse(Lcn_tam_liste[3].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove uses the previous slot 3 index.
-                    Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -300,10 +300,10 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 
-                dinlenen_kanal_indexi = RemuxComboBoxList[3].SelectedIndex;
+                remux_no = RemuxComboBoxList[3].SelectedIndex;
                 if (Lcn_tam_liste[3].Text != "" && !int.TryParse(Lcn_tam_liste[3].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add uses the new slot 3 index.
-                Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -327,28 +327,28 @@ namespace WindowsFormsApplication1
 
                 // The receiver digit and two-digit box index are read from
                 // receiver_kanal_sirasi[3].
-                string finaltrancieverno = Trancievers[0].receiver_kanal_sirasi[3].Substring(0, 1);
-                string kanalnumarasi = Trancievers[0].receiver_kanal_sirasi[3].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[3].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[3].Substring(1, 2);
 
-                switch (Convert.ToInt16(finaltrancieverno))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count increments only on the first programme for this slot.
                         if (selected_index_prev[3] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 1:
                         if (selected_index_prev[3] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 2:
                         if (selected_index_prev[3] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 3:
                         if (selected_index_prev[3] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                 }
             }
 
@@ -364,7 +364,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[4];
-            int dinlenen_kanal_indexi = RemuxComboBoxList[4].SelectedIndex;
+            int remux_no = RemuxComboBoxList[4].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[4];
             int dinlenen_kanal_lcn = 0;
 
@@ -373,10 +373,10 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[4] != -1)
                 {
-                    dinlenen_kanal_indexi = selected_index_prev[4];
+                    remux_no = selected_index_prev[4];
                     if (Lcn_tam_liste[4].Text != "" && !int.TryParse(Lcn_tam_liste[4].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove uses the previous slot 4 index.
-                    Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -399,10 +399,10 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 
-                dinlenen_kanal_indexi = RemuxComboBoxList[4].SelectedIndex;
+                remux_no = RemuxComboBoxList[4].SelectedIndex;
                 if (Lcn_tam_liste[4].Text != "" && !int.TryParse(Lcn_tam_liste[4].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add uses the new slot 4 index.
-                Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -426,28 +426,28 @@ namespace WindowsFormsApplication1
 
                 // The receiver digit and two-digit box index are read from
                 // receiver_kanal_sirasi[4].
-                string finaltrancieverno = Trancievers[0].receiver_kanal_sirasi[4].Substring(0, 1);
-                string kanalnumarasi = Trancievers[0].receiver_kanal_sirasi[4].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[4].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[4].Substring(1, 2);
 
-                switch (Convert.ToInt16(finaltrancieverno))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count increments only on the first programme for this slot.
                         if (selected_index_prev[4] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 1:
                         if (selected_index_prev[4] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 2:
                         if (selected_index_prev[4] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 3:
                         if (selected_index_prev[4] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                 }
                 
             }
@@ -464,7 +464,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[5];
-            int dinlenen_kanal_indexi = RemuxComboBoxList[5].SelectedIndex;
+            int remux_no = RemuxComboBoxList[5].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[5];
             int dinlenen_kanal_lcn = 0;
 
@@ -473,10 +473,10 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[5] != -1)
                 {
-                    dinlenen_kanal_indexi = selected_index_prev[5];
+                    remux_no = selected_index_prev[5];
                     if (Lcn_tam_liste[5].Text != "" && !int.TryParse(Lcn_tam_liste[5].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove uses the previous slot 5 index.
-                    Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -499,10 +499,10 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 
-                dinlenen_kanal_indexi = RemuxComboBoxList[5].SelectedIndex;
+                remux_no = RemuxComboBoxList[5].SelectedIndex;
                 if (Lcn_tam_liste[5].Text != "" && !int.TryParse(Lcn_tam_liste[5].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add uses the new slot 5 index.
-                Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -526,28 +526,28 @@ namespace WindowsFormsApplication1
 
                 // The receiver digit and two-digit box index are read from
                 // receiver_kanal_sirasi[5].
-                string finaltrancieverno = Trancievers[0].receiver_kanal_sirasi[5].Substring(0, 1);
-                string kanalnumarasi = Trancievers[0].receiver_kanal_sirasi[5].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[5].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[5].Substring(1, 2);
 
-                switch (Convert.ToInt16(finaltrancieverno))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count increments only on the first programme for this slot.
                         if (selected_index_prev[5] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 1:
                         if (selected_index_prev[5] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 2:
                         if (selected_index_prev[5] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 3:
                         if (selected_index_prev[5] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                 }
             }
 
@@ -563,7 +563,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[6];
-            int dinlenen_kanal_indexi = RemuxComboBoxList[6].SelectedIndex;
+            int remux_no = RemuxComboBoxList[6].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[6];
             int dinlenen_kanal_lcn = 0;
 
@@ -572,10 +572,10 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[6] != -1)
                 {
-                    dinlenen_kanal_indexi = selected_index_prev[6];
+                    remux_no = selected_index_prev[6];
                     if (Lcn_tam_liste[6].Text != "" && !int.TryParse(Lcn_tam_liste[6].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                     // The remove uses the previous slot 6 index.
-                    Send("2001SIL " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -598,10 +598,10 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 
-                dinlenen_kanal_indexi = RemuxComboBoxList[6].SelectedIndex;
+                remux_no = RemuxComboBoxList[6].SelectedIndex;
                 if (Lcn_tam_liste[6].Text != "" && !int.TryParse(Lcn_tam_liste[6].Text, out dinlenen_kanal_lcn)) { yayin_araniyor = 0; return; }
                 // The add uses the new slot 6 index.
-                Send("2001STC " + alici_no + dinlenen_kanal_indexi + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + dinlenen_kanal_lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -625,28 +625,28 @@ namespace WindowsFormsApplication1
 
                 // The receiver digit and two-digit box index are read from
                 // receiver_kanal_sirasi[6].
-                string finaltrancieverno = Trancievers[0].receiver_kanal_sirasi[6].Substring(0, 1);
-                string kanalnumarasi = Trancievers[0].receiver_kanal_sirasi[6].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[6].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[6].Substring(1, 2);
 
-                switch (Convert.ToInt16(finaltrancieverno))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count increments only on the first programme for this slot.
                         if (selected_index_prev[6] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 1:
                         if (selected_index_prev[6] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 2:
                         if (selected_index_prev[6] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                     case 3:
                         if (selected_index_prev[6] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(kanalnumarasi)].BackColor = Color.SpringGreen; break;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen; break;
                 }
             }
 

@@ -29,7 +29,7 @@ namespace WindowsFormsApplication1
             // Every value comes from slot 7 of the per-channel arrays. This handler belongs to the
             // eighth dropdown, and all slot indexes here must stay the same.
             int alıcı_no_temp = Trancievers[0].alıcı_no[7];
-            int Stream_No = RemuxComboBoxList[7].SelectedIndex;
+            int remux_no = RemuxComboBoxList[7].SelectedIndex;
             int kanal_no_temp = Trancievers[0].kanal_no[7];
             int Lcn_num = 0;
 
@@ -50,7 +50,7 @@ namespace WindowsFormsApplication1
                 {
 
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
-                    Stream_No = selected_index_prev[7];
+                    remux_no = selected_index_prev[7];
 
                     // An empty LCN box becomes 0, which is sent as "000". A non-numeric entry
                     // ends the handler before anything is sent.
@@ -64,7 +64,7 @@ namespace WindowsFormsApplication1
                     // For example receiver 2, stream 5, channel 37 and LCN 12 give "2001SIL
                     // 2500037012". Receiver and stream are not padded, so a two-digit value makes
                     // the message one character longer.
-                    Send("2001SIL " + alıcı_no_temp + Stream_No +
+                    Send("2001SIL " + alıcı_no_temp + remux_no +
                                                                   (kanal_no_temp).ToString("D5") +
                                                                Lcn_num.ToString("D3"));
 
@@ -100,9 +100,9 @@ namespace WindowsFormsApplication1
 
 
                 }//eger if ici
-                // Stream_No was overwritten with the previous index for the removal. It is reset
+                // remux_no was overwritten with the previous index for the removal. It is reset
                 // to the current selection for the assignment.
-                Stream_No = RemuxComboBoxList[7].SelectedIndex;
+                remux_no = RemuxComboBoxList[7].SelectedIndex;
 
                 if (Lcn_tam_liste[7].Text != "" && !int.TryParse(Lcn_tam_liste[7].Text, out Lcn_num))
                 {
@@ -112,7 +112,7 @@ namespace WindowsFormsApplication1
 
                 // The same layout as the removal message, but it carries the newly selected stream
                 // index.
-                Send("2001STC " + alıcı_no_temp + Stream_No +
+                Send("2001STC " + alıcı_no_temp + remux_no +
                             (kanal_no_temp).ToString("D5") +
                         Lcn_num.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -138,12 +138,12 @@ namespace WindowsFormsApplication1
                 // two pick the box inside that receiver's list. For example "107" gives receiver
                 // case 1 and box 7. The string must be at least 3 characters long, or Substring
                 // throws.
-                string Aliciadr = Trancievers[0].receiver_kanal_sirasi[7].Substring(0, 1);
-                string Aliciky = Trancievers[0].receiver_kanal_sirasi[7].Substring(1, 2);
+                string alici_no = Trancievers[0].receiver_kanal_sirasi[7].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[7].Substring(1, 2);
 
                 // Only values 0 to 3 match a case. Any other digit skips the count update and the
                 // highlight.
-                switch (System.Convert.ToInt16(Aliciadr))
+                switch (System.Convert.ToInt16(alici_no))
                 {
                     case 0:
                         // The count goes up only for a first assignment. Replacing a stream leaves
@@ -152,22 +152,22 @@ namespace WindowsFormsApplication1
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                         // The highlighted box is the channel's slot in that receiver's list, not
                         // the dropdown index.
-                        Alici1TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[7] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[7] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[7] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -189,7 +189,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_no_temp = Trancievers[0].alıcı_no[8];
-            int Stream_No = RemuxComboBoxList[8].SelectedIndex;
+            int remux_no = RemuxComboBoxList[8].SelectedIndex;
             int kanal_no_temp = Trancievers[0].kanal_no[8];
             int Lcn_num = 0;
 
@@ -207,7 +207,7 @@ namespace WindowsFormsApplication1
                 {
 
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
-                    Stream_No = selected_index_prev[8];
+                    remux_no = selected_index_prev[8];
 
                     if (Lcn_tam_liste[8].Text != "" && !int.TryParse(Lcn_tam_liste[8].Text, out Lcn_num))
                     {
@@ -217,7 +217,7 @@ namespace WindowsFormsApplication1
 
                     // The removal message uses the previous index, for example receiver 1, stream
                     // 3, channel 120, LCN 0 gives "2001SIL 1300120000".
-                    Send("2001SIL " + alıcı_no_temp + Stream_No +
+                    Send("2001SIL " + alıcı_no_temp + remux_no +
                                                                   (kanal_no_temp).ToString("D5") +
                                                                Lcn_num.ToString("D3"));
 
@@ -245,7 +245,7 @@ namespace WindowsFormsApplication1
 
                 }//eger if ici
                 // Switches back to the current selection for the assignment.
-                Stream_No = RemuxComboBoxList[8].SelectedIndex;
+                remux_no = RemuxComboBoxList[8].SelectedIndex;
 
                 if (Lcn_tam_liste[8].Text != "" && !int.TryParse(Lcn_tam_liste[8].Text, out Lcn_num))
                 {
@@ -253,7 +253,7 @@ namespace WindowsFormsApplication1
                     return;
                 }
 
-                Send("2001STC " + alıcı_no_temp + Stream_No +
+                Send("2001STC " + alıcı_no_temp + remux_no +
                             (kanal_no_temp).ToString("D5") +
                         Lcn_num.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -275,31 +275,31 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
                 // The first character is the receiver and the next two are the box index. Values
                 // outside 0 to 3 update nothing.
-                string Aliciadr = Trancievers[0].receiver_kanal_sirasi[8].Substring(0, 1);
-                string Aliciky = Trancievers[0].receiver_kanal_sirasi[8].Substring(1, 2);
+                string alici_no = Trancievers[0].receiver_kanal_sirasi[8].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[8].Substring(1, 2);
 
-                switch (System.Convert.ToInt16(Aliciadr))
+                switch (System.Convert.ToInt16(alici_no))
                 {
                     case 0:
                         // The count goes up only when nothing was assigned before.
                         if (selected_index_prev[8] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[8] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[8] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[8] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -318,7 +318,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_no_temp = Trancievers[0].alıcı_no[9];
-            int Stream_No = RemuxComboBoxList[9].SelectedIndex;
+            int remux_no = RemuxComboBoxList[9].SelectedIndex;
             int kanal_no_temp = Trancievers[0].kanal_no[9];
             int Lcn_num = 0;
 
@@ -335,7 +335,7 @@ namespace WindowsFormsApplication1
                 {
 
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
-                    Stream_No = selected_index_prev[9];
+                    remux_no = selected_index_prev[9];
 
                     if (Lcn_tam_liste[9].Text != "" && !int.TryParse(Lcn_tam_liste[9].Text, out Lcn_num))
                     {
@@ -345,7 +345,7 @@ namespace WindowsFormsApplication1
 
                     // Channel is padded to 5 digits and LCN to 3. Receiver and stream are sent
                     // unpadded.
-                    Send("2001SIL " + alıcı_no_temp + Stream_No +
+                    Send("2001SIL " + alıcı_no_temp + remux_no +
                                                                   (kanal_no_temp).ToString("D5") +
                                                                Lcn_num.ToString("D3"));
 
@@ -373,7 +373,7 @@ namespace WindowsFormsApplication1
 
                 }//eger if ici
                 // Resets to the current selection for the assignment.
-                Stream_No = RemuxComboBoxList[9].SelectedIndex;
+                remux_no = RemuxComboBoxList[9].SelectedIndex;
 
                 if (Lcn_tam_liste[9].Text != "" && !int.TryParse(Lcn_tam_liste[9].Text, out Lcn_num))
                 {
@@ -381,7 +381,7 @@ namespace WindowsFormsApplication1
                     return;
                 }
 
-                Send("2001STC " + alıcı_no_temp + Stream_No +
+                Send("2001STC " + alıcı_no_temp + remux_no +
                             (kanal_no_temp).ToString("D5") +
                         Lcn_num.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -402,31 +402,31 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 // The first character picks one of four receivers, and the next two pick the box.
-                string Aliciadr = Trancievers[0].receiver_kanal_sirasi[9].Substring(0, 1);
-                string Aliciky = Trancievers[0].receiver_kanal_sirasi[9].Substring(1, 2);
+                string alici_no = Trancievers[0].receiver_kanal_sirasi[9].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[9].Substring(1, 2);
 
-                switch (System.Convert.ToInt16(Aliciadr))
+                switch (System.Convert.ToInt16(alici_no))
                 {
                     case 0:
                         // A replacement does not change the count.
                         if (selected_index_prev[9] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[9] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[9] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[9] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -445,7 +445,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_no_temp = Trancievers[0].alıcı_no[10];
-            int Stream_No = RemuxComboBoxList[10].SelectedIndex;
+            int remux_no = RemuxComboBoxList[10].SelectedIndex;
             int kanal_no_temp = Trancievers[0].kanal_no[10];
             int Lcn_num = 0;
 
@@ -462,7 +462,7 @@ namespace WindowsFormsApplication1
                 {
 
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
-                    Stream_No = selected_index_prev[10];
+                    remux_no = selected_index_prev[10];
 
                     if (Lcn_tam_liste[10].Text != "" && !int.TryParse(Lcn_tam_liste[10].Text, out Lcn_num))
                     {
@@ -471,7 +471,7 @@ namespace WindowsFormsApplication1
                     }
 
                     // The removal carries the previous stream index, not the new one.
-                    Send("2001SIL " + alıcı_no_temp + Stream_No +
+                    Send("2001SIL " + alıcı_no_temp + remux_no +
                                                                   (kanal_no_temp).ToString("D5") +
                                                                Lcn_num.ToString("D3"));
 
@@ -499,7 +499,7 @@ namespace WindowsFormsApplication1
 
                 }//eger if ici
                 // The current selection is used for the assignment.
-                Stream_No = RemuxComboBoxList[10].SelectedIndex;
+                remux_no = RemuxComboBoxList[10].SelectedIndex;
 
                 if (Lcn_tam_liste[10].Text != "" && !int.TryParse(Lcn_tam_liste[10].Text, out Lcn_num))
                 {
@@ -507,7 +507,7 @@ namespace WindowsFormsApplication1
                     return;
                 }
 
-                Send("2001STC " + alıcı_no_temp + Stream_No +
+                Send("2001STC " + alıcı_no_temp + remux_no +
                             (kanal_no_temp).ToString("D5") +
                         Lcn_num.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -530,31 +530,31 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
                 // Needs a string of at least 3 characters: one for the receiver and two for the
                 // box.
-                string Aliciadr = Trancievers[0].receiver_kanal_sirasi[10].Substring(0, 1);
-                string Aliciky = Trancievers[0].receiver_kanal_sirasi[10].Substring(1, 2);
+                string alici_no = Trancievers[0].receiver_kanal_sirasi[10].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[10].Substring(1, 2);
 
-                switch (System.Convert.ToInt16(Aliciadr))
+                switch (System.Convert.ToInt16(alici_no))
                 {
                     case 0:
                         // Counted only on a first assignment.
                         if (selected_index_prev[10] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[10] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[10] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[10] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -573,7 +573,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_no_temp = Trancievers[0].alıcı_no[11];
-            int Stream_No = RemuxComboBoxList[11].SelectedIndex;
+            int remux_no = RemuxComboBoxList[11].SelectedIndex;
             int kanal_no_temp = Trancievers[0].kanal_no[11];
             int Lcn_num = 0;
 
@@ -590,7 +590,7 @@ namespace WindowsFormsApplication1
                 {
 
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
-                    Stream_No = selected_index_prev[11];
+                    remux_no = selected_index_prev[11];
 
                     if (Lcn_tam_liste[11].Text != "" && !int.TryParse(Lcn_tam_liste[11].Text, out Lcn_num))
                     {
@@ -599,7 +599,7 @@ namespace WindowsFormsApplication1
                     }
 
                     // The removal message for the previously selected stream.
-                    Send("2001SIL " + alıcı_no_temp + Stream_No +
+                    Send("2001SIL " + alıcı_no_temp + remux_no +
                                                                   (kanal_no_temp).ToString("D5") +
                                                                Lcn_num.ToString("D3"));
 
@@ -627,7 +627,7 @@ namespace WindowsFormsApplication1
 
                 }//eger if ici
                 // Returns to the current selection for the assignment.
-                Stream_No = RemuxComboBoxList[11].SelectedIndex;
+                remux_no = RemuxComboBoxList[11].SelectedIndex;
 
                 if (Lcn_tam_liste[11].Text != "" && !int.TryParse(Lcn_tam_liste[11].Text, out Lcn_num))
                 {
@@ -635,7 +635,7 @@ namespace WindowsFormsApplication1
                     return;
                 }
 
-                Send("2001STC " + alıcı_no_temp + Stream_No +
+                Send("2001STC " + alıcı_no_temp + remux_no +
                             (kanal_no_temp).ToString("D5") +
                         Lcn_num.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -662,31 +662,31 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 // The first character is the receiver (0 to 3) and the next two are the box index.
-                string Aliciadr = Trancievers[0].receiver_kanal_sirasi[11].Substring(0, 1);
-                string Aliciky = Trancievers[0].receiver_kanal_sirasi[11].Substring(1, 2);
+                string alici_no = Trancievers[0].receiver_kanal_sirasi[11].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[11].Substring(1, 2);
 
-                switch (System.Convert.ToInt16(Aliciadr))
+                switch (System.Convert.ToInt16(alici_no))
                 {
                     case 0:
                         // Counted only when no stream was assigned before.
                         if (selected_index_prev[11] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[11] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[11] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[11] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -704,7 +704,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_no_temp = Trancievers[0].alıcı_no[12];
-            int Stream_No = RemuxComboBoxList[12].SelectedIndex;
+            int remux_no = RemuxComboBoxList[12].SelectedIndex;
             int kanal_no_temp = Trancievers[0].kanal_no[12];
             int Lcn_num = 0;
 
@@ -721,7 +721,7 @@ namespace WindowsFormsApplication1
                 {
 
                     //selected_index_prev öncekini siliyor sonrada yeni eklenen yayını receiver assignt ediyor bu persona 
-                    Stream_No = selected_index_prev[12];
+                    remux_no = selected_index_prev[12];
 
                     if (Lcn_tam_liste[12].Text != "" && !int.TryParse(Lcn_tam_liste[12].Text, out Lcn_num))
                     {
@@ -730,7 +730,7 @@ namespace WindowsFormsApplication1
                     }
 
                     // The removal uses the earlier stream index.
-                    Send("2001SIL " + alıcı_no_temp + Stream_No +
+                    Send("2001SIL " + alıcı_no_temp + remux_no +
                                                                   (kanal_no_temp).ToString("D5") +
                                                                Lcn_num.ToString("D3"));
 
@@ -758,7 +758,7 @@ namespace WindowsFormsApplication1
 
                 }//eger if ici
                 // The current selection is used for the assignment.
-                Stream_No = RemuxComboBoxList[12].SelectedIndex;
+                remux_no = RemuxComboBoxList[12].SelectedIndex;
 
                 if (Lcn_tam_liste[12].Text != "" && !int.TryParse(Lcn_tam_liste[12].Text, out Lcn_num))
                 {
@@ -766,7 +766,7 @@ namespace WindowsFormsApplication1
                     return;
                 }
 
-                Send("2001STC " + alıcı_no_temp + Stream_No +
+                Send("2001STC " + alıcı_no_temp + remux_no +
                             (kanal_no_temp).ToString("D5") +
                         Lcn_num.ToString("D3"));
                 tabPage2.Enabled = false;
@@ -788,31 +788,31 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
                 // The first character is the receiver and the next two are the box. Values outside
                 // 0 to 3 leave the counts and colors unchanged.
-                string Aliciadr = Trancievers[0].receiver_kanal_sirasi[12].Substring(0, 1);
-                string Aliciky = Trancievers[0].receiver_kanal_sirasi[12].Substring(1, 2);
+                string alici_no = Trancievers[0].receiver_kanal_sirasi[12].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[12].Substring(1, 2);
 
-                switch (System.Convert.ToInt16(Aliciadr))
+                switch (System.Convert.ToInt16(alici_no))
                 {
                     case 0:
                         // A replacement keeps the count the same.
                         if (selected_index_prev[12] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[12] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[12] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[12] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(int)System.Convert.ToInt16(Aliciky)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }

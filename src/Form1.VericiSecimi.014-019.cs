@@ -26,8 +26,8 @@ namespace WindowsFormsApplication1
             // yayin_araniyor stays 1 for the whole handler and drops back to 0 only at the end. If
             // an exception escapes, it is left at 1.
             yayin_araniyor = 1;
-            int con_number = Trancievers[0].alıcı_no[13];
-            int interface_no = RemuxComboBoxList[13].SelectedIndex;
+            int alici_no = Trancievers[0].alıcı_no[13];
+            int remux_no = RemuxComboBoxList[13].SelectedIndex;
             int chn_number = Trancievers[0].kanal_no[13];
             int lcn_temp = 0;
 
@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
                 {
                     // The remove command must name the output the channel is leaving, so the
                     // previous index replaces the new one here.
-                    interface_no = this.selected_index_prev[13];
+                    remux_no = this.selected_index_prev[13];
                     // An empty LCN box sends 000. Text that is not a number ends the handler, and
                     // that happens before anything is sent.
                     if (Lcn_tam_liste[13].Text != "" && !int.TryParse(Lcn_tam_liste[13].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
@@ -54,7 +54,7 @@ namespace WindowsFormsApplication1
                     // receiver 1, interface 2, channel 345 and LCN 7 give "2001SIL 1200345007".
                     // The device can only split this correctly while the first two values stay
                     // single digits.
-                    Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     // The tab is disabled so the operator cannot start another change while the
                     // device restarts.
                     tabPage2.Enabled = false;
@@ -88,13 +88,13 @@ namespace WindowsFormsApplication1
 
                 }
                 // The add command is built from the newly selected output. The earlier block
-                // changed interface_no only for the remove command.
-                interface_no = RemuxComboBoxList[13].SelectedIndex;
+                // changed remux_no only for the remove command.
+                remux_no = RemuxComboBoxList[13].SelectedIndex;
                 // lcn_temp is read again here, so if the box was empty both commands carry 000.
                 if (Lcn_tam_liste[13].Text != "" && !int.TryParse(Lcn_tam_liste[13].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                 // The same field layout as the remove command, with STC in place of SIL. The add
                 // is sent only after the device has answered again after the remove.
-                Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -120,20 +120,20 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
 
-                string temp_con_number;
-                string temp_chn_number;
+                string alici_no_metni;
+                string alicidaki_kanal_sirasi;
 
                 // receiver_kanal_sirasi[13] must be at least 3 characters long. The first
                 // character is the receiver digit and the next two are the index of that
                 // receiver's textbox. For example, "205" selects receiver 2, textbox 5.
-                temp_con_number = (Trancievers[0].receiver_kanal_sirasi[13].Substring(0, 1));
-                temp_chn_number = (Trancievers[0].receiver_kanal_sirasi[13].Substring(1, 2));
+                alici_no_metni = (Trancievers[0].receiver_kanal_sirasi[13].Substring(0, 1));
+                alicidaki_kanal_sirasi = (Trancievers[0].receiver_kanal_sirasi[13].Substring(1, 2));
 
 
 
                 // Only receivers 0 to 3 are handled. Any other digit changes no counter and no
                 // colour.
-                switch (System.Convert.ToInt16(temp_con_number))
+                switch (System.Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count goes up only on a first assignment. A move between outputs
@@ -143,25 +143,25 @@ namespace WindowsFormsApplication1
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
                         // The receiver row is coloured green to show that the channel now sits on
                         // a modulator. The two-digit index must be within Alici1TextboxList.
-                        Alici1TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (this.selected_index_prev[13] == -1) this.modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (this.selected_index_prev[13] == -1) this.modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (this.selected_index_prev[13] == -1) this.modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 };
             };
@@ -179,8 +179,8 @@ namespace WindowsFormsApplication1
         private void comboBox_verici15_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int con_number = Trancievers[0].alıcı_no[14];
-            int interface_no = RemuxComboBoxList[14].SelectedIndex;
+            int alici_no = Trancievers[0].alıcı_no[14];
+            int remux_no = RemuxComboBoxList[14].SelectedIndex;
             int chn_number = Trancievers[0].kanal_no[14];
             int lcn_temp = 0;
 
@@ -191,9 +191,9 @@ namespace WindowsFormsApplication1
             {
                 if (this.selected_index_prev[14] != -1)
                 {
-                    interface_no = this.selected_index_prev[14];
+                    remux_no = this.selected_index_prev[14];
                     if (Lcn_tam_liste[14].Text != "" && !int.TryParse(Lcn_tam_liste[14].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -217,9 +217,9 @@ namespace WindowsFormsApplication1
                 }
 
                 // This is the new output, which is the one the add command must name.
-                interface_no = RemuxComboBoxList[14].SelectedIndex;
+                remux_no = RemuxComboBoxList[14].SelectedIndex;
                 if (Lcn_tam_liste[14].Text != "" && !int.TryParse(Lcn_tam_liste[14].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -241,39 +241,39 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
 
-                string temp_con_number;
-                string temp_chn_number;
+                string alici_no_metni;
+                string alicidaki_kanal_sirasi;
 
                 // The first character is the receiver digit and the next two are the textbox
                 // index.
-                temp_con_number = (Trancievers[0].receiver_kanal_sirasi[14].Substring(0, 1));
-                temp_chn_number = (Trancievers[0].receiver_kanal_sirasi[14].Substring(1, 2));
+                alici_no_metni = (Trancievers[0].receiver_kanal_sirasi[14].Substring(0, 1));
+                alicidaki_kanal_sirasi = (Trancievers[0].receiver_kanal_sirasi[14].Substring(1, 2));
 
 
-                switch (System.Convert.ToInt16(temp_con_number))
+                switch (System.Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         if (this.selected_index_prev[14] == -1) this.modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (this.selected_index_prev[14] == -1) this.modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (this.selected_index_prev[14] == -1) this.modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (this.selected_index_prev[14] == -1) this.modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 };
             };
@@ -288,8 +288,8 @@ namespace WindowsFormsApplication1
         private void comboBox_verici16_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int con_number = Trancievers[0].alıcı_no[15];
-            int interface_no = RemuxComboBoxList[15].SelectedIndex;
+            int alici_no = Trancievers[0].alıcı_no[15];
+            int remux_no = RemuxComboBoxList[15].SelectedIndex;
             int chn_number = Trancievers[0].kanal_no[15];
             int lcn_temp = 0;
 
@@ -301,9 +301,9 @@ namespace WindowsFormsApplication1
 
                 if (this.selected_index_prev[15] != -1)
                 {
-                    interface_no = this.selected_index_prev[15];
+                    remux_no = this.selected_index_prev[15];
                     if (Lcn_tam_liste[15].Text != "" && !int.TryParse(Lcn_tam_liste[15].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -326,9 +326,9 @@ namespace WindowsFormsApplication1
 
                 }
 
-                interface_no = RemuxComboBoxList[15].SelectedIndex;
+                remux_no = RemuxComboBoxList[15].SelectedIndex;
                 if (Lcn_tam_liste[15].Text != "" && !int.TryParse(Lcn_tam_liste[15].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -350,40 +350,40 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
 
-                string temp_con_number;
-                string temp_chn_number;
+                string alici_no_metni;
+                string alicidaki_kanal_sirasi;
 
                 // receiver_kanal_sirasi[15] needs at least 3 characters, or Substring throws. That
                 // happens after both commands have already gone to the device.
-                temp_con_number = (Trancievers[0].receiver_kanal_sirasi[15].Substring(0, 1));
-                temp_chn_number = (Trancievers[0].receiver_kanal_sirasi[15].Substring(1, 2));
+                alici_no_metni = (Trancievers[0].receiver_kanal_sirasi[15].Substring(0, 1));
+                alicidaki_kanal_sirasi = (Trancievers[0].receiver_kanal_sirasi[15].Substring(1, 2));
 
 
 
-                switch (System.Convert.ToInt16(temp_con_number))
+                switch (System.Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         if (this.selected_index_prev[15] == -1) this.modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (this.selected_index_prev[15] == -1) this.modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (this.selected_index_prev[15] == -1) this.modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (this.selected_index_prev[15] == -1) this.modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 };
             };
@@ -397,8 +397,8 @@ namespace WindowsFormsApplication1
         private void comboBox_verici17_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int con_number = Trancievers[0].alıcı_no[16];
-            int interface_no = RemuxComboBoxList[16].SelectedIndex;
+            int alici_no = Trancievers[0].alıcı_no[16];
+            int remux_no = RemuxComboBoxList[16].SelectedIndex;
             int chn_number = Trancievers[0].kanal_no[16];
             int lcn_temp = 0;
 
@@ -409,9 +409,9 @@ namespace WindowsFormsApplication1
             {
                 if (this.selected_index_prev[16] != -1)
                 {
-                    interface_no = this.selected_index_prev[16];
+                    remux_no = this.selected_index_prev[16];
                     if (Lcn_tam_liste[16].Text != "" && !int.TryParse(Lcn_tam_liste[16].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -434,9 +434,9 @@ namespace WindowsFormsApplication1
 
                 }
 
-                interface_no = RemuxComboBoxList[16].SelectedIndex;
+                remux_no = RemuxComboBoxList[16].SelectedIndex;
                 if (Lcn_tam_liste[16].Text != "" && !int.TryParse(Lcn_tam_liste[16].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -458,40 +458,40 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
 
-                string temp_con_number;
-                string temp_chn_number;
+                string alici_no_metni;
+                string alicidaki_kanal_sirasi;
 
                 // Parsing comes after both commands are sent, so a malformed entry here leaves the
                 // device changed but the counters and colours not updated.
-                temp_con_number = (Trancievers[0].receiver_kanal_sirasi[16].Substring(0, 1));
-                temp_chn_number = (Trancievers[0].receiver_kanal_sirasi[16].Substring(1, 2));
+                alici_no_metni = (Trancievers[0].receiver_kanal_sirasi[16].Substring(0, 1));
+                alicidaki_kanal_sirasi = (Trancievers[0].receiver_kanal_sirasi[16].Substring(1, 2));
 
 
 
-                switch (System.Convert.ToInt16(temp_con_number))
+                switch (System.Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         if (this.selected_index_prev[16] == -1) this.modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (this.selected_index_prev[16] == -1) this.modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (this.selected_index_prev[16] == -1) this.modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (this.selected_index_prev[16] == -1) this.modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 };
             };
@@ -505,8 +505,8 @@ namespace WindowsFormsApplication1
         private void comboBox_verici18_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int con_number = Trancievers[0].alıcı_no[17];
-            int interface_no = RemuxComboBoxList[17].SelectedIndex;
+            int alici_no = Trancievers[0].alıcı_no[17];
+            int remux_no = RemuxComboBoxList[17].SelectedIndex;
             int chn_number = Trancievers[0].kanal_no[17];
             int lcn_temp = 0;
 
@@ -517,9 +517,9 @@ namespace WindowsFormsApplication1
             {
                 if (this.selected_index_prev[17] != -1)
                 {
-                    interface_no = this.selected_index_prev[17];
+                    remux_no = this.selected_index_prev[17];
                     if (Lcn_tam_liste[17].Text != "" && !int.TryParse(Lcn_tam_liste[17].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -542,11 +542,11 @@ namespace WindowsFormsApplication1
 
                 }
 
-                interface_no = RemuxComboBoxList[17].SelectedIndex;
+                remux_no = RemuxComboBoxList[17].SelectedIndex;
                 if (Lcn_tam_liste[17].Text != "" && !int.TryParse(Lcn_tam_liste[17].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
                 // This add command carries the same receiver and channel as the remove, and
                 // differs only in the interface and the SIL/STC keyword.
-                Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -568,37 +568,37 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
 
-                string temp_con_number;
-                string temp_chn_number;
+                string alici_no_metni;
+                string alicidaki_kanal_sirasi;
 
-                temp_con_number = (Trancievers[0].receiver_kanal_sirasi[17].Substring(0, 1));
-                temp_chn_number = (Trancievers[0].receiver_kanal_sirasi[17].Substring(1, 2));
+                alici_no_metni = (Trancievers[0].receiver_kanal_sirasi[17].Substring(0, 1));
+                alicidaki_kanal_sirasi = (Trancievers[0].receiver_kanal_sirasi[17].Substring(1, 2));
 
 
-                switch (System.Convert.ToInt16(temp_con_number))
+                switch (System.Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         if (this.selected_index_prev[17] == -1) this.modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (this.selected_index_prev[17] == -1) this.modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (this.selected_index_prev[17] == -1) this.modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (this.selected_index_prev[17] == -1) this.modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 };
             };
@@ -613,8 +613,8 @@ namespace WindowsFormsApplication1
         private void comboBox_verici19_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int con_number = Trancievers[0].alıcı_no[18];
-            int interface_no = RemuxComboBoxList[18].SelectedIndex;
+            int alici_no = Trancievers[0].alıcı_no[18];
+            int remux_no = RemuxComboBoxList[18].SelectedIndex;
             int chn_number = Trancievers[0].kanal_no[18];
             int lcn_temp = 0;
 
@@ -626,9 +626,9 @@ namespace WindowsFormsApplication1
 
                 if (this.selected_index_prev[18] != -1)
                 {
-                    interface_no = this.selected_index_prev[18];
+                    remux_no = this.selected_index_prev[18];
                     if (Lcn_tam_liste[18].Text != "" && !int.TryParse(Lcn_tam_liste[18].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -650,9 +650,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
 
                 }
-                interface_no = RemuxComboBoxList[18].SelectedIndex;
+                remux_no = RemuxComboBoxList[18].SelectedIndex;
                 if (Lcn_tam_liste[18].Text != "" && !int.TryParse(Lcn_tam_liste[18].Text, out lcn_temp)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + con_number + interface_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + chn_number.ToString("D5") + lcn_temp.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -676,37 +676,37 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
 
-                string temp_con_number;
-                string temp_chn_number;
+                string alici_no_metni;
+                string alicidaki_kanal_sirasi;
 
-                temp_con_number = (Trancievers[0].receiver_kanal_sirasi[18].Substring(0, 1));
-                temp_chn_number = (Trancievers[0].receiver_kanal_sirasi[18].Substring(1, 2));
+                alici_no_metni = (Trancievers[0].receiver_kanal_sirasi[18].Substring(0, 1));
+                alicidaki_kanal_sirasi = (Trancievers[0].receiver_kanal_sirasi[18].Substring(1, 2));
 
 
-                switch (System.Convert.ToInt16(temp_con_number))
+                switch (System.Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         if (this.selected_index_prev[18] == -1) this.modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (this.selected_index_prev[18] == -1) this.modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (this.selected_index_prev[18] == -1) this.modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (this.selected_index_prev[18] == -1) this.modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + this.modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[(System.Convert.ToInt16(temp_chn_number))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(System.Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 };
             };

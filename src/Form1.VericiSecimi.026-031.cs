@@ -23,7 +23,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[25];
             int selected_index = RemuxComboBoxList[25].SelectedIndex;
-            int kanal_sira_no = Trancievers[0].kanal_no[25];
+            int kanal_no = Trancievers[0].kanal_no[25];
             int lcn = 0;
 
             // Runs nothing while kanal_siliniyor is 1, or when the index equals the stored
@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
                     // are zero-padded. Example: alici_no 2, index 5, kanal 37, lcn 12 gives
                     // "2001SIL 2500037012". An index of 12 makes the string one digit longer, so
                     // its length depends on the values.
-                    Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     // The tab is disabled while waiting, so no other channel edit can be started
                     // before the device has taken this command.
@@ -78,7 +78,7 @@ namespace WindowsFormsApplication1
                 if (Lcn_tam_liste[25].Text != "" && !int.TryParse(Lcn_tam_liste[25].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // Same format as the remove command, with the STC prefix. This is always sent
                 // after the remove command has been confirmed, never before it.
-                Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
+                Send("2001STC " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
                 this.tabPage2.Enabled = false;
@@ -97,37 +97,37 @@ namespace WindowsFormsApplication1
 
 
                 ////Alıcı Veri sayısı değil de modülatör yazısı için yapılan işlemdir bu.
-                string stack_no = Trancievers[0].receiver_kanal_sirasi[25].Substring(0, 1);
-                string birim_no = Trancievers[0].receiver_kanal_sirasi[25].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[25].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[25].Substring(1, 2);
                 // receiver_kanal_sirasi holds the stack digit in its first character and a
                 // two-digit unit in the next two. Example: "207" gives stack 2 and unit 7, which
                 // colors Alici3TextboxList[7]. A stack value above 3 matches no case, so nothing
                 // is counted or colored.
-                switch (Convert.ToInt16(stack_no))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // Only a fresh assignment (previous index -1) adds to the count. Replacing
                         // a channel leaves the count as it is.
                         if (selected_index_prev[25] == -1) modulatordeki_yayin_sayisi_alici1 += 1;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        // birim_no must be a valid index into the stack's textbox list, or this
+                        // alicidaki_kanal_sirasi must be a valid index into the stack's textbox list, or this
                         // line throws.
-                        Alici1TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[25] == -1) modulatordeki_yayin_sayisi_alici2 += 1;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[25] == -1) modulatordeki_yayin_sayisi_alici3 += 1;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[25] == -1) modulatordeki_yayin_sayisi_alici4 += 1;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                 }
 
@@ -148,7 +148,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[26];
             int selected_index = RemuxComboBoxList[26].SelectedIndex;
-            int kanal_sira_no = Trancievers[0].kanal_no[26];
+            int kanal_no = Trancievers[0].kanal_no[26];
             int lcn = 0;
 
             // Skips the work while kanal_siliniyor is 1 or when the index did not change.
@@ -161,7 +161,7 @@ namespace WindowsFormsApplication1
                     if (Lcn_tam_liste[26].Text != "" && !int.TryParse(Lcn_tam_liste[26].Text, out lcn)) { yayin_araniyor = 0; return; }
                     // Example: alici_no 1, index 3, kanal 4, lcn 0 gives "2001SIL 13" + "00004" +
                     // "000".
-                    Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -180,7 +180,7 @@ namespace WindowsFormsApplication1
                 // The new selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[26].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
                 if (Lcn_tam_liste[26].Text != "" && !int.TryParse(Lcn_tam_liste[26].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
+                Send("2001STC " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
                 this.tabPage2.Enabled = false;
@@ -197,31 +197,31 @@ namespace WindowsFormsApplication1
 
 
                 ////Alıcı Veri sayısı değil de modülatör yazısı için yapılan işlemdir bu.
-                string stack_no = Trancievers[0].receiver_kanal_sirasi[26].Substring(0, 1);
-                string birim_no = Trancievers[0].receiver_kanal_sirasi[26].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[26].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[26].Substring(1, 2);
                 // A stack digit outside 0 to 3 updates nothing.
-                switch (Convert.ToInt16(stack_no))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // Only counted when the slot had no earlier channel.
                         if (selected_index_prev[26] == -1) modulatordeki_yayin_sayisi_alici1 += 1;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[26] == -1) modulatordeki_yayin_sayisi_alici2 += 1;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[26] == -1) modulatordeki_yayin_sayisi_alici3 += 1;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[26] == -1) modulatordeki_yayin_sayisi_alici4 += 1;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -238,7 +238,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[27];
             int selected_index = RemuxComboBoxList[27].SelectedIndex;
-            int kanal_sira_no = Trancievers[0].kanal_no[27];
+            int kanal_no = Trancievers[0].kanal_no[27];
             int lcn = 0;
 
             // Skips the work during kanal_siliniyor or when the index is unchanged.
@@ -249,7 +249,7 @@ namespace WindowsFormsApplication1
                     // The remove command carries the previous index.
                     selected_index = selected_index_prev[27];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
                     if (Lcn_tam_liste[27].Text != "" && !int.TryParse(Lcn_tam_liste[27].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -268,7 +268,7 @@ namespace WindowsFormsApplication1
                 // The current selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[27].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
                 if (Lcn_tam_liste[27].Text != "" && !int.TryParse(Lcn_tam_liste[27].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
+                Send("2001STC " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
                 this.tabPage2.Enabled = false;
@@ -285,32 +285,32 @@ namespace WindowsFormsApplication1
 
 
                 ////Alıcı Veri sayısı değil de modülatör yazısı için yapılan işlemdir bu.
-                string stack_no = Trancievers[0].receiver_kanal_sirasi[27].Substring(0, 1);
-                string birim_no = Trancievers[0].receiver_kanal_sirasi[27].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[27].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[27].Substring(1, 2);
                 // The first character of receiver_kanal_sirasi picks the stack. Values above 3
                 // match no case.
-                switch (Convert.ToInt16(stack_no))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count rises only when nothing was assigned before.
                         if (selected_index_prev[27] == -1) modulatordeki_yayin_sayisi_alici1 += 1;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[27] == -1) modulatordeki_yayin_sayisi_alici2 += 1;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[27] == -1) modulatordeki_yayin_sayisi_alici3 += 1;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[27] == -1) modulatordeki_yayin_sayisi_alici4 += 1;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -327,7 +327,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[28];
             int selected_index = RemuxComboBoxList[28].SelectedIndex;
-            int kanal_sira_no = Trancievers[0].kanal_no[28];
+            int kanal_no = Trancievers[0].kanal_no[28];
             int lcn = 0;
 
             // Skips the work during kanal_siliniyor or when the index is unchanged.
@@ -338,7 +338,7 @@ namespace WindowsFormsApplication1
                     // The remove command carries the previous index.
                     selected_index = selected_index_prev[28];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
                     if (Lcn_tam_liste[28].Text != "" && !int.TryParse(Lcn_tam_liste[28].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -357,7 +357,7 @@ namespace WindowsFormsApplication1
                 // The current selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[28].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
                 if (Lcn_tam_liste[28].Text != "" && !int.TryParse(Lcn_tam_liste[28].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
+                Send("2001STC " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
                 this.tabPage2.Enabled = false;
@@ -374,32 +374,32 @@ namespace WindowsFormsApplication1
 
 
                 ////Alıcı Veri sayısı değil de modülatör yazısı için yapılan işlemdir bu.
-                string stack_no = Trancievers[0].receiver_kanal_sirasi[28].Substring(0, 1);
-                string birim_no = Trancievers[0].receiver_kanal_sirasi[28].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[28].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[28].Substring(1, 2);
                 // The first character of receiver_kanal_sirasi picks the stack. Values above 3
                 // match no case.
-                switch (Convert.ToInt16(stack_no))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count rises only when nothing was assigned before.
                         if (selected_index_prev[28] == -1) modulatordeki_yayin_sayisi_alici1 += 1;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[28] == -1) modulatordeki_yayin_sayisi_alici2 += 1;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[28] == -1) modulatordeki_yayin_sayisi_alici3 += 1;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[28] == -1) modulatordeki_yayin_sayisi_alici4 += 1;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -416,7 +416,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[29];
             int selected_index = RemuxComboBoxList[29].SelectedIndex;
-            int kanal_sira_no = Trancievers[0].kanal_no[29];
+            int kanal_no = Trancievers[0].kanal_no[29];
             int lcn = 0;
 
             // Skips the work during kanal_siliniyor or when the index is unchanged.
@@ -427,7 +427,7 @@ namespace WindowsFormsApplication1
                     // The remove command carries the previous index.
                     selected_index = selected_index_prev[29];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
                     if (Lcn_tam_liste[29].Text != "" && !int.TryParse(Lcn_tam_liste[29].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -446,7 +446,7 @@ namespace WindowsFormsApplication1
                 // The current selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[29].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
                 if (Lcn_tam_liste[29].Text != "" && !int.TryParse(Lcn_tam_liste[29].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
+                Send("2001STC " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
                 this.tabPage2.Enabled = false;
@@ -463,32 +463,32 @@ namespace WindowsFormsApplication1
 
 
                 ////Alıcı Veri sayısı değil de modülatör yazısı için yapılan işlemdir bu.
-                string stack_no = Trancievers[0].receiver_kanal_sirasi[29].Substring(0, 1);
-                string birim_no = Trancievers[0].receiver_kanal_sirasi[29].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[29].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[29].Substring(1, 2);
                 // The first character of receiver_kanal_sirasi picks the stack. Values above 3
                 // match no case.
-                switch (Convert.ToInt16(stack_no))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count rises only when nothing was assigned before.
                         if (selected_index_prev[29] == -1) modulatordeki_yayin_sayisi_alici1 += 1;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[29] == -1) modulatordeki_yayin_sayisi_alici2 += 1;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[29] == -1) modulatordeki_yayin_sayisi_alici3 += 1;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[29] == -1) modulatordeki_yayin_sayisi_alici4 += 1;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -505,7 +505,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[30];
             int selected_index = RemuxComboBoxList[30].SelectedIndex;
-            int kanal_sira_no = Trancievers[0].kanal_no[30];
+            int kanal_no = Trancievers[0].kanal_no[30];
             int lcn = 0;
 
             // Skips the work during kanal_siliniyor or when the index is unchanged.
@@ -516,7 +516,7 @@ namespace WindowsFormsApplication1
                     // The remove command carries the previous index.
                     selected_index = selected_index_prev[30];  //eklemek için yaptığımız kontrolde indexi , kaldırmak için yaptığımız kontrolde ise önceki indexi kullanıyoruz. LCN otomatikte bunlar farklı.
                     if (Lcn_tam_liste[30].Text != "" && !int.TryParse(Lcn_tam_liste[30].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     this.tabPage2.Enabled = false;
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
@@ -535,7 +535,7 @@ namespace WindowsFormsApplication1
                 // The current selection is read again for the assign command.
                 selected_index = RemuxComboBoxList[30].SelectedIndex; // indexi tekrar yeni değerine eşitliyoruz
                 if (Lcn_tam_liste[30].Text != "" && !int.TryParse(Lcn_tam_liste[30].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + selected_index + kanal_sira_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
+                Send("2001STC " + alici_no + selected_index + kanal_no.ToString("D5") + lcn.ToString("D3")); //yeni kanal indexini yazıyoruz AT'ye
 
 
                 this.tabPage2.Enabled = false;
@@ -552,32 +552,32 @@ namespace WindowsFormsApplication1
 
 
                 ////Alıcı Veri sayısı değil de modülatör yazısı için yapılan işlemdir bu.
-                string stack_no = Trancievers[0].receiver_kanal_sirasi[30].Substring(0, 1);
-                string birim_no = Trancievers[0].receiver_kanal_sirasi[30].Substring(1, 2);
+                string alici_no_metni = Trancievers[0].receiver_kanal_sirasi[30].Substring(0, 1);
+                string alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[30].Substring(1, 2);
                 // The first character of receiver_kanal_sirasi picks the stack. Values above 3
                 // match no case.
-                switch (Convert.ToInt16(stack_no))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
                         // The count rises only when nothing was assigned before.
                         if (selected_index_prev[30] == -1) modulatordeki_yayin_sayisi_alici1 += 1;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[30] == -1) modulatordeki_yayin_sayisi_alici2 += 1;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[30] == -1) modulatordeki_yayin_sayisi_alici3 += 1;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[30] == -1) modulatordeki_yayin_sayisi_alici4 += 1;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[Convert.ToInt16(birim_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                 }
             }

@@ -33,9 +33,9 @@ namespace WindowsFormsApplication1
             /////// set verici no, yayin no ve SID ile program degistir:
 
             int verici_no = Trancievers[0].alıcı_no[yayin_index];
-            // yayin_no is overwritten in both branches below before it is sent. Its value here is
+            // remux_no is overwritten in both branches below before it is sent. Its value here is
             // only kept when no command goes out.
-            int yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+            int remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
 
             // SID comes from the slot's entry, not from the combo selection. So the remove and the
             // add commands both carry the same SID.
@@ -60,13 +60,13 @@ namespace WindowsFormsApplication1
 
 
                     ///// kaldirilacak combobox in index degeri
-                    yayin_no = selected_index_prev[yayin_index];
+                    remux_no = selected_index_prev[yayin_index];
                     // Text that is not a whole number ends the handler here. Only the empty
                     // string is let through as 0.
                     if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
-                    Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                    Send("2001SIL " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                     // The send is followed by blocking waits on the UI thread. The tab is disabled
                     // and the wait cursor set before the first of them.
@@ -117,15 +117,15 @@ namespace WindowsFormsApplication1
 
                 //// sonra da, eger doluya script calistirma
 
-                yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+                remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
                 // The channel number is read again in the same way as for the remove. An example
-                // with verici_no 2, yayin_no 3, SID 101 and channel number 7 gives "2001STC
-                // 2300101007". verici_no and yayin_no are not padded, so an index of 10 or more
+                // with verici_no 2, remux_no 3, SID 101 and channel number 7 gives "2001STC
+                // 2300101007". verici_no and remux_no are not padded, so an index of 10 or more
                 // adds digits and shifts the SID field.
                 if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
-                Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                Send("2001STC " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                 // This is the same blocking wait as after the remove. The add must be acknowledged
                 // before the counters and colours change.
@@ -237,7 +237,7 @@ namespace WindowsFormsApplication1
             /////// set verici no, yayin no ve SID ile program degistir:
 
             int verici_no = Trancievers[0].alıcı_no[yayin_index];
-            int yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+            int remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
 
             int SID = Trancievers[0].kanal_no[yayin_index];
             int lcn_key = 0;
@@ -257,12 +257,12 @@ namespace WindowsFormsApplication1
 
 
                     ///// kaldirilacak combobox in index degeri
-                    yayin_no = selected_index_prev[yayin_index];
+                    remux_no = selected_index_prev[yayin_index];
                     // An empty box gives 0. Any other non-numeric text ends the handler here.
                     if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
-                    Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                    Send("2001SIL " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -297,12 +297,12 @@ namespace WindowsFormsApplication1
 
                 //// sonra da, eger doluya script calistirma
 
-                yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+                remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
                 // The add command uses the new selection. The remove above used the previous one.
                 if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
-                Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                Send("2001STC " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -390,7 +390,7 @@ namespace WindowsFormsApplication1
             /////// set verici no, yayin no ve SID ile program degistir:
 
             int verici_no = Trancievers[0].alıcı_no[yayin_index];
-            int yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+            int remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
 
             int SID = Trancievers[0].kanal_no[yayin_index];
             int lcn_key = 0;
@@ -410,12 +410,12 @@ namespace WindowsFormsApplication1
 
 
                     ///// kaldirilacak combobox in index degeri
-                    yayin_no = selected_index_prev[yayin_index];
+                    remux_no = selected_index_prev[yayin_index];
                     // An empty box leaves lcn_key at 0.
                     if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
-                    Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                    Send("2001SIL " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -452,11 +452,11 @@ namespace WindowsFormsApplication1
 
 
                 //// sonra da, eger doluya script calistirma
-                yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+                remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
                 if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
-                Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                Send("2001STC " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -548,7 +548,7 @@ namespace WindowsFormsApplication1
             /////// set verici no, yayin no ve SID ile program degistir:
 
             int verici_no = Trancievers[0].alıcı_no[yayin_index];
-            int yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+            int remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
 
             int SID = Trancievers[0].kanal_no[yayin_index];
             int lcn_key = 0;
@@ -567,11 +567,11 @@ namespace WindowsFormsApplication1
 
 
                     ///// kaldirilacak combobox in index degeri
-                    yayin_no = selected_index_prev[yayin_index];
+                    remux_no = selected_index_prev[yayin_index];
                     if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
-                    Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                    Send("2001SIL " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -607,11 +607,11 @@ namespace WindowsFormsApplication1
 
                 //// sonra da, eger doluya script calistirma
 
-                yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+                remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
                 if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
-                Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                Send("2001STC " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -704,7 +704,7 @@ namespace WindowsFormsApplication1
             /////// set verici no, yayin no ve SID ile program degistir:
 
             int verici_no = Trancievers[0].alıcı_no[yayin_index];
-            int yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+            int remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
 
             int SID = Trancievers[0].kanal_no[yayin_index];
             int lcn_key = 0;
@@ -726,11 +726,11 @@ namespace WindowsFormsApplication1
 
 
                     ///// kaldirilacak combobox in index degeri
-                    yayin_no = selected_index_prev[yayin_index];
+                    remux_no = selected_index_prev[yayin_index];
                     if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
-                    Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                    Send("2001SIL " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -767,11 +767,11 @@ namespace WindowsFormsApplication1
 
                 //// sonra da, eger doluya script calistirma
 
-                yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+                remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
                 if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
-                Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                Send("2001STC " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -863,7 +863,7 @@ namespace WindowsFormsApplication1
             /////// set verici no, yayin no ve SID ile program degistir:
 
             int verici_no = Trancievers[0].alıcı_no[yayin_index];
-            int yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+            int remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
 
             int SID = Trancievers[0].kanal_no[yayin_index];
             int lcn_key = 0;
@@ -883,11 +883,11 @@ namespace WindowsFormsApplication1
 
 
                     ///// kaldirilacak combobox in index degeri
-                    yayin_no = selected_index_prev[yayin_index];
+                    remux_no = selected_index_prev[yayin_index];
                     if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                     // program olcak
-                    Send("2001SIL " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                    Send("2001SIL " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -925,11 +925,11 @@ namespace WindowsFormsApplication1
 
                 //// sonra da, eger doluya script calistirma
 
-                yayin_no = RemuxComboBoxList[yayin_index].SelectedIndex;
+                remux_no = RemuxComboBoxList[yayin_index].SelectedIndex;
                 if (Lcn_tam_liste[yayin_index].Text != "" && !int.TryParse(Lcn_tam_liste[yayin_index].Text, out lcn_key)) { yayin_araniyor = 0; return; }
 
                 // program olcak
-                Send("2001STC " + verici_no + yayin_no + SID.ToString("D5") + lcn_key.ToString("D3"));
+                Send("2001STC " + verici_no + remux_no + SID.ToString("D5") + lcn_key.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;

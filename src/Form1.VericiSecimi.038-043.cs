@@ -24,13 +24,13 @@ namespace WindowsFormsApplication1
             // way leaves it at 1.
             yayin_araniyor = 1;
 
-            int tranciever_ip_last_octet;
-            tranciever_ip_last_octet = Trancievers[0].alıcı_no[37];
+            int alici_no;
+            alici_no = Trancievers[0].alıcı_no[37];
             int RemuxChoosenComboBoxIndex;
             RemuxChoosenComboBoxIndex = RemuxComboBoxList[37].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
 
-            int Browser_sti_index;                          // soldaki Si port sırası = browser sırası
-            Browser_sti_index = Trancievers[0].kanal_no[37];
+            int kanal_no;                          // soldaki Si port sırası = browser sırası
+            kanal_no = Trancievers[0].kanal_no[37];
 
 
             // Stays 0 when the LCN textbox is empty, so the command then carries "000".
@@ -53,7 +53,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
                     // Keeps the operator from making another selection on the tab until the device
                     // answers.
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication1
                     if (!int.TryParse(Lcn_tam_liste[37].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                Send("2001STC " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -122,17 +122,17 @@ namespace WindowsFormsApplication1
 
 
                 //Trancievers modülatörlerindeki kanal sırasını tutar
-                string tr_hangi_mudolator, tr_hangi_mudolator_kanali;
+                string alici_no_metni, alicidaki_kanal_sirasi;
                 // receiver_kanal_sirasi packs one digit for the modulator and then two digits for
                 // its slot. For example, "213" gives modulator 2 and slot 13, which highlights
                 // Alici3TextboxList[13]. The string must be at least 3 characters long, or
                 // Substring throws.
-                tr_hangi_mudolator = Trancievers[0].receiver_kanal_sirasi[37].Substring(0, 1);
-                tr_hangi_mudolator_kanali = Trancievers[0].receiver_kanal_sirasi[37].Substring(1, 2);
+                alici_no_metni = Trancievers[0].receiver_kanal_sirasi[37].Substring(0, 1);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[37].Substring(1, 2);
 
                 // Only modulators 0 to 3 are handled. Any other digit matches no case, so no
                 // counter changes and no textbox is highlighted.
-                switch (Convert.ToInt16(tr_hangi_mudolator))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
 
@@ -146,7 +146,7 @@ namespace WindowsFormsApplication1
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                         // The highlight is set only after the device answered, so a green slot
                         // means the add command was acknowledged.
-                        Alici1TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 1:
 
@@ -154,7 +154,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 2:
 
@@ -162,7 +162,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 3:
 
@@ -170,7 +170,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                 }
 
@@ -192,13 +192,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int tranciever_ip_last_octet;
-            tranciever_ip_last_octet = Trancievers[0].alıcı_no[38];
+            int alici_no;
+            alici_no = Trancievers[0].alıcı_no[38];
             int RemuxChoosenComboBoxIndex;
             RemuxChoosenComboBoxIndex = RemuxComboBoxList[38].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
 
-            int Browser_sti_index;                          // soldaki Si port sırası = browser sırası
-            Browser_sti_index = Trancievers[0].kanal_no[38];
+            int kanal_no;                          // soldaki Si port sırası = browser sırası
+            kanal_no = Trancievers[0].kanal_no[38];
 
 
             int Lcn_number=0;
@@ -217,7 +217,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -249,7 +249,7 @@ namespace WindowsFormsApplication1
                     if (!int.TryParse(Lcn_tam_liste[38].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                Send("2001STC " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -277,13 +277,13 @@ namespace WindowsFormsApplication1
 
 
                 //Trancievers modülatörlerindeki kanal sırasını tutar
-                string tr_hangi_mudolator, tr_hangi_mudolator_kanali;
+                string alici_no_metni, alicidaki_kanal_sirasi;
                 // First digit is the modulator and the next two are its slot. For example, "105"
                 // highlights Alici2TextboxList[5].
-                tr_hangi_mudolator = Trancievers[0].receiver_kanal_sirasi[38].Substring(0, 1);
-                tr_hangi_mudolator_kanali = Trancievers[0].receiver_kanal_sirasi[38].Substring(1, 2);
+                alici_no_metni = Trancievers[0].receiver_kanal_sirasi[38].Substring(0, 1);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[38].Substring(1, 2);
 
-                switch (Convert.ToInt16(tr_hangi_mudolator))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
 
@@ -293,7 +293,7 @@ namespace WindowsFormsApplication1
                              modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 1:
 
@@ -301,7 +301,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 2:
 
@@ -309,7 +309,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 3:
 
@@ -317,7 +317,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                 }
 
@@ -336,13 +336,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int tranciever_ip_last_octet;
-            tranciever_ip_last_octet = Trancievers[0].alıcı_no[39];
+            int alici_no;
+            alici_no = Trancievers[0].alıcı_no[39];
             int RemuxChoosenComboBoxIndex;
             RemuxChoosenComboBoxIndex = RemuxComboBoxList[39].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
 
-            int Browser_sti_index;                          // soldaki Si port sırası = browser sırası
-            Browser_sti_index = Trancievers[0].kanal_no[39];
+            int kanal_no;                          // soldaki Si port sırası = browser sırası
+            kanal_no = Trancievers[0].kanal_no[39];
 
 
             int Lcn_number=0;
@@ -361,7 +361,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -393,7 +393,7 @@ namespace WindowsFormsApplication1
                     if (!int.TryParse(Lcn_tam_liste[39].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                Send("2001STC " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -421,13 +421,13 @@ namespace WindowsFormsApplication1
 
 
                 //Trancievers modülatörlerindeki kanal sırasını tutar
-                string tr_hangi_mudolator, tr_hangi_mudolator_kanali;
+                string alici_no_metni, alicidaki_kanal_sirasi;
                 // One modulator digit followed by a two-digit slot. The string must be at least 3
                 // characters long.
-                tr_hangi_mudolator = Trancievers[0].receiver_kanal_sirasi[39].Substring(0, 1);
-                tr_hangi_mudolator_kanali = Trancievers[0].receiver_kanal_sirasi[39].Substring(1, 2);
+                alici_no_metni = Trancievers[0].receiver_kanal_sirasi[39].Substring(0, 1);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[39].Substring(1, 2);
 
-                switch (Convert.ToInt16(tr_hangi_mudolator))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
 
@@ -436,7 +436,7 @@ namespace WindowsFormsApplication1
                              modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 1:
 
@@ -444,7 +444,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 2:
 
@@ -452,7 +452,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 3:
 
@@ -460,7 +460,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                 }
 
@@ -479,13 +479,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int tranciever_ip_last_octet;
-            tranciever_ip_last_octet = Trancievers[0].alıcı_no[40];
+            int alici_no;
+            alici_no = Trancievers[0].alıcı_no[40];
             int RemuxChoosenComboBoxIndex;
             RemuxChoosenComboBoxIndex = RemuxComboBoxList[40].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
 
-            int Browser_sti_index;                          // soldaki Si port sırası = browser sırası
-            Browser_sti_index = Trancievers[0].kanal_no[40];
+            int kanal_no;                          // soldaki Si port sırası = browser sırası
+            kanal_no = Trancievers[0].kanal_no[40];
 
 
             int Lcn_number=0;
@@ -504,7 +504,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -536,7 +536,7 @@ namespace WindowsFormsApplication1
                     if (!int.TryParse(Lcn_tam_liste[40].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                Send("2001STC " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -564,13 +564,13 @@ namespace WindowsFormsApplication1
 
 
                 //Trancievers modülatörlerindeki kanal sırasını tutar
-                string tr_hangi_mudolator, tr_hangi_mudolator_kanali;
+                string alici_no_metni, alicidaki_kanal_sirasi;
                 // One modulator digit followed by a two-digit slot. Digits outside 0 to 3 update
                 // nothing.
-                tr_hangi_mudolator = Trancievers[0].receiver_kanal_sirasi[40].Substring(0, 1);
-                tr_hangi_mudolator_kanali = Trancievers[0].receiver_kanal_sirasi[40].Substring(1, 2);
+                alici_no_metni = Trancievers[0].receiver_kanal_sirasi[40].Substring(0, 1);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[40].Substring(1, 2);
 
-                switch (Convert.ToInt16(tr_hangi_mudolator))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
 
@@ -579,7 +579,7 @@ namespace WindowsFormsApplication1
                              modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 1:
 
@@ -587,7 +587,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 2:
 
@@ -595,7 +595,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 3:
 
@@ -603,7 +603,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                 }
 
@@ -622,13 +622,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int tranciever_ip_last_octet;
-            tranciever_ip_last_octet = Trancievers[0].alıcı_no[41];
+            int alici_no;
+            alici_no = Trancievers[0].alıcı_no[41];
             int RemuxChoosenComboBoxIndex;
             RemuxChoosenComboBoxIndex = RemuxComboBoxList[41].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
 
-            int Browser_sti_index;                          // soldaki Si port sırası = browser sırası
-            Browser_sti_index = Trancievers[0].kanal_no[41];
+            int kanal_no;                          // soldaki Si port sırası = browser sırası
+            kanal_no = Trancievers[0].kanal_no[41];
 
 
             int Lcn_number=0;
@@ -647,7 +647,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -679,7 +679,7 @@ namespace WindowsFormsApplication1
                     if (!int.TryParse(Lcn_tam_liste[41].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                Send("2001STC " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -707,12 +707,12 @@ namespace WindowsFormsApplication1
 
 
                 //Trancievers modülatörlerindeki kanal sırasını tutar
-                string tr_hangi_mudolator, tr_hangi_mudolator_kanali;
+                string alici_no_metni, alicidaki_kanal_sirasi;
                 // One modulator digit followed by a two-digit slot.
-                tr_hangi_mudolator = Trancievers[0].receiver_kanal_sirasi[41].Substring(0, 1);
-                tr_hangi_mudolator_kanali = Trancievers[0].receiver_kanal_sirasi[41].Substring(1, 2);
+                alici_no_metni = Trancievers[0].receiver_kanal_sirasi[41].Substring(0, 1);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[41].Substring(1, 2);
 
-                switch (Convert.ToInt16(tr_hangi_mudolator))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
 
@@ -721,7 +721,7 @@ namespace WindowsFormsApplication1
                              modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 1:
 
@@ -729,7 +729,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 2:
 
@@ -737,7 +737,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 3:
 
@@ -745,7 +745,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                 }
 
@@ -764,13 +764,13 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int tranciever_ip_last_octet;
-            tranciever_ip_last_octet = Trancievers[0].alıcı_no[42];
+            int alici_no;
+            alici_no = Trancievers[0].alıcı_no[42];
             int RemuxChoosenComboBoxIndex;
             RemuxChoosenComboBoxIndex = RemuxComboBoxList[42].SelectedIndex;    // Channel selection comboboxtan 'VERICI SEC'den bakar
 
-            int Browser_sti_index;                          // soldaki Si port sırası = browser sırası
-            Browser_sti_index = Trancievers[0].kanal_no[42];
+            int kanal_no;                          // soldaki Si port sırası = browser sırası
+            kanal_no = Trancievers[0].kanal_no[42];
 
 
             int Lcn_number=0;
@@ -789,7 +789,7 @@ namespace WindowsFormsApplication1
 
 
                     // trancievers - alici no, remux.index, 'sti port siralamasindaki kanal siralamasi'
-                   Send("2001SIL " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                   Send("2001SIL " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -821,7 +821,7 @@ namespace WindowsFormsApplication1
                     if (!int.TryParse(Lcn_tam_liste[42].Text, out Lcn_number)) { yayin_araniyor = 0; return; }
 
                 // remux combobox'taki tatlı kanallarin normal trancieverdaki degeri=aktif kanal
-                Send("2001STC " + tranciever_ip_last_octet + RemuxChoosenComboBoxIndex + Browser_sti_index.ToString("D5") + Lcn_number.ToString("D3"));
+                Send("2001STC " + alici_no + RemuxChoosenComboBoxIndex + kanal_no.ToString("D5") + Lcn_number.ToString("D3"));
 
 
 
@@ -849,12 +849,12 @@ namespace WindowsFormsApplication1
 
 
                 //Trancievers modülatörlerindeki kanal sırasını tutar
-                string tr_hangi_mudolator, tr_hangi_mudolator_kanali;
+                string alici_no_metni, alicidaki_kanal_sirasi;
                 // One modulator digit followed by a two-digit slot.
-                tr_hangi_mudolator = Trancievers[0].receiver_kanal_sirasi[42].Substring(0, 1);
-                tr_hangi_mudolator_kanali = Trancievers[0].receiver_kanal_sirasi[42].Substring(1, 2);
+                alici_no_metni = Trancievers[0].receiver_kanal_sirasi[42].Substring(0, 1);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[42].Substring(1, 2);
 
-                switch (Convert.ToInt16(tr_hangi_mudolator))
+                switch (Convert.ToInt16(alici_no_metni))
                 {
                     case 0:
 
@@ -863,7 +863,7 @@ namespace WindowsFormsApplication1
                              modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 1:
 
@@ -871,7 +871,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 2:
 
@@ -879,7 +879,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                     case 3:
 
@@ -887,7 +887,7 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(tr_hangi_mudolator_kanali)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                     break;
                 }
 

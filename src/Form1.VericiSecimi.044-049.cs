@@ -22,10 +22,10 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int sonrak_alici_index = Trancievers[0].alıcı_no[43];
-            int yenikanalsiral = RemuxComboBoxList[43].SelectedIndex;
-            int kanalnoo = Trancievers[0].kanal_no[43];
-            int epglcn = 0;
+            int alici_no = Trancievers[0].alıcı_no[43];
+            int remux_no = RemuxComboBoxList[43].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[43];
+            int lcn = 0;
 
             // Runs only when no channel deletion is in progress and the selection really changed.
             // Setting SelectedIndex from code while kanal_siliniyor is 1 skips the device
@@ -39,17 +39,17 @@ namespace WindowsFormsApplication1
                 {
                     // The remove command must name the channel that was in the slot before, not
                     // the one just picked. That is why the stored previous index is used here.
-                    yenikanalsiral = selected_index_prev[43];
+                    remux_no = selected_index_prev[43];
                     // An empty LCN box is sent as 0, which is written as "000". Any other text
                     // must parse as an integer, or the handler ends.
                     if (Lcn_tam_liste[43].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[43].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[43].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // The frame is the prefix, the receiver number, the channel order, the channel
                     // number padded to 5 digits and the LCN padded to 3. For example, receiver 2,
                     // order 7, channel 12 and LCN 5 give "2001SIL 2700012005". Receiver and order
                     // are not padded, so a two-digit value makes the frame longer.
-                    Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     // Disabling the tab stops new picks while this handler blocks the UI thread.
                     // The wait cursor shows that the screen is busy.
@@ -87,14 +87,14 @@ namespace WindowsFormsApplication1
 
                 // The add command uses the newly picked index. The channel number and receiver are
                 // the same as in the remove step.
-                yenikanalsiral = RemuxComboBoxList[43].SelectedIndex;
+                remux_no = RemuxComboBoxList[43].SelectedIndex;
                 if (Lcn_tam_liste[43].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[43].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                    if (!int.TryParse(Lcn_tam_liste[43].Text, out lcn)) { yayin_araniyor = 0; return; }
   
 
                 // The add frame has the same layout as the remove frame and differs only in its
                 // prefix. It is always sent when the guard passes, even right after a remove.
-                Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -176,10 +176,10 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int sonrak_alici_index = Trancievers[0].alıcı_no[44];
-            int yenikanalsiral = RemuxComboBoxList[44].SelectedIndex;
-            int kanalnoo = Trancievers[0].kanal_no[44];
-            int epglcn = 0;
+            int alici_no = Trancievers[0].alıcı_no[44];
+            int remux_no = RemuxComboBoxList[44].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[44];
+            int lcn = 0;
 
             // The guard stops re-entry during deletion and stops repeated sends for an unchanged
             // pick.
@@ -192,12 +192,12 @@ namespace WindowsFormsApplication1
                 // -1 means the slot was empty, so no remove command is sent.
                 if (selected_index_prev[44] != -1)
                 {
-                    yenikanalsiral = selected_index_prev[44];
+                    remux_no = selected_index_prev[44];
                     if (Lcn_tam_liste[44].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[44].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[44].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the previously selected channel, named by its old index.
-                    Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -231,12 +231,12 @@ namespace WindowsFormsApplication1
                 }
 
 
-                yenikanalsiral = RemuxComboBoxList[44].SelectedIndex;
+                remux_no = RemuxComboBoxList[44].SelectedIndex;
                 if (Lcn_tam_liste[44].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[44].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                    if (!int.TryParse(Lcn_tam_liste[44].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 // Adds the newly selected channel.
-                Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -311,10 +311,10 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int sonrak_alici_index = Trancievers[0].alıcı_no[45];
-            int yenikanalsiral = RemuxComboBoxList[45].SelectedIndex;
-            int kanalnoo = Trancievers[0].kanal_no[45];
-            int epglcn = 0;
+            int alici_no = Trancievers[0].alıcı_no[45];
+            int remux_no = RemuxComboBoxList[45].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[45];
+            int lcn = 0;
 
             // Skips device work during deletion or when the selection did not change.
             if (kanal_siliniyor != 1 && (selected_index_prev[45] != RemuxComboBoxList[45].SelectedIndex))
@@ -323,12 +323,12 @@ namespace WindowsFormsApplication1
                 // An empty slot, marked by -1, needs no remove command.
                 if (selected_index_prev[45] != -1)
                 {
-                    yenikanalsiral = selected_index_prev[45];
+                    remux_no = selected_index_prev[45];
                     if (Lcn_tam_liste[45].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[45].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[45].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the old channel, named by its previous index.
-                    Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -360,12 +360,12 @@ namespace WindowsFormsApplication1
                 }
 
 
-                yenikanalsiral = RemuxComboBoxList[45].SelectedIndex;
+                remux_no = RemuxComboBoxList[45].SelectedIndex;
                 if (Lcn_tam_liste[45].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[45].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                    if (!int.TryParse(Lcn_tam_liste[45].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 // Adds the newly selected channel.
-                Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -443,10 +443,10 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int sonrak_alici_index = Trancievers[0].alıcı_no[46];
-            int yenikanalsiral = RemuxComboBoxList[46].SelectedIndex;
-            int kanalnoo = Trancievers[0].kanal_no[46];
-            int epglcn = 0;
+            int alici_no = Trancievers[0].alıcı_no[46];
+            int remux_no = RemuxComboBoxList[46].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[46];
+            int lcn = 0;
 
             // Guard against deletion in progress and against an unchanged selection.
             if (kanal_siliniyor != 1 && (selected_index_prev[46] != RemuxComboBoxList[46].SelectedIndex))
@@ -457,12 +457,12 @@ namespace WindowsFormsApplication1
                 // -1 marks an empty slot, so the remove step is skipped.
                 if (selected_index_prev[46] != -1)
                 {
-                    yenikanalsiral = selected_index_prev[46];
+                    remux_no = selected_index_prev[46];
                     if (Lcn_tam_liste[46].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[46].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[46].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the old channel, named by its previous index.
-                    Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
       
                     tabPage2.Enabled = false;
@@ -495,12 +495,12 @@ namespace WindowsFormsApplication1
 
                 }
 
-                yenikanalsiral = RemuxComboBoxList[46].SelectedIndex;
+                remux_no = RemuxComboBoxList[46].SelectedIndex;
                 if (Lcn_tam_liste[46].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[46].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                    if (!int.TryParse(Lcn_tam_liste[46].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 // Adds the newly selected channel.
-                Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
 
                 tabPage2.Enabled = false;
@@ -578,10 +578,10 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int sonrak_alici_index = Trancievers[0].alıcı_no[47];
-            int yenikanalsiral = RemuxComboBoxList[47].SelectedIndex;
-            int kanalnoo = Trancievers[0].kanal_no[47];
-            int epglcn = 0;
+            int alici_no = Trancievers[0].alıcı_no[47];
+            int remux_no = RemuxComboBoxList[47].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[47];
+            int lcn = 0;
 
             // Guard against deletion in progress and against an unchanged selection.
             if (kanal_siliniyor != 1 && (selected_index_prev[47] != RemuxComboBoxList[47].SelectedIndex))
@@ -591,12 +591,12 @@ namespace WindowsFormsApplication1
                 // -1 marks an empty slot, so the remove step is skipped.
                 if (selected_index_prev[47] != -1)
                 {
-                    yenikanalsiral = selected_index_prev[47];
+                    remux_no = selected_index_prev[47];
                     if (Lcn_tam_liste[47].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[47].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[47].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the old channel, named by its previous index.
-                    Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
  
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -628,11 +628,11 @@ namespace WindowsFormsApplication1
 
                 }
 
-                yenikanalsiral = RemuxComboBoxList[47].SelectedIndex;
+                remux_no = RemuxComboBoxList[47].SelectedIndex;
                 if (Lcn_tam_liste[47].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[47].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                    if (!int.TryParse(Lcn_tam_liste[47].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // Adds the newly selected channel.
-                Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                
 
                 tabPage2.Enabled = false;
@@ -710,10 +710,10 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
 
-            int sonrak_alici_index = Trancievers[0].alıcı_no[48];
-            int yenikanalsiral = RemuxComboBoxList[48].SelectedIndex;
-            int kanalnoo = Trancievers[0].kanal_no[48];
-            int epglcn = 0;
+            int alici_no = Trancievers[0].alıcı_no[48];
+            int remux_no = RemuxComboBoxList[48].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[48];
+            int lcn = 0;
 
             // Guard against deletion in progress and against an unchanged selection.
             if (kanal_siliniyor != 1 && (selected_index_prev[48] != RemuxComboBoxList[48].SelectedIndex))
@@ -724,12 +724,12 @@ namespace WindowsFormsApplication1
                 // -1 marks an empty slot, so the remove step is skipped.
                 if (selected_index_prev[48] != -1)
                 {
-                    yenikanalsiral = selected_index_prev[48];
+                    remux_no = selected_index_prev[48];
                     if (Lcn_tam_liste[48].Text != "")
-                        if (!int.TryParse(Lcn_tam_liste[48].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                        if (!int.TryParse(Lcn_tam_liste[48].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                     // Removes the old channel, named by its previous index.
-                    Send("2001SIL " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
 
 
                     tabPage2.Enabled = false;
@@ -762,12 +762,12 @@ namespace WindowsFormsApplication1
 
                 }
 
-                yenikanalsiral = RemuxComboBoxList[48].SelectedIndex;
+                remux_no = RemuxComboBoxList[48].SelectedIndex;
                 if (Lcn_tam_liste[48].Text != "")
-                    if (!int.TryParse(Lcn_tam_liste[48].Text, out epglcn)) { yayin_araniyor = 0; return; }
+                    if (!int.TryParse(Lcn_tam_liste[48].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 // Adds the newly selected channel.
-                Send("2001STC " + sonrak_alici_index + yenikanalsiral + kanalnoo.ToString("D5") + epglcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
               
 
                 tabPage2.Enabled = false;

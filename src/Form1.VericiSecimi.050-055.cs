@@ -22,11 +22,11 @@ namespace WindowsFormsApplication1
             // Other code can read it to tell that an assignment is in progress.
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[49];
-            int cihaz_no = RemuxComboBoxList[49].SelectedIndex;
-            int yayin_kaynagi = Trancievers[0].kanal_no[49];
+            int remux_no = RemuxComboBoxList[49].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[49];
             int lcn = 0;
             String verici_no;
-            String srcIP;
+            String alicidaki_kanal_sirasi;
             // Nothing is sent when kanal_siliniyor is 1, or when the selection has not changed
             // since the last run. Re-selecting the same target therefore sends no duplicate
             // commands.
@@ -39,17 +39,17 @@ namespace WindowsFormsApplication1
 
                     // The SIL command must carry the old target index, not the new one. It has to
                     // be sent before STC so the channel is not left on two targets.
-                    cihaz_no = selected_index_prev[49];
+                    remux_no = selected_index_prev[49];
                     // An empty LCN box sends 000. Text that is not a number ends the handler
                     // before any command is sent.
                     if (Lcn_tam_liste[49].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[49].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    // The command is built by plain concatenation. alici_no and cihaz_no are not
+                    // The command is built by plain concatenation. alici_no and remux_no are not
                     // padded, while the source is padded to 5 digits and the LCN to 3. For
-                    // example, alici_no 2, cihaz_no 3, source 42 and LCN 7 give "2001STC
+                    // example, alici_no 2, remux_no 3, source 42 and LCN 7 give "2001STC
                     // 2300042007" for the add command. A value of 10 or more in an unpadded field
                     // makes the string one character longer.
-                    Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     // The tab is disabled while the device is busy, so the operator cannot start
                     // another change. All of this runs on the UI thread, so the form does not
                     // repaint during the wait.
@@ -68,14 +68,14 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
-                // After the optional SIL command, cihaz_no is reset to the newly chosen index for
+                // After the optional SIL command, remux_no is reset to the newly chosen index for
                 // the STC command.
-                cihaz_no = RemuxComboBoxList[49].SelectedIndex;
+                remux_no = RemuxComboBoxList[49].SelectedIndex;
                 // lcn keeps its earlier value unless the box has text. Both commands read the same
                 // box, so they carry the same LCN.
                 if (Lcn_tam_liste[49].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[49].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 
 
                 // This is the same wait as after SIL. The counts and colours below change only
@@ -94,7 +94,7 @@ namespace WindowsFormsApplication1
                 // Alici2TextboxList[5]. The string needs at least 3 characters, or Substring
                 // throws.
                 verici_no = Trancievers[0].receiver_kanal_sirasi[49].Substring(0, 1);
-                srcIP = Trancievers[0].receiver_kanal_sirasi[49].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[49].Substring(1, 2);
                 // Only receiver digits 0 to 3 are handled. Any other digit updates no count and no
                 // textbox colour.
                 switch (Convert.ToInt16(verici_no))
@@ -107,22 +107,22 @@ namespace WindowsFormsApplication1
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                         // SpringGreen marks the received channel as assigned in that receiver's
                         // list.
-                        Alici1TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[49] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[49] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[49] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -141,20 +141,20 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[50];
-            int cihaz_no = RemuxComboBoxList[50].SelectedIndex;
-            int yayin_kaynagi = Trancievers[0].kanal_no[50];
+            int remux_no = RemuxComboBoxList[50].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[50];
             int lcn = 0;
             string verici_no;
-            string srcIP;
+            string alicidaki_kanal_sirasi;
             if ((kanal_siliniyor != 1) && selected_index_prev[50] != RemuxComboBoxList[50].SelectedIndex)
             {
                 if (selected_index_prev[50] != -1)
                 {
 
-                    cihaz_no = selected_index_prev[50];
+                    remux_no = selected_index_prev[50];
                     if (Lcn_tam_liste[50].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[50].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -165,10 +165,10 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
-                cihaz_no = RemuxComboBoxList[50].SelectedIndex;
+                remux_no = RemuxComboBoxList[50].SelectedIndex;
                 if (Lcn_tam_liste[50].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[50].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); 
@@ -180,28 +180,28 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 verici_no = Trancievers[0].receiver_kanal_sirasi[50].Substring(0, 1);
-                srcIP = Trancievers[0].receiver_kanal_sirasi[50].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[50].Substring(1, 2);
                 switch (Convert.ToInt16(verici_no))
                 {
                     case 0:
                         if (selected_index_prev[50] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[50] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[50] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[50] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -216,20 +216,20 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[51];
-            int cihaz_no = RemuxComboBoxList[51].SelectedIndex;
-            int yayin_kaynagi = Trancievers[0].kanal_no[51];
+            int remux_no = RemuxComboBoxList[51].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[51];
             int lcn = 0;
             string verici_no;
-            string srcIP;
+            string alicidaki_kanal_sirasi;
             if ((kanal_siliniyor != 1) && selected_index_prev[51] != RemuxComboBoxList[51].SelectedIndex)
             {
                 if (selected_index_prev[51] != -1)
                 {
 
-                    cihaz_no = selected_index_prev[51];
+                    remux_no = selected_index_prev[51];
                     if (Lcn_tam_liste[51].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[51].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -239,10 +239,10 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
-                cihaz_no = RemuxComboBoxList[51].SelectedIndex;
+                remux_no = RemuxComboBoxList[51].SelectedIndex;
                 if (Lcn_tam_liste[51].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[51].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); 
@@ -253,28 +253,28 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 verici_no = Trancievers[0].receiver_kanal_sirasi[51].Substring(0, 1);
-                srcIP = Trancievers[0].receiver_kanal_sirasi[51].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[51].Substring(1, 2);
                 switch (Convert.ToInt16(verici_no))
                 {
                     case 0:
                         if (selected_index_prev[51] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[51] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[51] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[51] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -289,20 +289,20 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[52];
-            int cihaz_no = RemuxComboBoxList[52].SelectedIndex;
-            int yayin_kaynagi = Trancievers[0].kanal_no[52];
+            int remux_no = RemuxComboBoxList[52].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[52];
             int lcn = 0;
             string verici_no;
-            string srcIP;
+            string alicidaki_kanal_sirasi;
             if ((kanal_siliniyor != 1) && selected_index_prev[52] != RemuxComboBoxList[52].SelectedIndex)
             {
                 if (selected_index_prev[52] != -1)
                 {
 
-                    cihaz_no = selected_index_prev[52];
+                    remux_no = selected_index_prev[52];
                     if (Lcn_tam_liste[52].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[52].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     
 
                     tabPage2.Enabled = false;
@@ -313,10 +313,10 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
-                cihaz_no = RemuxComboBoxList[52].SelectedIndex;
+                remux_no = RemuxComboBoxList[52].SelectedIndex;
                 if (Lcn_tam_liste[52].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[52].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); 
@@ -327,28 +327,28 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 verici_no = Trancievers[0].receiver_kanal_sirasi[52].Substring(0, 1);
-                srcIP = Trancievers[0].receiver_kanal_sirasi[52].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[52].Substring(1, 2);
                 switch (Convert.ToInt16(verici_no))
                 {
                     case 0:
                         if (selected_index_prev[52] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[52] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[52] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[52] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -362,20 +362,20 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[53];
-            int cihaz_no = RemuxComboBoxList[53].SelectedIndex;
-            int yayin_kaynagi = Trancievers[0].kanal_no[53];
+            int remux_no = RemuxComboBoxList[53].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[53];
             int lcn = 0;
             string verici_no;
-            string srcIP;
+            string alicidaki_kanal_sirasi;
             if ((kanal_siliniyor != 1) && selected_index_prev[53] != RemuxComboBoxList[53].SelectedIndex)
             {
                 if (selected_index_prev[53] != -1)
                 {
 
-                    cihaz_no = selected_index_prev[53];
+                    remux_no = selected_index_prev[53];
                     if (Lcn_tam_liste[53].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[53].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -385,10 +385,10 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
-                cihaz_no = RemuxComboBoxList[53].SelectedIndex;
+                remux_no = RemuxComboBoxList[53].SelectedIndex;
                 if (Lcn_tam_liste[53].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[53].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); 
@@ -399,28 +399,28 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 verici_no = Trancievers[0].receiver_kanal_sirasi[53].Substring(0, 1);
-                srcIP = Trancievers[0].receiver_kanal_sirasi[53].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[53].Substring(1, 2);
                 switch (Convert.ToInt16(verici_no))
                 {
                     case 0:
                         if (selected_index_prev[53] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[53] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[53] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[53] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -434,20 +434,20 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = Trancievers[0].alıcı_no[54];
-            int cihaz_no = RemuxComboBoxList[54].SelectedIndex;
-            int yayin_kaynagi = Trancievers[0].kanal_no[54];
+            int remux_no = RemuxComboBoxList[54].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[54];
             int lcn = 0;
             string verici_no;
-            string srcIP;
+            string alicidaki_kanal_sirasi;
             if ((kanal_siliniyor != 1) && selected_index_prev[54] != RemuxComboBoxList[54].SelectedIndex)
             {
                 if (selected_index_prev[54] != -1)
                 {
 
-                    cihaz_no = selected_index_prev[54];
+                    remux_no = selected_index_prev[54];
                     if (Lcn_tam_liste[54].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[54].Text, out lcn)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
@@ -457,10 +457,10 @@ namespace WindowsFormsApplication1
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
-                cihaz_no = RemuxComboBoxList[54].SelectedIndex;
+                remux_no = RemuxComboBoxList[54].SelectedIndex;
                 if (Lcn_tam_liste[54].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[54].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + cihaz_no + yayin_kaynagi.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); try {Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
@@ -470,28 +470,28 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 verici_no = Trancievers[0].receiver_kanal_sirasi[54].Substring(0, 1);
-                srcIP = Trancievers[0].receiver_kanal_sirasi[54].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[54].Substring(1, 2);
                 switch (Convert.ToInt16(verici_no))
                 {
                     case 0:
                         if (selected_index_prev[54] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                        Alici1TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[54] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                        Alici2TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[54] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                        Alici3TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[54] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                        Alici4TextboxList[(Convert.ToInt16(srcIP))].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[(Convert.ToInt16(alicidaki_kanal_sirasi))].BackColor = Color.SpringGreen;
                         break;
                 }
             }

@@ -30,12 +30,12 @@ namespace WindowsFormsApplication1
             alici_no = Trancievers[0].alıcı_no[55];
             int remux_no;
             remux_no = RemuxComboBoxList[55].SelectedIndex;
-            int kanal_no_55;
-            kanal_no_55 = Trancievers[0].kanal_no[55];
+            int kanal_no;
+            kanal_no = Trancievers[0].kanal_no[55];
             int lcn_no;
             lcn_no = 0;
             string alici_no1;
-            string alici_no2;
+            string alicidaki_kanal_sirasi;
             // While kanal_siliniyor is 1, no command is sent. The handler still records the new
             // index at the end, so a later user change is compared against it.
             if (kanal_siliniyor != 1)
@@ -61,7 +61,7 @@ namespace WindowsFormsApplication1
                         // digits) and LCN (3 digits). For receiver 2, remux 1, channel 123 and LCN
                         // 7 this gives "2001SIL 2100123007". The receiver and remux are not
                         // zero-padded, so a value of 10 or more makes the frame longer.
-                        Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
 
                         // The tab is disabled and the wait cursor shown while the device processes
                         // the command. The loop below runs on the UI thread, so the form does not
@@ -113,7 +113,7 @@ namespace WindowsFormsApplication1
 
                     // STC uses the same layout as SIL: "2001STC " followed by the receiver, remux,
                     // 5-digit channel and 3-digit LCN.
-                    Send("2001STC " + alici_no + remux_no + kanal_no_55.ToString("D5") + lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     // The same 500 ms delay and ping wait as after SIL. The counters and highlight
@@ -148,7 +148,7 @@ namespace WindowsFormsApplication1
                     // receiver's textbox list. For example, "214" selects receiver index 2
                     // (Alici3TextboxList) at row 14.
                     alici_no1 = Trancievers[0].receiver_kanal_sirasi[55].Substring(0, 1);
-                    alici_no2 = Trancievers[0].receiver_kanal_sirasi[55].Substring(1, 2);
+                    alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[55].Substring(1, 2);
                     // A first digit outside 0–3 matches no case, so no counter or highlight
                     // changes.
                     switch (Convert.ToInt16(alici_no1))
@@ -160,22 +160,22 @@ namespace WindowsFormsApplication1
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
                             // SpringGreen marks the channel's row as placed on a modulator. The
                             // row comes from the last two digits of receiver_kanal_sirasi.
-                            Alici1TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (1):
                             if (selected_index_prev[55] == -1) modulatordeki_yayin_sayisi_alici2++;
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (2):
                             if (selected_index_prev[55] == -1) modulatordeki_yayin_sayisi_alici3++;
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (3):
                             if (selected_index_prev[55] == -1) modulatordeki_yayin_sayisi_alici4++;
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -194,7 +194,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Same sequence for slot 56: SIL for the old remux when one exists, a wait for the device,
         /// STC for the new remux, another wait, then the counter and highlight. The local variable
-        /// named kanal_no_55 holds slot 56's channel here.
+        /// named kanal_no holds slot 56's channel here.
         /// </summary>
         private void comboBox_verici57_SelectedIndexChanged_1(object sender, EventArgs e)
         {
@@ -203,12 +203,12 @@ namespace WindowsFormsApplication1
             alici_no = Trancievers[0].alıcı_no[56];
             int remux_no;
             remux_no = RemuxComboBoxList[56].SelectedIndex;
-            int kanal_no_55;
-            kanal_no_55 = Trancievers[0].kanal_no[56];
+            int kanal_no;
+            kanal_no = Trancievers[0].kanal_no[56];
             int lcn_no;
             lcn_no = 0;
             string alici_no1;
-            string alici_no2;
+            string alicidaki_kanal_sirasi;
             if (kanal_siliniyor != 1)
             {
                 if (selected_index_prev[56] != RemuxComboBoxList[56].SelectedIndex)
@@ -222,7 +222,7 @@ namespace WindowsFormsApplication1
 
                         // Frame layout: "2001SIL " plus the receiver, remux, 5-digit channel and
                         // 3-digit LCN.
-                        Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
 
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -261,7 +261,7 @@ namespace WindowsFormsApplication1
 
                     // The new assignment is sent only after any removal has been confirmed by a
                     // ping.
-                    Send("2001STC " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -289,29 +289,29 @@ namespace WindowsFormsApplication1
                     // The first character is the receiver index and the next two characters are
                     // the textbox row. The string must have at least 3 characters.
                     alici_no1 = Trancievers[0].receiver_kanal_sirasi[56].Substring(0, 1);
-                    alici_no2 = Trancievers[0].receiver_kanal_sirasi[56].Substring(1, 2);
+                    alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[56].Substring(1, 2);
                     switch (Convert.ToInt16(alici_no1))
                     {
                         case (0):
                             // Counted only when the channel had no earlier assignment.
                             if (selected_index_prev[56] == -1) modulatordeki_yayin_sayisi_alici1++;
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (1):
                             if (selected_index_prev[56] == -1) modulatordeki_yayin_sayisi_alici2++;
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (2):
                             if (selected_index_prev[56] == -1) modulatordeki_yayin_sayisi_alici3++;
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (3):
                             if (selected_index_prev[56] == -1) modulatordeki_yayin_sayisi_alici4++;
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -337,12 +337,12 @@ namespace WindowsFormsApplication1
             alici_no = Trancievers[0].alıcı_no[57];
             int remux_no;
             remux_no = RemuxComboBoxList[57].SelectedIndex;
-            int kanal_no_55;
-            kanal_no_55 = Trancievers[0].kanal_no[57];
+            int kanal_no;
+            kanal_no = Trancievers[0].kanal_no[57];
             int lcn_no;
             lcn_no = 0;
             string alici_no1;
-            string alici_no2;
+            string alicidaki_kanal_sirasi;
             if (kanal_siliniyor != 1)
             {
                 if (selected_index_prev[57] != RemuxComboBoxList[57].SelectedIndex)
@@ -354,7 +354,7 @@ namespace WindowsFormsApplication1
                         remux_no = selected_index_prev[57];
                         if (Lcn_tam_liste[57].Text != "" && !int.TryParse(Lcn_tam_liste[57].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
 
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -389,7 +389,7 @@ namespace WindowsFormsApplication1
                     if (Lcn_tam_liste[57].Text != "" && !int.TryParse(Lcn_tam_liste[57].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     // STC uses the current selection and the same frame widths as SIL.
-                    Send("2001STC " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -417,28 +417,28 @@ namespace WindowsFormsApplication1
                     // Receiver digit, then two-digit row. A receiver digit above 3 leaves the UI
                     // unchanged.
                     alici_no1 = Trancievers[0].receiver_kanal_sirasi[57].Substring(0, 1);
-                    alici_no2 = Trancievers[0].receiver_kanal_sirasi[57].Substring(1, 2);
+                    alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[57].Substring(1, 2);
                     switch (Convert.ToInt16(alici_no1))
                     {
                         case (0):
                             if (selected_index_prev[57] == -1) modulatordeki_yayin_sayisi_alici1++;
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (1):
                             if (selected_index_prev[57] == -1) modulatordeki_yayin_sayisi_alici2++;
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (2):
                             if (selected_index_prev[57] == -1) modulatordeki_yayin_sayisi_alici3++;
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (3):
                             if (selected_index_prev[57] == -1) modulatordeki_yayin_sayisi_alici4++;
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -463,12 +463,12 @@ namespace WindowsFormsApplication1
             alici_no = Trancievers[0].alıcı_no[58];
             int remux_no;
             remux_no = RemuxComboBoxList[58].SelectedIndex;
-            int kanal_no_55;
-            kanal_no_55 = Trancievers[0].kanal_no[58];
+            int kanal_no;
+            kanal_no = Trancievers[0].kanal_no[58];
             int lcn_no;
             lcn_no = 0;
             string alici_no1;
-            string alici_no2;
+            string alicidaki_kanal_sirasi;
             if (kanal_siliniyor != 1)
             {
                 if (selected_index_prev[58] != RemuxComboBoxList[58].SelectedIndex)
@@ -480,7 +480,7 @@ namespace WindowsFormsApplication1
                         remux_no = selected_index_prev[58];
                         if (Lcn_tam_liste[58].Text != "" && !int.TryParse(Lcn_tam_liste[58].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
 
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -516,7 +516,7 @@ namespace WindowsFormsApplication1
 
                     // The add command follows the removal only after the device has answered
                     // again.
-                    Send("2001STC " + alici_no + remux_no + kanal_no_55.ToString("D5") + lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -542,28 +542,28 @@ namespace WindowsFormsApplication1
                     // Splits the position string into a receiver index and a row, for example
                     // "305" gives receiver 3 and row 5.
                     alici_no1 = Trancievers[0].receiver_kanal_sirasi[58].Substring(0, 1);
-                    alici_no2 = Trancievers[0].receiver_kanal_sirasi[58].Substring(1, 2);
+                    alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[58].Substring(1, 2);
                     switch (Convert.ToInt16(alici_no1))
                     {
                         case (0):
                             if (selected_index_prev[58] == -1) modulatordeki_yayin_sayisi_alici1++;
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (1):
                             if (selected_index_prev[58] == -1) modulatordeki_yayin_sayisi_alici2++;
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (2):
                             if (selected_index_prev[58] == -1) modulatordeki_yayin_sayisi_alici3++;
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (3):
                             if (selected_index_prev[58] == -1) modulatordeki_yayin_sayisi_alici4++;
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -587,12 +587,12 @@ namespace WindowsFormsApplication1
             alici_no = Trancievers[0].alıcı_no[59];
             int remux_no;
             remux_no = RemuxComboBoxList[59].SelectedIndex;
-            int kanal_no_55;
-            kanal_no_55 = Trancievers[0].kanal_no[59];
+            int kanal_no;
+            kanal_no = Trancievers[0].kanal_no[59];
             int lcn_no;
             lcn_no = 0;
             string alici_no1;
-            string alici_no2;
+            string alicidaki_kanal_sirasi;
             if (kanal_siliniyor != 1)
             {
                 if (selected_index_prev[59] != RemuxComboBoxList[59].SelectedIndex)
@@ -605,7 +605,7 @@ namespace WindowsFormsApplication1
                         remux_no = selected_index_prev[59];
                         if (Lcn_tam_liste[59].Text != "" && !int.TryParse(Lcn_tam_liste[59].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
 
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -641,7 +641,7 @@ namespace WindowsFormsApplication1
 
                     // Sent after any removal completes. The LCN defaults to 0 when its box is
                     // empty.
-                    Send("2001STC " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -669,28 +669,28 @@ namespace WindowsFormsApplication1
                     // The first digit picks one of the four receivers, and the two digits after it
                     // pick the row to highlight.
                     alici_no1 = Trancievers[0].receiver_kanal_sirasi[59].Substring(0, 1);
-                    alici_no2 = Trancievers[0].receiver_kanal_sirasi[59].Substring(1, 2);
+                    alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[59].Substring(1, 2);
                     switch (Convert.ToInt16(alici_no1))
                     {
                         case (0):
                             if (selected_index_prev[59] == -1) modulatordeki_yayin_sayisi_alici1++;
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (1):
                             if (selected_index_prev[59] == -1) modulatordeki_yayin_sayisi_alici2++;
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (2):
                             if (selected_index_prev[59] == -1) modulatordeki_yayin_sayisi_alici3++;
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (3):
                             if (selected_index_prev[59] == -1) modulatordeki_yayin_sayisi_alici4++;
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -715,12 +715,12 @@ namespace WindowsFormsApplication1
             alici_no = Trancievers[0].alıcı_no[60];
             int remux_no;
             remux_no = RemuxComboBoxList[60].SelectedIndex;
-            int kanal_no_55;
-            kanal_no_55 = Trancievers[0].kanal_no[60];
+            int kanal_no;
+            kanal_no = Trancievers[0].kanal_no[60];
             int lcn_no;
             lcn_no = 0;
             string alici_no1;
-            string alici_no2;
+            string alicidaki_kanal_sirasi;
             if (kanal_siliniyor != 1)
             {
                 if (selected_index_prev[60] != RemuxComboBoxList[60].SelectedIndex)
@@ -732,7 +732,7 @@ namespace WindowsFormsApplication1
                         remux_no = selected_index_prev[60];
                         if (Lcn_tam_liste[60].Text != "" && !int.TryParse(Lcn_tam_liste[60].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
 
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
@@ -768,7 +768,7 @@ namespace WindowsFormsApplication1
                     if (Lcn_tam_liste[60].Text != "" && !int.TryParse(Lcn_tam_liste[60].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
                     // STC carries the new remux with the same receiver, channel and LCN fields.
-                    Send("2001STC " + alici_no + remux_no + kanal_no_55.ToString("D5")+lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5")+lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -796,7 +796,7 @@ namespace WindowsFormsApplication1
                     // The position string needs at least 3 characters: one for the receiver and
                     // two for the row.
                     alici_no1 = Trancievers[0].receiver_kanal_sirasi[60].Substring(0, 1);
-                    alici_no2 = Trancievers[0].receiver_kanal_sirasi[60].Substring(1, 2);
+                    alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[60].Substring(1, 2);
                     switch (Convert.ToInt16(alici_no1))
                     {
                         case (0):
@@ -804,22 +804,22 @@ namespace WindowsFormsApplication1
                             // unassigned to assigned.
                             if (selected_index_prev[60] == -1) modulatordeki_yayin_sayisi_alici1++;
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (1):
                             if (selected_index_prev[60] == -1) modulatordeki_yayin_sayisi_alici2++;
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (2):
                             if (selected_index_prev[60] == -1) modulatordeki_yayin_sayisi_alici3++;
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                         case (3):
                             if (selected_index_prev[60] == -1) modulatordeki_yayin_sayisi_alici4++;
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[Convert.ToInt16(alici_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }

@@ -23,11 +23,11 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;//Güncellemede butona basma eger bu deger 1 ise kilitleniyor. 
 
 
-            // o is the receiver number, r the channel number and p the remux index. p is
+            // alici_no is the receiver number, kanal_no the channel number and remux_no the remux index. remux_no is
             // overwritten below, once with the old choice and once with the new one.
-            int o = Trancievers[0].alıcı_no[61];
-            int p = RemuxComboBoxList[61].SelectedIndex;
-            int r = Trancievers[0].kanal_no[61];
+            int alici_no = Trancievers[0].alıcı_no[61];
+            int remux_no = RemuxComboBoxList[61].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[61];
             int lcn1 = 0;
 
             // Nothing is sent when the index has not really changed, or while a channel is being
@@ -41,18 +41,18 @@ namespace WindowsFormsApplication1
                 {
                     // The remove command has to name the remux the channel is leaving, not the one
                     // just picked.
-                    p = selected_index_prev[61];
+                    remux_no = selected_index_prev[61];
 
                     // An empty LCN box is sent as 000. Any other text must parse as an integer, or
                     // the handler ends.
                     if (Lcn_tam_liste[61].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[61].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
-                    // Command layout: o and p as plain digits, r padded to 5 digits, LCN padded to
-                    // 3. For o=1, p=2, r=345, LCN 7 this gives "2001SIL 1200345007". o and p are
-                    // not padded, so a value of 10 or more makes the string longer. r above 99999
+                    // Command layout: alici_no and remux_no as plain digits, kanal_no padded to 5 digits, LCN padded to
+                    // 3. For alici_no=1, remux_no=2, kanal_no=345, LCN 7 this gives "2001SIL 1200345007". alici_no and remux_no are
+                    // not padded, so a value of 10 or more makes the string longer. kanal_no above 99999
                     // or an LCN above 999 also widens its field.
-                    Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                     // The tab is disabled and the wait cursor shown so no other slot can send a
                     // command while the device applies this one.
                     tabPage2.Enabled = false;
@@ -83,10 +83,10 @@ namespace WindowsFormsApplication1
                 }
 
                 // The add command always uses the remux just selected.
-                p = RemuxComboBoxList[61].SelectedIndex;
+                remux_no = RemuxComboBoxList[61].SelectedIndex;
                 if (Lcn_tam_liste[61].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[61].Text, out lcn1)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -163,9 +163,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;//Güncellemede butona basma eger bu deger 1 ise kilitleniyor. 
 
-            int o = Trancievers[0].alıcı_no[62];
-            int p = RemuxComboBoxList[62].SelectedIndex;
-            int r = Trancievers[0].kanal_no[62];
+            int alici_no = Trancievers[0].alıcı_no[62];
+            int remux_no = RemuxComboBoxList[62].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[62];
 
             int lcn1 = 0;
 
@@ -176,12 +176,12 @@ namespace WindowsFormsApplication1
                 // -1 means no earlier remux, so only the add is sent.
                 if (selected_index_prev[62] != -1)
                 {
-                    p = selected_index_prev[62];
+                    remux_no = selected_index_prev[62];
                     if (Lcn_tam_liste[62].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[62].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
-                    // Example: o=2, p=0, r=12, LCN 0 gives "2001SIL 2000012000".
-                    Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                    // Example: alici_no=2, remux_no=0, kanal_no=12, LCN 0 gives "2001SIL 2000012000".
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -205,10 +205,10 @@ namespace WindowsFormsApplication1
                 }
 
                 // The add uses the new remux index. lcn1 is read again in case the box changed.
-                p = RemuxComboBoxList[62].SelectedIndex;
+                remux_no = RemuxComboBoxList[62].SelectedIndex;
                 if (Lcn_tam_liste[62].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[62].Text, out lcn1)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -277,9 +277,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;//Güncellemede butona basma eger bu deger 1 ise kilitleniyor. 
 
-            int o = Trancievers[0].alıcı_no[63];
-            int p = RemuxComboBoxList[63].SelectedIndex;
-            int r = Trancievers[0].kanal_no[63];
+            int alici_no = Trancievers[0].alıcı_no[63];
+            int remux_no = RemuxComboBoxList[63].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[63];
             int lcn1 = 0;
 
             // No command while kanal_siliniyor is 1 or the index is unchanged. The stored index is
@@ -289,12 +289,12 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[63] != -1)
                 {
                     // The removal targets the previous remux.
-                    p = selected_index_prev[63];
+                    remux_no = selected_index_prev[63];
                     if (Lcn_tam_liste[63].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[63].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
-                    // r is padded to 5 digits and LCN to 3. o and p go in unpadded.
-                    Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                    // kanal_no is padded to 5 digits and LCN to 3. alici_no and remux_no go in unpadded.
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -317,11 +317,11 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                p = RemuxComboBoxList[63].SelectedIndex;
+                remux_no = RemuxComboBoxList[63].SelectedIndex;
                 if (Lcn_tam_liste[63].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[63].Text, out lcn1)) { yayin_araniyor = 0; return; }
                 // Sent only after the device answers again following any removal.
-                Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -389,9 +389,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;//Güncellemede butona basma eger bu deger 1 ise kilitleniyor. 
 
-            int o = Trancievers[0].alıcı_no[64];
-            int p = RemuxComboBoxList[64].SelectedIndex;
-            int r = Trancievers[0].kanal_no[64];
+            int alici_no = Trancievers[0].alıcı_no[64];
+            int remux_no = RemuxComboBoxList[64].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[64];
 
             int lcn1 = 0;
 
@@ -401,12 +401,12 @@ namespace WindowsFormsApplication1
                 // With no earlier remux (-1), only STC is sent.
                 if (selected_index_prev[64] != -1)
                 {
-                    p = selected_index_prev[64];
+                    remux_no = selected_index_prev[64];
                     if (Lcn_tam_liste[64].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[64].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                     // Empty LCN text is sent as 000.
-                    Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -429,12 +429,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                p = RemuxComboBoxList[64].SelectedIndex;
+                remux_no = RemuxComboBoxList[64].SelectedIndex;
                 if (Lcn_tam_liste[64].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[64].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
-                // Example: o=1, p=3, r=7, LCN 25 gives "2001STC 1300007025".
-                Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                // Example: alici_no=1, remux_no=3, kanal_no=7, LCN 25 gives "2001STC 1300007025".
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -501,9 +501,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;//Güncellemede butona basma eger bu deger 1 ise kilitleniyor. 
 
-            int o = Trancievers[0].alıcı_no[65];
-            int p = RemuxComboBoxList[65].SelectedIndex;
-            int r = Trancievers[0].kanal_no[65];
+            int alici_no = Trancievers[0].alıcı_no[65];
+            int remux_no = RemuxComboBoxList[65].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[65];
             int lcn1 = 0;
 
             // Commands go out only for a real index change outside channel deletion.
@@ -512,12 +512,12 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[65] != -1)
                 {
                     // The removal uses the remux the channel is leaving.
-                    p = selected_index_prev[65];
+                    remux_no = selected_index_prev[65];
                     if (Lcn_tam_liste[65].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[65].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
                     // A non-numeric LCN box throws before anything is sent.
-                    Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -540,11 +540,11 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                p = RemuxComboBoxList[65].SelectedIndex;
+                remux_no = RemuxComboBoxList[65].SelectedIndex;
                 if (Lcn_tam_liste[65].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[65].Text, out lcn1)) { yayin_araniyor = 0; return; }
                 // Adds to the newly chosen remux.
-                Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -612,9 +612,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;//Güncellemede butona basma eger bu deger 1 ise kilitleniyor. 
 
-            int o = Trancievers[0].alıcı_no[66];
-            int p = RemuxComboBoxList[66].SelectedIndex;
-            int r = Trancievers[0].kanal_no[66];
+            int alici_no = Trancievers[0].alıcı_no[66];
+            int remux_no = RemuxComboBoxList[66].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[66];
             int lcn1 = 0;
 
             // Skipped while a channel is being deleted or when the index did not change.
@@ -623,13 +623,13 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[66] != -1)
                 {
                     // Old remux for the removal command.
-                    p = selected_index_prev[66];
+                    remux_no = selected_index_prev[66];
 
                     if (Lcn_tam_liste[66].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[66].Text, out lcn1)) { yayin_araniyor = 0; return; }
 
-                    // Layout: o, p, r in 5 digits, LCN in 3.
-                    Send("2001SIL " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                    // Layout: alici_no, remux_no, kanal_no in 5 digits, LCN in 3.
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -652,11 +652,11 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                p = RemuxComboBoxList[66].SelectedIndex;
+                remux_no = RemuxComboBoxList[66].SelectedIndex;
                 if (Lcn_tam_liste[66].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[66].Text, out lcn1)) { yayin_araniyor = 0; return; }
                 // New remux for the add command.
-                Send("2001STC " + o + p + r.ToString("D5") + lcn1.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn1.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);

@@ -26,11 +26,11 @@ namespace WindowsFormsApplication1
         {
 
             yayin_araniyor = 1;
-            int al_num, remu, prog_num, LCN = 0;
-            // al_num and remu go into the command without padding. The device string therefore has
+            int alici_no, remux_no, prog_num, LCN = 0;
+            // alici_no and remux_no go into the command without padding. The device string therefore has
             // fixed width only while both are single digits.
-            al_num = Trancievers[0].alıcı_no[73];
-            remu = RemuxComboBoxList[73].SelectedIndex;
+            alici_no = Trancievers[0].alıcı_no[73];
+            remux_no = RemuxComboBoxList[73].SelectedIndex;
             prog_num = Trancievers[0].kanal_no[73];
 
             // Only selected_index_prev is updated while a channel is being deleted, so a later
@@ -46,13 +46,13 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[73] != (-1))
                     {
                         // The remove command must name the old remux, not the one just selected.
-                        remu = selected_index_prev[73];
+                        remux_no = selected_index_prev[73];
                         // An empty LCN box leaves LCN at 0, which is sent as "000". Non-numeric
                         // text ends the handler.
                         if (Lcn_tam_liste[73].Text != "" && !int.TryParse(Lcn_tam_liste[73].Text, out LCN)) { yayin_araniyor = 0; return; }
-                        // Example: al_num 2, old remu 3, prog_num 42, LCN 7 gives "2001SIL
+                        // Example: alici_no 2, old remux_no 3, prog_num 42, LCN 7 gives "2001SIL
                         // 2300042007". prog_num is padded to five digits and LCN to three.
-                        Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                         // The page stays disabled until a ping reply arrives, so no other remux
                         // change can start in between.
                         tabPage2.Enabled = false;
@@ -84,12 +84,12 @@ namespace WindowsFormsApplication1
                     }
                     // Reset to the new selection after the remove step changed it, so the add
                     // command targets the new remux.
-                    remu = RemuxComboBoxList[73].SelectedIndex;
+                    remux_no = RemuxComboBoxList[73].SelectedIndex;
                     // LCN is read again because the box may have been empty before, leaving LCN at
                     // 0.
                     if (Lcn_tam_liste[73].Text != "" && !int.TryParse(Lcn_tam_liste[73].Text, out LCN)) { yayin_araniyor = 0; return; }
                     // Same layout as the remove command, with STC in place of SIL.
-                    Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     // Same wait as after the remove command. The counters and colours below change
@@ -154,9 +154,9 @@ namespace WindowsFormsApplication1
         private void comboBox_verici75_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int al_num, remu, prog_num, LCN = 0;
-            al_num = Trancievers[0].alıcı_no[74];
-            remu = RemuxComboBoxList[74].SelectedIndex;
+            int alici_no, remux_no, prog_num, LCN = 0;
+            alici_no = Trancievers[0].alıcı_no[74];
+            remux_no = RemuxComboBoxList[74].SelectedIndex;
             prog_num = Trancievers[0].kanal_no[74];
             if ((kanal_siliniyor != 1))
             {
@@ -166,9 +166,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[74] != (-1))
                     {
                         // Old remux for the remove command.
-                        remu = selected_index_prev[74];
+                        remux_no = selected_index_prev[74];
                         if (Lcn_tam_liste[74].Text != "" && !int.TryParse(Lcn_tam_liste[74].Text, out LCN)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -191,9 +191,9 @@ namespace WindowsFormsApplication1
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
                     }
-                    remu = RemuxComboBoxList[74].SelectedIndex;
+                    remux_no = RemuxComboBoxList[74].SelectedIndex;
                     if (Lcn_tam_liste[74].Text != "" && !int.TryParse(Lcn_tam_liste[74].Text, out LCN)) { yayin_araniyor = 0; return; }
-                    Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -246,9 +246,9 @@ namespace WindowsFormsApplication1
         private void comboBox_verici76_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int al_num, remu, prog_num, LCN = 0;
-            al_num = Trancievers[0].alıcı_no[75];
-            remu = RemuxComboBoxList[75].SelectedIndex;
+            int alici_no, remux_no, prog_num, LCN = 0;
+            alici_no = Trancievers[0].alıcı_no[75];
+            remux_no = RemuxComboBoxList[75].SelectedIndex;
             prog_num = Trancievers[0].kanal_no[75];
             if ((kanal_siliniyor != 1))
             {
@@ -259,9 +259,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[75] != (-1))
                     {
                         // Old remux for the remove command.
-                        remu = selected_index_prev[75];
+                        remux_no = selected_index_prev[75];
                         if (Lcn_tam_liste[75].Text != "" && !int.TryParse(Lcn_tam_liste[75].Text, out LCN)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -282,9 +282,9 @@ namespace WindowsFormsApplication1
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
                     }
-                    remu = RemuxComboBoxList[75].SelectedIndex;
+                    remux_no = RemuxComboBoxList[75].SelectedIndex;
                     if (Lcn_tam_liste[75].Text != "" && !int.TryParse(Lcn_tam_liste[75].Text, out LCN)) { yayin_araniyor = 0; return; }
-                    Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -337,9 +337,9 @@ namespace WindowsFormsApplication1
         private void comboBox_verici77_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int al_num, remu, prog_num, LCN = 0;
-            al_num = Trancievers[0].alıcı_no[76];
-            remu = RemuxComboBoxList[76].SelectedIndex;
+            int alici_no, remux_no, prog_num, LCN = 0;
+            alici_no = Trancievers[0].alıcı_no[76];
+            remux_no = RemuxComboBoxList[76].SelectedIndex;
             prog_num = Trancievers[0].kanal_no[76];
             if ((kanal_siliniyor != 1))
             {
@@ -350,9 +350,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[76] != (-1))
                     {
                         // Old remux for the remove command.
-                        remu = selected_index_prev[76];
+                        remux_no = selected_index_prev[76];
                         if (Lcn_tam_liste[76].Text != "" && !int.TryParse(Lcn_tam_liste[76].Text, out LCN)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -373,9 +373,9 @@ namespace WindowsFormsApplication1
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
                     }
-                    remu = RemuxComboBoxList[76].SelectedIndex;
+                    remux_no = RemuxComboBoxList[76].SelectedIndex;
                     if (Lcn_tam_liste[76].Text != "" && !int.TryParse(Lcn_tam_liste[76].Text, out LCN)) { yayin_araniyor = 0; return; }
-                    Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -430,9 +430,9 @@ namespace WindowsFormsApplication1
         private void comboBox_verici78_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int al_num, remu, prog_num, LCN = 0;
-            al_num = Trancievers[0].alıcı_no[77];
-            remu = RemuxComboBoxList[77].SelectedIndex;
+            int alici_no, remux_no, prog_num, LCN = 0;
+            alici_no = Trancievers[0].alıcı_no[77];
+            remux_no = RemuxComboBoxList[77].SelectedIndex;
             prog_num = Trancievers[0].kanal_no[77];
             if ((kanal_siliniyor != 1))
             {
@@ -442,9 +442,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[77] != (-1))
                     {
                         // Old remux for the remove command.
-                        remu = selected_index_prev[77];
+                        remux_no = selected_index_prev[77];
                         if (Lcn_tam_liste[77].Text != "" && !int.TryParse(Lcn_tam_liste[77].Text, out LCN)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -464,9 +464,9 @@ namespace WindowsFormsApplication1
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
                     }
-                    remu = RemuxComboBoxList[77].SelectedIndex;
+                    remux_no = RemuxComboBoxList[77].SelectedIndex;
                     if (Lcn_tam_liste[77].Text != "" && !int.TryParse(Lcn_tam_liste[77].Text, out LCN)) { yayin_araniyor = 0; return; }
-                    Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -522,9 +522,9 @@ namespace WindowsFormsApplication1
         private void comboBox_verici79_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            int al_num, remu, prog_num, LCN = 0;
-            al_num = Trancievers[0].alıcı_no[78];
-            remu = RemuxComboBoxList[78].SelectedIndex;
+            int alici_no, remux_no, prog_num, LCN = 0;
+            alici_no = Trancievers[0].alıcı_no[78];
+            remux_no = RemuxComboBoxList[78].SelectedIndex;
             prog_num = Trancievers[0].kanal_no[78];
             if ((kanal_siliniyor != 1))
             {
@@ -534,9 +534,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[78] != (-1))
                     {
                         // Old remux for the remove command.
-                        remu = selected_index_prev[78];
+                        remux_no = selected_index_prev[78];
                         if (Lcn_tam_liste[78].Text != "" && !int.TryParse(Lcn_tam_liste[78].Text, out LCN)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -557,9 +557,9 @@ namespace WindowsFormsApplication1
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
                     }
-                    remu = RemuxComboBoxList[78].SelectedIndex;
+                    remux_no = RemuxComboBoxList[78].SelectedIndex;
                     if (Lcn_tam_liste[78].Text != "" && !int.TryParse(Lcn_tam_liste[78].Text, out LCN)) { yayin_araniyor = 0; return; }
-                    Send("2001STC " + al_num + remu + prog_num.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + prog_num.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);

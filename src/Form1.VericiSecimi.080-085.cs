@@ -22,10 +22,10 @@ namespace WindowsFormsApplication1
             // This flag stays 1 for the whole handler and drops back to 0 only at the end, so
             // other code can tell a service change is in progress.
             yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[79];
+            int alici_no = this.Trancievers[0].alıcı_no[79];
             int index = RemuxComboBoxList[79].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[79];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[79];
+            int lcn = 0;
             // Commands go out only when the selection really changed and no channel deletion is
             // running. During a deletion the new index is still recorded below, so later changes
             // compare against it.
@@ -40,12 +40,12 @@ namespace WindowsFormsApplication1
                     index = selected_index_prev[79];
                     // An empty LCN box sends 000. Non-numeric text ends the handler before
                     // anything is sent.
-                    if (Lcn_tam_liste[79].Text != "" && !int.TryParse(Lcn_tam_liste[79].Text, out num3)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[79].Text != "" && !int.TryParse(Lcn_tam_liste[79].Text, out lcn)) { yayin_araniyor = 0; return; }
                     // The command is the prefix, then alıcı_no and the index unpadded, then the
                     // channel as 5 digits and the LCN as 3. For example, 2, 3, 42 and 7 give
                     // "2001STC 2300042007". A multi-digit receiver or index makes the string
                     // longer, so the later fields shift.
-                    Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                    Send("2001SIL " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     // This gives the device time to act on the command before polling starts.
@@ -77,10 +77,10 @@ namespace WindowsFormsApplication1
                 // The add command always uses the current selection, whether or not a drop was
                 // sent first.
                 index = RemuxComboBoxList[79].SelectedIndex;
-                if (Lcn_tam_liste[79].Text != "" && !int.TryParse(Lcn_tam_liste[79].Text, out num3)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[79].Text != "" && !int.TryParse(Lcn_tam_liste[79].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // The add goes out only after the drop has been answered, so the device never sees
                 // both commands at once.
-                Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                Send("2001STC " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -153,10 +153,10 @@ namespace WindowsFormsApplication1
 
 
             yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[80];
+            int alici_no = this.Trancievers[0].alıcı_no[80];
             int index = RemuxComboBoxList[80].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[80];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[80];
+            int lcn = 0;
             // A deletion in progress, or an unchanged index, skips all commands. Only the stored
             // index is refreshed.
             if (kanal_siliniyor != 1 && selected_index_prev[80] != RemuxComboBoxList[80].SelectedIndex)
@@ -165,8 +165,8 @@ namespace WindowsFormsApplication1
                 {
                     // The drop must use the stored previous index, not the new selection.
                     index = selected_index_prev[80];
-                    if (Lcn_tam_liste[80].Text != "" && !int.TryParse(Lcn_tam_liste[80].Text, out num3)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                    if (Lcn_tam_liste[80].Text != "" && !int.TryParse(Lcn_tam_liste[80].Text, out lcn)) { yayin_araniyor = 0; return; }
+                    Send("2001SIL " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     // Pause before polling so the device can act on the drop first.
@@ -188,9 +188,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[80].SelectedIndex;
-                if (Lcn_tam_liste[80].Text != "" && !int.TryParse(Lcn_tam_liste[80].Text, out num3)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[80].Text != "" && !int.TryParse(Lcn_tam_liste[80].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // The add is sent only after the drop has been answered.
-                Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                Send("2001STC " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -252,10 +252,10 @@ namespace WindowsFormsApplication1
         {
 
             yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[81];
+            int alici_no = this.Trancievers[0].alıcı_no[81];
             int index = RemuxComboBoxList[81].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[81];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[81];
+            int lcn = 0;
             // A deletion in progress or an unchanged index skips the commands.
             if (kanal_siliniyor != 1 && selected_index_prev[81] != RemuxComboBoxList[81].SelectedIndex)
             {
@@ -263,8 +263,8 @@ namespace WindowsFormsApplication1
                 {
                     // Drop with the previous index, not the new one.
                     index = selected_index_prev[81];
-                    if (Lcn_tam_liste[81].Text != "" && !int.TryParse(Lcn_tam_liste[81].Text, out num3)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                    if (Lcn_tam_liste[81].Text != "" && !int.TryParse(Lcn_tam_liste[81].Text, out lcn)) { yayin_araniyor = 0; return; }
+                    Send("2001SIL " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     // Pause before polling so the device can act on the drop first.
@@ -287,9 +287,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[81].SelectedIndex;
-                if (Lcn_tam_liste[81].Text != "" && !int.TryParse(Lcn_tam_liste[81].Text, out num3)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[81].Text != "" && !int.TryParse(Lcn_tam_liste[81].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // The add follows only after the drop has been answered.
-                Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                Send("2001STC " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -353,10 +353,10 @@ namespace WindowsFormsApplication1
 
 
             yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[82];
+            int alici_no = this.Trancievers[0].alıcı_no[82];
             int index = RemuxComboBoxList[82].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[82];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[82];
+            int lcn = 0;
             // A deletion in progress or an unchanged index skips the commands.
             if (kanal_siliniyor != 1 && selected_index_prev[82] != RemuxComboBoxList[82].SelectedIndex)
             {
@@ -364,8 +364,8 @@ namespace WindowsFormsApplication1
                 {
                     // Drop with the previous index.
                     index = selected_index_prev[82];
-                    if (Lcn_tam_liste[82].Text != "" && !int.TryParse(Lcn_tam_liste[82].Text, out num3)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                    if (Lcn_tam_liste[82].Text != "" && !int.TryParse(Lcn_tam_liste[82].Text, out lcn)) { yayin_araniyor = 0; return; }
+                    Send("2001SIL " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                     tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -389,9 +389,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[82].SelectedIndex;
-                if (Lcn_tam_liste[82].Text != "" && !int.TryParse(Lcn_tam_liste[82].Text, out num3)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[82].Text != "" && !int.TryParse(Lcn_tam_liste[82].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // The add is sent after the drop has been answered.
-                Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                Send("2001STC " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -453,10 +453,10 @@ namespace WindowsFormsApplication1
         {
 
             yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[83];
+            int alici_no = this.Trancievers[0].alıcı_no[83];
             int index = RemuxComboBoxList[83].SelectedIndex;
-            int num2 = this.Trancievers[0].kanal_no[83];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[83];
+            int lcn = 0;
             // A deletion in progress or an unchanged index skips the commands.
             if (kanal_siliniyor != 1 && selected_index_prev[83] != RemuxComboBoxList[83].SelectedIndex)
             {
@@ -464,8 +464,8 @@ namespace WindowsFormsApplication1
                 {
                     // Drop with the previous index.
                     index = selected_index_prev[83];
-                    if (Lcn_tam_liste[83].Text != "" && !int.TryParse(Lcn_tam_liste[83].Text, out num3)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                    if (Lcn_tam_liste[83].Text != "" && !int.TryParse(Lcn_tam_liste[83].Text, out lcn)) { yayin_araniyor = 0; return; }
+                    Send("2001SIL " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                     tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -489,9 +489,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[83].SelectedIndex;
-                if (Lcn_tam_liste[83].Text != "" && !int.TryParse(Lcn_tam_liste[83].Text, out num3)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[83].Text != "" && !int.TryParse(Lcn_tam_liste[83].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // The add is sent after the drop has been answered.
-                Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                Send("2001STC " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -552,10 +552,10 @@ namespace WindowsFormsApplication1
         {
 
             yayin_araniyor = 1;
-            int num1 = this.Trancievers[0].alıcı_no[84];
+            int alici_no = this.Trancievers[0].alıcı_no[84];
             int index = RemuxComboBoxList[84].SelectedIndex ;
-            int num2 = this.Trancievers[0].kanal_no[84];
-            int num3 = 0;
+            int kanal_no = this.Trancievers[0].kanal_no[84];
+            int lcn = 0;
             // A deletion in progress or an unchanged index skips the commands.
             if (kanal_siliniyor != 1 && selected_index_prev[84] != RemuxComboBoxList[84].SelectedIndex)
             {
@@ -563,8 +563,8 @@ namespace WindowsFormsApplication1
                 {
                     // Drop with the previous index.
                     index = selected_index_prev[84];
-                    if (Lcn_tam_liste[84].Text != "" && !int.TryParse(Lcn_tam_liste[84].Text, out num3)) { yayin_araniyor = 0; return; }
-                    Send("2001SIL " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                    if (Lcn_tam_liste[84].Text != "" && !int.TryParse(Lcn_tam_liste[84].Text, out lcn)) { yayin_araniyor = 0; return; }
+                    Send("2001SIL " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     // Pause before polling so the device can act on the drop first.
@@ -587,9 +587,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
                 index = RemuxComboBoxList[84].SelectedIndex;
-                if (Lcn_tam_liste[84].Text != "" && !int.TryParse(Lcn_tam_liste[84].Text, out num3)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[84].Text != "" && !int.TryParse(Lcn_tam_liste[84].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // The add is sent after the drop has been answered.
-                Send("2001STC " + num1 + index + (num2.ToString("D5") + num3.ToString("D3")));
+                Send("2001STC " + alici_no + index + (kanal_no.ToString("D5") + lcn.ToString("D3")));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);

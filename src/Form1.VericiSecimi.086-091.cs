@@ -29,7 +29,7 @@ namespace WindowsFormsApplication1
             int alici = Trancievers[0].alıcı_no[85];
             // Holds the new selection for now. It is replaced by the previous selection before the
             // removal command, then set back before the assignment command.
-            int yayin = RemuxComboBoxList[85].SelectedIndex;
+            int remux_no = RemuxComboBoxList[85].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[85];
             // An empty LCN box leaves this at 0. Text that is not a number makes Convert.ToInt32
             // throw, and the command is not sent.
@@ -45,13 +45,13 @@ namespace WindowsFormsApplication1
                 // to remove first.
                 if (!(selected_index_prev[85] == -1))
                 {
-                    yayin = selected_index_prev[85];
+                    remux_no = selected_index_prev[85];
                     if (Lcn_tam_liste[85].Text != "" && !int.TryParse(Lcn_tam_liste[85].Text, out lcn)) { yayin_araniyor = 0; return; }
                     // Because the expression starts with a string, the + operators join alici and
-                    // yayin as text; they are not added together. alici and yayin have no padding,
-                    // while kanal is padded to 5 digits and lcn to 3. Example: alici 2, yayin 14,
+                    // remux_no as text; they are not added together. alici and remux_no have no padding,
+                    // while kanal is padded to 5 digits and lcn to 3. Example: alici 2, remux_no 14,
                     // kanal 37, lcn 5 gives "2001SIL 21400037005".
-                    Send("2001SIL " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     // After a 500 ms pause, ping the device until it answers. This keeps the
@@ -75,10 +75,10 @@ namespace WindowsFormsApplication1
 
                 // Go back to the new selection for the assignment command. It uses the same
                 // argument layout as the removal, with the STC verb.
-                yayin = RemuxComboBoxList[85].SelectedIndex;
+                remux_no = RemuxComboBoxList[85].SelectedIndex;
                 if (Lcn_tam_liste[85].Text != "" && !int.TryParse(Lcn_tam_liste[85].Text, out lcn)) { yayin_araniyor = 0; return; }
-                // Example: alici 2, new yayin 15, kanal 37, lcn 5 gives "2001STC 21500037005".
-                Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                // Example: alici 2, new remux_no 15, kanal 37, lcn 5 gives "2001STC 21500037005".
+                Send("2001STC " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 // Same wait-for-reply step as after the removal, so the counters and colours
@@ -94,14 +94,14 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 // YAYIN SAYISI ARTIS TESPITI
-                String ver_alici = Trancievers[0].receiver_kanal_sirasi[85].Substring(0, 1);
+                String alici_sirasi = Trancievers[0].receiver_kanal_sirasi[85].Substring(0, 1);
                 // receiver_kanal_sirasi must be at least 3 characters long. Character 0 is the
                 // receiver (0 to 3), and characters 1 and 2 are a two-digit index into that
                 // receiver's text box list. Example: "207" selects receiver 3's counter and
                 // Alici3TextboxList[7]. A first character outside 0 to 3 matches no case, so no
                 // counter or colour changes.
-                String ver_alici_no = Trancievers[0].receiver_kanal_sirasi[85].Substring(1, 2);
-                switch (Convert.ToInt16(ver_alici))
+                String alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[85].Substring(1, 2);
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0:
 
@@ -111,25 +111,25 @@ namespace WindowsFormsApplication1
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                         // Marks the receiver input now in use. The colour is not reset here when
                         // the previous input is replaced.
-                        Alici1TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (selected_index_prev[85] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (selected_index_prev[85] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (selected_index_prev[85] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -147,7 +147,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[86];
-            int yayin = RemuxComboBoxList[86].SelectedIndex;
+            int remux_no = RemuxComboBoxList[86].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[86];
             int lcn = 0;
 
@@ -157,12 +157,12 @@ namespace WindowsFormsApplication1
                 // -1 means there is no earlier assignment to remove.
                 if (!(selected_index_prev[86] == -1))
                 {
-                    yayin = selected_index_prev[86];
+                    remux_no = selected_index_prev[86];
                     if (Lcn_tam_liste[86].Text != "" && !int.TryParse(Lcn_tam_liste[86].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    // Removal uses the previous selection, with unpadded alici and yayin, a
+                    // Removal uses the previous selection, with unpadded alici and remux_no, a
                     // 5-digit kanal and a 3-digit lcn.
-                    Send("2001SIL " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -177,9 +177,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                yayin = RemuxComboBoxList[86].SelectedIndex;
+                remux_no = RemuxComboBoxList[86].SelectedIndex;
                 if (Lcn_tam_liste[86].Text != "" && !int.TryParse(Lcn_tam_liste[86].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -193,36 +193,36 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 // YAYIN SAYISI ARTIS TESPITI
-                String ver_alici = Trancievers[0].receiver_kanal_sirasi[86].Substring(0, 1);
+                String alici_sirasi = Trancievers[0].receiver_kanal_sirasi[86].Substring(0, 1);
                 // Receiver digit, then a two-digit text box index; the string must have at least 3
                 // characters.
-                String ver_alici_no = Trancievers[0].receiver_kanal_sirasi[86].Substring(1, 2);
-                switch (Convert.ToInt16(ver_alici))
+                String alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[86].Substring(1, 2);
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0:
 
                         // The count increases only on the first assignment to this channel.
                         if (selected_index_prev[86] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (selected_index_prev[86] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (selected_index_prev[86] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (selected_index_prev[86] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -239,7 +239,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[87];
-            int yayin = RemuxComboBoxList[87].SelectedIndex;
+            int remux_no = RemuxComboBoxList[87].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[87];
             int lcn = 0;
 
@@ -248,12 +248,12 @@ namespace WindowsFormsApplication1
             {
                 if (!(selected_index_prev[87] == -1))
                 {
-                    yayin = selected_index_prev[87];
+                    remux_no = selected_index_prev[87];
                     if (Lcn_tam_liste[87].Text != "" && !int.TryParse(Lcn_tam_liste[87].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    // Removal uses the previous selection, with unpadded alici and yayin, a
+                    // Removal uses the previous selection, with unpadded alici and remux_no, a
                     // 5-digit kanal and a 3-digit lcn.
-                    Send("2001SIL " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -268,9 +268,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                yayin = RemuxComboBoxList[87].SelectedIndex;
+                remux_no = RemuxComboBoxList[87].SelectedIndex;
                 if (Lcn_tam_liste[87].Text != "" && !int.TryParse(Lcn_tam_liste[87].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -284,36 +284,36 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 // YAYIN SAYISI ARTIS TESPITI
-                String ver_alici = Trancievers[0].receiver_kanal_sirasi[87].Substring(0, 1);
+                String alici_sirasi = Trancievers[0].receiver_kanal_sirasi[87].Substring(0, 1);
                 // Receiver digit, then a two-digit text box index; the string must have at least 3
                 // characters.
-                String ver_alici_no = Trancievers[0].receiver_kanal_sirasi[87].Substring(1, 2);
-                switch (Convert.ToInt16(ver_alici))
+                String alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[87].Substring(1, 2);
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0:
 
                         // The count increases only on the first assignment to this channel.
                         if (selected_index_prev[87] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (selected_index_prev[87] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (selected_index_prev[87] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (selected_index_prev[87] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -330,7 +330,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[88];
-            int yayin = RemuxComboBoxList[88].SelectedIndex;
+            int remux_no = RemuxComboBoxList[88].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[88];
             int lcn = 0;
 
@@ -339,12 +339,12 @@ namespace WindowsFormsApplication1
             {
                 if (!(selected_index_prev[88] == -1))
                 {
-                    yayin = selected_index_prev[88];
+                    remux_no = selected_index_prev[88];
                     if (Lcn_tam_liste[88].Text != "" && !int.TryParse(Lcn_tam_liste[88].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    // Removal uses the previous selection, with unpadded alici and yayin, a
+                    // Removal uses the previous selection, with unpadded alici and remux_no, a
                     // 5-digit kanal and a 3-digit lcn.
-                    Send("2001SIL " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -359,9 +359,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                yayin = RemuxComboBoxList[88].SelectedIndex;
+                remux_no = RemuxComboBoxList[88].SelectedIndex;
                 if (Lcn_tam_liste[88].Text != "" && !int.TryParse(Lcn_tam_liste[88].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -375,36 +375,36 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 // YAYIN SAYISI ARTIS TESPITI
-                String ver_alici = Trancievers[0].receiver_kanal_sirasi[88].Substring(0, 1);
+                String alici_sirasi = Trancievers[0].receiver_kanal_sirasi[88].Substring(0, 1);
                 // Receiver digit, then a two-digit text box index; the string must have at least 3
                 // characters.
-                String ver_alici_no = Trancievers[0].receiver_kanal_sirasi[88].Substring(1, 2);
-                switch (Convert.ToInt16(ver_alici))
+                String alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[88].Substring(1, 2);
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0:
 
                         // The count increases only on the first assignment to this channel.
                         if (selected_index_prev[88] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (selected_index_prev[88] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (selected_index_prev[88] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (selected_index_prev[88] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -420,7 +420,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[89];
-            int yayin = RemuxComboBoxList[89].SelectedIndex;
+            int remux_no = RemuxComboBoxList[89].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[89];
             int lcn = 0;
 
@@ -429,12 +429,12 @@ namespace WindowsFormsApplication1
             {
                 if (!(selected_index_prev[89] == -1))
                 {
-                    yayin = selected_index_prev[89];
+                    remux_no = selected_index_prev[89];
                     if (Lcn_tam_liste[89].Text != "" && !int.TryParse(Lcn_tam_liste[89].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    // Removal uses the previous selection, with unpadded alici and yayin, a
+                    // Removal uses the previous selection, with unpadded alici and remux_no, a
                     // 5-digit kanal and a 3-digit lcn.
-                    Send("2001SIL " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -449,9 +449,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                yayin = RemuxComboBoxList[89].SelectedIndex;
+                remux_no = RemuxComboBoxList[89].SelectedIndex;
                 if (Lcn_tam_liste[89].Text != "" && !int.TryParse(Lcn_tam_liste[89].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -465,36 +465,36 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 // YAYIN SAYISI ARTIS TESPITI
-                String ver_alici = Trancievers[0].receiver_kanal_sirasi[89].Substring(0, 1);
+                String alici_sirasi = Trancievers[0].receiver_kanal_sirasi[89].Substring(0, 1);
                 // Receiver digit, then a two-digit text box index; the string must have at least 3
                 // characters.
-                String ver_alici_no = Trancievers[0].receiver_kanal_sirasi[89].Substring(1, 2);
-                switch (Convert.ToInt16(ver_alici))
+                String alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[89].Substring(1, 2);
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0:
 
                         // The count increases only on the first assignment to this channel.
                         if (selected_index_prev[89] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (selected_index_prev[89] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (selected_index_prev[89] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (selected_index_prev[89] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }
@@ -511,7 +511,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici = Trancievers[0].alıcı_no[90];
-            int yayin = RemuxComboBoxList[90].SelectedIndex;
+            int remux_no = RemuxComboBoxList[90].SelectedIndex;
             int kanal = Trancievers[0].kanal_no[90];
             int lcn = 0;
 
@@ -520,12 +520,12 @@ namespace WindowsFormsApplication1
             {
                 if (!(selected_index_prev[90] == -1))
                 {
-                    yayin = selected_index_prev[90];
+                    remux_no = selected_index_prev[90];
                     if (Lcn_tam_liste[90].Text != "" && !int.TryParse(Lcn_tam_liste[90].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    // Removal uses the previous selection, with unpadded alici and yayin, a
+                    // Removal uses the previous selection, with unpadded alici and remux_no, a
                     // 5-digit kanal and a 3-digit lcn.
-                    Send("2001SIL " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                    Send("2001SIL " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -540,9 +540,9 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                yayin = RemuxComboBoxList[90].SelectedIndex;
+                remux_no = RemuxComboBoxList[90].SelectedIndex;
                 if (Lcn_tam_liste[90].Text != "" && !int.TryParse(Lcn_tam_liste[90].Text, out lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici + (yayin) + kanal.ToString("D5") + lcn.ToString("D3"));
+                Send("2001STC " + alici + (remux_no) + kanal.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -556,36 +556,36 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 // YAYIN SAYISI ARTIS TESPITI
-                String ver_alici = Trancievers[0].receiver_kanal_sirasi[90].Substring(0, 1);
+                String alici_sirasi = Trancievers[0].receiver_kanal_sirasi[90].Substring(0, 1);
                 // Receiver digit, then a two-digit text box index; the string must have at least 3
                 // characters.
-                String ver_alici_no = Trancievers[0].receiver_kanal_sirasi[90].Substring(1, 2);
-                switch (Convert.ToInt16(ver_alici))
+                String alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[90].Substring(1, 2);
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0:
 
                         // The count increases only on the first assignment to this channel.
                         if (selected_index_prev[90] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
-                        Alici1TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 1:
                         if (selected_index_prev[90] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 2:
                         if (selected_index_prev[90] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                     case 3:
                         if (selected_index_prev[90] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(ver_alici_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
 
                 }

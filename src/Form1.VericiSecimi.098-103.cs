@@ -14,8 +14,8 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_numarasi = Trancievers[0].alıcı_no[97];
-            int stream_index_oku = RemuxComboBoxList[97].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[97];
+            int remux_no = RemuxComboBoxList[97].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[97];
             int LCN = 0;
 
 
@@ -23,12 +23,12 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[97] != -1)
                 {
-                    stream_index_oku = selected_index_prev[97];
+                    remux_no = selected_index_prev[97];
                     if (Lcn_tam_liste[97].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[97].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001SIL " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -50,12 +50,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                stream_index_oku = RemuxComboBoxList[97].SelectedIndex;
+                remux_no = RemuxComboBoxList[97].SelectedIndex;
                 if (Lcn_tam_liste[97].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[97].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                Send("2001STC " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -77,9 +77,9 @@ namespace WindowsFormsApplication1
 
 
                 string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
+                string alicidaki_kanal_sirasi;
                 Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[97].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[97].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[97].Substring(1, 2);
 
                 switch (Convert.ToInt16(Secilen_Receiver))
                 {
@@ -88,25 +88,25 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[97] == -1)
                             modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[97] == -1)
                             modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[97] == -1)
                             modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     default:
                         break;
@@ -121,8 +121,8 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_numarasi = Trancievers[0].alıcı_no[98];
-            int stream_index_oku = RemuxComboBoxList[98].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[98];
+            int remux_no = RemuxComboBoxList[98].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[98];
             int LCN = 0;
 
 
@@ -130,12 +130,12 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[98] != -1)
                 {
-                    stream_index_oku = selected_index_prev[98];
+                    remux_no = selected_index_prev[98];
                     if (Lcn_tam_liste[98].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[98].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001SIL " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -157,12 +157,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                stream_index_oku = RemuxComboBoxList[98].SelectedIndex;
+                remux_no = RemuxComboBoxList[98].SelectedIndex;
                 if (Lcn_tam_liste[98].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[98].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                Send("2001STC " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -184,9 +184,9 @@ namespace WindowsFormsApplication1
 
 
                 string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
+                string alicidaki_kanal_sirasi;
                 Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[98].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[98].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[98].Substring(1, 2);
 
                 switch (Convert.ToInt16(Secilen_Receiver))
                 {
@@ -195,25 +195,25 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[98] == -1)
                             modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[98] == -1)
                             modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[98] == -1)
                             modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     default:
                         break;
@@ -228,8 +228,8 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_numarasi = Trancievers[0].alıcı_no[99];
-            int stream_index_oku = RemuxComboBoxList[99].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[99];
+            int remux_no = RemuxComboBoxList[99].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[99];
             int LCN = 0;
 
 
@@ -237,12 +237,12 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[99] != -1)
                 {
-                    stream_index_oku = selected_index_prev[99];
+                    remux_no = selected_index_prev[99];
                     if (Lcn_tam_liste[99].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[99].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001SIL " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -264,12 +264,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                stream_index_oku = RemuxComboBoxList[99].SelectedIndex;
+                remux_no = RemuxComboBoxList[99].SelectedIndex;
                 if (Lcn_tam_liste[99].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[99].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                Send("2001STC " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -290,9 +290,9 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
+                string alicidaki_kanal_sirasi;
                 Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[99].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[99].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[99].Substring(1, 2);
 
                 switch (Convert.ToInt16(Secilen_Receiver))
                 {
@@ -301,25 +301,25 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[99] == -1)
                             modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[99] == -1)
                             modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[99] == -1)
                             modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     default:
                         break;
@@ -334,8 +334,8 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_numarasi = Trancievers[0].alıcı_no[100];
-            int stream_index_oku = RemuxComboBoxList[100].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[100];
+            int remux_no = RemuxComboBoxList[100].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[100];
             int LCN = 0;
 
 
@@ -343,12 +343,12 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[100] != -1)
                 {
-                    stream_index_oku = selected_index_prev[100];
+                    remux_no = selected_index_prev[100];
                     if (Lcn_tam_liste[100].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[100].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001SIL " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -370,12 +370,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                stream_index_oku = RemuxComboBoxList[100].SelectedIndex;
+                remux_no = RemuxComboBoxList[100].SelectedIndex;
                 if (Lcn_tam_liste[100].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[100].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                Send("2001STC " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -396,9 +396,9 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
+                string alicidaki_kanal_sirasi;
                 Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[100].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[100].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[100].Substring(1, 2);
 
                 switch (Convert.ToInt16(Secilen_Receiver))
                 {
@@ -407,25 +407,25 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[100] == -1)
                             modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[100] == -1)
                             modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[100] == -1)
                             modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     default:
                         break;
@@ -440,8 +440,8 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_numarasi = Trancievers[0].alıcı_no[101];
-            int stream_index_oku = RemuxComboBoxList[101].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[101];
+            int remux_no = RemuxComboBoxList[101].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[101];
             int LCN = 0;
 
 
@@ -449,12 +449,12 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[101] != -1)
                 {
-                    stream_index_oku = selected_index_prev[101];
+                    remux_no = selected_index_prev[101];
                     if (Lcn_tam_liste[101].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[101].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001SIL " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -476,12 +476,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                stream_index_oku = RemuxComboBoxList[101].SelectedIndex;
+                remux_no = RemuxComboBoxList[101].SelectedIndex;
                 if (Lcn_tam_liste[101].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[101].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                Send("2001STC " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -502,10 +502,10 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
+                string alicidaki_kanal_sirasi;
 
                 Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[101].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[101].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[101].Substring(1, 2);
 
                 switch (Convert.ToInt16(Secilen_Receiver))
                 {
@@ -514,25 +514,25 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[101] == -1)
                             modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[101] == -1)
                             modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[101] == -1)
                             modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     default:
                         break;
@@ -547,8 +547,8 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alıcı_numarasi = Trancievers[0].alıcı_no[102];
-            int stream_index_oku = RemuxComboBoxList[102].SelectedIndex;
-            int kanal_ciftlesme_numarasi = Trancievers[0].kanal_no[102];
+            int remux_no = RemuxComboBoxList[102].SelectedIndex;
+            int kanal_no = Trancievers[0].kanal_no[102];
             int LCN = 0;
 
 
@@ -556,12 +556,12 @@ namespace WindowsFormsApplication1
             {
                 if (selected_index_prev[102] != -1)
                 {
-                    stream_index_oku = selected_index_prev[102];
+                    remux_no = selected_index_prev[102];
                     if (Lcn_tam_liste[102].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[102].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                    Send("2001SIL " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                    Send("2001SIL " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -583,12 +583,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                stream_index_oku = RemuxComboBoxList[102].SelectedIndex;
+                remux_no = RemuxComboBoxList[102].SelectedIndex;
                 if (Lcn_tam_liste[102].Text != "")
                     if (!int.TryParse(Lcn_tam_liste[102].Text, out LCN)) { yayin_araniyor = 0; return; }
 
 
-                Send("2001STC " + alıcı_numarasi + stream_index_oku + kanal_ciftlesme_numarasi.ToString("D5") + LCN.ToString("D3"));
+                Send("2001STC " + alıcı_numarasi + remux_no + kanal_no.ToString("D5") + LCN.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -609,10 +609,10 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.Default;
 
                 string Secilen_Receiver;
-                string Secilen_Receiver_Transportstreamindex;
+                string alicidaki_kanal_sirasi;
 
                 Secilen_Receiver = Trancievers[0].receiver_kanal_sirasi[102].Substring(0, 1);
-                Secilen_Receiver_Transportstreamindex = Trancievers[0].receiver_kanal_sirasi[102].Substring(1, 2);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[102].Substring(1, 2);
 
                 switch (Convert.ToInt16(Secilen_Receiver))
                 {
@@ -621,25 +621,25 @@ namespace WindowsFormsApplication1
                             modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[102] == -1)
                             modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[102] == -1)
                             modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[102] == -1)
                             modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(Secilen_Receiver_Transportstreamindex)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     default:
                         break;

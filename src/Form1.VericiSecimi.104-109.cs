@@ -23,9 +23,9 @@ namespace WindowsFormsApplication1
             // yayin_araniyor stays 1 for the whole handler and goes back to 0 at the end, so other
             // code can tell a slot change is in progress.
             yayin_araniyor = 1;
-            int veri_volt = Trancievers[0].alıcı_no[103];
+            int alici_no = Trancievers[0].alıcı_no[103];
             int kanal_no = Trancievers[0].kanal_no[103];
-            int vericixx = RemuxComboBoxList[103].SelectedIndex;
+            int remux_no = RemuxComboBoxList[103].SelectedIndex;
             int kanal_numara_lcn = 0;
             
             // Nothing is sent while kanal_siliniyor is 1, or when the index has not really
@@ -40,15 +40,15 @@ namespace WindowsFormsApplication1
                 if (selected_index_prev[103] != -1)
                 {
                     // The remove command needs the source that was assigned before, not the new
-                    // selection. That is why the previous index replaces vericixx here.
-                    vericixx = selected_index_prev[103];
+                    // selection. That is why the previous index replaces remux_no here.
+                    remux_no = selected_index_prev[103];
                     // An empty LCN box leaves kanal_numara_lcn at 0, which is sent as "000".
                     if (Lcn_tam_liste[103].Text != "" && !int.TryParse(Lcn_tam_liste[103].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                    // The command is built from plain strings. veri_volt and vericixx have no
+                    // The command is built from plain strings. alici_no and remux_no have no
                     // padding, kanal_no is padded to 5 digits and the LCN to 3. For example,
-                    // veri_volt 2, vericixx 3, kanal_no 42 and LCN 7 give "2001SIL 2300042007". A
+                    // alici_no 2, remux_no 3, kanal_no 42 and LCN 7 give "2001SIL 2300042007". A
                     // two-digit index makes the message one character longer.
-                    Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                     // The tab is disabled and the wait cursor shown while the device is busy, so
                     // the operator cannot start another change.
                     tabPage2.Enabled = false;
@@ -80,14 +80,14 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                // The add command uses the new selection. The remove above replaced vericixx with
+                // The add command uses the new selection. The remove above replaced remux_no with
                 // the previous index, so it is set again here.
-                vericixx = RemuxComboBoxList[103].SelectedIndex;
+                remux_no = RemuxComboBoxList[103].SelectedIndex;
                 // The LCN box is read again. If it is empty now, the value read for the remove
                 // step is reused.
                 if (Lcn_tam_liste[103].Text != "" && !int.TryParse(Lcn_tam_liste[103].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
                 // Same layout as the remove command, with the STC prefix.
-                Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 // Same wait as after the remove: a pause, then ping until the device answers.
@@ -159,9 +159,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             
-                int veri_volt = Trancievers[0].alıcı_no[104];
+                int alici_no = Trancievers[0].alıcı_no[104];
                 int kanal_no = Trancievers[0].kanal_no[104];
-                int vericixx = RemuxComboBoxList[104].SelectedIndex;
+                int remux_no = RemuxComboBoxList[104].SelectedIndex;
                 int kanal_numara_lcn = 0;
                 // Nothing is sent while a deletion is running or when the index is unchanged. The
                 // previous index is still updated at the end.
@@ -172,11 +172,11 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[104] != -1)
                     {
                         // The remove step uses the old source index.
-                        vericixx = selected_index_prev[104];
+                        remux_no = selected_index_prev[104];
                         if (Lcn_tam_liste[104].Text != "" && !int.TryParse(Lcn_tam_liste[104].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                        // Same field layout: veri_volt and the index unpadded, kanal_no padded to
+                        // Same field layout: alici_no and the index unpadded, kanal_no padded to
                         // 5 digits, LCN padded to 3.
-                        Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -203,9 +203,9 @@ namespace WindowsFormsApplication1
 
 
                     // The new selection is restored for the add command.
-                    vericixx = RemuxComboBoxList[104].SelectedIndex;
+                    remux_no = RemuxComboBoxList[104].SelectedIndex;
                     if (Lcn_tam_liste[104].Text != "" && !int.TryParse(Lcn_tam_liste[104].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -271,9 +271,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             
-                int veri_volt = Trancievers[0].alıcı_no[105]; 
+                int alici_no = Trancievers[0].alıcı_no[105]; 
                 int kanal_no = Trancievers[0].kanal_no[105];  
-                int vericixx = RemuxComboBoxList[105].SelectedIndex;
+                int remux_no = RemuxComboBoxList[105].SelectedIndex;
                 int kanal_numara_lcn = 0;
                 // Nothing is sent during a deletion or when the index is unchanged. The previous
                 // index is still synced below.
@@ -284,9 +284,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[105] != -1)
                     {
                         // The remove step uses the previously assigned source.
-                        vericixx = selected_index_prev[105];
+                        remux_no = selected_index_prev[105];
                         if (Lcn_tam_liste[105].Text != "" && !int.TryParse(Lcn_tam_liste[105].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -313,9 +313,9 @@ namespace WindowsFormsApplication1
 
 
                     // The new selection is restored for the add command.
-                    vericixx = RemuxComboBoxList[105].SelectedIndex;
+                    remux_no = RemuxComboBoxList[105].SelectedIndex;
                     if (Lcn_tam_liste[105].Text != "" && !int.TryParse(Lcn_tam_liste[105].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -378,9 +378,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             
-                int veri_volt = Trancievers[0].alıcı_no[106]; 
+                int alici_no = Trancievers[0].alıcı_no[106]; 
                 int kanal_no = Trancievers[0].kanal_no[106]; 
-                int vericixx = RemuxComboBoxList[106].SelectedIndex; 
+                int remux_no = RemuxComboBoxList[106].SelectedIndex; 
                 int kanal_numara_lcn = 0;
                 // Nothing is sent during a deletion or when the index is unchanged.
                 if ((kanal_siliniyor == 1) || (selected_index_prev[106] == RemuxComboBoxList[106].SelectedIndex))
@@ -390,9 +390,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[106] != -1)
                     {
                         // The remove step uses the previously assigned source.
-                        vericixx = selected_index_prev[106];
+                        remux_no = selected_index_prev[106];
                         if (Lcn_tam_liste[106].Text != "" && !int.TryParse(Lcn_tam_liste[106].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -416,9 +416,9 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
                     // The new selection is restored for the add command.
-                    vericixx = RemuxComboBoxList[106].SelectedIndex;
+                    remux_no = RemuxComboBoxList[106].SelectedIndex;
                     if (Lcn_tam_liste[106].Text != "" && !int.TryParse(Lcn_tam_liste[106].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -482,9 +482,9 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             
-                int veri_volt = Trancievers[0].alıcı_no[107]; 
+                int alici_no = Trancievers[0].alıcı_no[107]; 
                 int kanal_no = Trancievers[0].kanal_no[107]; 
-                int vericixx = RemuxComboBoxList[107].SelectedIndex; 
+                int remux_no = RemuxComboBoxList[107].SelectedIndex; 
                 int kanal_numara_lcn = 0;
                 // Nothing is sent during a deletion or when the index is unchanged.
                 if ((kanal_siliniyor == 1) || (selected_index_prev[107] == RemuxComboBoxList[107].SelectedIndex))
@@ -495,9 +495,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[107] != -1)
                     {
                         // The remove step uses the previously assigned source.
-                        vericixx = selected_index_prev[107];
+                        remux_no = selected_index_prev[107];
                         if (Lcn_tam_liste[107].Text != "" && !int.TryParse(Lcn_tam_liste[107].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -521,9 +521,9 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
                     // The new selection is restored for the add command.
-                    vericixx = RemuxComboBoxList[107].SelectedIndex;
+                    remux_no = RemuxComboBoxList[107].SelectedIndex;
                     if (Lcn_tam_liste[107].Text != "" && !int.TryParse(Lcn_tam_liste[107].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -588,8 +588,8 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             
-                int veri_volt = Trancievers[0].alıcı_no[108]; 
-                int vericixx = RemuxComboBoxList[108].SelectedIndex; 
+                int alici_no = Trancievers[0].alıcı_no[108]; 
+                int remux_no = RemuxComboBoxList[108].SelectedIndex; 
                 int kanal_no = Trancievers[0].kanal_no[108]; 
                 int kanal_numara_lcn = 0;
 
@@ -601,9 +601,9 @@ namespace WindowsFormsApplication1
                     if (selected_index_prev[108] != -1)
                     {
                         // The remove step uses the previously assigned source.
-                        vericixx = selected_index_prev[108];
+                        remux_no = selected_index_prev[108];
                         if (Lcn_tam_liste[108].Text != "" && !int.TryParse(Lcn_tam_liste[108].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                        Send("2001SIL " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                         tabPage2.Enabled = false;
                         Cursor.Current = Cursors.WaitCursor;
                         Thread.Sleep(500);
@@ -628,9 +628,9 @@ namespace WindowsFormsApplication1
                     }
 
                     // The new selection is restored for the add command.
-                    vericixx = RemuxComboBoxList[108].SelectedIndex;
+                    remux_no = RemuxComboBoxList[108].SelectedIndex;
                     if (Lcn_tam_liste[108].Text != "" && !int.TryParse(Lcn_tam_liste[108].Text, out kanal_numara_lcn)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + veri_volt + vericixx + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + kanal_numara_lcn.ToString("D3"));
                 tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;

@@ -27,7 +27,7 @@ namespace WindowsFormsApplication1
             int alici_no = Trancievers[0].alıcı_no[109];
             int TS_no = RemuxComboBoxList[109].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[109];
-            int native_lcn_no = 0;
+            int lcn = 0;
             // Nothing is sent while a channel deletion is in progress (kanal_siliniyor == 1).
             // Nothing is sent either when the selection did not really change, such as when code
             // sets the same index again. The previous index is still recorded at the end in both
@@ -42,14 +42,14 @@ namespace WindowsFormsApplication1
                     // The removal must name the stream the channel is leaving, so TS_no is taken
                     // from the stored previous index rather than the current selection.
                     TS_no = selected_index_prev[109];
-                    // An empty LCN box leaves native_lcn_no at 0, which is sent as "000". A
+                    // An empty LCN box leaves lcn at 0, which is sent as "000". A
                     // non-numeric entry ends the handler.
-                    if (Lcn_tam_liste[109].Text != "" && !int.TryParse(Lcn_tam_liste[109].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[109].Text != "" && !int.TryParse(Lcn_tam_liste[109].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    // Only kanal_no and native_lcn_no are zero-padded (5 and 3 digits). alici_no
+                    // Only kanal_no and lcn are zero-padded (5 and 3 digits). alici_no
                     // and TS_no are written at their natural width. For example, alici_no 2, TS_no
                     // 3, kanal_no 45 and LCN 7 give "2001SIL 2300045007".
-                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     // The tab is disabled and the wait cursor shown so the operator cannot change
                     // another selection while the device is still applying this command.
                     tabPage2.Enabled = false;
@@ -85,11 +85,11 @@ namespace WindowsFormsApplication1
                 TS_no = RemuxComboBoxList[109].SelectedIndex;
                 // The LCN box is read again here, so the value is the same as the one sent with
                 // the removal unless the box changed in between.
-                if (Lcn_tam_liste[109].Text != "" && !int.TryParse(Lcn_tam_liste[109].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[109].Text != "" && !int.TryParse(Lcn_tam_liste[109].Text, out lcn)) { yayin_araniyor = 0; return; }
                 // The add command is built the same way as the removal and differs only in the
                 // command word. It is sent only after the device has answered pings again
                 // following the removal, so the two commands never overlap on the device.
-                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -173,7 +173,7 @@ namespace WindowsFormsApplication1
             int alici_no = Trancievers[0].alıcı_no[110];
             int TS_no = RemuxComboBoxList[110].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[110];
-            int native_lcn_no = 0;
+            int lcn = 0;
             // Skipped during channel deletion or when the index is unchanged. The stored index is
             // still updated at the end.
             if (!(kanal_siliniyor == 1 || selected_index_prev[110] == RemuxComboBoxList[110].SelectedIndex))
@@ -183,9 +183,9 @@ namespace WindowsFormsApplication1
 
                     // The old stream index is used for the removal command.
                     TS_no = selected_index_prev[110];
-                    if (Lcn_tam_liste[110].Text != "" && !int.TryParse(Lcn_tam_liste[110].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[110].Text != "" && !int.TryParse(Lcn_tam_liste[110].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
@@ -211,8 +211,8 @@ namespace WindowsFormsApplication1
 
                 // The new selection is used for the add command.
                 TS_no = RemuxComboBoxList[110].SelectedIndex;
-                if (Lcn_tam_liste[110].Text != "" && !int.TryParse(Lcn_tam_liste[110].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                if (Lcn_tam_liste[110].Text != "" && !int.TryParse(Lcn_tam_liste[110].Text, out lcn)) { yayin_araniyor = 0; return; }
+                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -288,7 +288,7 @@ namespace WindowsFormsApplication1
             int alici_no = Trancievers[0].alıcı_no[111];
             int TS_no = RemuxComboBoxList[111].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[111];
-            int native_lcn_no = 0;
+            int lcn = 0;
             // Skipped during deletion or when the selection is unchanged.
             if (!(kanal_siliniyor == 1 || selected_index_prev[111] == RemuxComboBoxList[111].SelectedIndex))
             {
@@ -298,9 +298,9 @@ namespace WindowsFormsApplication1
                     // The removal names the stream being left, taken from the stored previous
                     // index.
                     TS_no = selected_index_prev[111];
-                    if (Lcn_tam_liste[111].Text != "" && !int.TryParse(Lcn_tam_liste[111].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[111].Text != "" && !int.TryParse(Lcn_tam_liste[111].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
@@ -326,8 +326,8 @@ namespace WindowsFormsApplication1
                 }
 
                 TS_no = RemuxComboBoxList[111].SelectedIndex;
-                if (Lcn_tam_liste[111].Text != "" && !int.TryParse(Lcn_tam_liste[111].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                if (Lcn_tam_liste[111].Text != "" && !int.TryParse(Lcn_tam_liste[111].Text, out lcn)) { yayin_araniyor = 0; return; }
+                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -401,7 +401,7 @@ namespace WindowsFormsApplication1
             int alici_no = Trancievers[0].alıcı_no[112];
             int TS_no = RemuxComboBoxList[112].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[112];
-            int native_lcn_no = 0;
+            int lcn = 0;
             // Skipped during deletion or when the selection is unchanged.
             if (!(kanal_siliniyor == 1 || selected_index_prev[112] == RemuxComboBoxList[112].SelectedIndex))
             {
@@ -410,9 +410,9 @@ namespace WindowsFormsApplication1
 
                     // The old stream index is used for the removal command.
                     TS_no = selected_index_prev[112];
-                    if (Lcn_tam_liste[112].Text != "" && !int.TryParse(Lcn_tam_liste[112].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[112].Text != "" && !int.TryParse(Lcn_tam_liste[112].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
@@ -436,8 +436,8 @@ namespace WindowsFormsApplication1
                 }
 
                 TS_no = RemuxComboBoxList[112].SelectedIndex;
-                if (Lcn_tam_liste[112].Text != "" && !int.TryParse(Lcn_tam_liste[112].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                if (Lcn_tam_liste[112].Text != "" && !int.TryParse(Lcn_tam_liste[112].Text, out lcn)) { yayin_araniyor = 0; return; }
+                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -510,7 +510,7 @@ namespace WindowsFormsApplication1
             int alici_no = Trancievers[0].alıcı_no[113];
             int TS_no = RemuxComboBoxList[113].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[113];
-            int native_lcn_no = 0;
+            int lcn = 0;
             // Skipped during deletion or when the selection is unchanged.
             if (!(kanal_siliniyor == 1 || selected_index_prev[113] == RemuxComboBoxList[113].SelectedIndex))
             {
@@ -518,9 +518,9 @@ namespace WindowsFormsApplication1
                 {
 
                     TS_no = selected_index_prev[113];
-                    if (Lcn_tam_liste[113].Text != "" && !int.TryParse(Lcn_tam_liste[113].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[113].Text != "" && !int.TryParse(Lcn_tam_liste[113].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     // Pause before the device is polled after the removal.
@@ -547,8 +547,8 @@ namespace WindowsFormsApplication1
 
                 TS_no = RemuxComboBoxList[113].SelectedIndex;
                 // An empty LCN box sends "000".
-                if (Lcn_tam_liste[113].Text != "" && !int.TryParse(Lcn_tam_liste[113].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                if (Lcn_tam_liste[113].Text != "" && !int.TryParse(Lcn_tam_liste[113].Text, out lcn)) { yayin_araniyor = 0; return; }
+                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -620,7 +620,7 @@ namespace WindowsFormsApplication1
             int alici_no = Trancievers[0].alıcı_no[114];
             int TS_no = RemuxComboBoxList[114].SelectedIndex;
             int kanal_no = Trancievers[0].kanal_no[114];
-            int native_lcn_no = 0;
+            int lcn = 0;
             // Skipped during deletion or when the selection is unchanged.
             if (!(kanal_siliniyor == 1 || selected_index_prev[114] == RemuxComboBoxList[114].SelectedIndex))
             {
@@ -629,9 +629,9 @@ namespace WindowsFormsApplication1
 
                     // The removal uses the previously stored stream index.
                     TS_no = selected_index_prev[114];
-                    if (Lcn_tam_liste[114].Text != "" && !int.TryParse(Lcn_tam_liste[114].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[114].Text != "" && !int.TryParse(Lcn_tam_liste[114].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                    Send("2001SIL " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
@@ -655,8 +655,8 @@ namespace WindowsFormsApplication1
                 }
 
                 TS_no = RemuxComboBoxList[114].SelectedIndex;
-                if (Lcn_tam_liste[114].Text != "" && !int.TryParse(Lcn_tam_liste[114].Text, out native_lcn_no)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + native_lcn_no.ToString("D3"));
+                if (Lcn_tam_liste[114].Text != "" && !int.TryParse(Lcn_tam_liste[114].Text, out lcn)) { yayin_araniyor = 0; return; }
+                Send("2001STC " + alici_no.ToString() + TS_no.ToString() + kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);

@@ -26,18 +26,18 @@ namespace WindowsFormsApplication1
             // handler runs to the end.
             yayin_araniyor = 1;
             //Verici mod no ayarlaniyor
-            int verici_mod = Trancievers[0].alıcı_no[115];
+            int alici_no = Trancievers[0].alıcı_no[115];
             //Tranciver frequency videl typed ayarlaniyor
-            int videal_typed = RemuxComboBoxList[115].SelectedIndex;
+            int remux_no = RemuxComboBoxList[115].SelectedIndex;
             //Tranciver kanalına gönderilecek no ayarlaniyor.
 
-            string kanal_tipi;
+            string alici_sirasi;
             string kanal_sirasi;
 
             // The channel number goes into both messages, padded to five digits.
             int receiver_kanal_no = Trancievers[0].kanal_no[115];
 
-            int lcn_kontrol = 0;
+            int lcn = 0;
 
 
             // Does nothing while kanal_siliniyor is 1 or when the selection has not changed. The
@@ -50,18 +50,18 @@ namespace WindowsFormsApplication1
                 {
                     // The delete has to name the broadcast chosen before, not the new selection,
                     // so the stored previous index is used here.
-                    videal_typed = selected_index_prev[115];
+                    remux_no = selected_index_prev[115];
 
                     // An empty LCN box sends "000". Text that is not a number ends the handler
                     // before anything is sent.
-                    if (Lcn_tam_liste[115].Text != "" && !int.TryParse(Lcn_tam_liste[115].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[115].Text != "" && !int.TryParse(Lcn_tam_liste[115].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    // Message layout: the prefix, then verici_mod and videal_typed with no
+                    // Message layout: the prefix, then alici_no and remux_no with no
                     // padding, then the channel number padded to 5 digits and the LCN to 3.
-                    // Example: verici_mod 2, videal_typed 3, channel 42, LCN 7 gives "2001SIL
+                    // Example: alici_no 2, remux_no 3, channel 42, LCN 7 gives "2001SIL
                     // 2300042007". A value of 10 or more in either unpadded field makes the
                     // message longer and moves the fields after it.
-                    Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                     // The tab is disabled so no other slot can be changed while the device is
                     // busy. It is enabled again only after the ping loop ends.
@@ -96,14 +96,14 @@ namespace WindowsFormsApplication1
 
                 // Switch back to the current selection before building the search message, because
                 // the delete step overwrote this value.
-                videal_typed = RemuxComboBoxList[115].SelectedIndex;
+                remux_no = RemuxComboBoxList[115].SelectedIndex;
 
                 // Read again because the delete step may not have run. Its rules are the same as
                 // for the delete message.
-                if (Lcn_tam_liste[115].Text != "" && !int.TryParse(Lcn_tam_liste[115].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[115].Text != "" && !int.TryParse(Lcn_tam_liste[115].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
-                Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
 
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
@@ -128,7 +128,7 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 //DVB-C Kanalının bulunduğu alıcı ayarlaniyor
-                kanal_tipi = Trancievers[0].receiver_kanal_sirasi[115].Substring(0, 1);
+                alici_sirasi = Trancievers[0].receiver_kanal_sirasi[115].Substring(0, 1);
 
                 //DVB-C Kanalının bulunduğu no ayarlaniyor
                 kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[115].Substring(1, 2);
@@ -137,7 +137,7 @@ namespace WindowsFormsApplication1
                 // (0 to 3) and the next two are the position in that receiver's textbox list.
                 // Example: "107" goes to receiver 1 and highlights Alici2TextboxList[7]. Any other
                 // first digit matches no case, so nothing is counted or highlighted.
-                switch (Convert.ToInt16(kanal_tipi))
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     // The count goes up only on a slot's first assignment (previous index -1).
                     // Replacing a broadcast keeps the count the same, but the label is still
@@ -181,17 +181,17 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             //Verici mod no ayarlaniyor
-            int verici_mod = Trancievers[0].alıcı_no[116];
+            int alici_no = Trancievers[0].alıcı_no[116];
             //Tranciver frequency videl typed ayarlaniyor
-            int videal_typed = RemuxComboBoxList[116].SelectedIndex;
+            int remux_no = RemuxComboBoxList[116].SelectedIndex;
             //Tranciver kanalına gönderilecek no ayarlaniyor.
 
-            string kanal_tipi;
+            string alici_sirasi;
             string kanal_sirasi;
 
             int receiver_kanal_no = Trancievers[0].kanal_no[116];
 
-            int lcn_kontrol = 0;
+            int lcn = 0;
 
 
             if (kanal_siliniyor != 1 && selected_index_prev[116] != RemuxComboBoxList[116].SelectedIndex)
@@ -199,11 +199,11 @@ namespace WindowsFormsApplication1
                 //Seçilmis olan kanalı siliyor
                 if (selected_index_prev[116] != -1)
                 {
-                    videal_typed = selected_index_prev[116];
+                    remux_no = selected_index_prev[116];
 
-                    if (Lcn_tam_liste[116].Text != "" && !int.TryParse(Lcn_tam_liste[116].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[116].Text != "" && !int.TryParse(Lcn_tam_liste[116].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -225,13 +225,13 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                videal_typed = RemuxComboBoxList[116].SelectedIndex;
+                remux_no = RemuxComboBoxList[116].SelectedIndex;
 
 
-                if (Lcn_tam_liste[116].Text != "" && !int.TryParse(Lcn_tam_liste[116].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[116].Text != "" && !int.TryParse(Lcn_tam_liste[116].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
-                Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -252,12 +252,12 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 //DVB-C Kanalının bulunduğu alıcı ayarlaniyor
-                kanal_tipi = Trancievers[0].receiver_kanal_sirasi[116].Substring(0, 1);
+                alici_sirasi = Trancievers[0].receiver_kanal_sirasi[116].Substring(0, 1);
 
                 //DVB-C Kanalının bulunduğu no ayarlaniyor
                 kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[116].Substring(1, 2);
 
-                switch (Convert.ToInt16(kanal_tipi))
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0: if (selected_index_prev[116] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -294,17 +294,17 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             //Verici mod no ayarlaniyor
-            int verici_mod = Trancievers[0].alıcı_no[117];
+            int alici_no = Trancievers[0].alıcı_no[117];
             //Tranciver frequency videl typed ayarlaniyor
-            int videal_typed = RemuxComboBoxList[117].SelectedIndex;
+            int remux_no = RemuxComboBoxList[117].SelectedIndex;
             //Tranciver kanalına gönderilecek no ayarlaniyor.
 
-            string kanal_tipi;
+            string alici_sirasi;
             string kanal_sirasi;
 
             int receiver_kanal_no = Trancievers[0].kanal_no[117];
 
-            int lcn_kontrol = 0;
+            int lcn = 0;
 
 
             if (kanal_siliniyor != 1 && selected_index_prev[117] != RemuxComboBoxList[117].SelectedIndex)
@@ -312,11 +312,11 @@ namespace WindowsFormsApplication1
                 //Seçilmis olan kanalı siliyor
                 if (selected_index_prev[117] != -1)
                 {
-                    videal_typed = selected_index_prev[117];
+                    remux_no = selected_index_prev[117];
 
-                    if (Lcn_tam_liste[117].Text != "" && !int.TryParse(Lcn_tam_liste[117].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[117].Text != "" && !int.TryParse(Lcn_tam_liste[117].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -338,12 +338,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                videal_typed = RemuxComboBoxList[117].SelectedIndex;
+                remux_no = RemuxComboBoxList[117].SelectedIndex;
 
-                if (Lcn_tam_liste[117].Text != "" && !int.TryParse(Lcn_tam_liste[117].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[117].Text != "" && !int.TryParse(Lcn_tam_liste[117].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
-                Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -364,12 +364,12 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 //DVB-C Kanalının bulunduğu alıcı ayarlaniyor
-                kanal_tipi = Trancievers[0].receiver_kanal_sirasi[117].Substring(0, 1);
+                alici_sirasi = Trancievers[0].receiver_kanal_sirasi[117].Substring(0, 1);
 
                 //DVB-C Kanalının bulunduğu no ayarlaniyor
                 kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[117].Substring(1, 2);
 
-                switch (Convert.ToInt16(kanal_tipi))
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0: if (selected_index_prev[117] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -406,17 +406,17 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             //Verici mod no ayarlaniyor
-            int verici_mod = Trancievers[0].alıcı_no[118];
+            int alici_no = Trancievers[0].alıcı_no[118];
             //Tranciver frequency videl typed ayarlaniyor
-            int videal_typed = RemuxComboBoxList[118].SelectedIndex;
+            int remux_no = RemuxComboBoxList[118].SelectedIndex;
             //Tranciver kanalına gönderilecek no ayarlaniyor.
 
-            string kanal_tipi;
+            string alici_sirasi;
             string kanal_sirasi;
 
             int receiver_kanal_no = Trancievers[0].kanal_no[118];
 
-            int lcn_kontrol = 0;
+            int lcn = 0;
 
 
             if (kanal_siliniyor != 1 && selected_index_prev[118] != RemuxComboBoxList[118].SelectedIndex)
@@ -424,11 +424,11 @@ namespace WindowsFormsApplication1
                 //Seçilmis olan kanalı siliyor
                 if (selected_index_prev[118] != -1)
                 {
-                    videal_typed = selected_index_prev[118];
+                    remux_no = selected_index_prev[118];
 
-                    if (Lcn_tam_liste[118].Text != "" && !int.TryParse(Lcn_tam_liste[118].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[118].Text != "" && !int.TryParse(Lcn_tam_liste[118].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -450,12 +450,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                videal_typed = RemuxComboBoxList[118].SelectedIndex;
+                remux_no = RemuxComboBoxList[118].SelectedIndex;
 
-                if (Lcn_tam_liste[118].Text != "" && !int.TryParse(Lcn_tam_liste[118].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[118].Text != "" && !int.TryParse(Lcn_tam_liste[118].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
-                Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -476,12 +476,12 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 //DVB-C Kanalının bulunduğu alıcı ayarlaniyor
-                kanal_tipi = Trancievers[0].receiver_kanal_sirasi[118].Substring(0, 1);
+                alici_sirasi = Trancievers[0].receiver_kanal_sirasi[118].Substring(0, 1);
 
                 //DVB-C Kanalının bulunduğu no ayarlaniyor
                 kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[118].Substring(1, 2);
 
-                switch (Convert.ToInt16(kanal_tipi))
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0: if (selected_index_prev[118] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -518,17 +518,17 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             //Verici mod no ayarlaniyor
-            int verici_mod = Trancievers[0].alıcı_no[119];
+            int alici_no = Trancievers[0].alıcı_no[119];
             //Tranciver frequency videl typed ayarlaniyor
-            int videal_typed = RemuxComboBoxList[119].SelectedIndex;
+            int remux_no = RemuxComboBoxList[119].SelectedIndex;
             //Tranciver kanalına gönderilecek no ayarlaniyor.
 
-            string kanal_tipi;
+            string alici_sirasi;
             string kanal_sirasi;
 
             int receiver_kanal_no = Trancievers[0].kanal_no[119];
 
-            int lcn_kontrol = 0;
+            int lcn = 0;
 
 
             if (kanal_siliniyor != 1 && selected_index_prev[119] != RemuxComboBoxList[119].SelectedIndex)
@@ -536,11 +536,11 @@ namespace WindowsFormsApplication1
                 //Seçilmis olan kanalı siliyor
                 if (selected_index_prev[119] != -1)
                 {
-                    videal_typed = selected_index_prev[119];
+                    remux_no = selected_index_prev[119];
 
-                    if (Lcn_tam_liste[119].Text != "" && !int.TryParse(Lcn_tam_liste[119].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[119].Text != "" && !int.TryParse(Lcn_tam_liste[119].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -562,12 +562,12 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                videal_typed = RemuxComboBoxList[119].SelectedIndex;
+                remux_no = RemuxComboBoxList[119].SelectedIndex;
 
-                if (Lcn_tam_liste[119].Text != "" && !int.TryParse(Lcn_tam_liste[119].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[119].Text != "" && !int.TryParse(Lcn_tam_liste[119].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
-                Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -588,12 +588,12 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 //DVB-C Kanalının bulunduğu alıcı ayarlaniyor
-                kanal_tipi = Trancievers[0].receiver_kanal_sirasi[119].Substring(0, 1);
+                alici_sirasi = Trancievers[0].receiver_kanal_sirasi[119].Substring(0, 1);
 
                 //DVB-C Kanalının bulunduğu no ayarlaniyor
                 kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[119].Substring(1, 2);
 
-                switch (Convert.ToInt16(kanal_tipi))
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0: if (selected_index_prev[119] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
@@ -628,17 +628,17 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             //Verici mod no ayarlaniyor
-            int verici_mod = Trancievers[0].alıcı_no[120];
+            int alici_no = Trancievers[0].alıcı_no[120];
             //Tranciver frequency videl typed ayarlaniyor
-            int videal_typed = RemuxComboBoxList[120].SelectedIndex;
+            int remux_no = RemuxComboBoxList[120].SelectedIndex;
             //Tranciver kanalına gönderilecek no ayarlaniyor.
 
-            string kanal_tipi;
+            string alici_sirasi;
             string kanal_sirasi;
 
             int receiver_kanal_no = Trancievers[0].kanal_no[120];
 
-            int lcn_kontrol = 0;
+            int lcn = 0;
 
 
             if (kanal_siliniyor != 1 && selected_index_prev[120] != RemuxComboBoxList[120].SelectedIndex)
@@ -646,11 +646,11 @@ namespace WindowsFormsApplication1
                 //Seçilmis olan kanalı siliyor
                 if (selected_index_prev[120] != -1)
                 {
-                    videal_typed = selected_index_prev[120];
+                    remux_no = selected_index_prev[120];
 
-                    if (Lcn_tam_liste[120].Text != "" && !int.TryParse(Lcn_tam_liste[120].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                    if (Lcn_tam_liste[120].Text != "" && !int.TryParse(Lcn_tam_liste[120].Text, out lcn)) { yayin_araniyor = 0; return; }
 
-                    Send("2001SIL " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                    Send("2001SIL " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                     tabPage2.Enabled = false;
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500);
@@ -672,13 +672,13 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.Default;
                 }
 
-                videal_typed = RemuxComboBoxList[120].SelectedIndex;
+                remux_no = RemuxComboBoxList[120].SelectedIndex;
 
 
-                if (Lcn_tam_liste[120].Text != "" && !int.TryParse(Lcn_tam_liste[120].Text, out lcn_kontrol)) { yayin_araniyor = 0; return; }
+                if (Lcn_tam_liste[120].Text != "" && !int.TryParse(Lcn_tam_liste[120].Text, out lcn)) { yayin_araniyor = 0; return; }
 
                 //Yeni yayini arıyor
-                Send("2001STC " + verici_mod + videal_typed + receiver_kanal_no.ToString("D5") + lcn_kontrol.ToString("D3"));
+                Send("2001STC " + alici_no + remux_no + receiver_kanal_no.ToString("D5") + lcn.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
@@ -699,12 +699,12 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
                 //DVB-C Kanalının bulunduğu alıcı ayarlaniyor
-                kanal_tipi = Trancievers[0].receiver_kanal_sirasi[120].Substring(0, 1);
+                alici_sirasi = Trancievers[0].receiver_kanal_sirasi[120].Substring(0, 1);
 
                 //DVB-C Kanalının bulunduğu no ayarlaniyor
                 kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[120].Substring(1, 2);
 
-                switch (Convert.ToInt16(kanal_tipi))
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0: if (selected_index_prev[120] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();

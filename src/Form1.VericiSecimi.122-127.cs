@@ -31,7 +31,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = this.Trancievers[0].alıcı_no[121];
-            int mum_sirasi = RemuxComboBoxList[121].SelectedIndex;
+            int remux_no = RemuxComboBoxList[121].SelectedIndex;
             int kanal_no = this.Trancievers[0].kanal_no[121];
             int lcn_no = 0;
             if (kanal_siliniyor != 1)
@@ -40,11 +40,11 @@ namespace WindowsFormsApplication1
                 {
                     if (selected_index_prev[121] != -1)
                     {
-                        mum_sirasi = selected_index_prev[121];
+                        remux_no = selected_index_prev[121];
                         if (Lcn_tam_liste[121].Text != "")
                             if (!int.TryParse(Lcn_tam_liste[121].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
 
                         Cursor.Current = Cursors.WaitCursor;
@@ -74,11 +74,11 @@ namespace WindowsFormsApplication1
 
 
 
-                    mum_sirasi = RemuxComboBoxList[121].SelectedIndex;
+                    remux_no = RemuxComboBoxList[121].SelectedIndex;
                     if (Lcn_tam_liste[121].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[121].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -104,7 +104,7 @@ namespace WindowsFormsApplication1
 
 
                     string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[121].Substring(0, 1);
-                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[121].Substring(1, 2);
+                    string alicidaki_kanal_sirasi = this.Trancievers[0].receiver_kanal_sirasi[121].Substring(1, 2);
 
                     switch (System.Convert.ToInt16(receiver_no))
                     {
@@ -113,7 +113,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 1:
@@ -121,7 +121,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 2:
@@ -129,7 +129,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 3:
@@ -137,7 +137,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -151,7 +151,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alici_no = this.Trancievers[0].alıcı_no[122];
-            int mum_sirasi = RemuxComboBoxList[122].SelectedIndex;
+            int remux_no = RemuxComboBoxList[122].SelectedIndex;
             int kanal_no = this.Trancievers[0].kanal_no[122];
             int lcn_no = 0;
             if (kanal_siliniyor != 1)
@@ -160,11 +160,11 @@ namespace WindowsFormsApplication1
                 {
                     if (selected_index_prev[122] != -1)
                     {
-                        mum_sirasi = selected_index_prev[122];
+                        remux_no = selected_index_prev[122];
                         if (Lcn_tam_liste[122].Text != "")
                             if (!int.TryParse(Lcn_tam_liste[122].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
 
                         Cursor.Current = Cursors.WaitCursor;
@@ -190,11 +190,11 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
 
-                    mum_sirasi = RemuxComboBoxList[122].SelectedIndex;
+                    remux_no = RemuxComboBoxList[122].SelectedIndex;
                     if (Lcn_tam_liste[122].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[122].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -221,7 +221,7 @@ namespace WindowsFormsApplication1
 
 
                     string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[122].Substring(0, 1);
-                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[122].Substring(1, 2);
+                    string alicidaki_kanal_sirasi = this.Trancievers[0].receiver_kanal_sirasi[122].Substring(1, 2);
 
                     switch (System.Convert.ToInt16(receiver_no))
                     {
@@ -230,7 +230,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 1:
@@ -238,7 +238,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 2:
@@ -246,7 +246,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 3:
@@ -254,7 +254,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -268,7 +268,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
 
             int alici_no = this.Trancievers[0].alıcı_no[123];
-            int mum_sirasi = RemuxComboBoxList[123].SelectedIndex;
+            int remux_no = RemuxComboBoxList[123].SelectedIndex;
             int kanal_no = this.Trancievers[0].kanal_no[123];
             int lcn_no = 0;
             if (kanal_siliniyor != 1)
@@ -277,11 +277,11 @@ namespace WindowsFormsApplication1
                 {
                     if (selected_index_prev[123] != -1)
                     {
-                        mum_sirasi = selected_index_prev[123];
+                        remux_no = selected_index_prev[123];
                         if (Lcn_tam_liste[123].Text != "")
                             if (!int.TryParse(Lcn_tam_liste[123].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
 
                         Cursor.Current = Cursors.WaitCursor;
@@ -307,11 +307,11 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
 
-                    mum_sirasi = RemuxComboBoxList[123].SelectedIndex;
+                    remux_no = RemuxComboBoxList[123].SelectedIndex;
                     if (Lcn_tam_liste[123].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[123].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -338,7 +338,7 @@ namespace WindowsFormsApplication1
 
 
                     string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[123].Substring(0, 1);
-                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[123].Substring(1, 2);
+                    string alicidaki_kanal_sirasi = this.Trancievers[0].receiver_kanal_sirasi[123].Substring(1, 2);
 
                     switch (System.Convert.ToInt16(receiver_no))
                     {
@@ -347,7 +347,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 1:
@@ -355,7 +355,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 2:
@@ -363,7 +363,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 3:
@@ -371,7 +371,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -384,7 +384,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = this.Trancievers[0].alıcı_no[124];
-            int mum_sirasi = RemuxComboBoxList[124].SelectedIndex;
+            int remux_no = RemuxComboBoxList[124].SelectedIndex;
             int kanal_no = this.Trancievers[0].kanal_no[124];
             int lcn_no = 0;
             if (kanal_siliniyor != 1)
@@ -393,11 +393,11 @@ namespace WindowsFormsApplication1
                 {
                     if (selected_index_prev[124] != -1)
                     {
-                        mum_sirasi = selected_index_prev[124];
+                        remux_no = selected_index_prev[124];
                         if (Lcn_tam_liste[124].Text != "")
                             if (!int.TryParse(Lcn_tam_liste[124].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
 
                         Cursor.Current = Cursors.WaitCursor;
@@ -423,11 +423,11 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
 
-                    mum_sirasi = RemuxComboBoxList[124].SelectedIndex;
+                    remux_no = RemuxComboBoxList[124].SelectedIndex;
                     if (Lcn_tam_liste[124].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[124].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -454,7 +454,7 @@ namespace WindowsFormsApplication1
 
 
                     string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[124].Substring(0, 1);
-                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[124].Substring(1, 2);
+                    string alicidaki_kanal_sirasi = this.Trancievers[0].receiver_kanal_sirasi[124].Substring(1, 2);
 
                     switch (System.Convert.ToInt16(receiver_no))
                     {
@@ -463,7 +463,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 1:
@@ -471,7 +471,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 2:
@@ -479,7 +479,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
 
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 3:
@@ -487,7 +487,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -500,7 +500,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = this.Trancievers[0].alıcı_no[125];
-            int mum_sirasi = RemuxComboBoxList[125].SelectedIndex;
+            int remux_no = RemuxComboBoxList[125].SelectedIndex;
             int kanal_no = this.Trancievers[0].kanal_no[125];
             int lcn_no = 0;
             if (kanal_siliniyor != 1)
@@ -509,11 +509,11 @@ namespace WindowsFormsApplication1
                 {
                     if (selected_index_prev[125] != -1)
                     {
-                        mum_sirasi = selected_index_prev[125];
+                        remux_no = selected_index_prev[125];
                         if (Lcn_tam_liste[125].Text != "")
                             if (!int.TryParse(Lcn_tam_liste[125].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
 
                         Cursor.Current = Cursors.WaitCursor;
@@ -539,11 +539,11 @@ namespace WindowsFormsApplication1
                         Cursor.Current = Cursors.Default;
                     }
 
-                    mum_sirasi = RemuxComboBoxList[125].SelectedIndex;
+                    remux_no = RemuxComboBoxList[125].SelectedIndex;
                     if (Lcn_tam_liste[125].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[125].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -570,7 +570,7 @@ namespace WindowsFormsApplication1
 
 
                     string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[125].Substring(0, 1);
-                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[125].Substring(1, 2);
+                    string alicidaki_kanal_sirasi = this.Trancievers[0].receiver_kanal_sirasi[125].Substring(1, 2);
 
                     switch (System.Convert.ToInt16(receiver_no))
                     {
@@ -579,21 +579,21 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 1:
                             if (selected_index_prev[125] == -1)
                                 modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 2:
                             if (selected_index_prev[125] == -1)
                                 modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 3:
@@ -601,7 +601,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
 
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }
@@ -614,7 +614,7 @@ namespace WindowsFormsApplication1
         {
             yayin_araniyor = 1;
             int alici_no = this.Trancievers[0].alıcı_no[126];
-            int mum_sirasi = RemuxComboBoxList[126].SelectedIndex;
+            int remux_no = RemuxComboBoxList[126].SelectedIndex;
             int kanal_no = this.Trancievers[0].kanal_no[126];
             int lcn_no = 0;
 
@@ -624,11 +624,11 @@ namespace WindowsFormsApplication1
                 {
                     if (selected_index_prev[126] != -1)
                     {
-                        mum_sirasi = selected_index_prev[126];
+                        remux_no = selected_index_prev[126];
                         if (Lcn_tam_liste[126].Text != "")
                             if (!int.TryParse(Lcn_tam_liste[126].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                        Send("2001SIL " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                        Send("2001SIL " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                         tabPage2.Enabled = false;
 
                         Cursor.Current = Cursors.WaitCursor;
@@ -654,11 +654,11 @@ namespace WindowsFormsApplication1
                     }
 
 
-                    mum_sirasi = RemuxComboBoxList[126].SelectedIndex;
+                    remux_no = RemuxComboBoxList[126].SelectedIndex;
                     if (Lcn_tam_liste[126].Text != "")
                         if (!int.TryParse(Lcn_tam_liste[126].Text, out lcn_no)) { yayin_araniyor = 0; return; }
 
-                    Send("2001STC " + alici_no + mum_sirasi + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
+                    Send("2001STC " + alici_no + remux_no + kanal_no.ToString("D5") + lcn_no.ToString("D3"));
                     tabPage2.Enabled = false;
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -684,7 +684,7 @@ namespace WindowsFormsApplication1
 
 
                     string receiver_no = this.Trancievers[0].receiver_kanal_sirasi[126].Substring(0, 1);
-                    string kanal_no2 = this.Trancievers[0].receiver_kanal_sirasi[126].Substring(1, 2);
+                    string alicidaki_kanal_sirasi = this.Trancievers[0].receiver_kanal_sirasi[126].Substring(1, 2);
 
                     switch (System.Convert.ToInt16(receiver_no))
                     {
@@ -693,7 +693,7 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici1 = modulatordeki_yayin_sayisi_alici1 + 1;
 
                             Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1.ToString();
-                            Alici1TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici1TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 1:
@@ -701,21 +701,21 @@ namespace WindowsFormsApplication1
                                 modulatordeki_yayin_sayisi_alici2 = modulatordeki_yayin_sayisi_alici2 + 1;
 
                             Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2.ToString();
-                            Alici2TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici2TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 2:
                             if (selected_index_prev[126] == -1)
                                 modulatordeki_yayin_sayisi_alici3 = modulatordeki_yayin_sayisi_alici3 + 1;
                             Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3.ToString();
-                            Alici3TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici3TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
 
                         case 3:
                             if (selected_index_prev[126] == -1)
                                 modulatordeki_yayin_sayisi_alici4 = modulatordeki_yayin_sayisi_alici4 + 1;
                             Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4.ToString();
-                            Alici4TextboxList[(int)System.Convert.ToInt16(kanal_no2)].BackColor = System.Drawing.Color.SpringGreen;
+                            Alici4TextboxList[(int)System.Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = System.Drawing.Color.SpringGreen;
                             break;
                     }
                 }

@@ -23,11 +23,11 @@ namespace WindowsFormsApplication1
         {    
                  
             yayin_araniyor = 1;
-            string lcn;
-            string kanal_no;
+            string alici_sirasi;
+            string alicidaki_kanal_sirasi;
             int selected_index = RemuxComboBoxList[127].SelectedIndex;
             int alici_no = Trancievers[0].alıcı_no[127];
-            int kna_no = Trancievers[0].kanal_no[127];
+            int kanal_no = Trancievers[0].kanal_no[127];
             int lcn_tam_no = 0;
 
 
@@ -52,7 +52,7 @@ namespace WindowsFormsApplication1
                     // gets 5 digits and the LCN 3. For example, receiver 2, modulator 4, channel
                     // 345 and LCN 7 give "2001SIL 2400345007". A modulator index of 10 or more
                     // adds a digit.
-                    Send("2001SIL " + alici_no + selected_index + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
+                    Send("2001SIL " + alici_no + selected_index + "" + kanal_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                     // The tab stays disabled while the device applies the change, so no second
                     // command can be sent meanwhile.
                     tabPage2.Enabled = false;
@@ -81,7 +81,7 @@ namespace WindowsFormsApplication1
                 // SIL command.
                 selected_index = RemuxComboBoxList[127].SelectedIndex;
                 if (Lcn_tam_liste[127].Text != "" && !int.TryParse(Lcn_tam_liste[127].Text, out lcn_tam_no)) { yayin_araniyor = 0; return; }
-                Send("2001STC " + alici_no + selected_index + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
+                Send("2001STC " + alici_no + selected_index + "" + kanal_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
@@ -104,9 +104,9 @@ namespace WindowsFormsApplication1
                 // receiver_kanal_sirasi holds the receiver digit (0–3) followed by two digits
                 // giving the row in that receiver's list. For example, "213" means the fourth
                 // receiver list at row 13.
-                lcn = Trancievers[0].receiver_kanal_sirasi[127].Substring(0, 1);
-                kanal_no = Trancievers[0].receiver_kanal_sirasi[127].Substring(1, 2);
-                switch (Convert.ToInt16(lcn))
+                alici_sirasi = Trancievers[0].receiver_kanal_sirasi[127].Substring(0, 1);
+                alicidaki_kanal_sirasi = Trancievers[0].receiver_kanal_sirasi[127].Substring(1, 2);
+                switch (Convert.ToInt16(alici_sirasi))
                 {
                     case 0:
                         // The on-modulator count grows only on a first assignment. Moving a
@@ -114,22 +114,22 @@ namespace WindowsFormsApplication1
                         if (selected_index_prev[127] == -1) modulatordeki_yayin_sayisi_alici1++;
                         Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
                         // Green marks a channel in the receiver list as placed on a modulator.
-                        Alici1TextboxList[Convert.ToInt16(kanal_no)].BackColor = Color.SpringGreen;
+                        Alici1TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 1:
                         if (selected_index_prev[127] == -1) modulatordeki_yayin_sayisi_alici2++;
                         Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[Convert.ToInt16(kanal_no)].BackColor = Color.SpringGreen;
+                        Alici2TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 2:
                         if (selected_index_prev[127] == -1) modulatordeki_yayin_sayisi_alici3++;
                         Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[Convert.ToInt16(kanal_no)].BackColor = Color.SpringGreen;
+                        Alici3TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                     case 3:
                         if (selected_index_prev[127] == -1) modulatordeki_yayin_sayisi_alici4++;
                         Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[Convert.ToInt16(kanal_no)].BackColor = Color.SpringGreen;
+                        Alici4TextboxList[Convert.ToInt16(alicidaki_kanal_sirasi)].BackColor = Color.SpringGreen;
                         break;
                 }
             }
@@ -149,14 +149,14 @@ namespace WindowsFormsApplication1
          
 
             yayin_araniyor = 1;
-            string lcn;
-            string kanal_no;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
             int alici_no=Trancievers[0].alıcı_no[0];
             int rmx_no = RemuxComboBoxList[0].SelectedIndex;
-            int kna_no = Trancievers[0].kanal_no[0];
+            int kanal_no = Trancievers[0].kanal_no[0];
 
-            lcn = Trancievers[0].receiver_kanal_sirasi[0].Substring(0, 1);
-            kanal_no =Trancievers[0].receiver_kanal_sirasi[0].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[0].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni =Trancievers[0].receiver_kanal_sirasi[0].Substring(1, 2);
 
             // Set before any SelectedIndex is changed below, so the change handlers send no
             // commands during the shift.
@@ -166,7 +166,7 @@ namespace WindowsFormsApplication1
                 
                      // SIL is sent only if the slot was on a modulator. A channel that was only
                      // selected needs no device command.
-                     if  (RemuxComboBoxList[0].SelectedIndex!=-1) Send("2001SIL " +  alici_no + rmx_no + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
+                     if  (RemuxComboBoxList[0].SelectedIndex!=-1) Send("2001SIL " +  alici_no + rmx_no + "" + kanal_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                 
                     tabPage2.Enabled = false;
 
@@ -210,15 +210,15 @@ namespace WindowsFormsApplication1
                     RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
                     
                
-                    int lcn_no = Convert.ToInt16(lcn);
-                     int kanal_no_1 = Convert.ToInt16(kanal_no);
+                    int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+                     int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
                      // Clears the selected mark in the receiver's list so the channel can be
                      // picked again.
-                     Receivers[lcn_no].secildimi[kanal_no_1] = 0;
+                     Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
                      // The selected count always drops by one. The on-modulator count drops only
                      // if the slot had a modulator (rmx_no not -1), which mirrors the increment in
                      // the change handler.
-                     switch (lcn_no)
+                     switch (alici_sirasi)
                      {
                          case 0:
                              secilen_yayin_sayisi_alici1--;
@@ -229,7 +229,7 @@ namespace WindowsFormsApplication1
 
                              // White clears the green highlight set when the channel was placed on
                              // a modulator.
-                             Alici1TextboxList[kanal_no_1].BackColor = Color.White;
+                             Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                              break;
                          case 1:
                              secilen_yayin_sayisi_alici2--;
@@ -237,7 +237,7 @@ namespace WindowsFormsApplication1
                                
                                 Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                              if (rmx_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                                  Alici2TextboxList[kanal_no_1].BackColor = Color.White;
+                                  Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                              break;
                          case 2:
                              secilen_yayin_sayisi_alici3--;
@@ -245,7 +245,7 @@ namespace WindowsFormsApplication1
                                
                                 Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                              if (rmx_no != -1)  Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                                Alici3TextboxList[kanal_no_1].BackColor = Color.White;
+                                Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                              break;
                          case 3:
                              secilen_yayin_sayisi_alici4--;
@@ -253,7 +253,7 @@ namespace WindowsFormsApplication1
                                
                                 Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                              if (rmx_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                                Alici4TextboxList[kanal_no_1].BackColor = Color.White;
+                                Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                              break;
                      }
 
@@ -294,16 +294,16 @@ namespace WindowsFormsApplication1
         {
          
             yayin_araniyor = 1;
-            string lcn;
-            string kanal_no;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
             int alici_no = Trancievers[0].alıcı_no[1];
             int rmx_no = RemuxComboBoxList[1].SelectedIndex;
-            int kna_no = Trancievers[0].kanal_no[1];
+            int kanal_no = Trancievers[0].kanal_no[1];
 
 
 
-            lcn = Trancievers[0].receiver_kanal_sirasi[1].Substring(0, 1);
-            kanal_no = Trancievers[0].receiver_kanal_sirasi[1].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[1].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[1].Substring(1, 2);
             int lcn_tam_no = 0;
             if (Lcn_tam_liste[1].Text != "" && !int.TryParse(Lcn_tam_liste[1].Text, out lcn_tam_no)) { yayin_araniyor = 0; return; }
             kanal_siliniyor = 1;
@@ -311,7 +311,7 @@ namespace WindowsFormsApplication1
 
                 // The command is built the same way as in the other handlers, from values read
                 // before the shift.
-                if (RemuxComboBoxList[1].SelectedIndex != -1) Send("2001SIL " + alici_no + rmx_no + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
+                if (RemuxComboBoxList[1].SelectedIndex != -1) Send("2001SIL " + alici_no + rmx_no + "" + kanal_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                 
                 tabPage2.Enabled = false;
 
@@ -343,10 +343,10 @@ namespace WindowsFormsApplication1
                 RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-                int lcn_no = Convert.ToInt16(lcn);
-                int kanal_no_1 = Convert.ToInt16(kanal_no);
-                Receivers[lcn_no].secildimi[kanal_no_1] = 0;
-                switch (lcn_no)
+                int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+                int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+                Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+                switch (alici_sirasi)
                 {
                     case 0:
                         secilen_yayin_sayisi_alici1--;
@@ -355,7 +355,7 @@ namespace WindowsFormsApplication1
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                         if (rmx_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 1:
                         secilen_yayin_sayisi_alici2--;
@@ -363,7 +363,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                         if (rmx_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 2:
                         secilen_yayin_sayisi_alici3--;
@@ -371,7 +371,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                         if (rmx_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 3:
                         secilen_yayin_sayisi_alici4--;
@@ -379,7 +379,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                         if (rmx_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                 }
 
@@ -412,22 +412,22 @@ namespace WindowsFormsApplication1
         {
           
             yayin_araniyor = 1;
-            string lcn;
-            string kanal_no;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
             int alici_no = Trancievers[0].alıcı_no[2];
             int rmx_no = RemuxComboBoxList[2].SelectedIndex;
-            int kna_no = Trancievers[0].kanal_no[2];
+            int kanal_no = Trancievers[0].kanal_no[2];
             int lcn_tam_no = 0;
 
 
-            lcn = Trancievers[0].receiver_kanal_sirasi[2].Substring(0, 1);
-            kanal_no = Trancievers[0].receiver_kanal_sirasi[2].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[2].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[2].Substring(1, 2);
 
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[2].Text != "" && !int.TryParse(Lcn_tam_liste[2].Text, out lcn_tam_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
 
-                if (RemuxComboBoxList[2].SelectedIndex != -1) Send("2001SIL " +  alici_no + rmx_no + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
+                if (RemuxComboBoxList[2].SelectedIndex != -1) Send("2001SIL " +  alici_no + rmx_no + "" + kanal_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                 
                 tabPage2.Enabled = false;
 
@@ -459,10 +459,10 @@ namespace WindowsFormsApplication1
                 RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-                int lcn_no = Convert.ToInt16(lcn);
-                int kanal_no_1 = Convert.ToInt16(kanal_no);
-                Receivers[lcn_no].secildimi[kanal_no_1] = 0;
-                switch (lcn_no)
+                int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+                int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+                Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+                switch (alici_sirasi)
                 {
                     case 0:
                         secilen_yayin_sayisi_alici1--;
@@ -471,7 +471,7 @@ namespace WindowsFormsApplication1
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                         if (rmx_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 1:
                         secilen_yayin_sayisi_alici2--;
@@ -479,7 +479,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                         if (rmx_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 2:
                         secilen_yayin_sayisi_alici3--;
@@ -487,7 +487,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                         if (rmx_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 3:
                         secilen_yayin_sayisi_alici4--;
@@ -495,7 +495,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                         if (rmx_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                 }
 
@@ -527,21 +527,21 @@ namespace WindowsFormsApplication1
         private void buttonKanalSil4_Click_1(object sender, EventArgs e)
         {
             yayin_araniyor = 1;
-            string lcn;
-            string kanal_no;
+            string alici_sirasi_metni;
+            string alicidaki_kanal_sirasi_metni;
             int alici_no = Trancievers[0].alıcı_no[3];
             int rmx_no = RemuxComboBoxList[3].SelectedIndex;
-            int kna_no = Trancievers[0].kanal_no[3];
+            int kanal_no = Trancievers[0].kanal_no[3];
             int lcn_tam_no = 0;
 
 
-            lcn = Trancievers[0].receiver_kanal_sirasi[3].Substring(0, 1);
-            kanal_no = Trancievers[0].receiver_kanal_sirasi[3].Substring(1, 2);
+            alici_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[3].Substring(0, 1);
+            alicidaki_kanal_sirasi_metni = Trancievers[0].receiver_kanal_sirasi[3].Substring(1, 2);
             
             kanal_siliniyor = 1;
 
             if (Lcn_tam_liste[3].Text != "" && !int.TryParse(Lcn_tam_liste[3].Text, out lcn_tam_no)) { kanal_siliniyor = 0; yayin_araniyor = 0; return; }
-                if (RemuxComboBoxList[3].SelectedIndex != -1) Send("2001SIL " + alici_no + rmx_no + "" + kna_no.ToString("D5") + lcn_tam_no.ToString("D3"));
+                if (RemuxComboBoxList[3].SelectedIndex != -1) Send("2001SIL " + alici_no + rmx_no + "" + kanal_no.ToString("D5") + lcn_tam_no.ToString("D3"));
                 
                 tabPage2.Enabled = false;
 
@@ -573,10 +573,10 @@ namespace WindowsFormsApplication1
                 RemuxComboBoxList[vericilere_aktarılma_sirasi].SelectedIndex = -1;
 
 
-                int lcn_no = Convert.ToInt16(lcn);
-                int kanal_no_1 = Convert.ToInt16(kanal_no);
-                Receivers[lcn_no].secildimi[kanal_no_1] = 0;
-                switch (lcn_no)
+                int alici_sirasi = Convert.ToInt16(alici_sirasi_metni);
+                int alicidaki_kanal_sirasi = Convert.ToInt16(alicidaki_kanal_sirasi_metni);
+                Receivers[alici_sirasi].secildimi[alicidaki_kanal_sirasi] = 0;
+                switch (alici_sirasi)
                 {
                     case 0:
                         secilen_yayin_sayisi_alici1--;
@@ -585,7 +585,7 @@ namespace WindowsFormsApplication1
                         Secilen_Yayin_say1.Text = "Seçilen                : " + secilen_yayin_sayisi_alici1;
                         if (rmx_no != -1) Ver_Yayin_say1.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici1;
 
-                        Alici1TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici1TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 1:
                         secilen_yayin_sayisi_alici2--;
@@ -593,7 +593,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say2.Text = "Seçilen                : " + secilen_yayin_sayisi_alici2;
                         if (rmx_no != -1) Ver_Yayin_say2.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici2;
-                        Alici2TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici2TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 2:
                         secilen_yayin_sayisi_alici3--;
@@ -601,7 +601,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say3.Text = "Seçilen                : " + secilen_yayin_sayisi_alici3;
                         if (rmx_no != -1) Ver_Yayin_say3.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici3;
-                        Alici3TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici3TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                     case 3:
                         secilen_yayin_sayisi_alici4--;
@@ -609,7 +609,7 @@ namespace WindowsFormsApplication1
 
                         Secilen_Yayin_say4.Text = "Seçilen                : " + secilen_yayin_sayisi_alici4;
                         if (rmx_no != -1) Ver_Yayin_say4.Text = "Modülatörlerdeki   : " + modulatordeki_yayin_sayisi_alici4;
-                        Alici4TextboxList[kanal_no_1].BackColor = Color.White;
+                        Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                         break;
                 }
 
