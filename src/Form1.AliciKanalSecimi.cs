@@ -16,10 +16,10 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void textBox_alici3_MouseClick(object sender, MouseEventArgs e)
         {
-            int sinyal_var_mi = 0;
+            int listede_var_mi = 0;
             // Position of the matching entry in Trancievers[0]. It stays 0 unless the search below
             // finds the channel.
-            int secililen_bılgısayar_sıra = 0;
+            int cikis_satiri = 0;
             TextBox name = sender as TextBox;
             // Index of the clicked box. It also indexes Receivers[2]'s arrays, so box order must
             // match receiver channel order.
@@ -41,13 +41,13 @@ namespace WindowsFormsApplication1
                         {
                             if ((Trancievers[0].kanal_no[q] == Receivers[2].kanal_no[textbox_sıra_no]) && (Trancievers[0].kanal_ismi[q] == Receivers[2].kanal_ismi[textbox_sıra_no]))
                             {
-                                secililen_bılgısayar_sıra = q;
-                                sinyal_var_mi = 1;
+                                cikis_satiri = q;
+                                listede_var_mi = 1;
                                 break;
                             }
                         }
 
-                        if (sinyal_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
+                        if (listede_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
                         {
                             // This flag is 1 for the whole removal branch and is set back to 0
                             // after it, on both the refused and the completed path.
@@ -56,7 +56,7 @@ namespace WindowsFormsApplication1
                             // Once a remux output is chosen for the entry, it cannot be removed
                             // from here. The operator is sent to the modulator page's delete
                             // button, and nothing in the list changes.
-                            if (RemuxComboBoxList[secililen_bılgısayar_sıra].SelectedIndex != -1)
+                            if (RemuxComboBoxList[cikis_satiri].SelectedIndex != -1)
                             {
                                 MessageBox.Show("Seçtiğiniz yayın vericilere aktarılmış. Kanalı silmek için \"QAM MODULATÖR AYARLARI\" sayfasından 'Kanal Sil' butonuna tıklayınız");
                             }
@@ -67,7 +67,7 @@ namespace WindowsFormsApplication1
                                 Receivers[2].secildimi[textbox_sıra_no] = 0;
                                 int siralamayı_guncelleme;
                                 siralamayı_guncelleme = 0;
-                                siralamayı_guncelleme = secililen_bılgısayar_sıra;
+                                siralamayı_guncelleme = cikis_satiri;
 
                                 // Shifts every later entry down by one slot, starting at the
                                 // removed one. It stops at the first slot whose kanal_no is 0,
@@ -193,8 +193,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void textBox_alici4_MouseClick(object sender, MouseEventArgs e)
         {
-            int sinyal_var_mi = 0;
-            int secililen_bılgısayar_sıra = 0;
+            int listede_var_mi = 0;
+            int cikis_satiri = 0;
             TextBox name = sender as TextBox;
             int textbox_sıra_no = 0;
 
@@ -208,17 +208,17 @@ namespace WindowsFormsApplication1
                         {
                             if ((Trancievers[0].kanal_no[q] == Receivers[3].kanal_no[textbox_sıra_no]) && (Trancievers[0].kanal_ismi[q] == Receivers[3].kanal_ismi[textbox_sıra_no]))
                             {
-                                secililen_bılgısayar_sıra = q;
-                                sinyal_var_mi = 1;
+                                cikis_satiri = q;
+                                listede_var_mi = 1;
                                 break;
                             }
                         }
 
-                        if (sinyal_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
+                        if (listede_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
                         {
                             kanal_siliniyor = 1;
 
-                            if (RemuxComboBoxList[secililen_bılgısayar_sıra].SelectedIndex != -1)
+                            if (RemuxComboBoxList[cikis_satiri].SelectedIndex != -1)
                             {
                                 MessageBox.Show("Seçtiğiniz yayın vericilere aktarılmış. Kanalı silmek için \"QAM MODULATÖR AYARLARI\" sayfasından 'Kanal Sil' butonuna tıklayınız");
                             }
@@ -229,7 +229,7 @@ namespace WindowsFormsApplication1
                                 Receivers[3].secildimi[textbox_sıra_no] = 0;
                                 int siralamayı_guncelleme;
                                 siralamayı_guncelleme = 0;
-                                siralamayı_guncelleme = secililen_bılgısayar_sıra;
+                                siralamayı_guncelleme = cikis_satiri;
 
                                 while (Trancievers[0].kanal_no[siralamayı_guncelleme] != 0 && siralamayı_guncelleme <= 128)
                                 {
@@ -320,8 +320,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void textBox_alici1_MouseClick(object sender, MouseEventArgs e)
         {
-            int sinyal_var_mi = 0;
-            int secililen_bılgısayar_sıra = 0;
+            int listede_var_mi = 0;
+            int cikis_satiri = 0;
             TextBox name = sender as TextBox;
             int textbox_sıra_no = 0;
 
@@ -335,17 +335,17 @@ namespace WindowsFormsApplication1
                         {
                             if ((Trancievers[0].kanal_no[q] == Receivers[0].kanal_no[textbox_sıra_no]) && (Trancievers[0].kanal_ismi[q] == Receivers[0].kanal_ismi[textbox_sıra_no]))
                             {
-                                secililen_bılgısayar_sıra = q;
-                                sinyal_var_mi = 1;
+                                cikis_satiri = q;
+                                listede_var_mi = 1;
                                 break;
                             }
                         }
 
-                        if (sinyal_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
+                        if (listede_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
                         {
                             kanal_siliniyor = 1;
 
-                            if (RemuxComboBoxList[secililen_bılgısayar_sıra].SelectedIndex != -1)
+                            if (RemuxComboBoxList[cikis_satiri].SelectedIndex != -1)
                             {
                                 MessageBox.Show("Seçtiğiniz yayın vericilere aktarılmış. Kanalı silmek için \"QAM MODULATÖR AYARLARI\" sayfasından 'Kanal Sil' butonuna tıklayınız");
                             }
@@ -356,7 +356,7 @@ namespace WindowsFormsApplication1
                                 Receivers[0].secildimi[textbox_sıra_no] = 0;
                                 int siralamayı_guncelleme;
                                 siralamayı_guncelleme = 0;
-                                siralamayı_guncelleme = secililen_bılgısayar_sıra;
+                                siralamayı_guncelleme = cikis_satiri;
 
                                 while (Trancievers[0].kanal_no[siralamayı_guncelleme] != 0 && siralamayı_guncelleme <= 128)
                                 {
@@ -445,8 +445,8 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void textBox_alici2_MouseClick(object sender, MouseEventArgs e)
         {
-            int sinyal_var_mi = 0;
-            int secililen_bılgısayar_sıra = 0;
+            int listede_var_mi = 0;
+            int cikis_satiri = 0;
             TextBox name = sender as TextBox;
             int textbox_sıra_no = 0;
 
@@ -460,17 +460,17 @@ namespace WindowsFormsApplication1
                         {
                             if ((Trancievers[0].kanal_no[q] == Receivers[1].kanal_no[textbox_sıra_no]) && (Trancievers[0].kanal_ismi[q] == Receivers[1].kanal_ismi[textbox_sıra_no]))
                             {
-                                secililen_bılgısayar_sıra = q;
-                                sinyal_var_mi = 1;
+                                cikis_satiri = q;
+                                listede_var_mi = 1;
                                 break;
                             }
                         }
 
-                        if (sinyal_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
+                        if (listede_var_mi == 1)        //BURAYA GIRERSE BIR VERICIYE GONDERILDIGI ANLAMINA GELIYOR
                         {
                             kanal_siliniyor = 1;
 
-                            if (RemuxComboBoxList[secililen_bılgısayar_sıra].SelectedIndex != -1)
+                            if (RemuxComboBoxList[cikis_satiri].SelectedIndex != -1)
                             {
                                 MessageBox.Show("Seçtiğiniz yayın vericilere aktarılmış. Kanalı silmek için \"QAM MODULATÖR AYARLARI\" sayfasından 'Kanal Sil' butonuna tıklayınız");
                             }
@@ -481,7 +481,7 @@ namespace WindowsFormsApplication1
                                 Receivers[1].secildimi[textbox_sıra_no] = 0;
                                 int siralamayı_guncelleme;
                                 siralamayı_guncelleme = 0;
-                                siralamayı_guncelleme = secililen_bılgısayar_sıra;
+                                siralamayı_guncelleme = cikis_satiri;
 
                                 while (Trancievers[0].kanal_no[siralamayı_guncelleme] != 0 && siralamayı_guncelleme <= 128)
                                 {

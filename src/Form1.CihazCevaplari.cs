@@ -35,7 +35,7 @@ namespace WindowsFormsApplication1
             int mod;
             int CheckSelecet;
             UInt64 CK_giden, CK_kapasite;
-            int capsolsutible;
+            int baslangic_frekansi;
             Random rnd;
             int hepsisi_secili;
             int komut;
@@ -1616,14 +1616,14 @@ namespace WindowsFormsApplication1
                         // Examples: 1285 gives (1285−1215)/70 = 1; 3060 gives 23; 3140 gives 24.
                         // 1215 + 23·70 = 2825 is the top of the first range. Values between two
                         // steps round down.
-                        capsolsutible = ((alınan_veriler[62] - 48) * 1000 + (alınan_veriler[63] - 48) * 100 + (alınan_veriler[64] - 48) * 10 + (alınan_veriler[65] - 48));
-                        if (capsolsutible < 3060)
+                        baslangic_frekansi = ((alınan_veriler[62] - 48) * 1000 + (alınan_veriler[63] - 48) * 100 + (alınan_veriler[64] - 48) * 10 + (alınan_veriler[65] - 48));
+                        if (baslangic_frekansi < 3060)
                         {
-                            comboBox_verici_baslangicfreq.SelectedIndex = (capsolsutible - 1215) / 70;
+                            comboBox_verici_baslangicfreq.SelectedIndex = (baslangic_frekansi - 1215) / 70;
                         }
                         else
                         {
-                            comboBox_verici_baslangicfreq.SelectedIndex = (23 + (capsolsutible - 3060) / 80);
+                            comboBox_verici_baslangicfreq.SelectedIndex = (23 + (baslangic_frekansi - 3060) / 80);
                         }
 
                         // Transmit level codes map to list positions 0–10, from 127 down to 40.
@@ -2583,7 +2583,7 @@ namespace WindowsFormsApplication1
                     {
                         siralammaveri = alınan_veriler[5];
                         Check1_tipi = 0;
-                        capsolsutible = 0;
+                        baslangic_frekansi = 0;
                         mod = 0;
 
 
@@ -2596,7 +2596,7 @@ namespace WindowsFormsApplication1
                             for (i = 6; i < (veri_sirasi); i += 5)
                             {
                                 Check1_tipi = alınan_veriler[i] - 48;
-                                capsolsutible = alınan_veriler[i + 1] * 256 + alınan_veriler[i + 2];
+                                baslangic_frekansi = alınan_veriler[i + 1] * 256 + alınan_veriler[i + 2];
                                 mod = alınan_veriler[i + 3] * 256 + alınan_veriler[i + 4];
 
                                 // Assigned channels are matched by number against this receiver's
@@ -2606,7 +2606,7 @@ namespace WindowsFormsApplication1
                                 // within its first 50 entries or the array must be longer than 50.
                                 for (kanal_sirasi = 0; Receivers[siralammaveri].kanal_no[kanal_sirasi] != 0 && kanal_sirasi < 50; kanal_sirasi++)
                                 {
-                                    if (capsolsutible == Receivers[siralammaveri].kanal_no[kanal_sirasi])
+                                    if (baslangic_frekansi == Receivers[siralammaveri].kanal_no[kanal_sirasi])
                                     {
                                         kanal_siliniyor = 1;
                                         Receivers[siralammaveri].secildimi[kanal_sirasi] = 1;

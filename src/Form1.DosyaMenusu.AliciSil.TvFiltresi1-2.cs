@@ -17,7 +17,7 @@ namespace WindowsFormsApplication1
            
             // File.CreateText replaces any existing file at this path, so each save overwrites the
             // previous settings completely.
-            SW = File.CreateText(SolbeVel);
+            SW = File.CreateText(kurulum_dosyasi_yolu);
 
            
            

@@ -31,7 +31,7 @@ namespace WindowsFormsApplication1
         /// The setup file path is built from the current Windows user name and points at that
         /// user's Desktop.
         /// </summary>
-        private string SolbeVel = "C:\\Users\\" + SystemInformation.UserName.ToString() + "\\Desktop\\QAM_TM.txt";
+        private string kurulum_dosyasi_yolu = "C:\\Users\\" + SystemInformation.UserName.ToString() + "\\Desktop\\QAM_TM.txt";
         public int kalite = 0;
         public int seviye = 0;
         private string radyo = " R   --";
