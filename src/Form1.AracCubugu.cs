@@ -32,7 +32,12 @@ namespace WindowsFormsApplication1
                 // whatever it held before.
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
             
              tabPage2.Enabled = true;
@@ -55,7 +60,12 @@ namespace WindowsFormsApplication1
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
                 tabPage2.Enabled = true;
@@ -101,7 +111,12 @@ namespace WindowsFormsApplication1
                         // ping.
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                     
                         Cursor.Current = Cursors.Default;
@@ -221,7 +236,12 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     Cursor.Current = Cursors.Default;

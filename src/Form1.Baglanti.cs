@@ -642,13 +642,20 @@ namespace WindowsFormsApplication1
                 // then.
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 Cursor.Current = Cursors.Default;
             }
@@ -663,12 +670,20 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);     
                 
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 Cursor.Current = Cursors.Default;
@@ -683,12 +698,20 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);      
                 
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 Cursor.Current = Cursors.Default;
             }
@@ -702,12 +725,20 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);      
                 
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 Cursor.Current = Cursors.Default;
             }
@@ -721,13 +752,20 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 Cursor.Current = Cursors.Default;
             }
@@ -741,12 +779,20 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 Cursor.Current = Cursors.Default;
@@ -762,13 +808,20 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 Cursor.Current = Cursors.Default;
             }
@@ -782,12 +835,20 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(6000);
 
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 Cursor.Current = Cursors.Default;
             }

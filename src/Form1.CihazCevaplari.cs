@@ -2722,11 +2722,9 @@ namespace WindowsFormsApplication1
                             // ping succeeds, and a ping exception inside the loop is not caught.
                             while (DonenCevap.Status != IPStatus.Success)
                             {
-
+                                if (ping_beklemesi_doldu()) break;
                                 Thread.Sleep(10);
                                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
-
                             }
                             Cursor.Current = Cursors.Default;
                             yayin_araniyor = 1;
@@ -2742,11 +2740,9 @@ namespace WindowsFormsApplication1
                             { }
                             while (DonenCevap.Status != IPStatus.Success)
                             {
-
+                                if (ping_beklemesi_doldu()) break;
                                 Thread.Sleep(10);
                                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
-
                             }
                             Cursor.Current = Cursors.Default;
 
@@ -3518,11 +3514,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
-
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     Cursor.Current = Cursors.Default;
 
@@ -3541,11 +3539,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
-
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     Cursor.Current = Cursors.Default;
                     dosyadan_oku = 1;

@@ -138,10 +138,19 @@ namespace WindowsFormsApplication1
             System.Threading.Thread.Sleep(500);
             // Ping.Send blocks until a reply arrives or its default timeout passes. The loop
             // repeats with no upper bound until a ping succeeds.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -249,10 +258,19 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -355,10 +373,19 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -461,10 +488,19 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -568,10 +604,19 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

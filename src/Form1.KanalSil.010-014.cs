@@ -124,11 +124,22 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             // Pause before the first ping so the device has time to act on the delete command.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Ping.Send is synchronous. The loop repeats until a reply succeeds, with no limit on
             // attempts or total time.
             while(DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
+            }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -226,10 +237,21 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             // Gives the device half a second before it is polled.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Blocks until one ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
+            }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -324,10 +346,21 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             // Gives the device half a second before it is polled.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Blocks until one ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
+            }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -419,10 +452,21 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             // Gives the device half a second before it is polled.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Blocks until one ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
+            }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -513,10 +557,21 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             // Gives the device half a second before it is polled.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Blocks until one ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
+            }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;

@@ -149,10 +149,19 @@ namespace WindowsFormsApplication1
             // and the wait cursor is the only sign of this.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             // The device answered a ping, so the operator may edit the output list again.
             tabPage2.Enabled = true;
@@ -274,10 +283,19 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no retry limit.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
 
@@ -394,10 +412,19 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no retry limit.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
 
@@ -513,10 +540,19 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no retry limit.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
 
@@ -633,10 +669,19 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no retry limit.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
 

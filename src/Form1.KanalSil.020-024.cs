@@ -149,12 +149,21 @@ namespace WindowsFormsApplication1
             // before pinging starts.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The loop repeats until a ping succeeds, with no limit on attempts. The UI thread
             // stays blocked and the tab stays disabled until then.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             #endregion
 
@@ -278,10 +287,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // This loop blocks the UI thread until a ping succeeds.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             #endregion
 
@@ -401,10 +419,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // The handler waits here until the device answers again.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             #endregion
 
@@ -520,10 +547,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // The handler waits here until the device answers again.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             #endregion
 
@@ -643,10 +679,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // The handler waits here until the device answers again.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             #endregion
 

@@ -145,8 +145,12 @@ namespace WindowsFormsApplication1
             // device replies, and the loop repeats with no limit.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
 
             tabPage2.Enabled = true;
@@ -272,8 +276,12 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until the device answers a ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
 
             tabPage2.Enabled = true;
@@ -392,8 +400,12 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until the device answers a ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
 
             tabPage2.Enabled = true;
@@ -510,8 +522,12 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until the device answers a ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
 
             tabPage2.Enabled = true;
@@ -627,8 +643,12 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until the device answers a ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
 
             tabPage2.Enabled = true;

@@ -127,8 +127,12 @@ namespace WindowsFormsApplication1
           // as long as the device does not answer.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          try
+          {
+              DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
+          while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
           // The tab is re-enabled only after the device answers, so no second delete can start
           // while the previous one is pending.
           tabPage2.Enabled = true;
@@ -240,8 +244,12 @@ namespace WindowsFormsApplication1
           // is unlocked.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          try
+          {
+              DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
+          while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
           tabPage2.Enabled = true;
           tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -345,8 +353,12 @@ namespace WindowsFormsApplication1
           // Blocks on the UI thread for 500 ms and then until a ping succeeds.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          try
+          {
+              DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
+          while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
           tabPage2.Enabled = true;
           tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -446,8 +458,12 @@ namespace WindowsFormsApplication1
           // Waits for the device to respond before control returns to the user.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          try
+          {
+              DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
+          while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
           tabPage2.Enabled = true;
           tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -546,8 +562,12 @@ namespace WindowsFormsApplication1
           // Blocks until the device answers a ping.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
-          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-          while (DonenCevap.Status != IPStatus.Success) DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          try
+          {
+              DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
+          while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
           tabPage2.Enabled = true;
           tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;

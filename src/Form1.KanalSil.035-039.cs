@@ -102,10 +102,19 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-             DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+             try
+             {
+                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+             }
+             catch (Exception) { }
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
            tabPage2.Enabled = true;
@@ -203,10 +212,19 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-               DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+               try
+               {
+                   DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+               }
+               catch (Exception) { }
            while (DonenCevap.Status != IPStatus.Success)
             {
-                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                 if (ping_beklemesi_doldu()) break;
+                 try
+                 {
+                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                 }
+                 catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -303,10 +321,19 @@ namespace WindowsFormsApplication1
             }
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-               DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+               try
+               {
+                   DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+               }
+               catch (Exception) { }
            while (DonenCevap.Status != IPStatus.Success)
             {
-                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                 if (ping_beklemesi_doldu()) break;
+                 try
+                 {
+                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                 }
+                 catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -404,10 +431,19 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-             DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+             try
+             {
+                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+             }
+             catch (Exception) { }
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -505,10 +541,19 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-             DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+             try
+             {
+                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+             }
+             catch (Exception) { }
             while (DonenCevap.Status != IPStatus.Success)
             {
-                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                 if (ping_beklemesi_doldu()) break;
+                 try
+                 {
+                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                 }
+                 catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

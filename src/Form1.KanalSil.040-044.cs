@@ -132,8 +132,8 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
             // Each Send is synchronous and the loop retries until the status is Success. It has no
             // retry limit.
-            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { }
+            while (this.DonenCevap.Status != IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -239,8 +239,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI until a ping succeeds, after a fixed 500 ms pause.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { }
+            while (this.DonenCevap.Status != IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -342,8 +342,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI until a ping succeeds, after a fixed 500 ms pause.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { }
+            while (this.DonenCevap.Status != IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -446,8 +446,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI until a ping succeeds, after a fixed 500 ms pause.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { }
+            while (this.DonenCevap.Status != IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -550,8 +550,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI until a ping succeeds, after a fixed 500 ms pause.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            for (this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)); this.DonenCevap.Status != IPStatus.Success; this.DonenCevap = (this.ping_at.Send(Properties.Settings.Default.cihaz_ip)))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { }
+            while (this.DonenCevap.Status != IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;

@@ -127,10 +127,19 @@ namespace WindowsFormsApplication1
 
             // Ping.Send blocks. The loop repeats until a reply has Status Success, and the UI
             // stays unresponsive until then.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -239,10 +248,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the master device answers a ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -347,10 +365,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the master device answers a ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -455,10 +482,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the master device answers a ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -563,10 +599,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the master device answers a ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

@@ -148,10 +148,19 @@ namespace WindowsFormsApplication1
             // repeats with no attempt limit until a ping succeeds.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             // Controls are re-enabled only after the device answers again.
             tabPage2.Enabled = true;
@@ -275,10 +284,19 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no attempt limit.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -396,10 +414,19 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no attempt limit.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -515,10 +542,19 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no attempt limit.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -637,10 +673,19 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping succeeds, with no attempt limit.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

@@ -151,10 +151,14 @@ namespace WindowsFormsApplication1
             // pause and the ping loop.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The loop repeats until a ping succeeds. It has no count or time limit, so the
             // handler returns only once the device answers.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             // The tab is enabled again only after the device answers.
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -272,9 +276,13 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The loop blocks until the device answers ping.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -389,9 +397,13 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The loop blocks until the device answers ping.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -506,9 +518,13 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The loop blocks until the device answers ping.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -623,9 +639,13 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); 
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The loop blocks until the device answers ping.
-            while (!(DonenCevap.Status == IPStatus.Success)) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (!(DonenCevap.Status == IPStatus.Success)) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;

@@ -167,10 +167,19 @@ namespace WindowsFormsApplication1
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks the UI thread and repeats the ping until a reply with status Success arrives.
             // The tab page and the keep alive flag stay locked until then.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (!(DonenCevap.Status == IPStatus.Success))
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (!(DonenCevap.Status == IPStatus.Success))
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;
@@ -307,10 +316,19 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks until the device answers ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (!(DonenCevap.Status == IPStatus.Success))
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (!(DonenCevap.Status == IPStatus.Success))
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;
@@ -444,10 +462,19 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks until the device answers ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (!(DonenCevap.Status == IPStatus.Success))
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (!(DonenCevap.Status == IPStatus.Success))
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;
@@ -580,10 +607,19 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks until the device answers ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (!(DonenCevap.Status == IPStatus.Success))
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (!(DonenCevap.Status == IPStatus.Success))
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;
@@ -716,10 +752,19 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(Convert.ToInt32(500));
             // Blocks until the device answers ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (!(DonenCevap.Status == IPStatus.Success))
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (!(DonenCevap.Status == IPStatus.Success))
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;

@@ -166,12 +166,21 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
             // Ping.Send throws PingException on errors such as an unresolvable host; a timeout
             // only returns a non-Success status.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The loop retries with no count or time limit, so the handler does not return until a
             // ping succeeds.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -296,11 +305,20 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The handler blocks here with no limit until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -416,11 +434,20 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The handler blocks here with no limit until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -536,11 +563,20 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The handler blocks here with no limit until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -656,11 +692,20 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // The handler blocks here with no limit until the device answers.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

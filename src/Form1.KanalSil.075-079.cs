@@ -112,8 +112,8 @@ namespace WindowsFormsApplication1
             // waiting. There is no retry limit: the handler returns only once a reply succeeds.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (System.Exception) { }
+            while (this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -215,8 +215,8 @@ namespace WindowsFormsApplication1
             // Blocks the UI thread until a ping reply succeeds. There is no retry limit.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (System.Exception) { }
+            while (this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -315,8 +315,8 @@ namespace WindowsFormsApplication1
             // The UI thread waits here until a ping reply succeeds.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (System.Exception) { }
+            while (this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -413,8 +413,8 @@ namespace WindowsFormsApplication1
             // Blocks until a ping reply succeeds, with no retry limit.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (System.Exception) { }
+            while (this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -512,8 +512,8 @@ namespace WindowsFormsApplication1
             // The UI thread sleeps 500 ms and then pings until a reply succeeds.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            for (this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success; this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip))
-                ;
+            do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (System.Exception) { }
+            while (this.DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;
             this.tabPage2.Enabled = true;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;

@@ -142,12 +142,21 @@ namespace WindowsFormsApplication1
             // The 500 ms pause blocks the UI thread and gives the device time after the SIL
             // message before it is polled.
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
             // The ping is repeated with no limit until a reply comes back, so the form stays
             // unresponsive until the device answers.
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             // The tab is enabled again only after the device has answered.
             tabPage2.Enabled = true;
@@ -270,10 +279,19 @@ namespace WindowsFormsApplication1
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             // The handler blocks here until the device answers a ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -388,10 +406,19 @@ namespace WindowsFormsApplication1
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             // The handler blocks here until the device answers a ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -504,10 +531,19 @@ namespace WindowsFormsApplication1
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             // The handler blocks here until the device answers a ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -620,10 +656,19 @@ namespace WindowsFormsApplication1
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             // The handler blocks here until the device answers a ping.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

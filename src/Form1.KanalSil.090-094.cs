@@ -96,10 +96,19 @@ namespace WindowsFormsApplication1
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -207,10 +216,19 @@ namespace WindowsFormsApplication1
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -317,10 +335,19 @@ namespace WindowsFormsApplication1
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -429,10 +456,19 @@ namespace WindowsFormsApplication1
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -541,10 +577,19 @@ namespace WindowsFormsApplication1
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (System.Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
+            {
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (System.Exception) { }
             }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

@@ -83,8 +83,12 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -170,8 +174,12 @@ namespace WindowsFormsApplication1
             
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -257,8 +265,12 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -344,8 +356,12 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -431,8 +447,12 @@ namespace WindowsFormsApplication1
 
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
 
             tabPage2.Enabled = true; tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;

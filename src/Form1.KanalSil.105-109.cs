@@ -171,7 +171,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    do try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !ping_beklemesi_doldu());
                     // Re-enabling comes after the ping, so the channels of the deleting
                     // transceiver cannot be pulled until it is up again.
                     tabPage2.Enabled = true;
@@ -322,7 +322,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    do try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !ping_beklemesi_doldu());
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -464,7 +464,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    do try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !ping_beklemesi_doldu());
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -605,7 +605,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    do try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !ping_beklemesi_doldu());
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -746,7 +746,7 @@ yayin_araniyor = 1;
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.
-                    while ((DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip)).Status != System.Net.NetworkInformation.IPStatus.Success) ;
+                    do try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success && !ping_beklemesi_doldu());
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;

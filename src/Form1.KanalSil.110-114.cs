@@ -174,11 +174,20 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;
@@ -331,11 +340,20 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks the UI thread until the device answers, with no upper limit.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;
@@ -481,11 +499,20 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the device answers, with no upper limit.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;
@@ -632,11 +659,20 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the device answers, with no upper limit.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;
@@ -781,11 +817,20 @@ namespace WindowsFormsApplication1
             Thread.Sleep(500);
 
             // Blocks until the device answers, with no upper limit.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
 
             while (DonenCevap.Status != IPStatus.Success)
             {
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
 
             tabPage2.Enabled = true;

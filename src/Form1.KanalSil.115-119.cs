@@ -126,8 +126,12 @@ namespace WindowsFormsApplication1
 
             // The UI thread blocks until a ping succeeds. The loop has no limit, so the form stays
             // frozen for as long as the device does not answer.
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -230,9 +234,13 @@ namespace WindowsFormsApplication1
             // The pause comes before the first ping.
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Blocks until the device answers.
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -332,9 +340,13 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Waits without limit until the device replies.
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -433,9 +445,13 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Blocks until the device responds to a ping.
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;
@@ -535,9 +551,13 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            try
+            {
+                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
             // Waits without limit for a successful ping.
-            while (DonenCevap.Status != IPStatus.Success) { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+            while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
             Cursor.Current = Cursors.Default;

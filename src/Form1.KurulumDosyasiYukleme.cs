@@ -1340,10 +1340,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -1364,10 +1363,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
 
                 Cursor.Current = Cursors.Default;
@@ -1388,10 +1386,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
 
                 Cursor.Current = Cursors.Default;
@@ -1411,10 +1408,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -1568,10 +1564,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -1728,10 +1723,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -1880,10 +1874,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -2035,10 +2028,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -2187,10 +2179,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -2342,10 +2333,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -2494,10 +2484,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -2649,10 +2638,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 
@@ -2685,10 +2673,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2715,10 +2702,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
 
@@ -2746,10 +2732,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2775,10 +2760,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2805,10 +2789,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2834,10 +2817,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2864,10 +2846,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2893,10 +2874,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2925,10 +2905,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2954,10 +2933,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -2983,10 +2961,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -3012,10 +2989,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -3043,10 +3019,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -3070,10 +3045,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -3097,10 +3071,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -3124,10 +3097,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
                 }
@@ -3195,10 +3167,9 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
+                        if (ping_beklemesi_doldu()) break;
                         Thread.Sleep(10);
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                     }
                     Cursor.Current = Cursors.Default;
 
@@ -3352,10 +3323,9 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
+                    if (ping_beklemesi_doldu()) break;
                     Thread.Sleep(10);
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
                 }
                 Cursor.Current = Cursors.Default;
 

@@ -230,7 +230,12 @@ namespace WindowsFormsApplication1
                     // device never replies, the form stays frozen with the wait cursor.
                     do
                     {
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     while (DonenCevap.Status != IPStatus.Success);
                     Cursor.Current = Cursors.Default;

@@ -441,9 +441,13 @@ namespace WindowsFormsApplication1
                     // not caught.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
 
@@ -481,9 +485,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
 

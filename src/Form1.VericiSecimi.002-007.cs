@@ -71,8 +71,13 @@ namespace WindowsFormsApplication1
                     // step must finish this loop before the add command is sent.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     // The tab and cursor are restored only after the device has answered.
@@ -105,8 +110,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -192,8 +202,13 @@ namespace WindowsFormsApplication1
                     // This is a blocking poll until a ping succeeds, with 10 ms between tries.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -219,8 +234,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -292,8 +312,13 @@ namespace WindowsFormsApplication1
                     // The handler waits here until the device answers a ping.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -318,8 +343,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -391,8 +421,13 @@ namespace WindowsFormsApplication1
                     // The handler waits here until the device answers a ping.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -417,8 +452,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -491,8 +531,13 @@ namespace WindowsFormsApplication1
                     // The handler waits here until the device answers a ping.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -517,8 +562,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -590,8 +640,13 @@ namespace WindowsFormsApplication1
                     // The handler waits here until the device answers a ping.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -616,8 +671,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;

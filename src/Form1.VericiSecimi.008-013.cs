@@ -89,8 +89,13 @@ namespace WindowsFormsApplication1
                     // the form does not respond until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     // The UI is restored before the assign step, which disables it again right
                     // away.
@@ -129,8 +134,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -235,8 +245,13 @@ namespace WindowsFormsApplication1
                     // The UI thread blocks until the device answers a ping.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -268,8 +283,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -363,8 +383,13 @@ namespace WindowsFormsApplication1
                     // Blocks the UI thread until a ping succeeds.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -396,8 +421,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -489,8 +519,13 @@ namespace WindowsFormsApplication1
                     // Waits on the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -523,8 +558,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -617,8 +657,13 @@ namespace WindowsFormsApplication1
                     // Blocks until a ping succeeds.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -643,7 +688,11 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(500);
                 // In this handler only, one more ping is sent straight after the pause, before the
                 // guarded ping. An exception thrown here is not caught.
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
 
                 try
@@ -656,8 +705,13 @@ namespace WindowsFormsApplication1
                 // Waits on the UI thread until the device answers.
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -748,8 +802,13 @@ namespace WindowsFormsApplication1
                     // Blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -781,8 +840,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;

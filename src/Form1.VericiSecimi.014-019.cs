@@ -80,8 +80,13 @@ namespace WindowsFormsApplication1
                     // them leaves the handler.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -100,7 +105,11 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(500);
                 // This ping is outside the try, so an exception from it propagates. The guarded
                 // ping just below then overwrites its result.
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
 
                 try
                 {
@@ -113,8 +122,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -208,8 +222,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -234,8 +253,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -318,8 +342,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -343,8 +372,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -426,8 +460,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -451,8 +490,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -534,8 +578,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -561,8 +610,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -643,8 +697,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -669,8 +728,13 @@ namespace WindowsFormsApplication1
                 // the form stays frozen and tabPage2 stays disabled.
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;

@@ -64,7 +64,7 @@ namespace WindowsFormsApplication1
      catch (System.Exception) { }
      // Polls until the device answers a ping, with no timeout. If the device never comes back the
      // UI hangs, and an exception thrown inside this loop is not caught.
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+     while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
      // The remove is confirmed only by the device being reachable again, not by any reply to the
      // command.
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
@@ -84,7 +84,7 @@ Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
  try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+ while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -143,7 +143,7 @@ switch (Convert.ToInt16(alici))
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
      try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+     while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -155,7 +155,7 @@ Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
  try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+ while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -206,7 +206,7 @@ switch (Convert.ToInt16(alici))
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
      try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+     while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -218,7 +218,7 @@ Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
  try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+ while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -268,7 +268,7 @@ switch (Convert.ToInt16(alici))
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
      try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+     while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -280,7 +280,7 @@ Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
  try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+ while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -330,7 +330,7 @@ switch (Convert.ToInt16(alici))
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
      try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+     while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -342,7 +342,7 @@ Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
  try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+ while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;
@@ -393,7 +393,7 @@ switch (Convert.ToInt16(alici))
      tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
      try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+     while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
      tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
 }
@@ -405,7 +405,7 @@ Send("2001STC " + alicino + remux + kanal.ToString("D5") + lcn_tam.ToString("D3"
  tabPage2.Enabled = false; Cursor.Current = Cursors.WaitCursor; Thread.Sleep(500);
  try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
  catch (System.Exception) { }
- while (DonenCevap.Status != IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
+ while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
  tabPage2.Enabled = true; Cursor.Current = Cursors.Default;
 
             string alici;

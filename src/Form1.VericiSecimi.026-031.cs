@@ -63,8 +63,13 @@ namespace WindowsFormsApplication1
                     // inside this loop is not caught.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -89,8 +94,13 @@ namespace WindowsFormsApplication1
                 try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -170,8 +180,13 @@ namespace WindowsFormsApplication1
                     try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -189,8 +204,13 @@ namespace WindowsFormsApplication1
                 try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -258,8 +278,13 @@ namespace WindowsFormsApplication1
                     try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -277,8 +302,13 @@ namespace WindowsFormsApplication1
                 try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -347,8 +377,13 @@ namespace WindowsFormsApplication1
                     try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -366,8 +401,13 @@ namespace WindowsFormsApplication1
                 try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -436,8 +476,13 @@ namespace WindowsFormsApplication1
                     try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -455,8 +500,13 @@ namespace WindowsFormsApplication1
                 try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -525,8 +575,13 @@ namespace WindowsFormsApplication1
                     try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     this.tabPage2.Enabled = true;
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -544,8 +599,13 @@ namespace WindowsFormsApplication1
                 try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 this.tabPage2.Enabled = true;
                 System.Windows.Forms.Cursor.Current = Cursors.Default;

@@ -95,10 +95,13 @@ namespace WindowsFormsApplication1
                     // until a ping succeeds.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     // The tab and cursor are restored only after the device answered. The add step
@@ -147,10 +150,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -283,10 +289,13 @@ namespace WindowsFormsApplication1
                     // This has no time limit. The handler blocks until the device answers a ping.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -322,10 +331,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -436,10 +448,13 @@ namespace WindowsFormsApplication1
                     // The loop waits with no limit until the device answers.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -476,10 +491,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -592,10 +610,13 @@ namespace WindowsFormsApplication1
                     // The handler blocks here until a ping succeeds.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -631,10 +652,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -751,10 +775,13 @@ namespace WindowsFormsApplication1
                     // The handler blocks here until a ping succeeds.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -791,10 +818,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -908,10 +938,13 @@ namespace WindowsFormsApplication1
                     // The handler blocks here until a ping succeeds.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -949,10 +982,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;

@@ -74,8 +74,13 @@ namespace WindowsFormsApplication1
                     // with the tab disabled and the wait cursor shown.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -111,8 +116,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -232,8 +242,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -266,8 +281,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -376,8 +396,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -410,8 +435,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -519,8 +549,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -553,8 +588,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -662,8 +702,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -696,8 +741,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -804,8 +854,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -838,8 +893,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;

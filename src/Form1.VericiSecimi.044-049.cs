@@ -74,8 +74,13 @@ namespace WindowsFormsApplication1
                     // answer.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     // The tab and the cursor are restored only after the device answers again.
                     tabPage2.Enabled = true;
@@ -113,8 +118,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -217,10 +227,13 @@ namespace WindowsFormsApplication1
                     // Waits without a limit until the device replies to a ping.
                     while (DonenCevap.Status != IPStatus.Success)
                         {
-
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                      
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                        
                
@@ -252,9 +265,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
- 
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
    
                 tabPage2.Enabled = true;
@@ -350,8 +367,13 @@ namespace WindowsFormsApplication1
                     // Blocks until a ping succeeds, with no upper bound.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -386,8 +408,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -485,8 +512,13 @@ namespace WindowsFormsApplication1
                     // Waits until the device answers a ping, with no limit.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -522,8 +554,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -618,8 +655,13 @@ namespace WindowsFormsApplication1
                     // Waits until the device answers a ping, with no limit.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -654,8 +696,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -752,8 +799,13 @@ namespace WindowsFormsApplication1
                     // Waits until the device answers a ping, with no limit.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -789,8 +841,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;

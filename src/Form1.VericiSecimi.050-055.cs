@@ -64,7 +64,7 @@ namespace WindowsFormsApplication1
                     // Success status, with no upper limit.
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -85,7 +85,7 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(500);
                 try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -161,7 +161,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -175,7 +175,7 @@ namespace WindowsFormsApplication1
                 try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
  
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -235,7 +235,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -248,7 +248,7 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(500); 
                 try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -309,7 +309,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -322,7 +322,7 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(500); 
                 try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -381,7 +381,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -394,7 +394,7 @@ namespace WindowsFormsApplication1
                 Thread.Sleep(500); 
                 try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -453,7 +453,7 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.WaitCursor;
                     Thread.Sleep(500); try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
-                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                    while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
                 }
@@ -465,7 +465,7 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500); try {Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                 catch (System.Exception ) { };
-                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); };
+                while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };
 
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;

@@ -90,12 +90,13 @@ namespace WindowsFormsApplication1
                         // attempts, so the handler returns only once a Success reply arrives.
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                            
-
-
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         // The UI is re-enabled only after the removal is confirmed. The add
                         // command below then goes out under the same blocking pattern.
@@ -132,10 +133,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                        
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
 
@@ -245,11 +249,13 @@ namespace WindowsFormsApplication1
                         // The handler blocks until a ping succeeds, with no upper bound.
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                            
-
-                          
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -278,9 +284,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                        
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -374,11 +384,13 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                            
-
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -406,9 +418,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                        
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -501,10 +517,13 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                            
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -532,9 +551,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                        
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -626,10 +649,13 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                            
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -658,9 +684,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                        
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -753,11 +783,13 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                           
-
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -785,9 +817,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                        
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;

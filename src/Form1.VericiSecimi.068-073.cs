@@ -61,8 +61,13 @@ namespace WindowsFormsApplication1
           // form stops repainting until the device answers.
           while (this.DonenCevap.Status != IPStatus.Success)
           {
-            Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            if (this.ping_beklemesi_doldu()) break;
+            try
+            {
+                Thread.Sleep(10);
+                this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
           }
           // The tab and cursor are restored only once the device answers again.
           this.tabPage2.Enabled = true;
@@ -93,8 +98,13 @@ namespace WindowsFormsApplication1
         }
         while (this.DonenCevap.Status != IPStatus.Success)
         {
-          Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          if (this.ping_beklemesi_doldu()) break;
+          try
+          {
+              Thread.Sleep(10);
+              this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -177,8 +187,13 @@ namespace WindowsFormsApplication1
           }
           while (this.DonenCevap.Status != IPStatus.Success)
           {
-            Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            if (this.ping_beklemesi_doldu()) break;
+            try
+            {
+                Thread.Sleep(10);
+                this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -200,8 +215,13 @@ namespace WindowsFormsApplication1
         }
         while (this.DonenCevap.Status != IPStatus.Success)
         {
-          Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          if (this.ping_beklemesi_doldu()) break;
+          try
+          {
+              Thread.Sleep(10);
+              this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -269,8 +289,13 @@ namespace WindowsFormsApplication1
           }
           while (this.DonenCevap.Status != IPStatus.Success)
           {
-            Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            if (this.ping_beklemesi_doldu()) break;
+            try
+            {
+                Thread.Sleep(10);
+                this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -292,8 +317,13 @@ namespace WindowsFormsApplication1
         }
         while (this.DonenCevap.Status != IPStatus.Success)
         {
-          Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          if (this.ping_beklemesi_doldu()) break;
+          try
+          {
+              Thread.Sleep(10);
+              this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -361,8 +391,13 @@ namespace WindowsFormsApplication1
           }
           while (this.DonenCevap.Status != IPStatus.Success)
           {
-            Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            if (this.ping_beklemesi_doldu()) break;
+            try
+            {
+                Thread.Sleep(10);
+                this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -384,8 +419,13 @@ namespace WindowsFormsApplication1
         }
         while (this.DonenCevap.Status != IPStatus.Success)
         {
-          Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          if (this.ping_beklemesi_doldu()) break;
+          try
+          {
+              Thread.Sleep(10);
+              this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -453,8 +493,13 @@ namespace WindowsFormsApplication1
           }
           while (this.DonenCevap.Status != IPStatus.Success)
           {
-            Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            if (this.ping_beklemesi_doldu()) break;
+            try
+            {
+                Thread.Sleep(10);
+                this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -476,8 +521,13 @@ namespace WindowsFormsApplication1
         }
         while (this.DonenCevap.Status != IPStatus.Success)
         {
-          Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          if (this.ping_beklemesi_doldu()) break;
+          try
+          {
+              Thread.Sleep(10);
+              this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;
@@ -545,8 +595,13 @@ namespace WindowsFormsApplication1
           }
           while (this.DonenCevap.Status != IPStatus.Success)
           {
-            Thread.Sleep(10);
-            this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            if (this.ping_beklemesi_doldu()) break;
+            try
+            {
+                Thread.Sleep(10);
+                this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+            }
+            catch (Exception) { }
           }
           this.tabPage2.Enabled = true;
           Cursor.Current = Cursors.Default;
@@ -568,8 +623,13 @@ namespace WindowsFormsApplication1
         }
         while (this.DonenCevap.Status != IPStatus.Success)
         {
-          Thread.Sleep(10);
-          this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          if (this.ping_beklemesi_doldu()) break;
+          try
+          {
+              Thread.Sleep(10);
+              this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+          }
+          catch (Exception) { }
         }
         this.tabPage2.Enabled = true;
         Cursor.Current = Cursors.Default;

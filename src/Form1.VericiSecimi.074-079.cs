@@ -75,8 +75,13 @@ namespace WindowsFormsApplication1
                         // until a reply has Success status.
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -107,7 +112,12 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -184,7 +194,12 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
 
@@ -208,7 +223,12 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -276,7 +296,12 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -299,7 +324,12 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -368,7 +398,12 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -392,7 +427,12 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -459,7 +499,12 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -483,7 +528,12 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -552,7 +602,12 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
                         tabPage2.Enabled = true;
                         Cursor.Current = Cursors.Default;
@@ -575,7 +630,12 @@ namespace WindowsFormsApplication1
                     // No retry limit. This blocks the UI thread until the device answers.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;

@@ -66,8 +66,13 @@ namespace WindowsFormsApplication1
                     // the tab disabled and the wait cursor still showing.
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     // The tab is re-enabled only after the device answers, so the operator cannot
                     // queue another change mid-update.
@@ -94,8 +99,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -181,8 +191,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -205,8 +220,13 @@ namespace WindowsFormsApplication1
                 // The handler blocks until the device answers, with no upper bound on the wait.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -279,8 +299,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -304,8 +329,13 @@ namespace WindowsFormsApplication1
                 // The handler blocks until the device answers, with no upper bound on the wait.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -381,8 +411,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -406,8 +441,13 @@ namespace WindowsFormsApplication1
                 // The handler blocks until a ping succeeds, with no upper bound on the wait.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -481,8 +521,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -506,8 +551,13 @@ namespace WindowsFormsApplication1
                 // The handler blocks until a ping succeeds, with no upper bound on the wait.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -580,8 +630,13 @@ namespace WindowsFormsApplication1
                     // The handler blocks until a ping succeeds, with no upper bound on the wait.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -600,7 +655,11 @@ namespace WindowsFormsApplication1
 
                 // This ping sits outside the try, so an exception here leaves the handler with the
                 // tab disabled.
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                try
+                {
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
                 try
                 {
                     System.Threading.Thread.Sleep(10);
@@ -612,8 +671,13 @@ namespace WindowsFormsApplication1
                 // The handler blocks until a ping succeeds, with no upper bound on the wait.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
 

@@ -72,8 +72,13 @@ namespace WindowsFormsApplication1
                             // from them leaves the handler.
                             while (DonenCevap.Status != IPStatus.Success)
                             {
-                                Thread.Sleep(10);
-                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                                if (ping_beklemesi_doldu()) break;
+                                try
+                                {
+                                    Thread.Sleep(10);
+                                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                                }
+                                catch (Exception) { }
                             }
                             
                             // The tab and cursor come back only after the device has answered. The
@@ -106,8 +111,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -194,8 +204,13 @@ namespace WindowsFormsApplication1
                       // Waits on the UI thread until a ping succeeds.
                       while (DonenCevap.Status != IPStatus.Success)
                       {
-                          Thread.Sleep(10);
-                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                          if (ping_beklemesi_doldu()) break;
+                          try
+                          {
+                              Thread.Sleep(10);
+                              DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                          }
+                          catch (Exception) { }
                       }
 
                       tabPage2.Enabled = true;
@@ -219,8 +234,13 @@ namespace WindowsFormsApplication1
 
                   while (DonenCevap.Status != IPStatus.Success)
                   {
-                      Thread.Sleep(10);
-                      DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                      if (ping_beklemesi_doldu()) break;
+                      try
+                      {
+                          Thread.Sleep(10);
+                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                      }
+                      catch (Exception) { }
                   }
 
                   tabPage2.Enabled = true;
@@ -300,8 +320,13 @@ namespace WindowsFormsApplication1
                       // Blocks until the device answers a ping.
                       while (DonenCevap.Status != IPStatus.Success)
                       {
-                          Thread.Sleep(10);
-                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                          if (ping_beklemesi_doldu()) break;
+                          try
+                          {
+                              Thread.Sleep(10);
+                              DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                          }
+                          catch (Exception) { }
                       }
 
                       tabPage2.Enabled = true;
@@ -324,8 +349,13 @@ namespace WindowsFormsApplication1
 
                       while (DonenCevap.Status != IPStatus.Success)
                       {
-                          Thread.Sleep(10);
-                          DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                          if (ping_beklemesi_doldu()) break;
+                          try
+                          {
+                              Thread.Sleep(10);
+                              DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                          }
+                          catch (Exception) { }
                       }
 
                       tabPage2.Enabled = true;
@@ -403,8 +433,13 @@ namespace WindowsFormsApplication1
                             // Blocks until the device answers a ping.
                             while (DonenCevap.Status != IPStatus.Success)
                             {
-                                Thread.Sleep(10);
-                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                                if (ping_beklemesi_doldu()) break;
+                                try
+                                {
+                                    Thread.Sleep(10);
+                                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                                }
+                                catch (Exception) { }
                             }
 
                                 tabPage2.Enabled = true;
@@ -428,8 +463,13 @@ namespace WindowsFormsApplication1
 
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -506,8 +546,13 @@ namespace WindowsFormsApplication1
                         // Blocks until the device answers a ping.
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -532,8 +577,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
               tabPage2.Enabled = true;
@@ -612,8 +662,13 @@ namespace WindowsFormsApplication1
                         // Blocks until the device answers a ping.
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -639,8 +694,13 @@ namespace WindowsFormsApplication1
 
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;

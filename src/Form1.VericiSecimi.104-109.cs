@@ -71,8 +71,13 @@ namespace WindowsFormsApplication1
                     // until the device answers ping with Success.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     // The tab and cursor are restored only after a successful ping.
@@ -103,8 +108,13 @@ namespace WindowsFormsApplication1
                 }
                 while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                 {
-                    Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
 
                 tabPage2.Enabled = true;
@@ -192,8 +202,13 @@ namespace WindowsFormsApplication1
                         // Blocks the UI thread until ping succeeds, with no upper bound.
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -220,8 +235,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -302,8 +322,13 @@ namespace WindowsFormsApplication1
                         // Waits on the UI thread until the device answers ping.
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -330,8 +355,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -408,8 +438,13 @@ namespace WindowsFormsApplication1
                         // Waits on the UI thread until ping succeeds.
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -434,8 +469,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -513,8 +553,13 @@ namespace WindowsFormsApplication1
                         // Waits on the UI thread until ping succeeds.
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -539,8 +584,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -619,8 +669,13 @@ namespace WindowsFormsApplication1
                         // Waits on the UI thread until ping succeeds.
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -646,8 +701,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;

@@ -12,7 +12,27 @@ namespace WindowsFormsApplication1
     {
 
 
-        private System.Net.NetworkInformation.PingReply DonenCevap = null;
+        private System.Net.NetworkInformation.PingReply donen_cevap = null;
+
+        // When the device last answered a ping. The waits for its answer after a command give up
+        // once it has been silent for ping_bekleme_siniri ms; timer2 then shows the connection error.
+        private int son_basarili_ping = Environment.TickCount;
+        private const int ping_bekleme_siniri = 30000;
+
+        private System.Net.NetworkInformation.PingReply DonenCevap
+        {
+            get { return donen_cevap; }
+            set
+            {
+                donen_cevap = value;
+                if (value.Status == IPStatus.Success) son_basarili_ping = Environment.TickCount;
+            }
+        }
+
+        private bool ping_beklemesi_doldu()
+        {
+            return Environment.TickCount - son_basarili_ping > ping_bekleme_siniri;
+        }
 
 
 
@@ -60,8 +80,13 @@ namespace WindowsFormsApplication1
                         }
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -94,8 +119,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -181,8 +211,13 @@ namespace WindowsFormsApplication1
                         }
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -211,8 +246,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -298,8 +338,13 @@ namespace WindowsFormsApplication1
                         }
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -328,8 +373,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -414,8 +464,13 @@ namespace WindowsFormsApplication1
                         }
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -444,8 +499,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -530,8 +590,13 @@ namespace WindowsFormsApplication1
                         }
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -560,8 +625,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;
@@ -644,8 +714,13 @@ namespace WindowsFormsApplication1
                         }
                         while (DonenCevap.Status != IPStatus.Success)
                         {
-                            Thread.Sleep(10);
-                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            if (ping_beklemesi_doldu()) break;
+                            try
+                            {
+                                Thread.Sleep(10);
+                                DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                            }
+                            catch (Exception) { }
                         }
 
                         tabPage2.Enabled = true;
@@ -674,8 +749,13 @@ namespace WindowsFormsApplication1
                     }
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        Thread.Sleep(10);
-                        DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            Thread.Sleep(10);
+                            DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
 
                     tabPage2.Enabled = true;

@@ -71,8 +71,13 @@ namespace WindowsFormsApplication1
                     // back, the form stays blocked.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
-                        System.Threading.Thread.Sleep(10);
-                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            System.Threading.Thread.Sleep(10);
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     Cursor.Current = Cursors.Default;
@@ -95,8 +100,13 @@ namespace WindowsFormsApplication1
 
                 while (DonenCevap.Status != IPStatus.Success)
                 {
-                    System.Threading.Thread.Sleep(10);
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 Cursor.Current = Cursors.Default;
@@ -262,10 +272,19 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     // Exceptions from Send here are not caught.
-                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                    while (DonenCevap.Status != IPStatus.Success)
+                    try
                     {
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
+                    while (DonenCevap.Status != IPStatus.Success)
+                    {
+                        if (ping_beklemesi_doldu()) break;
+                        try
+                        {
+                            DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                        }
+                        catch (Exception) { }
                     }
                     tabPage2.Enabled = true;
                     tabPage2.Enabled = true;
@@ -385,10 +404,19 @@ namespace WindowsFormsApplication1
 
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                while (DonenCevap.Status != IPStatus.Success)
+                try
                 {
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
+                while (DonenCevap.Status != IPStatus.Success)
+                {
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 tabPage2.Enabled = true;
@@ -501,10 +529,19 @@ namespace WindowsFormsApplication1
 
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                while (DonenCevap.Status != IPStatus.Success)
+                try
                 {
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
+                while (DonenCevap.Status != IPStatus.Success)
+                {
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 tabPage2.Enabled = true;
@@ -615,10 +652,19 @@ namespace WindowsFormsApplication1
 
                 Cursor.Current = Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(500);
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-                while (DonenCevap.Status != IPStatus.Success)
+                try
                 {
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
+                while (DonenCevap.Status != IPStatus.Success)
+                {
+                    if (ping_beklemesi_doldu()) break;
+                    try
+                    {
+                        DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                    }
+                    catch (Exception) { }
                 }
                 tabPage2.Enabled = true;
                 tabPage2.Enabled = true;

@@ -52,8 +52,13 @@ namespace WindowsFormsApplication1
             // beyond what each ping has.
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                Thread.Sleep(10);
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    Thread.Sleep(10);
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             System.Windows.Forms.Cursor.Current = Cursors.Default;
             // The single | evaluates both sides, so both text boxes are always read. Only

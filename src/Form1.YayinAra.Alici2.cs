@@ -70,8 +70,13 @@ namespace WindowsFormsApplication1
             // ping succeeds, so a device that never answers hangs the screen.
             while (DonenCevap.Status != IPStatus.Success)
             {
-                Thread.Sleep(10);
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    Thread.Sleep(10);
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             Cursor.Current = Cursors.Default;
 

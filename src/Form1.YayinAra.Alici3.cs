@@ -32,9 +32,12 @@ namespace WindowsFormsApplication1
             // stays frozen until the device is reachable.
             while (DonenCevap.Status != IPStatus.Success) //Alıcı ile bağlantı kurulana kadar bekle.
             {
-                Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
-
-
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             Cursor.Current = Cursors.Default;
             // Empty frequency or symbol-rate fields stop here, after the device has answered. Only

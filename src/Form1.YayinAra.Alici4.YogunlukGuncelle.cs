@@ -38,8 +38,13 @@ namespace WindowsFormsApplication1
             // here.
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                Thread.Sleep(10);
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    Thread.Sleep(10);
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             // The wait cursor is reset once the device answers. This happens before validation, so
             // the message box below is shown with the normal cursor.
@@ -430,8 +435,13 @@ namespace WindowsFormsApplication1
             }
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                Thread.Sleep(10);
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    Thread.Sleep(10);
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             System.Windows.Forms.Cursor.Current = Cursors.Default;
             // The command is a fixed string with no receiver number or parameters.
@@ -450,8 +460,13 @@ namespace WindowsFormsApplication1
             }
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
-                Thread.Sleep(10);
-                DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                if (ping_beklemesi_doldu()) break;
+                try
+                {
+                    Thread.Sleep(10);
+                    DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
+                }
+                catch (Exception) { }
             }
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }

@@ -102,6 +102,30 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Lnb_komutundan_sonra_cevap_vermeyen_cihaz_beklemesi_sinirlidir()
+        {
+            RadioButton acik = p.Alan<RadioButton>("radioButton_lnbpwrOn1"), kapali = p.Alan<RadioButton>("radioButton_lnbpwrOff1");
+            Assert.True(p.Bekle(() => p.Alan<int>("lnb_baslangic") == 1));
+            p.Calistir(() => acik.Checked = true);
+            ManualResetEvent bitti = new ManualResetEvent(false);
+            System.Exception hata = null;
+            p.Form.BeginInvoke((System.Action)(() =>
+            {
+                // 203.0.113.9 (TEST-NET-3) answers no ping: the device stays silent after the command.
+                p.Ayarlar["cihaz_ip"] = "203.0.113.9";
+                try { kapali.Checked = true; }
+                catch (System.Exception e) { hata = e; }
+                finally { p.Ayarlar["cihaz_ip"] = "127.0.0.1"; bitti.Set(); }
+            }));
+            bool dondu = bitti.WaitOne(60000);
+            p.Ayarlar["cihaz_ip"] = "127.0.0.1";
+            Assert.True(dondu, "the handler still waits for the silent device");
+            Assert.Null(hata);
+            Assert.Contains("2000LNB0003", p.Cihaz.AlinanKomutlar());
+            p.Calistir(() => acik.Checked = true);
+        }
+
+        [Fact]
         public void Secili_kanal_varken_sil_reddedilir()
         {
             Ara(4, "10970", "27500", 1, 2);

@@ -20,12 +20,14 @@ namespace WindowsFormsApplication1.Tests
     {
         public CihazSunucusu Cihaz;
         public Form1 Form;
+        public ApplicationSettingsBase Ayarlar;
         Thread uiThread;
 
         public ProgramFixture()
         {
             Type ayarTipi = typeof(Form1).Assembly.GetType("WindowsFormsApplication1.Properties.Settings");
             ApplicationSettingsBase ayarlar = (ApplicationSettingsBase)ayarTipi.GetProperty("Default").GetValue(null);
+            Ayarlar = ayarlar;
             // The program starts netsh and tftp by name: the stand-ins in stubs/ come first on PATH,
             // and the tftp stand-in hands files to this device stand-in's TFTP port.
             string stubs = Path.GetDirectoryName(TabloYolu());
