@@ -26,10 +26,9 @@ namespace WindowsFormsApplication1
             }
             catch (Exception) { }
             
-                // This blocks the UI thread until the device answers a ping, with no limit on time
-                // or tries. The Ping.Send calls in this loop are not wrapped, so an exception from
-                // them leaves the handler. If the first Send threw, DonenCevap still holds
-                // whatever it held before.
+                // This blocks the UI thread until the device answers a ping, or until it has been
+                // silent for ping_bekleme_siniri ms. A ping that throws is retried. If the first Send threw,
+                // DonenCevap still holds whatever it held before.
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     if (ping_beklemesi_doldu()) break;
@@ -106,7 +105,7 @@ namespace WindowsFormsApplication1
                     }
                     catch (Exception) { }
                     
-                        // This is the same endless wait for a ping reply as in the other handlers,
+                        // This is the same bounded wait for a ping reply as in the other handlers,
                         // done before the busy check. A send is always preceded by a successful
                         // ping.
                         while (DonenCevap.Status != IPStatus.Success)

@@ -638,8 +638,8 @@ namespace WindowsFormsApplication1
                 Send("2000LNB0103");
                 Cursor.Current = Cursors.WaitCursor;
                 // The UI thread waits 6 seconds after the command, then keeps pinging. It returns
-                // only after a ping to the modulator succeeds, and the wait cursor stays up until
-                // then.
+                // once a ping to the modulator succeeds, or once the modulator has been silent for
+                // ping_bekleme_siniri ms, and the wait cursor stays up until then.
                 Thread.Sleep(6000);
 
                 try

@@ -2718,8 +2718,8 @@ namespace WindowsFormsApplication1
                             { }
 
 
-                            // These loops have no retry limit. The UI thread stays here until a
-                            // ping succeeds, and a ping exception inside the loop is not caught.
+                            // These loops end when a ping succeeds or the device has been silent for
+                            // ping_bekleme_siniri ms. A ping exception inside the loop is caught and the ping retried.
                             while (DonenCevap.Status != IPStatus.Success)
                             {
                                 if (ping_beklemesi_doldu()) break;

@@ -137,7 +137,7 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             // Ping.Send blocks until a reply arrives or its default timeout passes. The loop
-            // repeats with no upper bound until a ping succeeds.
+            // repeats until a ping succeeds or the device has been silent for ping_bekleme_siniri ms.
             try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);

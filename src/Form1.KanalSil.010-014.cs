@@ -129,8 +129,8 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // Ping.Send is synchronous. The loop repeats until a reply succeeds, with no limit on
-            // attempts or total time.
+            // Ping.Send is synchronous. The loop repeats until a reply succeeds, or until the
+            // device has been silent for ping_bekleme_siniri ms.
             while(DonenCevap.Status != IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;

@@ -144,7 +144,7 @@ namespace WindowsFormsApplication1
                     Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
-            // Waits half a second, then pings until one succeeds. There is no retry limit, and all
+            // Waits half a second, then pings until one succeeds or ping_bekleme_siniri ms pass in silence. All
             // of this runs on the UI thread. The form does not respond until the device answers,
             // and the wait cursor is the only sign of this.
             Cursor.Current = Cursors.WaitCursor;
@@ -280,7 +280,7 @@ namespace WindowsFormsApplication1
                     Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
-            // Blocks the UI thread until a ping succeeds, with no retry limit.
+            // Blocks the UI thread until a ping succeeds, or ping_bekleme_siniri ms of silence.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             try
@@ -409,7 +409,7 @@ namespace WindowsFormsApplication1
                     Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
-            // Blocks the UI thread until a ping succeeds, with no retry limit.
+            // Blocks the UI thread until a ping succeeds, or ping_bekleme_siniri ms of silence.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             try
@@ -537,7 +537,7 @@ namespace WindowsFormsApplication1
                     Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
-            // Blocks the UI thread until a ping succeeds, with no retry limit.
+            // Blocks the UI thread until a ping succeeds, or ping_bekleme_siniri ms of silence.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             try
@@ -666,7 +666,7 @@ namespace WindowsFormsApplication1
                     Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = Color.White;
                     break;
             }
-            // Blocks the UI thread until a ping succeeds, with no retry limit.
+            // Blocks the UI thread until a ping succeeds, or ping_bekleme_siniri ms of silence.
             Cursor.Current = Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             try

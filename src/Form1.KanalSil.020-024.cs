@@ -154,7 +154,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // The loop repeats until a ping succeeds, with no limit on attempts. The UI thread
+            // The loop repeats until a ping succeeds, or ping_bekleme_siniri ms of silence. The UI thread
             // stays blocked and the tab stays disabled until then.
             while (DonenCevap.Status != IPStatus.Success)
             {

@@ -142,7 +142,7 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             
             // Runs on the UI thread. The sleep and the ping loop below freeze the form until the
-            // device replies, and the loop repeats with no limit.
+            // device replies, or has been silent for ping_bekleme_siniri ms.
             Thread.Sleep(500);
 
             try

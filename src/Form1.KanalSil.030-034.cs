@@ -123,8 +123,8 @@ namespace WindowsFormsApplication1
                   break;
           }
           // The UI thread sleeps for half a second and then pings the device until a ping returns
-          // Success. There is no retry limit or timeout in the loop, so the form stays blocked for
-          // as long as the device does not answer.
+          // Success, or until the device has been silent for ping_bekleme_siniri ms. The form stays
+          // blocked meanwhile.
           Cursor.Current = Cursors.WaitCursor;
           System.Threading.Thread.Sleep(500);
           try

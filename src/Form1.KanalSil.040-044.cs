@@ -130,8 +130,8 @@ namespace WindowsFormsApplication1
             // respond until the device answers. The wait cursor shows that the form is busy.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
-            // Each Send is synchronous and the loop retries until the status is Success. It has no
-            // retry limit.
+            // Each Send is synchronous and the loop retries until the status is Success, or until
+            // the device has been silent for ping_bekleme_siniri ms.
             do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { }
             while (this.DonenCevap.Status != IPStatus.Success && !this.ping_beklemesi_doldu());
             this.tabPage2.Enabled = true;

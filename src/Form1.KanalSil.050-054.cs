@@ -145,7 +145,7 @@ namespace WindowsFormsApplication1
 
 
             // This runs on the UI thread. The sleep and the ping loop block the form, and the loop
-            // repeats with no attempt limit until a ping succeeds.
+            // repeats until a ping succeeds or the device has been silent for ping_bekleme_siniri ms.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
             try
@@ -281,7 +281,7 @@ namespace WindowsFormsApplication1
 
 
 
-            // Blocks the UI thread until a ping succeeds, with no attempt limit.
+            // Blocks the UI thread until a ping succeeds, or ping_bekleme_siniri ms of silence.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
             try
@@ -411,7 +411,7 @@ namespace WindowsFormsApplication1
 
 
 
-            // Blocks the UI thread until a ping succeeds, with no attempt limit.
+            // Blocks the UI thread until a ping succeeds, or ping_bekleme_siniri ms of silence.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
             try
@@ -539,7 +539,7 @@ namespace WindowsFormsApplication1
 
 
 
-            // Blocks the UI thread until a ping succeeds, with no attempt limit.
+            // Blocks the UI thread until a ping succeeds, or ping_bekleme_siniri ms of silence.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
             try
@@ -670,7 +670,7 @@ namespace WindowsFormsApplication1
 
 
 
-            // Blocks the UI thread until a ping succeeds, with no attempt limit.
+            // Blocks the UI thread until a ping succeeds, or ping_bekleme_siniri ms of silence.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
             try

@@ -156,8 +156,8 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // The loop repeats until a ping succeeds. It has no count or time limit, so the
-            // handler returns only once the device answers.
+            // The loop repeats until a ping succeeds, or until the device has been silent for
+            // ping_bekleme_siniri ms.
             while (!(DonenCevap.Status == IPStatus.Success)) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             // The tab is enabled again only after the device answers.
             tabPage2.Enabled = true;

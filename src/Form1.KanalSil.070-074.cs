@@ -171,8 +171,8 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // The loop retries with no count or time limit, so the handler does not return until a
-            // ping succeeds.
+            // The loop retries until a ping succeeds, or until the device has been silent for
+            // ping_bekleme_siniri ms.
             while (DonenCevap.Status != IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;
@@ -310,7 +310,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // The handler blocks here with no limit until the device answers.
+            // The handler blocks here until the device answers, or ping_bekleme_siniri ms of silence.
             while (DonenCevap.Status != IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;
@@ -439,7 +439,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // The handler blocks here with no limit until the device answers.
+            // The handler blocks here until the device answers, or ping_bekleme_siniri ms of silence.
             while (DonenCevap.Status != IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;
@@ -568,7 +568,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // The handler blocks here with no limit until the device answers.
+            // The handler blocks here until the device answers, or ping_bekleme_siniri ms of silence.
             while (DonenCevap.Status != IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;
@@ -697,7 +697,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // The handler blocks here with no limit until the device answers.
+            // The handler blocks here until the device answers, or ping_bekleme_siniri ms of silence.
             while (DonenCevap.Status != IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;

@@ -109,7 +109,7 @@ namespace WindowsFormsApplication1
                     break;
             }
             // Sleep and Ping.Send both run on the UI thread, so the form does not repaint while
-            // waiting. There is no retry limit: the handler returns only once a reply succeeds.
+            // waiting. The handler returns once a reply succeeds, or after ping_bekleme_siniri ms of silence.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (System.Exception) { }
@@ -212,7 +212,7 @@ namespace WindowsFormsApplication1
                     WindowsFormsApplication1.Form1.Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
-            // Blocks the UI thread until a ping reply succeeds. There is no retry limit.
+            // Blocks the UI thread until a ping reply succeeds, or ping_bekleme_siniri ms of silence.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (System.Exception) { }
@@ -410,7 +410,7 @@ namespace WindowsFormsApplication1
                     WindowsFormsApplication1.Form1.Alici4TextboxList[alicidaki_kanal_sirasi].BackColor = System.Drawing.Color.White;
                     break;
             }
-            // Blocks until a ping reply succeeds, with no retry limit.
+            // Blocks until a ping reply succeeds, or ping_bekleme_siniri ms of silence.
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             System.Threading.Thread.Sleep(500);
             do try { this.DonenCevap = this.ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (System.Exception) { }

@@ -147,8 +147,8 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (System.Exception) { }
-            // The ping is repeated with no limit until a reply comes back, so the form stays
-            // unresponsive until the device answers.
+            // The ping is repeated until a reply comes back, or until the device has been silent
+            // for ping_bekleme_siniri ms, and the form stays unresponsive meanwhile.
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;

@@ -166,8 +166,8 @@ yayin_araniyor = 1;
                             break;
                     }
                     // The wait cursor, a 500 ms pause and the ping loop all run on the UI thread.
-                    // The loop has no upper bound, so the handler returns only after a ping reply
-                    // succeeds.
+                    // The handler returns once a ping reply succeeds, or once the device has been
+                    // silent for ping_bekleme_siniri ms.
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
                     //Silen tranciever ayaklanmadan muhabir kanallarının çekilmesine izin verilmiyor.

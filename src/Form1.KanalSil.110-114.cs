@@ -168,8 +168,8 @@ namespace WindowsFormsApplication1
             }
 
 
-            // Waits 500 ms, then pings until the device answers. There is no timeout, so the UI
-            // thread stays blocked for as long as the device is unreachable, and the wait cursor
+            // Waits 500 ms, then pings until the device answers, or until it has been silent for
+            // ping_bekleme_siniri ms. The UI thread stays blocked, and the wait cursor
             // shows meanwhile.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
@@ -339,7 +339,7 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            // Blocks the UI thread until the device answers, with no upper limit.
+            // Blocks the UI thread until the device answers, or ping_bekleme_siniri ms of silence.
             try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
@@ -498,7 +498,7 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            // Blocks until the device answers, with no upper limit.
+            // Blocks until the device answers, or ping_bekleme_siniri ms of silence.
             try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
@@ -658,7 +658,7 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            // Blocks until the device answers, with no upper limit.
+            // Blocks until the device answers, or ping_bekleme_siniri ms of silence.
             try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
@@ -816,7 +816,7 @@ namespace WindowsFormsApplication1
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
 
-            // Blocks until the device answers, with no upper limit.
+            // Blocks until the device answers, or ping_bekleme_siniri ms of silence.
             try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);

@@ -12,7 +12,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Deletes the channel in output row 114 (button 115). Rows after it move up one place and
         /// the last filled row is cleared. The receiver's counts and highlight are then updated,
-        /// and the method returns only once the device answers a ping.
+        /// and the method returns once the device answers a ping, or after ping_bekleme_siniri ms of silence.
         /// </summary>
         private void buttonKanalSil115_Click_1(object sender, EventArgs e)
         {
@@ -124,8 +124,8 @@ namespace WindowsFormsApplication1
             // The 500 ms pause gives the device time after the command before it is first polled.
             Thread.Sleep(500);
 
-            // The UI thread blocks until a ping succeeds. The loop has no limit, so the form stays
-            // frozen for as long as the device does not answer.
+            // The UI thread blocks until a ping succeeds, or until the device has been silent for
+            // ping_bekleme_siniri ms, and the form stays frozen meanwhile.
             try
             {
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
@@ -345,7 +345,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // Waits without limit until the device replies.
+            // Waits until the device replies, or ping_bekleme_siniri ms of silence.
             while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -556,7 +556,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // Waits without limit for a successful ping.
+            // Waits for a successful ping, or ping_bekleme_siniri ms of silence.
             while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

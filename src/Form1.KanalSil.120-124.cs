@@ -159,8 +159,8 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // The loop retries with no limit and no delay until a ping succeeds. The form does not
-            // respond until the device answers.
+            // The loop retries with no delay until a ping succeeds, or until the device has been
+            // silent for ping_bekleme_siniri ms. The form does not respond meanwhile.
             while (DonenCevap.Status != IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;

@@ -137,8 +137,8 @@ namespace WindowsFormsApplication1
                     break;
             }
             // This runs on the UI thread. After a fixed half-second pause, it pings the device
-            // again and again until one reply succeeds. There is no upper bound, so the form stays
-            // frozen while the device is unreachable.
+            // again and again until one reply succeeds, or until the device has been silent for
+            // ping_bekleme_siniri ms. The form stays frozen meanwhile.
             Cursor.Current = Cursors.WaitCursor;
             Thread.Sleep(500);
             try

@@ -1326,7 +1326,7 @@ namespace WindowsFormsApplication1
 
                 // Wait pattern used after every command. The first ping is wrapped in try, so if
                 // it throws, the previous reply stays in DonenCevap. The loop then pings every 10
-                // ms until one succeeds, with no limit, so an unreachable device holds this worker
+                // ms until one succeeds, or until the device has been silent for ping_bekleme_siniri ms,
                 // here. An exception inside the loop goes to the outer catch.
                 Thread.Sleep(500);
                 try

@@ -226,8 +226,8 @@ namespace WindowsFormsApplication1
                     Cursor.Current = Cursors.WaitCursor;
                     // Gives the device half a second after the command before the first ping.
                     Thread.Sleep(500);
-                    // Pings until the device answers, and this runs on the UI thread. If the
-                    // device never replies, the form stays frozen with the wait cursor.
+                    // Pings until the device answers, or until it has been silent for ping_bekleme_siniri ms,
+                    // and this runs on the UI thread, so the form stays frozen with the wait cursor meanwhile.
                     do
                     {
                         if (ping_beklemesi_doldu()) break;

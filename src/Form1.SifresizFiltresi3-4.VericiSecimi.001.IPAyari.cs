@@ -436,9 +436,8 @@ namespace WindowsFormsApplication1
                     catch (Exception) { }
 
 
-                    // This polls every 10 ms with no timeout, on the UI thread. If the device
-                    // never answers, the form hangs. An exception from Send inside this loop is
-                    // not caught.
+                    // This polls every 10 ms on the UI thread until the device answers, or until it has
+                    // been silent for ping_bekleme_siniri ms. A ping that throws inside this loop is retried.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -473,7 +472,7 @@ namespace WindowsFormsApplication1
 
 
                 // Same wait as after SIL: a first ping whose failure is swallowed, then a poll
-                // with no timeout until a Success reply.
+                // until a Success reply, or ping_bekleme_siniri ms of silence.
                 try
                 {
 

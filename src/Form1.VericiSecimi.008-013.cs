@@ -687,7 +687,7 @@ namespace WindowsFormsApplication1
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
                 // In this handler only, one more ping is sent straight after the pause, before the
-                // guarded ping. An exception thrown here is not caught.
+                // guarded ping. It is guarded too.
                 try
                 {
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);

@@ -75,9 +75,8 @@ namespace WindowsFormsApplication1
                     {
                     }
 
-                    // The UI thread blocks here, with no limit, until the device at that address
-                    // answers. Pings inside this loop are not wrapped in try, so an exception from
-                    // them leaves the handler.
+                    // The UI thread blocks here until the device at that address answers, or until it
+                    // has been silent for ping_bekleme_siniri ms. A ping that throws inside this loop is retried.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -103,8 +102,8 @@ namespace WindowsFormsApplication1
                 tabPage2.Enabled = false;
                 Cursor.Current = Cursors.WaitCursor;
                 Thread.Sleep(500);
-                // This ping is outside the try, so an exception from it propagates. The guarded
-                // ping just below then overwrites its result.
+                // This ping has its own try as well. The guarded ping just below then overwrites its
+                // result.
                 try
                 {
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
@@ -724,7 +723,7 @@ namespace WindowsFormsApplication1
                 {
                 }
 
-                // As in the other handlers, this wait has no timeout. If the device never answers,
+                // As in the other handlers, this wait ends after ping_bekleme_siniri ms of silence. Until then
                 // the form stays frozen and tabPage2 stays disabled.
                 while (DonenCevap.Status != IPStatus.Success)
                 {

@@ -62,8 +62,8 @@ namespace WindowsFormsApplication1
      // may be a success and end the wait at once.
      try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
      catch (System.Exception) { }
-     // Polls until the device answers a ping, with no timeout. If the device never comes back the
-     // UI hangs, and an exception thrown inside this loop is not caught.
+     // Polls until the device answers a ping, or until it has been silent for ping_bekleme_siniri ms.
+     // A ping that throws inside this loop is retried.
      while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
      // The remove is confirmed only by the device being reachable again, not by any reply to the
      // command.
@@ -114,8 +114,8 @@ switch (Convert.ToInt16(alici))
     }
   }  yayin_araniyor = 0;
     // The stored index is updated even when the guard skipped the work, so the next change
-    // compares against what is currently shown. If a non-numeric LCN ends the handler or a ping
-    // exception escapes first, this line is not reached and the old index stays.
+    // compares against what is currently shown. If a non-numeric LCN ends the handler first,
+    // this line is not reached and the old index stays.
     selected_index_prev[19] = RemuxComboBoxList[19].SelectedIndex;
     }
 

@@ -58,9 +58,9 @@ namespace WindowsFormsApplication1
                     // keeps the reply from an earlier call, and the loop below checks that earlier
                     // reply.
                     try { System.Threading.Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception d) { }
-                    // There is no timeout. The UI thread stays here until a ping succeeds, so the
-                    // form does not respond while the device is unreachable. A ping that throws
-                    // inside this loop is not caught.
+                    // The UI thread stays here until a ping succeeds, or until the device has been
+                    // silent for ping_bekleme_siniri ms, so the form does not respond meanwhile. A ping that
+                    // throws inside this loop is retried.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;

@@ -91,8 +91,8 @@ namespace WindowsFormsApplication1
                     {
                     }
 
-                    // This polls every 10 ms with no upper limit. The handler does not return
-                    // until a ping succeeds.
+                    // This polls every 10 ms until a ping succeeds, or until the device has been
+                    // silent for ping_bekleme_siniri ms.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -286,7 +286,7 @@ namespace WindowsFormsApplication1
                     {
                     }
 
-                    // This has no time limit. The handler blocks until the device answers a ping.
+                    // The handler blocks until the device answers a ping, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -445,7 +445,7 @@ namespace WindowsFormsApplication1
                     {
                     }
 
-                    // The loop waits with no limit until the device answers.
+                    // The loop waits until the device answers, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;

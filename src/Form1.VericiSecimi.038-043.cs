@@ -70,7 +70,7 @@ namespace WindowsFormsApplication1
                     catch (Exception)
                     {
                     }
-                    // This returns only once a ping succeeds. Until then the UI thread is blocked,
+                    // This returns once a ping succeeds, or after ping_bekleme_siniri ms of silence. Until then the UI thread is blocked,
                     // with the tab disabled and the wait cursor shown.
                     while (DonenCevap.Status != IPStatus.Success)
                     {

@@ -69,9 +69,8 @@ namespace WindowsFormsApplication1
 
                     }
 
-                    // This loop repeats until a ping succeeds, and it has no upper bound. The form
-                    // stays blocked, with the tab disabled, for as long as the device does not
-                    // answer.
+                    // This loop repeats until a ping succeeds, or until the device has been silent for
+                    // ping_bekleme_siniri ms. The form stays blocked, with the tab disabled, meanwhile.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -224,7 +223,7 @@ namespace WindowsFormsApplication1
                     {
 
                     }
-                    // Waits without a limit until the device replies to a ping.
+                    // Waits until the device replies to a ping, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                         {
                             if (ping_beklemesi_doldu()) break;
@@ -364,7 +363,7 @@ namespace WindowsFormsApplication1
 
                     }
 
-                    // Blocks until a ping succeeds, with no upper bound.
+                    // Blocks until a ping succeeds, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -509,7 +508,7 @@ namespace WindowsFormsApplication1
 
                     }
 
-                    // Waits until the device answers a ping, with no limit.
+                    // Waits until the device answers a ping, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -652,7 +651,7 @@ namespace WindowsFormsApplication1
 
                     }
 
-                    // Waits until the device answers a ping, with no limit.
+                    // Waits until the device answers a ping, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -796,7 +795,7 @@ namespace WindowsFormsApplication1
 
                     }
 
-                    // Waits until the device answers a ping, with no limit.
+                    // Waits until the device answers a ping, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;

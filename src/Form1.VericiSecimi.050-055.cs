@@ -61,7 +61,7 @@ namespace WindowsFormsApplication1
 
                     // The first ping is wrapped so that an exception from Send does not leave the
                     // handler. The loop below then repeats the ping every 10 ms until a reply has
-                    // Success status, with no upper limit.
+                    // Success status, or until the device has been silent for ping_bekleme_siniri ms.
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (System.Exception ) { };
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } };

@@ -86,8 +86,8 @@ namespace WindowsFormsApplication1
 
                         }
 
-                        // Polls every 10 ms until the device answers a ping. There is no limit on
-                        // attempts, so the handler returns only once a Success reply arrives.
+                        // Polls every 10 ms until the device answers a ping, or until it has been silent
+                        // for ping_bekleme_siniri ms.
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             if (ping_beklemesi_doldu()) break;
@@ -246,7 +246,7 @@ namespace WindowsFormsApplication1
                             
                         }
 
-                        // The handler blocks until a ping succeeds, with no upper bound.
+                        // The handler blocks until a ping succeeds, or ping_bekleme_siniri ms of silence.
                         while (DonenCevap.Status != IPStatus.Success)
                         {
                             if (ping_beklemesi_doldu()) break;

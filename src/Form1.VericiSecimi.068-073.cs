@@ -57,8 +57,8 @@ namespace WindowsFormsApplication1
           catch (Exception)
           {
           }
-          // Control returns only after a ping succeeds. All of this runs on the UI thread, so the
-          // form stops repainting until the device answers.
+          // Control returns once a ping succeeds, or after ping_bekleme_siniri ms of silence. All of this
+          // runs on the UI thread, so the form stops repainting meanwhile.
           while (this.DonenCevap.Status != IPStatus.Success)
           {
             if (this.ping_beklemesi_doldu()) break;

@@ -71,8 +71,8 @@ namespace WindowsFormsApplication1
 
                         }
 
-                        // There is no retry limit. This runs on the UI thread and blocks the form
-                        // until a reply has Success status.
+                        // This runs on the UI thread and blocks the form until a reply has Success status,
+                        // or until the device has been silent for ping_bekleme_siniri ms.
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
                             if (ping_beklemesi_doldu()) break;
@@ -220,7 +220,7 @@ namespace WindowsFormsApplication1
                     {
 
                     }
-                    // No retry limit. This blocks the UI thread until the device answers.
+                    // This blocks the UI thread until the device answers, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -321,7 +321,7 @@ namespace WindowsFormsApplication1
                     {
 
                     }
-                    // No retry limit. This blocks the UI thread until the device answers.
+                    // This blocks the UI thread until the device answers, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -424,7 +424,7 @@ namespace WindowsFormsApplication1
                     }
 
 
-                    // No retry limit. This blocks the UI thread until the device answers.
+                    // This blocks the UI thread until the device answers, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -525,7 +525,7 @@ namespace WindowsFormsApplication1
                     }
 
 
-                    // No retry limit. This blocks the UI thread until the device answers.
+                    // This blocks the UI thread until the device answers, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -627,7 +627,7 @@ namespace WindowsFormsApplication1
 
                     }
 
-                    // No retry limit. This blocks the UI thread until the device answers.
+                    // This blocks the UI thread until the device answers, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;

@@ -61,9 +61,8 @@ namespace WindowsFormsApplication1
                     catch (Exception)
                     {
                     }
-                    // The handler blocks here until a ping succeeds, with no upper bound. Pings
-                    // inside the loop are not wrapped, so their exceptions leave the handler with
-                    // the tab disabled and the wait cursor still showing.
+                    // The handler blocks here until a ping succeeds, or until the device has been
+                    // silent for ping_bekleme_siniri ms. A ping that throws inside the loop is retried.
                     while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -217,7 +216,7 @@ namespace WindowsFormsApplication1
                 catch (Exception)
                 {
                 }
-                // The handler blocks until the device answers, with no upper bound on the wait.
+                // The handler blocks until the device answers, or ping_bekleme_siniri ms of silence.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     if (ping_beklemesi_doldu()) break;
@@ -326,7 +325,7 @@ namespace WindowsFormsApplication1
                 catch (Exception)
                 {
                 }
-                // The handler blocks until the device answers, with no upper bound on the wait.
+                // The handler blocks until the device answers, or ping_bekleme_siniri ms of silence.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     if (ping_beklemesi_doldu()) break;
@@ -438,7 +437,7 @@ namespace WindowsFormsApplication1
                 catch (Exception)
                 {
                 }
-                // The handler blocks until a ping succeeds, with no upper bound on the wait.
+                // The handler blocks until a ping succeeds, or ping_bekleme_siniri ms of silence.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     if (ping_beklemesi_doldu()) break;
@@ -548,7 +547,7 @@ namespace WindowsFormsApplication1
                 catch (Exception)
                 {
                 }
-                // The handler blocks until a ping succeeds, with no upper bound on the wait.
+                // The handler blocks until a ping succeeds, or ping_bekleme_siniri ms of silence.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     if (ping_beklemesi_doldu()) break;
@@ -627,7 +626,7 @@ namespace WindowsFormsApplication1
                     catch (Exception)
                     {
                     }
-                    // The handler blocks until a ping succeeds, with no upper bound on the wait.
+                    // The handler blocks until a ping succeeds, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -653,8 +652,7 @@ namespace WindowsFormsApplication1
 
 
 
-                // This ping sits outside the try, so an exception here leaves the handler with the
-                // tab disabled.
+                // This ping has its own try, so an exception here is ignored like the others.
                 try
                 {
                     DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
@@ -668,7 +666,7 @@ namespace WindowsFormsApplication1
                 catch (Exception)
                 {
                 }
-                // The handler blocks until a ping succeeds, with no upper bound on the wait.
+                // The handler blocks until a ping succeeds, or ping_bekleme_siniri ms of silence.
                 while (DonenCevap.Status != IPStatus.Success) // Receiver un kanal bilgisini okuyabilmesi icin
                 {
                     if (ping_beklemesi_doldu()) break;

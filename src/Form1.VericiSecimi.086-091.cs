@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1
         /// Handler for the output channel at index 85; the number in the handler name is one more
         /// than the index it uses. It removes the stream previously assigned to this channel,
         /// assigns the newly selected one, and waits for the device to answer after each command.
-        /// It runs on the UI thread and can block it for as long as the device stays silent.
+        /// It runs on the UI thread and can block it until the device has been silent for ping_bekleme_siniri ms.
         /// </summary>
         private void comboBox_verici86_SelectedIndexChanged_1(object sender, EventArgs e)
         {
@@ -59,12 +59,11 @@ namespace WindowsFormsApplication1
                     // removal.
                     Thread.Sleep(500);
                     // An exception from this first ping is swallowed, and DonenCevap keeps its
-                    // previous reply. Pings inside the loop below are not wrapped in try, so an
-                    // exception there leaves the handler with the tab disabled.
+                    // previous reply. A ping that throws inside the loop below is retried.
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
-                    // The loop has no retry limit. If the device never answers, the form stays
-                    // blocked here.
+                    // The loop ends when a ping succeeds, or when the device has been silent for
+                    // ping_bekleme_siniri ms.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -178,7 +177,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
-                    // Waits with no limit for the device to answer.
+                    // Waits for the device to answer, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -279,7 +278,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
-                    // Waits with no limit for the device to answer.
+                    // Waits for the device to answer, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -380,7 +379,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
-                    // Waits with no limit for the device to answer.
+                    // Waits for the device to answer, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -480,7 +479,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
-                    // Waits with no limit for the device to answer.
+                    // Waits for the device to answer, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -581,7 +580,7 @@ namespace WindowsFormsApplication1
                     Thread.Sleep(500);
                     try { Thread.Sleep(10); DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); }
                     catch (Exception) { }
-                    // Waits with no limit for the device to answer.
+                    // Waits for the device to answer, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;

@@ -67,9 +67,8 @@ namespace WindowsFormsApplication1
                         }
                         catch (Exception) { }
                         
-                            // This loop runs on the UI thread and exits only on a successful
-                            // reply. Pings inside the loop are not wrapped in try, so an exception
-                            // from them leaves the handler.
+                            // This loop runs on the UI thread and exits on a successful reply, or after
+                            // ping_bekleme_siniri ms of silence. A ping that throws inside the loop is retried.
                             while (DonenCevap.Status != IPStatus.Success)
                             {
                                 if (ping_beklemesi_doldu()) break;

@@ -67,8 +67,8 @@ namespace WindowsFormsApplication1
                     {
 
                     }
-                    // This loop runs on the UI thread and has no timeout. The form is blocked
-                    // until the device answers ping with Success.
+                    // This loop runs on the UI thread. The form is blocked until the device answers ping
+                    // with Success, or until it has been silent for ping_bekleme_siniri ms.
                     while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -199,7 +199,7 @@ namespace WindowsFormsApplication1
                         {
 
                         }
-                        // Blocks the UI thread until ping succeeds, with no upper bound.
+                        // Blocks the UI thread until ping succeeds, or ping_bekleme_siniri ms of silence.
                         while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
                         {
                             if (ping_beklemesi_doldu()) break;

@@ -68,8 +68,8 @@ namespace WindowsFormsApplication1
                     {
                     }
 
-                    // This loop blocks the UI thread until a ping succeeds. There is no timeout,
-                    // so if the device never answers, the handler never returns.
+                    // This loop blocks the UI thread until a ping succeeds, or until the device has been
+                    // silent for ping_bekleme_siniri ms.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -208,7 +208,7 @@ namespace WindowsFormsApplication1
                     {
                     }
 
-                    // Blocks with no timeout until the device answers a ping.
+                    // Blocks until the device answers a ping, or ping_bekleme_siniri ms of silence.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -333,8 +333,8 @@ namespace WindowsFormsApplication1
                     {
                     }
 
-                    // Waits without a timeout for a successful ping before the add command is
-                    // sent.
+                    // Waits for a successful ping, or ping_bekleme_siniri ms of silence, before the add command
+                    // is sent.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -486,7 +486,7 @@ namespace WindowsFormsApplication1
                 {
                 }
 
-                // Waits without a timeout until the device replies after the add command.
+                // Waits until the device replies after the add command, or ping_bekleme_siniri ms of silence.
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     if (ping_beklemesi_doldu()) break;
@@ -725,7 +725,7 @@ namespace WindowsFormsApplication1
                 {
                 }
 
-                // Waits without a timeout until the device replies after the add command.
+                // Waits until the device replies after the add command, or ping_bekleme_siniri ms of silence.
                 while (DonenCevap.Status != IPStatus.Success)
                 {
                     if (ping_beklemesi_doldu()) break;

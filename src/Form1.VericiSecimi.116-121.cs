@@ -75,16 +75,14 @@ namespace WindowsFormsApplication1
                     {
 
                         Thread.Sleep(10);
-                        // Only an exception from this first ping is caught. Pings inside the loop
-                        // below are not wrapped, so an exception there leaves the handler with the
-                        // tab still disabled.
+                        // A ping that throws, first or inside the loop below, is caught.
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
                     }
                     catch (Exception)
                     {
                     }
                     // Blocks until one ping succeeds, polling every 10 ms plus the time each ping
-                    // takes. There is no limit on the number of tries.
+                    // takes, or until the device has been silent for ping_bekleme_siniri ms.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;

@@ -67,8 +67,8 @@ namespace WindowsFormsApplication1
                     }
                     catch (Exception) { }
 
-                    // Loops until the device replies, with no timeout. If the device never comes
-                    // back, the form stays blocked.
+                    // Loops until the device replies, or until it has been silent for ping_bekleme_siniri ms.
+                    // The form stays blocked meanwhile.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;
@@ -271,7 +271,7 @@ namespace WindowsFormsApplication1
                     // state while the device is still applying the change.
                     Cursor.Current = Cursors.WaitCursor;
                     System.Threading.Thread.Sleep(500);
-                    // Exceptions from Send here are not caught.
+                    // An exception from Send here is caught.
                     try
                     {
                         DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);

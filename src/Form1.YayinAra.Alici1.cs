@@ -48,8 +48,8 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // Blocks until the device replies with Success. There is no retry limit or timeout
-            // beyond what each ping has.
+            // Blocks until the device replies with Success, or until it has been silent for
+            // ping_bekleme_siniri ms.
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;

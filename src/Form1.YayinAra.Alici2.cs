@@ -66,8 +66,8 @@ namespace WindowsFormsApplication1
             }
 
 
-            // This loop runs on the UI thread and has no timeout. The form stays frozen until a
-            // ping succeeds, so a device that never answers hangs the screen.
+            // This loop runs on the UI thread. The form stays frozen until a ping succeeds, or
+            // until the device has been silent for ping_bekleme_siniri ms.
             while (DonenCevap.Status != IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;

@@ -22,8 +22,7 @@ namespace WindowsFormsApplication1
             yayin_araniyor = 1;
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             // The sleep and the ping loop below run on the UI thread, so the form does not respond
-            // until the device answers. There is no timeout: if the device never replies, this
-            // handler never returns.
+            // until the device answers, or until it has been silent for ping_bekleme_siniri ms.
             Thread.Sleep(500);
             try
             {
@@ -33,9 +32,8 @@ namespace WindowsFormsApplication1
             catch (Exception)
             {
             }
-            // Keeps pinging every 10 ms until a reply comes back with Success. Only the first ping
-            // is inside the try block, so an exception from a ping inside the loop is not caught
-            // here.
+            // Keeps pinging every 10 ms until a reply comes back with Success, or until the device
+            // has been silent for ping_bekleme_siniri ms. A ping that throws inside the loop is retried.
             while (DonenCevap.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
                 if (ping_beklemesi_doldu()) break;
@@ -419,7 +417,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Asks the device to refresh data rates. The device has to answer a ping before the
         /// command is sent. The method then waits again until it answers after the command. Both
-        /// waits block the UI with no timeout.
+        /// waits block the UI until the device answers, or until it has been silent for ping_bekleme_siniri ms.
         /// </summary>
         private void pictureBox_data_yogunlugu_guncelle_Click(object sender, EventArgs e)
         {
@@ -447,8 +445,8 @@ namespace WindowsFormsApplication1
             // The command is a fixed string with no receiver number or parameters.
             Send("2001GDFR3");
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-            // A second wait, so the handler returns only once the device is reachable again after
-            // the refresh request.
+            // A second wait, so the handler returns once the device is reachable again after
+            // the refresh request, or once it has been silent for ping_bekleme_siniri ms.
             Thread.Sleep(500);
             try
             {
