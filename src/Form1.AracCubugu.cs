@@ -75,6 +75,7 @@ namespace WindowsFormsApplication1
         private void pictureBox_degisiklikleri_uygula_Click(object sender, EventArgs e)
         {
             int start_freq;
+            int sr;
             string verici1_aktif, verici2_aktif, verici3_aktif, verici4_aktif = "";
             char Verici1seviye=(char)0, Verici2seviye= (char)0, Verici3seviye= (char)0, Verici4seviye= (char)0;
             
@@ -88,11 +89,9 @@ namespace WindowsFormsApplication1
             // between the two.
             if (comboBox_verici_baslangicfreq.SelectedIndex <= 22)
             {
-                // Convert.ToInt16 throws FormatException for non-numeric text and
-                // OverflowException outside -32768 to 32767, and nothing here catches either.
-                // Empty text has already become "0", so it fails the range check and shows the
-                // message box.
-                if (Convert.ToInt16(textBox_ModSr.Text) >= 5000 && Convert.ToInt16(textBox_ModSr.Text) <= 6086)
+                // Text that is not a number fails the range check like the "0" of an empty box,
+                // and shows the message box.
+                if (int.TryParse(textBox_ModSr.Text, out sr) && sr >= 5000 && sr <= 6086)
                 {
 
                     Cursor.Current = Cursors.WaitCursor;
@@ -220,7 +219,7 @@ namespace WindowsFormsApplication1
             }
             else
             {
-                if (Convert.ToInt16(textBox_ModSr.Text) >= 6000 && Convert.ToInt16(textBox_ModSr.Text) <= 6960)
+                if (int.TryParse(textBox_ModSr.Text, out sr) && sr >= 6000 && sr <= 6960)
                 {
 
                     Cursor.Current = Cursors.WaitCursor;

@@ -239,7 +239,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // Blocks until the device answers.
+            // Blocks until the device answers, or ping_bekleme_siniri ms of silence.
             while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;
@@ -450,7 +450,7 @@ namespace WindowsFormsApplication1
                 DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip);
             }
             catch (Exception) { }
-            // Blocks until the device responds to a ping.
+            // Blocks until the device responds to a ping, or ping_bekleme_siniri ms of silence.
             while (DonenCevap.Status != IPStatus.Success) { if (ping_beklemesi_doldu()) break; try { DonenCevap = ping_at.Send(Properties.Settings.Default.cihaz_ip); } catch (Exception) { } }
             tabPage2.Enabled = true;
             tabPage2.Enabled = true;

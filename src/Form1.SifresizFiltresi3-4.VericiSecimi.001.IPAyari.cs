@@ -548,21 +548,17 @@ namespace WindowsFormsApplication1
         #region Ethernet Ayarı - 347
 
         /// <summary>
-        /// Turns on DHCP only for an adapter whose WMI Description equals this exact text, ignoring
-        /// case. If none matches, nothing changes and nothing is reported.
+        /// Turns on DHCP on every adapter that has IP enabled, the adapters that SetIP gives a
+        /// static address.
         /// </summary>
         public void setIPDefault2()
         {
-            string description = "Pentium(R) Dual-Core  CPU E6600";
-
             ManagementClass networkConfig = new ManagementClass("Win32_NetworkAdapterConfiguration");
             ManagementObjectCollection networkCollection = networkConfig.GetInstances();
 
             foreach (ManagementObject adapter in networkCollection)
             {
-                string desc = adapter["Description"] as string;
-
-                if (!String.Equals(desc, description, StringComparison.InvariantCultureIgnoreCase))
+                if (!(bool)adapter["IPEnabled"])
                     continue;
 
                 try

@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1
                     }
 
                     // Pings every 10 ms until the device answers. This runs on the UI thread, so
-                    // the form stays frozen until a reply comes back.
+                    // the form stays frozen until a reply comes back or ping_bekleme_siniri ms pass.
                     while (DonenCevap.Status != IPStatus.Success)
                     {
                         if (ping_beklemesi_doldu()) break;

@@ -63,6 +63,15 @@ namespace WindowsFormsApplication1.Tests
             p.OlayBaslat("pictureBox_degisiklikleri_uygula_Click", p.Alan<PictureBox>("pictureBox_degisiklikleri_uygula"));
             Assert.Contains("Lütfen 306 MHz üzerinde SR bilgisini", p.MesajKapat());
             Assert.False(p.Cihaz.KomutBekle("2014a", 1500));
+
+            // Pasted text that is not a number gets the same warning in either band.
+            foreach (int baslangic in new[] { 40, 3 })
+            {
+                p.Calistir(() => { Combo("comboBox_verici_baslangicfreq").SelectedIndex = baslangic; Form1.textBox_ModSr.Text = "6a00"; });
+                p.OlayBaslat("pictureBox_degisiklikleri_uygula_Click", p.Alan<PictureBox>("pictureBox_degisiklikleri_uygula"));
+                Assert.Contains(baslangic == 3 ? "306 MHz altında" : "306 MHz üzerinde", p.MesajKapat());
+            }
+            Assert.False(p.Cihaz.KomutBekle("2014a", 1500));
         }
 
         [Fact]
